@@ -1,0 +1,94 @@
+using MetaLib;
+
+namespace game
+{
+	/// <summary>
+	/// Separate composite type from Script_MONITOR_FAILURE with its own class id; it adds no fields
+	/// to ScriptComposite.
+	/// </summary>
+	public class Script_MONITOR_FAILURE_ : ScriptComposite, IMetaStruct
+	{
+		public Script_MONITOR_FAILURE_()
+		{
+		}
+		public static uint STATIC_CLASS_ID = 137305581;
+		public uint CLASS_ID()
+		{
+			return 137305581;
+		}
+		
+		public string CLASS_NAME()
+		{
+			return "Script_MONITOR_FAILURE_";
+		}
+		
+		//methods
+		public void reset()
+		{
+			base.reset();
+		}
+		override public void copy(IMetaStruct other)
+		{
+			// The cast throws if other is not a Script_MONITOR_FAILURE_, so the two similarly
+			// named types cannot be copied into each other.
+			copyFrom((Script_MONITOR_FAILURE_)other);
+		}
+		public void copyFrom(Script_MONITOR_FAILURE_ other)
+		{
+			// Reset and base.copyFrom both clear children, so the copy starts empty before the
+			// clone fills it.
+			reset();
+			base.copyFrom(other);
+		}
+		override public IMetaStruct clone()
+		{
+			Script_MONITOR_FAILURE_ o = new Script_MONITOR_FAILURE_();
+			o.copy(this);
+			return o;
+		}
+		
+		override public MetaIoError write(IDataWriter writer)
+		{
+			MetaIoError err = writer.BeginArray(getFieldsCount());
+			if (err != MetaIoError.NoError)
+				return err;
+			err = writeFields(writer);
+			if (err != MetaIoError.NoError)
+				return err;
+			return writer.EndArray();
+		}
+		override public MetaIoError writeFields(IDataWriter writer)
+		{
+			MetaIoError err = MetaIoError.NoError;
+			if ((err = base.writeFields(writer)) != MetaIoError.NoError)
+				return err;
+			return err;
+		}
+		override public MetaIoError read(IDataReader reader)
+		{
+			MetaIoError err = MetaIoError.NoError;
+			err = reader.BeginArray();
+			if (err != MetaIoError.NoError)
+				return (err == MetaIoError.ItemIsNotArray)?MetaIoError.InvalidRootArray:err;
+			err = readFields(reader);
+			if (err != MetaIoError.NoError)
+				return err;
+			err = reader.EndArray();
+			if (err != MetaIoError.NoError)
+				return err;
+			return err;
+		}
+		override public MetaIoError readFields(IDataReader reader)
+		{
+			MetaIoError err = MetaIoError.NoError;
+			reset();
+			if ((err = base.readFields(reader)) != MetaIoError.NoError)
+				return err;
+			return err;
+		}
+		override public int getFieldsCount()
+		{
+			return 1;
+		}
+	}
+}

@@ -1,0 +1,100 @@
+namespace game
+{
+    /// <summary>
+    /// Script record with no fields of its own. Its data is only the ScriptBase fields.
+    /// </summary>
+    public class Script_MarkNonTargetTemp : ScriptBase, IMetaStruct
+    {
+
+        /// <summary>
+        /// Must equal the value CLASS_ID returns.
+        /// </summary>
+        static public uint STATIC_CLASS_ID = 214747621;
+        public uint CLASS_ID() 
+        {
+            return 214747621;
+        }
+        public string CLASS_NAME()
+        {
+            return "Script_MarkNonTargetTemp";
+        }
+
+        public void reset()
+        {
+            base.reset();
+        }
+
+        public override void copy(IMetaStruct other)
+        {
+            // Throws InvalidCastException when other is not a Script_MarkNonTargetTemp.
+            this.copyFrom((Script_MarkNonTargetTemp)other);
+        }
+
+        public void copyFrom(Script_MarkNonTargetTemp other)
+        {
+            // Resets first, the same copy order used by the other records.
+            this.reset();
+            base.copyFrom(other);
+        }
+
+        public override IMetaStruct clone()
+        {
+            Script_MarkNonTargetTemp clone = new Script_MarkNonTargetTemp();
+            clone.copy(this);
+            return clone;
+        }
+
+        public override MetaIoError write(IDataWriter writer)
+        {
+            // The count is 0 because this type adds no fields.
+            var err = writer.BeginArray(getFieldsCount());
+            if (err != MetaIoError.OK)
+                return err;
+            err = writeFields(writer);
+            if (err != MetaIoError.OK)
+                return err;
+            return writer.EndArray();
+        }
+
+        public override MetaIoError writeFields(IDataWriter writer)
+        {
+            MetaIoError err = MetaIoError.OK;
+            // Only base fields are written. A new field needs a matching read in readFields, in
+            // the same position.
+            if ((err = base.writeFields(writer)) != MetaIoError.OK)
+                return err;
+            return err;
+        }
+
+        public override MetaIoError read(IDataReader reader) 
+        {
+            MetaIoError err = MetaIoError.OK;
+            err = reader.BeginArray();
+            // A NULL array counts as UNEXPECTED_DATA.
+            if (err != MetaIoError.OK) return (err == MetaIoError.NULL) ? MetaIoError.UNEXPECTED_DATA : err;
+            err = readFields(reader);
+            if (err != MetaIoError.OK) return err;
+            err = reader.EndArray();
+            if (err != MetaIoError.OK) return err;
+            return err;
+        }
+
+        public override MetaIoError readFields(IDataReader reader)
+        {
+            MetaIoError err = MetaIoError.OK;
+
+            // initialize values with default
+            reset();
+
+            // Reset ran first, so a failed base read leaves defaults.
+            if ((err = base.readFields(reader)) != MetaIoError.OK) return err;
+
+            return err;
+        }
+
+        public override int getFieldsCount()
+        {
+            return 0;
+        }
+    } // Script_MarkNonTargetTemp
+} // namespace game

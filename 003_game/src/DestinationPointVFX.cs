@@ -1,0 +1,20 @@
+using UnityEngine;
+
+namespace game
+{
+	public class DestinationPointVFX : MonoBehaviour
+	{
+		/// <summary>
+		/// Manual with no timer, so it lives until removed explicitly. Disabled, so VFX.Update
+		/// never runs billboard, emission or timer logic.
+		/// </summary>
+		public static VFX Make ()
+		{
+			VFX vfx = VFX.Create(Assets.R("effects/destination_point"));
+			vfx.gameObject.AddComponentOnce<DestinationPointVFX>();
+			vfx.manual = true;
+			vfx.enabled = false;
+			return vfx;
+		}	
+	}
+}

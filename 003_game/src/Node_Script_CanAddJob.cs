@@ -1,0 +1,35 @@
+using UnityEngine;
+using Ref;
+
+namespace game
+{
+	public class Node_Script_CanAddJob : ScriptNode<Script_CanAddJob>
+	{
+		bool SlotExists()
+		{
+			// Potion and mana production also require that the building is not being upgraded.
+			if (conf.type == EnumItemList.ITEM_UPGRADE_POTION)
+				return G.self.player.potion_prod.CanAddNewJob() && G.self.player.potion_prod.is_upgrading == false;
+
+			if (conf.type == EnumItemList.ITEM_CRAFT)
+				return G.self.player.craft_prod.CanAddNewJob();
+
+			if (conf.type == EnumItemList.ABILITY_UPGRADE)
+				return G.self.player.ability_upgrade_prod.CanAddNewJob();
+
+			if (conf.type == EnumItemList.ABILITY_EXTRACT_MANA)
+				return G.self.player.mana_drain_prod.CanAddNewJob() && G.self.player.mana_drain_prod.is_upgrading == false;
+
+			// Other list types never have a free slot.
+			return false;
+		}
+
+		public override BHS execute(object agent)
+		{
+			if (SlotExists() == false)
+				return BHS.FAILURE;
+
+			return BHS.SUCCESS;
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Clears the current animation trigger and fires Cancel. With wait set, it runs until the animator
+/// clears Cancel.
+/// </summary>
+public class Node_Script_CancelAnim : ScriptNode<Script_CancelAnim> {
+public Node_Script_CancelAnim() : base() {}
+public override void init(object agent) {
+            Animator animator = agent.AsComponent<Animator>();
+            AI component = agent.AsComponent<AI>();
+            // The trigger is cleared first so it does not start the animation again after the
+            // cancel.
+            if (component.current_animation_trigger.Length > 0) {
+                if (animator.GetBool(component.current_animation_trigger)) {
+                    animator.SetBool(component.current_animation_trigger, false);
+                }
+                component.current_animation_trigger = string.Empty;
+            }
+            animator.SetTrigger("Cancel");
+        }
+public override void deinit(object agent) {
+            if (conf.wait == 1) {
+                Animator animator = agent.AsComponent<Animator>();
+                // A Cancel still set when the node ends would cancel the next animation.
+                animator.SetBool("Cancel", false);
+            }
+        }
+public override bhl.BHS execute(object agent) {
+            if (conf.wait == 0) {
+                return bhl.BHS.SUCCESS;
+            }
+            Animator animator = agent.AsComponent<Animator>();
+            if (!animator.GetBool("Cancel")) {
+                return bhl.BHS.SUCCESS;
+            }
+            return bhl.BHS.RUNNING;
+        }
+}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Enables or disables a component found by type name, optionally on a child path. Behaviours and
+/// Renderers are handled, and other component kinds are ignored.
+/// </summary>
+public class Node_Script_EnableComponent : ScriptNode<Script_EnableComponent> {
+public Node_Script_EnableComponent() : base() {}
+public override bhl.BHS execute(object agent) {
+            GameObject gameObject = TargetUtils.Resolve(conf.target, agent as GameObject);
+            var enabled = conf.enable == 1;
+            // An empty path means the component is looked up on the resolved target itself.
+            if (conf.path.Length > 0) {
+                gameObject = gameObject.FindChild(conf.path);
+            }
+            Component component = gameObject.GetComponent(conf.name);
+            if ((component as Behaviour) != null) {
+                (component as Behaviour).enabled = enabled;
+            }
+            else if ((component as Renderer) != null) {
+                (component as Renderer).enabled = enabled;
+            }
+            return bhl.BHS.SUCCESS;
+        }
+}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Toggles a child of the equipped weapon or shield. A missing slot or child is not an error and
+/// still succeeds.
+/// </summary>
+public class Node_Script_EnableWeaponChild : ScriptNode<Script_EnableWeaponChild> {
+public Node_Script_EnableWeaponChild() : base() {}
+public override bhl.BHS execute(object agent) {
+            Equipment equipment = agent.AsComponent<Equipment>();
+            EquipmentSlot equipmentSlot = ((conf.is_shield != 0) ? equipment.GetShieldSlot() : equipment.GetWeaponSlot());
+            if (equipmentSlot == null) {
+                return bhl.BHS.SUCCESS;
+            }
+            GameObject gameObject = equipmentSlot.obj.FindChild(conf.path);
+            if (gameObject == null) {
+                return bhl.BHS.SUCCESS;
+            }
+            if (conf.enable == 1) {
+                // Particles are cleared before activation so stale particles do not reappear.
+                gameObject.ForeachComponentR<ParticleSystem>(delegate(Component c) {
+                    var particles = c as ParticleSystem;
+                    particles.Clear();
+                });
+            }
+            gameObject.SetActive(conf.enable == 1);
+            return bhl.BHS.SUCCESS;
+        }
+}
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Heals the unit conf.value HP per tick at freq_per_sec ticks a second. Fractional amounts are
+/// carried over until they reach a whole point.
+/// </summary>
+public class Node_Script_HealGuard : ScriptNode<Script_HealGuard> {
+float freq_call_timer;
+        float hp_accum;
+
+        public Node_Script_HealGuard() : base() {}
+public override void init(object agent) {
+            freq_call_timer = 0f;
+            hp_accum = 0f;
+        }
+public override bhl.BHS execute(object agent) {
+            Unit unit = agent.AsComponent<Unit>();
+            freq_call_timer -= Time.deltaTime;
+            if (freq_call_timer <= 0f) {
+                // At 4 ticks a second the timer resets to 0.25 seconds.
+                freq_call_timer = 1f / conf.freq_per_sec;
+                hp_accum += conf.value;
+                if (hp_accum >= 1f) {
+                    // The cast truncates. An accumulated 1.7 heals 1, and the remaining 0.7 is
+                    // then dropped by the reset.
+                    unit.combat.Heal((uint)hp_accum, 0f);
+                    hp_accum = 0f;
+                }
+            }
+            return bhl.BHS.RUNNING;
+        }
+}
+}

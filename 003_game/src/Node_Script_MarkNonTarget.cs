@@ -1,0 +1,23 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Sets whether the unit can be targeted, from conf.set, at node start.
+/// </summary>
+public class Node_Script_MarkNonTarget : ScriptNode<Script_MarkNonTarget> {
+public Node_Script_MarkNonTarget() : base() {}
+public override void init(object agent) {
+            Unit component = agent.AsComponent<Unit>();
+            component.MarkCanBeTarget(conf.set == 1, true);
+        }
+}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Starts the configured music clip and succeeds at once.
+/// </summary>
+public class Node_Script_MusicPlay : ScriptNode<Script_MusicPlay> {
+public Node_Script_MusicPlay() : base() {}
+public override bhl.BHS execute(object agent) {
+            Sound.PlayMusic(conf.clip);
+            return bhl.BHS.SUCCESS;
+        }
+}
+}

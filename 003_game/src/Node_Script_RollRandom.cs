@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Succeeds with a chance of roughly p percent.
+/// </summary>
+public class Node_Script_RollRandom : ScriptNode<Script_RollRandom> {
+private static readonly System.Random random = new System.Random();
+        public Node_Script_RollRandom() : base() {}
+public override bhl.BHS execute(object agent) {
+            // Next(100) returns 0 to 99 and the test is p >= roll, so p=30 succeeds on 31 of 100
+            // rolls. A p of 0 still succeeds on a roll of 0, and any p of 99 or more always
+            // succeeds.
+            int roll = random.Next(100);
+            if (conf.p >= roll) {
+                return bhl.BHS.SUCCESS;
+            }
+            return bhl.BHS.FAILURE;
+        }
+}
+}

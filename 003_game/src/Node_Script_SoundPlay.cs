@@ -1,0 +1,34 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Plays a sound at a configured position, or at world zero if none is given or the lookup fails.
+/// </summary>
+public class Node_Script_SoundPlay : ScriptNode<Script_SoundPlay> {
+public Node_Script_SoundPlay() : base() {}
+public override bhl.BHS execute(object agent) {
+            Vector3 pos = Vector3.zero;
+            if ((int)conf.pos.type != -1 && !PosUtils.TryApply(conf.pos, agent.AsComponent<Transform>(), ref pos)) {
+
+            }
+            // Scripted sounds are positional events only. Clip sounds are also tied to the agent
+            // object.
+            if (conf.source == EnumClipSource.SCRIPTED) {
+                Sound.Event(conf.sound, pos);
+            }
+            else if (conf.source == EnumClipSource.CLIP) {
+                Sound.Play(agent as GameObject, pos, conf.sound);
+            }
+            return bhl.BHS.SUCCESS;
+        }
+}
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Turns a resolved unit toward a position or rotation over time. It succeeds once within the angle
+/// threshold.
+/// </summary>
+public class Node_Script_TurnTo : ScriptNode<Script_TurnTo> {
+/// <summary>
+/// A weak reference so the node does not keep a destroyed unit alive. A null pointer ends the node
+/// with success.
+/// </summary>
+WeakRef<Unit> wsubj = new WeakRef<Unit>(null);
+
+        public Node_Script_TurnTo() : base() {}
+public override void init(object agent) {
+            GameObject gameObject = TargetUtils.Resolve(conf.subject, agent as GameObject);
+            Unit component = gameObject.GetComponent<Unit>();
+            // The turn layer starts at weight 0 and returns to 0 on deinit, so turning blends only
+            // while rotating.
+            if (component.proto.turn_layer != -1) {
+                component.anim.SetLayerWeight(component.proto.turn_layer, 0f);
+            }
+            wsubj.ptr = component;
+        }
+public override void deinit(object agent) {
+            Unit ptr = wsubj.ptr;
+            if (ptr != null && ptr.proto.turn_layer != -1) {
+                ptr.anim.SetLayerWeight(ptr.proto.turn_layer, 0f);
+            }
+        }
+public override bhl.BHS execute(object agent) {
+            Unit ptr = wsubj.ptr;
+            if (ptr == null) {
+                return bhl.BHS.SUCCESS;
+            }
+            float deltaTime = Time.deltaTime;
+            if ((int)conf.pos.type != -1) {
+                Vector3 outPos = Vector3.zero;
+                // A position that cannot be resolved ends the turn as success rather than waiting.
+                if (!PosUtils.TryApply(conf.pos, agent.AsComponent<Transform>(), ref outPos)) {
+                    return bhl.BHS.SUCCESS;
+                }
+                Vector3 dir = outPos - ptr.transform.position;
+                // Turn speed is the AI speed multiplier times the proto turn rate per second.
+                if (RotationUtils.RotateTowards(ptr, dir, deltaTime, ptr.ai.speed.Get() * (float)ptr.proto.turn_speed_per_sec, conf.angle_threshold) > 0) {
+                    return bhl.BHS.SUCCESS;
+                }
+            }
+            else if ((int)conf.rot.type != -1) {
+                Quaternion rot = RotationUtils.Apply(conf.rot, agent.AsComponent<Transform>());
+                if (RotationUtils.Rotate(ptr, rot, deltaTime, ptr.ai.speed.Get() * (float)ptr.proto.turn_speed_per_sec, conf.angle_threshold) > 0) {
+                    return bhl.BHS.SUCCESS;
+                }
+            }
+            // The turn layer is weighted only while still rotating.
+            if (ptr.proto.turn_layer != -1) {
+                ptr.anim.SetLayerWeight(ptr.proto.turn_layer, ptr.proto.turn_weight);
+            }
+            return bhl.BHS.RUNNING;
+        }
+}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Snaps the agent to face a position or rotation instantly. It always succeeds, including when the
+/// position cannot be resolved.
+/// </summary>
+public class Node_Script_TurnToNow : ScriptNode<Script_TurnToNow> {
+public Node_Script_TurnToNow() : base() {}
+public override bhl.BHS execute(object agent) {
+            Transform component = agent.AsComponent<Transform>();
+            if ((int)conf.pos.type != -1) {
+                Vector3 outPos = Vector3.zero;
+                if (!PosUtils.TryApply(conf.pos, agent.AsComponent<Transform>(), ref outPos)) {
+                    return bhl.BHS.SUCCESS;
+                }
+                component.TurnTo(outPos);
+            }
+            else if ((int)conf.rot.type != -1) {
+                Quaternion rotation = RotationUtils.Apply(conf.rot, component);
+                component.rotation = rotation;
+            }
+            return bhl.BHS.SUCCESS;
+        }
+}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using Slash.Unity.DataBind.Core.Presentation;
+using Slash.Unity.DataBind.Core.Data;
+using Slash.Collections.AStar.Pathfinding;
+using Spine.Unity;
+using bhl;
+using CodeStage.AntiCheat.ObscuredTypes;
+using SmartLocalization;
+using Norlevik;
+using Holoville.HOTween.Core;
+
+namespace game {
+/// <summary>
+/// Takes the unit out of world registration when the node starts.
+/// </summary>
+public class Node_Script_UnitWorldUnregister : ScriptNode<Script_UnitWorldUnregister> {
+public Node_Script_UnitWorldUnregister() : base() {}
+public override void init(object agent) {
+            Unit component = agent.AsComponent<Unit>();
+            component.RegisterInWorld(false);
+        }
+}
+}
