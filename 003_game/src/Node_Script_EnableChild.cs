@@ -1,14 +1,7 @@
 using System;
 using UnityEngine;
-using Slash.Unity.DataBind.Core.Presentation;
-using Slash.Unity.DataBind.Core.Data;
-using Slash.Collections.AStar.Pathfinding;
-using Spine.Unity;
 using bhl;
 using CodeStage.AntiCheat.ObscuredTypes;
-using SmartLocalization;
-using Norlevik;
-using Holoville.HOTween.Core;
 
 namespace game {
 /// <summary>

@@ -1,13 +1,6 @@
 using UnityEngine;
-using Slash.Unity.DataBind.Core.Presentation;
-using Slash.Unity.DataBind.Core.Data;
-using Slash.Collections.AStar.Pathfinding;
-using Spine.Unity;
 using bhl;
 using CodeStage.AntiCheat.ObscuredTypes;
-using SmartLocalization;
-using Norlevik;
-using Holoville.HOTween.Core;
 
 namespace game {
 /// <summary>
