@@ -1,6 +1,4 @@
 using System;
-using BHL;
-using obscured;
 
 namespace game
 {

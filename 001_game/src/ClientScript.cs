@@ -1,7 +1,6 @@
 using game;
-using game.main;
 using System.Collections.Generic;
-using static MetaHelper;
+using static game.MetaHelper;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 namespace game {

@@ -1,5 +1,3 @@
-using MetaGen;
-using MetaGen.CSharpExtension;
 
 namespace game
 {

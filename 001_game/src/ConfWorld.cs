@@ -11,7 +11,7 @@ public class ConfWorld : ConfBase , IMetaStruct
     public uint CLASS_ID() { return STATIC_CLASS_ID; } // 7179230
     public string CLASS_NAME() { return "ConfWorld"; }
     public List<uint> regions = new List<uint>();
-    public override void reset()
+    public new void reset()
     {
         base.reset();
         if (regions == null) regions = new List<uint>();

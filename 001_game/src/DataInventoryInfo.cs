@@ -1,4 +1,3 @@
-using meta;
 
 namespace game {
     /// <summary>

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Reflection.Emit;
-using GameDataEditor;
-using game.Meta;
-using game.Common;
 
 namespace game
 {

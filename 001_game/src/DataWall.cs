@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using meta;
 
 namespace game {
     /// <summary>

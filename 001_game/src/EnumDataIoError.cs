@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     
     /// <summary>
     /// Each read or write step returns one of these. Only SUCCESS lets the next step run; any other

@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     
     /// <summary>
     /// Values run from 0 to 6 without gaps. A field that was never set holds LAYOUT.

@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     /// <summary>
     /// No member is 0, so a default-initialised field of this type matches none of these names.
     /// </summary>

@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     
     /// <summary>
     /// ERROR is 0, so a field that was never set reads as ERROR, not INITIAL.

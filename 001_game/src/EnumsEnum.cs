@@ -315,6 +315,8 @@ namespace game
 		IDENTIFIER = 2,
 		FUNC = 3,
 		STRING = 4,
+		VAR = IDENTIFIER,
+		FUNCTION = FUNC,
 	}
 
 	/// <summary>
@@ -837,6 +839,7 @@ namespace game
 	}
 
 	public enum EnumStatsProvider {
+		NONE = 0,
 		NSTATS = 1,
 		AMPLITUDE = 2,
 		FB = 3,
@@ -869,6 +872,7 @@ namespace game
 	}
 
 	public enum EnumStatusEffectKind {
+		REGULAR = 0,
 		MODIFIER = 1,
 		DISABLING = 2,
 		DOT = 3,

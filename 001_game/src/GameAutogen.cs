@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Meta;
 using CodeStage.AntiCheat.ObscuredTypes;
 namespace game
 {

@@ -18,7 +18,7 @@ public class ProtoBaseDungeon : ProtoBaseLocation , IMetaStruct
     public uint never_show;
     public uint loot_config;
     public ConfAtlasItem banner_sprite = new ConfAtlasItem();
-    public override void reset()
+    public new virtual void reset()
     {
         base.reset();
         auto_open = 1u;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using MetaGen;
-using MetaGen.CSharpExtension;
 
 namespace game
 {

@@ -17,7 +17,7 @@ public class ProtoWorldRegion : ProtoBase , IMetaStruct
     public uint auto_open = 1;
     public List<uint> locations = new List<uint>();
     public uint locked_by_gate;
-    public override void reset()
+    public new void reset()
     {
         base.reset();
         auto_open = 1u;

@@ -1,4 +1,3 @@
-using MetaLib;
 using System.Collections.Generic;
 
 namespace game

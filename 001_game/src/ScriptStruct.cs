@@ -64,7 +64,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			// The array length written here is getFieldsCount(), and the reader checks it when the
 			// array begins. Adding a field to writeFields without raising getFieldsCount() makes
@@ -84,7 +84,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -110,7 +110,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -138,7 +138,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			// readFields resets first, so every field keeps its declared default until the stream
@@ -229,7 +229,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -246,7 +246,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -277,7 +277,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -302,7 +302,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -390,7 +390,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -407,7 +407,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -438,7 +438,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -463,7 +463,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -537,7 +537,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -554,7 +554,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -580,7 +580,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -605,7 +605,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -689,7 +689,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -706,7 +706,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -744,7 +744,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -769,7 +769,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -846,7 +846,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -863,7 +863,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -889,7 +889,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -914,7 +914,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -989,7 +989,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -1006,7 +1006,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -1037,7 +1037,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -1062,7 +1062,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -1140,7 +1140,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -1157,7 +1157,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -1183,7 +1183,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -1208,7 +1208,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -1284,7 +1284,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -1301,7 +1301,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -1327,7 +1327,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -1352,7 +1352,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();
@@ -1448,7 +1448,7 @@ namespace game
 		// IMetaWriter
 		//
 		//---------------------------------
-		public override MetaIoError write(MetaHelper.IDataWriter writer)
+		public override MetaIoError write(IDataWriter writer)
 		{
 			var res = writer.BeginArray(getFieldsCount());
 			if (res != MetaIoError.OK)
@@ -1465,7 +1465,7 @@ namespace game
 			return writer.EndArray();
 		}
 
-		public override MetaIoError writeFields(MetaHelper.IDataWriter writer)
+		public override MetaIoError writeFields(IDataWriter writer)
 		{
 			MetaIoError res;
 			
@@ -1501,7 +1501,7 @@ namespace game
 		//---------------------------------
 		
 		
-		public override MetaIoError read(MetaHelper.IDataReader reader)
+		public override MetaIoError read(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 
@@ -1526,7 +1526,7 @@ namespace game
 			return res;
 		}
 
-		public override MetaIoError readFields(MetaHelper.IDataReader reader)
+		public override MetaIoError readFields(IDataReader reader)
 		{
 			var res = MetaIoError.OK;
 			reset();

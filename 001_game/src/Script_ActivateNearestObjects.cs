@@ -39,14 +39,14 @@ namespace game {
         /// disagree.
         /// </summary>
         public static uint STATIC_CLASS_ID = 244563601;
-        public override uint CLASS_ID() { return 244563601; }
-        public override string CLASS_NAME() {return "Script_ActivateNearestObjects";}
+        public new uint CLASS_ID() { return 244563601; }
+        public new string CLASS_NAME() {return "Script_ActivateNearestObjects";}
 
         /// <summary>
         /// Puts every field back to its default. Both copyFrom and readFields call this first, so
         /// they always start from a known state.
         /// </summary>
-        public override void reset()
+        public new void reset()
         {
             base.reset();
             root = string.Empty;
@@ -283,13 +283,13 @@ namespace game {
         }
 
         public static uint STATIC_CLASS_ID = 32131611;
-        public override uint CLASS_ID() { return 32131611; }
-        public override string CLASS_NAME() {return "Script_GameObjectSetTag";}
+        public new uint CLASS_ID() { return 32131611; }
+        public new string CLASS_NAME() {return "Script_GameObjectSetTag";}
 
         /// <summary>
         /// Restores defaults and keeps objects non-null. Both copyFrom and readFields rely on this.
         /// </summary>
-        public override void reset()
+        public new void reset()
         {
             base.reset();
             root = string.Empty;
@@ -468,10 +468,10 @@ namespace game {
         }
 
         public static uint STATIC_CLASS_ID = 77184811;
-        public override uint CLASS_ID() { return 77184811; }
-        public override string CLASS_NAME() {return "Script_CameraShake";}
+        public new uint CLASS_ID() { return 77184811; }
+        public new string CLASS_NAME() {return "Script_CameraShake";}
 
-        public override void reset()
+        public new void reset()
         {
             base.reset();
             intensity = 0f;
@@ -616,13 +616,13 @@ namespace game {
         }
 
         public static uint STATIC_CLASS_ID = 25614714;
-        public override uint CLASS_ID() { return 25614714; }
-        public override string CLASS_NAME() {return "Script_StatusEffectApply";}
+        public new uint CLASS_ID() { return 25614714; }
+        public new string CLASS_NAME() {return "Script_StatusEffectApply";}
 
         /// <summary>
         /// All flags default to 0 and all floats to 0. effect defaults to NONE.
         /// </summary>
-        public override void reset()
+        public new void reset()
         {
             base.reset();
             effect = EnumStatusEffect.NONE;
@@ -957,14 +957,14 @@ namespace game {
         }
 
         public static uint STATIC_CLASS_ID = 4388388;
-        public override uint CLASS_ID() { return 4388388; }
-        public override string CLASS_NAME() {return "Script_StatusEffectOverTime";}
+        public new uint CLASS_ID() { return 4388388; }
+        public new string CLASS_NAME() {return "Script_StatusEffectOverTime";}
 
         /// <summary>
         /// hit_type resets to DOT and freq_per_sec to 1. These are the only non-zero defaults in
         /// this record.
         /// </summary>
-        public override void reset()
+        public new void reset()
         {
             base.reset();
             hit_type = EnumHit.DOT;

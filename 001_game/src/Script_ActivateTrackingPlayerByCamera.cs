@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     /// <summary>
     /// Script step with no fields of its own. Everything it writes or reads comes from ScriptBase.
     /// </summary>
@@ -28,62 +27,62 @@ namespace game
             base.reset();
         }
         
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError error = writer.BeginArray(getFieldsCount());
-            if (error != EnumDataIoError.SUCCESS)
+            MetaIoError error = writer.BeginArray(getFieldsCount());
+            if (error != MetaIoError.SUCCESS)
             {
                 return error;
             }
             error = writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return writer.EndArray();
         }
         
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = base.writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = reader.BeginArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.readFields(reader);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = reader.EndArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             // Reset runs before reading. If a read fails partway, fields not yet reached keep
             // their defaults instead of values from an earlier read.
             reset();
-            EnumDataIoError tmp0_error = base.readFields(reader);
+            MetaIoError tmp0_error = base.readFields(reader);
             error = tmp0_error;
-            if (EnumDataIoError.SUCCESS != tmp0_error)
+            if (MetaIoError.SUCCESS != tmp0_error)
             {
                 return error;
             }

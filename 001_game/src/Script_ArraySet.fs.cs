@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
-using pb;
 
 namespace game
 {

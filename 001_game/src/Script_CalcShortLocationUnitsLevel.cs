@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     /// <summary>
     /// Serialized field order is base fields, var, then base_level as an unsigned 32-bit value.
     /// </summary>
@@ -42,86 +41,86 @@ namespace game
             this.base_level = 1;
         }
         
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError error = writer.BeginArray(getFieldsCount());
-            if (error != EnumDataIoError.SUCCESS)
+            MetaIoError error = writer.BeginArray(getFieldsCount());
+            if (error != MetaIoError.SUCCESS)
             {
                 return error;
             }
             error = writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return writer.EndArray();
         }
         
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = base.writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.var.write(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             // Written with WriteU32. Reading must use ReadU32 at the same position, or every later
             // value shifts.
             error = writer.WriteU32(this.base_level);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = reader.BeginArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.readFields(reader);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = reader.EndArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             reset();
-            EnumDataIoError tmp0_error = base.readFields(reader);
+            MetaIoError tmp0_error = base.readFields(reader);
             error = tmp0_error;
-            if (EnumDataIoError.SUCCESS != tmp0_error)
+            if (MetaIoError.SUCCESS != tmp0_error)
             {
                 return error;
             }
-            EnumDataIoError tmp1_error = this.var.read(reader);
+            MetaIoError tmp1_error = this.var.read(reader);
             error = tmp1_error;
-            if (EnumDataIoError.SUCCESS != tmp1_error)
+            if (MetaIoError.SUCCESS != tmp1_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_CalcShortLocationUnitsLevel.var\', " + error);
                 return error;
             }
             // Reads straight into the field through ref.
-            EnumDataIoError tmp2_error = reader.ReadU32(ref this.base_level);
+            MetaIoError tmp2_error = reader.ReadU32(ref this.base_level);
             error = tmp2_error;
-            if (EnumDataIoError.SUCCESS != tmp2_error)
+            if (MetaIoError.SUCCESS != tmp2_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_CalcShortLocationUnitsLevel.base_level\', " + error);
                 return error;

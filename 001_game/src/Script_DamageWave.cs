@@ -1,5 +1,4 @@
 using UnityEngine;
-using library;
 using CodeStage.AntiCheat.ObscuredTypes;
 namespace game {
 	/// <summary>

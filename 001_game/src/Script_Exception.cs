@@ -8,7 +8,6 @@
 // source json: Script_Exception_autogen.cs
 //
 //-------------------------------------
-using MetaIo;
 #pragma warning disable 0111, 0219, 0660, 0661, 0169, 0414
 namespace game
 {

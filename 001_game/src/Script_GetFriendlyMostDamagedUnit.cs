@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     /// <summary>
     /// Script step whose only own field is var, written after the base fields.
     /// </summary>
@@ -37,72 +36,72 @@ namespace game
             this.var.reset();
         }
         
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError error = writer.BeginArray(getFieldsCount());
-            if (error != EnumDataIoError.SUCCESS)
+            MetaIoError error = writer.BeginArray(getFieldsCount());
+            if (error != MetaIoError.SUCCESS)
             {
                 return error;
             }
             error = writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return writer.EndArray();
         }
         
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = base.writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             // var follows the base fields. readFields must read in the same order.
             error = this.var.write(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = reader.BeginArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.readFields(reader);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = reader.EndArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             reset();
-            EnumDataIoError tmp0_error = base.readFields(reader);
+            MetaIoError tmp0_error = base.readFields(reader);
             error = tmp0_error;
-            if (EnumDataIoError.SUCCESS != tmp0_error)
+            if (MetaIoError.SUCCESS != tmp0_error)
             {
                 return error;
             }
-            EnumDataIoError tmp1_error = this.var.read(reader);
+            MetaIoError tmp1_error = this.var.read(reader);
             error = tmp1_error;
-            if (EnumDataIoError.SUCCESS != tmp1_error)
+            if (MetaIoError.SUCCESS != tmp1_error)
             {
                 // The logged message names the field that failed. The error itself is returned
                 // unchanged.

@@ -1,7 +1,6 @@
 namespace game
 {
     using game;
-    using MsgPack.Serialization;
     using System.Collections.Generic;
     /// <summary>
     /// Serialized field order is base fields, var, filter as a nested string array, then radius.
@@ -48,38 +47,38 @@ namespace game
             this.radius = 0f;
         }
         
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError error = writer.BeginArray(getFieldsCount());
-            if (error != EnumDataIoError.SUCCESS)
+            MetaIoError error = writer.BeginArray(getFieldsCount());
+            if (error != MetaIoError.SUCCESS)
             {
                 return error;
             }
             error = writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return writer.EndArray();
         }
         
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = base.writeFields(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.var.write(writer);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             // A null filter is written as an empty array. Reading it back gives an empty list,
             // never null.
             error = writer.BeginArray(((this.filter != null? this.filter.Count: 0)));
-            if (error != EnumDataIoError.SUCCESS)
+            if (error != MetaIoError.SUCCESS)
             {
                 return error;
             }
@@ -90,66 +89,66 @@ namespace game
                 for (; ((this.filter != null) && (i < this.filter.Count)); i += 1)
                 {
                     error = writer.WriteString(this.filter[i]);
-                    if (EnumDataIoError.SUCCESS != error)
+                    if (MetaIoError.SUCCESS != error)
                     {
                         return error;
                     }
                 }
             }
             error = writer.EndArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = writer.WriteFloat(this.radius);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             error = reader.BeginArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = this.readFields(reader);
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             error = reader.EndArray();
-            if (EnumDataIoError.SUCCESS != error)
+            if (MetaIoError.SUCCESS != error)
             {
                 return error;
             }
             return error;
         }
         
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError error = EnumDataIoError.SUCCESS;
+            MetaIoError error = MetaIoError.SUCCESS;
             reset();
-            EnumDataIoError tmp0_error = base.readFields(reader);
+            MetaIoError tmp0_error = base.readFields(reader);
             error = tmp0_error;
-            if (EnumDataIoError.SUCCESS != tmp0_error)
+            if (MetaIoError.SUCCESS != tmp0_error)
             {
                 return error;
             }
-            EnumDataIoError tmp1_error = this.var.read(reader);
+            MetaIoError tmp1_error = this.var.read(reader);
             error = tmp1_error;
-            if (EnumDataIoError.SUCCESS != tmp1_error)
+            if (MetaIoError.SUCCESS != tmp1_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_GetFriendlyUnitForMotivation.var\', " + error);
                 return error;
             }
-            EnumDataIoError tmp2_error = reader.BeginArray();
+            MetaIoError tmp2_error = reader.BeginArray();
             error = tmp2_error;
-            if (EnumDataIoError.SUCCESS != tmp2_error)
+            if (MetaIoError.SUCCESS != tmp2_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_GetFriendlyUnitForMotivation.filter.BeginArray\', " + error);
                 return error;
@@ -158,7 +157,7 @@ namespace game
                 int count = 0;
                 // count is the number of strings recorded in the nested array.
                 error = reader.GetArraySize(ref count);
-                if (EnumDataIoError.SUCCESS != error)
+                if (MetaIoError.SUCCESS != error)
                 {
                     return error;
                 }
@@ -170,9 +169,9 @@ namespace game
                 {
                     // Each item starts as an empty string before ReadString fills it.
                     string tmp3_item = System.String.Empty;
-                    EnumDataIoError tmp3_error = reader.ReadString(ref tmp3_item);
+                    MetaIoError tmp3_error = reader.ReadString(ref tmp3_item);
                     error = tmp3_error;
-                    if (EnumDataIoError.SUCCESS != tmp3_error)
+                    if (MetaIoError.SUCCESS != tmp3_error)
                     {
                         MetaHelper.LogError.Invoke("Failed read \'Script_GetFriendlyUnitForMotivation.filter.[]\', " + error);
                         return error;
@@ -181,16 +180,16 @@ namespace game
                 }
             }
             // Closes the nested filter array. radius can only be read after this.
-            EnumDataIoError tmp4_error = reader.EndArray();
+            MetaIoError tmp4_error = reader.EndArray();
             error = tmp4_error;
-            if (EnumDataIoError.SUCCESS != tmp4_error)
+            if (MetaIoError.SUCCESS != tmp4_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_GetFriendlyUnitForMotivation.filter.EndArray\', " + error);
                 return error;
             }
-            EnumDataIoError tmp5_error = reader.ReadFloat(ref this.radius);
+            MetaIoError tmp5_error = reader.ReadFloat(ref this.radius);
             error = tmp5_error;
-            if (EnumDataIoError.SUCCESS != tmp5_error)
+            if (MetaIoError.SUCCESS != tmp5_error)
             {
                 MetaHelper.LogError.Invoke("Failed read \'Script_GetFriendlyUnitForMotivation.radius\', " + error);
                 return error;

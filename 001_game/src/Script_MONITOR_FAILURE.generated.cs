@@ -1,4 +1,3 @@
-using MetaLib;
 
 namespace game
 {

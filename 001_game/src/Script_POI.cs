@@ -1,22 +1,11 @@
 using System;
 
-using MetaIoError = MetaIo.MetaIoError;
-using MetaIoCharSource = MetaIo.MetaIoCharSource;
-using IDataReader = MetaIo.IDataReader;
-using IDataWriter = MetaIo.IDataWriter;
 
-using KSoft;
-using KSoft.Collections;
-using Bitter = KSoft.ArrayPoolBitter;
 
-using math = MathLib.math;
 
-using Ammo = AmmoHangers.AmmoHangerType1.EType;
-using Ammo2 = game.AmmoType.EType;
 
 using CodeStage.AntiCheat.ObscuredTypes;
 
-using MetaHelper = global::MetaHelper;
 
 namespace game
 {

@@ -1,4 +1,3 @@
-using CB;
 
 namespace game {
 /// <summary>

@@ -1,5 +1,4 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using pb;
 
 namespace game
 {

@@ -1,4 +1,3 @@
-using MetaCommon;
 using System.Collections.Generic;
 
 

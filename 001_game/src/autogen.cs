@@ -3,7 +3,6 @@ using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using shared;
 
 namespace game {
 /// <summary>

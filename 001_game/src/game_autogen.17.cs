@@ -1,5 +1,3 @@
-using MsgPack;
-using MsgPack.Serialization;
 
 namespace game
 {
@@ -37,13 +35,13 @@ namespace game
         /// Writes the record as one array. The count announced to BeginArray must equal the number
         /// of values writeFields emits, here 3: lib, linkid, hash.
         /// </summary>
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError ret = writer.BeginArray(getFieldsCount());
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            MetaIoError ret = writer.BeginArray(getFieldsCount());
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = writeFields(writer);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return writer.EndArray();
         }
@@ -52,15 +50,15 @@ namespace game
         /// The order of these writes is the wire layout. readFields must consume values in exactly
         /// this order, and reordering or inserting fields changes how data already stored is read.
         /// </summary>
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             // Every write stops at the first failure and returns that error. Values after it are
             // not written, so the array is left short of its announced count.
-            if ((ret = writer.WriteString(lib)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteString(linkid)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteU32(hash)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteString(lib)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteString(linkid)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU32(hash)) != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -68,20 +66,20 @@ namespace game
         /// <summary>
         /// The record must arrive as its own array. A bare sequence of values fails at BeginArray.
         /// </summary>
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             ret =  reader.BeginArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = readFields(reader);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             // After readFields has taken all the fields, EndArray must close this record's array
             // before the outer reader continues.
             ret = reader.EndArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -90,9 +88,9 @@ namespace game
         /// Reads the fields without an enclosing array. This lets the fields be read inline inside
         /// a containing record's array.
         /// </summary>
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             // Clearing first means that if a read fails partway, the fields not yet read hold
             // defaults rather than values left over from an earlier read.
@@ -100,9 +98,9 @@ namespace game
 
             // Each failure is logged with the qualified field name and the error code, then
             // returned at once. The remaining fields keep the values reset() gave them.
-            if ((ret = reader.ReadString(ref lib)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.lib', " + ret); return ret; }
-            if ((ret = reader.ReadString(ref linkid)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.linkid', " + ret); return ret; }
-            if ((ret = reader.ReadU32(ref hash)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.hash', " + ret); return ret; }
+            if ((ret = reader.ReadString(ref lib)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.lib', " + ret); return ret; }
+            if ((ret = reader.ReadString(ref linkid)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.linkid', " + ret); return ret; }
+            if ((ret = reader.ReadU32(ref hash)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ResourceRef.hash', " + ret); return ret; }
 
             return ret;
         }
@@ -117,6 +115,9 @@ namespace game
         /// here later. Strings are shared by reference, which is harmless because strings are
         /// immutable.
         /// </summary>
+        public void copy(IMetaStruct other) { copyFrom((ResourceRef)other); }
+        public IMetaStruct clone() { var r = new ResourceRef(); r.copyFrom(this); return r; }
+
         public void copyFrom(ResourceRef other)
         {
             reset();
@@ -155,13 +156,13 @@ namespace game
             alpha = 0;
         }
 
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError ret = writer.BeginArray(getFieldsCount());
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            MetaIoError ret = writer.BeginArray(getFieldsCount());
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = writeFields(writer);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return writer.EndArray();
         }
@@ -170,30 +171,30 @@ namespace game
         /// The four channels are written as floats in the order red, green, blue, alpha. No
         /// clamping happens here, so values outside any expected range round-trip unchanged.
         /// </summary>
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
-            if ((ret = writer.WriteFloat(red)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(green)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(blue)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(alpha)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(red)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(green)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(blue)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(alpha)) != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
 
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             ret =  reader.BeginArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = readFields(reader);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = reader.EndArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -202,16 +203,16 @@ namespace game
         /// Clears all four channels first, so a failure on, say, blue leaves blue and alpha at 0
         /// while red and green hold the newly read values.
         /// </summary>
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             reset();
 
-            if ((ret = reader.ReadFloat(ref red)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.red', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref green)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.green', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref blue)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.blue', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref alpha)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.alpha', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref red)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.red', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref green)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.green', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref blue)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.blue', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref alpha)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleColor.alpha', " + ret); return ret; }
 
             return ret;
         }
@@ -225,6 +226,9 @@ namespace game
         /// Copies values into this instance instead of taking other's reference, so later edits to
         /// other do not show up here. other must not be null.
         /// </summary>
+        public virtual void copy(IMetaStruct other) { copyFrom((ConfParticleColor)other); }
+        public virtual IMetaStruct clone() { var r = new ConfParticleColor(); r.copyFrom(this); return r; }
+
         public void copyFrom(ConfParticleColor other)
         {
             reset();
@@ -257,39 +261,39 @@ namespace game
             data = string.Empty;
         }
 
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError ret = writer.BeginArray(getFieldsCount());
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            MetaIoError ret = writer.BeginArray(getFieldsCount());
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = writeFields(writer);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return writer.EndArray();
         }
 
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
-            if ((ret = writer.WriteString(name)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteString(data)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteString(name)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteString(data)) != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
 
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             ret =  reader.BeginArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = readFields(reader);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = reader.EndArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -298,14 +302,14 @@ namespace game
         /// Leaves name and data empty on failure of the first read, and data empty on failure of
         /// the second.
         /// </summary>
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             reset();
 
-            if ((ret = reader.ReadString(ref name)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleTexture.name', " + ret); return ret; }
-            if ((ret = reader.ReadString(ref data)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleTexture.data', " + ret); return ret; }
+            if ((ret = reader.ReadString(ref name)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleTexture.name', " + ret); return ret; }
+            if ((ret = reader.ReadString(ref data)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticleTexture.data', " + ret); return ret; }
 
             return ret;
         }
@@ -314,6 +318,9 @@ namespace game
         {
             return 2;
         }
+
+        public virtual void copy(IMetaStruct other) { copyFrom((ConfParticleTexture)other); }
+        public virtual IMetaStruct clone() { var r = new ConfParticleTexture(); r.copyFrom(this); return r; }
 
         public void copyFrom(ConfParticleTexture other)
         {
@@ -453,13 +460,13 @@ namespace game
         /// All base and derived fields go into a single array, not an array nested inside another.
         /// The count passed to BeginArray has to cover the base fields as well.
         /// </summary>
-        public new EnumDataIoError write(IDataWriter writer)
+        public new MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError ret = writer.BeginArray(getFieldsCount());
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            MetaIoError ret = writer.BeginArray(getFieldsCount());
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = writeFields(writer);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return writer.EndArray();
         }
@@ -468,69 +475,69 @@ namespace game
         /// Base fields come first, so the flat layout is the ConfBase fields followed by texture
         /// through rotationEndVariance. readFields consumes them in the same order.
         /// </summary>
-        public new EnumDataIoError writeFields(IDataWriter writer)
+        public new MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
-            if ((ret = base.writeFields(writer)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = base.writeFields(writer)) != MetaIoError.SUCCESS) { return ret; }
             // Nested records are written with write(), not writeFields(), so each one takes a
             // single slot holding its own array. For example, a colour is one slot that contains
             // four floats.
-            if ((ret = texture.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = sourcePosition.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = sourcePositionVariance.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(speed)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(speedVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(particleLifeSpan)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(particleLifespanVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(angle)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(angleVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = gravity.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(radialAcceleration)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(tangentialAcceleration)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(radialAccelVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(tangentialAccelVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = startColor.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = startColorVariance.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = finishColor.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = finishColorVariance.write(writer)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(maxParticles)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(startParticleSize)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(startParticleSizeVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(finishParticleSize)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(FinishParticleSizeVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(duration)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = texture.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = sourcePosition.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = sourcePositionVariance.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(speed)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(speedVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(particleLifeSpan)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(particleLifespanVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(angle)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(angleVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = gravity.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(radialAcceleration)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(tangentialAcceleration)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(radialAccelVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(tangentialAccelVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = startColor.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = startColorVariance.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = finishColor.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = finishColorVariance.write(writer)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(maxParticles)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(startParticleSize)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(startParticleSizeVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(finishParticleSize)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(FinishParticleSizeVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(duration)) != MetaIoError.SUCCESS) { return ret; }
             // emitterType is written as a signed 32-bit value, while the blend factors below are
             // unsigned 32-bit. Changing either type changes the encoding and how stored data is
             // read back.
-            if ((ret = writer.WriteI32(emitterType)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(maxRadius)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(maxRadiusVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(minRadius)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotatePerSecond)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotatePerSecondVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteU32(blendFuncSource)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteU32(blendFuncDestination)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotationStart)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotationStartVariance)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotationEnd)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteFloat(rotationEndVariance)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteI32(emitterType)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(maxRadius)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(maxRadiusVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(minRadius)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotatePerSecond)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotatePerSecondVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU32(blendFuncSource)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU32(blendFuncDestination)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotationStart)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotationStartVariance)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotationEnd)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteFloat(rotationEndVariance)) != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
 
-        public new EnumDataIoError read(IDataReader reader)
+        public new MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             ret =  reader.BeginArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = readFields(reader);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = reader.EndArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -539,53 +546,53 @@ namespace game
         /// The reset() here is this class's own, which runs base.reset() and clears every nested
         /// record. A partial read therefore never mixes new values with old ones.
         /// </summary>
-        public new EnumDataIoError readFields(IDataReader reader)
+        public new MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             reset();
 
             // A base failure is returned without a log line of its own here. Every field after it
             // keeps its reset value.
-            if ((ret = base.readFields(reader)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = base.readFields(reader)) != MetaIoError.SUCCESS) { return ret; }
             // Nested reads go through read(), so each nested record must appear as its own array
             // at this position in the stream.
-            if ((ret = texture.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.texture', " + ret); return ret; }
-            if ((ret = sourcePosition.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.sourcePosition', " + ret); return ret; }
-            if ((ret = sourcePositionVariance.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.sourcePositionVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref speed)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.speed', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref speedVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.speedVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref particleLifeSpan)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.particleLifeSpan', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref particleLifespanVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.particleLifespanVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref angle)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.angle', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref angleVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.angleVariance', " + ret); return ret; }
-            if ((ret = gravity.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.gravity', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref radialAcceleration)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.radialAcceleration', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref tangentialAcceleration)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.tangentialAcceleration', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref radialAccelVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.radialAccelVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref tangentialAccelVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.tangentialAccelVariance', " + ret); return ret; }
-            if ((ret = startColor.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startColor', " + ret); return ret; }
-            if ((ret = startColorVariance.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startColorVariance', " + ret); return ret; }
-            if ((ret = finishColor.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishColor', " + ret); return ret; }
-            if ((ret = finishColorVariance.read(reader)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishColorVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref maxParticles)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxParticles', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref startParticleSize)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startParticleSize', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref startParticleSizeVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startParticleSizeVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref finishParticleSize)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishParticleSize', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref FinishParticleSizeVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.FinishParticleSizeVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref duration)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.duration', " + ret); return ret; }
-            if ((ret = reader.ReadI32(ref emitterType)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.emitterType', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref maxRadius)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxRadius', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref maxRadiusVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxRadiusVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref minRadius)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.minRadius', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotatePerSecond)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotatePerSecond', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotatePerSecondVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotatePerSecondVariance', " + ret); return ret; }
-            if ((ret = reader.ReadU32(ref blendFuncSource)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.blendFuncSource', " + ret); return ret; }
-            if ((ret = reader.ReadU32(ref blendFuncDestination)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.blendFuncDestination', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotationStart)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationStart', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotationStartVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationStartVariance', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotationEnd)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationEnd', " + ret); return ret; }
-            if ((ret = reader.ReadFloat(ref rotationEndVariance)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationEndVariance', " + ret); return ret; }
+            if ((ret = texture.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.texture', " + ret); return ret; }
+            if ((ret = sourcePosition.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.sourcePosition', " + ret); return ret; }
+            if ((ret = sourcePositionVariance.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.sourcePositionVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref speed)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.speed', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref speedVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.speedVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref particleLifeSpan)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.particleLifeSpan', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref particleLifespanVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.particleLifespanVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref angle)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.angle', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref angleVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.angleVariance', " + ret); return ret; }
+            if ((ret = gravity.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.gravity', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref radialAcceleration)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.radialAcceleration', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref tangentialAcceleration)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.tangentialAcceleration', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref radialAccelVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.radialAccelVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref tangentialAccelVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.tangentialAccelVariance', " + ret); return ret; }
+            if ((ret = startColor.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startColor', " + ret); return ret; }
+            if ((ret = startColorVariance.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startColorVariance', " + ret); return ret; }
+            if ((ret = finishColor.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishColor', " + ret); return ret; }
+            if ((ret = finishColorVariance.read(reader)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishColorVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref maxParticles)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxParticles', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref startParticleSize)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startParticleSize', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref startParticleSizeVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.startParticleSizeVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref finishParticleSize)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.finishParticleSize', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref FinishParticleSizeVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.FinishParticleSizeVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref duration)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.duration', " + ret); return ret; }
+            if ((ret = reader.ReadI32(ref emitterType)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.emitterType', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref maxRadius)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxRadius', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref maxRadiusVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.maxRadiusVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref minRadius)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.minRadius', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotatePerSecond)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotatePerSecond', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotatePerSecondVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotatePerSecondVariance', " + ret); return ret; }
+            if ((ret = reader.ReadU32(ref blendFuncSource)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.blendFuncSource', " + ret); return ret; }
+            if ((ret = reader.ReadU32(ref blendFuncDestination)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.blendFuncDestination', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotationStart)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationStart', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotationStartVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationStartVariance', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotationEnd)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationEnd', " + ret); return ret; }
+            if ((ret = reader.ReadFloat(ref rotationEndVariance)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'ConfParticle.rotationEndVariance', " + ret); return ret; }
 
             return ret;
         }
@@ -681,13 +688,13 @@ namespace game
             platform = 0;
         }
 
-        public EnumDataIoError write(IDataWriter writer)
+        public MetaIoError write(IDataWriter writer)
         {
-            EnumDataIoError ret = writer.BeginArray(getFieldsCount());
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            MetaIoError ret = writer.BeginArray(getFieldsCount());
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = writeFields(writer);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return writer.EndArray();
         }
@@ -696,30 +703,30 @@ namespace game
         /// The layout is id, stamp, ext_id, platform, which is 4 values and matches
         /// getFieldsCount().
         /// </summary>
-        public EnumDataIoError writeFields(IDataWriter writer)
+        public MetaIoError writeFields(IDataWriter writer)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
-            if ((ret = writer.WriteU32(id)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteU32(stamp)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteString(ext_id)) != EnumDataIoError.SUCCESS) { return ret; }
-            if ((ret = writer.WriteU8(platform)) != EnumDataIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU32(id)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU32(stamp)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteString(ext_id)) != MetaIoError.SUCCESS) { return ret; }
+            if ((ret = writer.WriteU8(platform)) != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
 
-        public EnumDataIoError read(IDataReader reader)
+        public MetaIoError read(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             ret =  reader.BeginArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = readFields(reader);
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             ret = reader.EndArray();
-            if (ret != EnumDataIoError.SUCCESS) { return ret; }
+            if (ret != MetaIoError.SUCCESS) { return ret; }
 
             return ret;
         }
@@ -728,16 +735,16 @@ namespace game
         /// reset() sets ext_id to an empty string first, so if a read fails before ext_id, the
         /// field is empty rather than null.
         /// </summary>
-        public EnumDataIoError readFields(IDataReader reader)
+        public MetaIoError readFields(IDataReader reader)
         {
-            EnumDataIoError ret = EnumDataIoError.SUCCESS;
+            MetaIoError ret = MetaIoError.SUCCESS;
 
             reset();
 
-            if ((ret = reader.ReadU32(ref id)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.id', " + ret); return ret; }
-            if ((ret = reader.ReadU32(ref stamp)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.stamp', " + ret); return ret; }
-            if ((ret = reader.ReadString(ref ext_id)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.ext_id', " + ret); return ret; }
-            if ((ret = reader.ReadU8(ref platform)) != EnumDataIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.platform', " + ret); return ret; }
+            if ((ret = reader.ReadU32(ref id)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.id', " + ret); return ret; }
+            if ((ret = reader.ReadU32(ref stamp)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.stamp', " + ret); return ret; }
+            if ((ret = reader.ReadString(ref ext_id)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.ext_id', " + ret); return ret; }
+            if ((ret = reader.ReadU8(ref platform)) != MetaIoError.SUCCESS) { MetaHelper.LogError("Failed read 'DataInstall.platform', " + ret); return ret; }
 
             return ret;
         }
@@ -751,6 +758,9 @@ namespace game
         /// A whole-value copy. ext_id shares the same string reference, which is harmless because
         /// strings are immutable.
         /// </summary>
+        public void copy(IMetaStruct other) { copyFrom((DataInstall)other); }
+        public IMetaStruct clone() { var r = new DataInstall(); r.copyFrom(this); return r; }
+
         public void copyFrom(DataInstall other)
         {
             reset();

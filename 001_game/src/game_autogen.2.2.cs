@@ -51,17 +51,17 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 		}
 		levels.Clear();
 	}
-	public EnumDataIoError write(IDataWriter writer)
+	public MetaIoError write(IDataWriter writer)
 	{
 		// Example: quality COMMON, upgrades 3, coeffs [1.5, 2] and empty levels are written as a
 		// 4-entry array. The entries are the quality as an int, 3, the array [1.5, 2] and an empty
 		// array.
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
@@ -70,55 +70,55 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 	/// Writes the fields without an enclosing array so a caller can supply its own. A null list
 	/// goes out as an empty array, and readFields always rebuilds lists as non-null.
 	/// </summary>
-	public EnumDataIoError writeFields(IDataWriter writer)
+	public MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = writer.WriteI32((int)quality)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = writer.WriteI32((int)quality)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(upgrades)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(upgrades)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.BeginArray(coeffs == null ? 0 : coeffs.Count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.BeginArray(coeffs == null ? 0 : coeffs.Count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		for (int i=0; coeffs!=null && i<coeffs.Count; ++i) {
-			if ((err = writer.WriteFloat(coeffs[i])) != EnumDataIoError.SUCCESS) {
+			if ((err = writer.WriteFloat(coeffs[i])) != MetaIoError.SUCCESS) {
 				return err;
 			}
 		}
-		if ((err = writer.EndArray()) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.EndArray()) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.BeginArray(levels == null ? 0 : levels.Count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.BeginArray(levels == null ? 0 : levels.Count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		for (int i=0; levels!=null && i<levels.Count; ++i) {
-			if ((err = writer.WriteU32(levels[i])) != EnumDataIoError.SUCCESS) {
+			if ((err = writer.WriteU32(levels[i])) != MetaIoError.SUCCESS) {
 				return err;
 			}
 		}
-		if ((err = writer.EndArray()) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.EndArray()) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public EnumDataIoError read(IDataReader reader)
+	public MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -127,9 +127,9 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 	/// <summary>
 	/// Fields are read back in the order writeFields wrote them: quality, upgrades, coeffs, levels.
 	/// </summary>
-	public EnumDataIoError readFields(IDataReader reader)
+	public MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		// reset runs first. On a failed read, the fields reached so far hold what was read, and
 		// every later field keeps its default.
 		reset();
@@ -137,7 +137,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 			int val = 0;
 			var err2 = reader.ReadI32(ref val);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.quality', "+err);
 				return err;
 			}
@@ -148,7 +148,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 		do {
 			var err2 = reader.ReadU32(ref upgrades);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.upgrades', "+err);
 				return err;
 			}
@@ -156,13 +156,13 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 		do {
 			var err2 = reader.BeginArray();
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.coeffs.BeginArray', "+err);
 				return err;
 			}
 			int __size = 0;
 			err = reader.GetArraySize(ref __size);
-			if (err != EnumDataIoError.SUCCESS) {
+			if (err != MetaIoError.SUCCESS) {
 				return err;
 			}
 			// The capacity is taken straight from the stream's array size. A negative size makes
@@ -173,7 +173,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 				float __e = 0;
 				var err3 = reader.ReadFloat(ref __e);
 				err = err3;
-				if (err3 != EnumDataIoError.SUCCESS) {
+				if (err3 != MetaIoError.SUCCESS) {
 					MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.coeffs.[]', "+err);
 					return err;
 				}
@@ -182,7 +182,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 			}
 			var err4 = reader.EndArray();
 			err = err4;
-			if (err4 != EnumDataIoError.SUCCESS) {
+			if (err4 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.coeffs.EndArray', "+err);
 				return err;
 			}
@@ -190,7 +190,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 		do {
 			var err2 = reader.BeginArray();
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.levels.BeginArray', "+err);
 				// This breaks where the earlier blocks return, but the method still ends with the
 				// failing code held in err.
@@ -198,7 +198,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 			}
 			int __size = 0;
 			err = reader.GetArraySize(ref __size);
-			if (err != EnumDataIoError.SUCCESS) {
+			if (err != MetaIoError.SUCCESS) {
 				break;
 			}
 			levels.Capacity = __size;
@@ -206,7 +206,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 				uint __e = 0;
 				var err3 = reader.ReadU32(ref __e);
 				err = err3;
-				if (err3 != EnumDataIoError.SUCCESS) {
+				if (err3 != MetaIoError.SUCCESS) {
 					MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.levels.[]', "+err);
 					return err;
 				}
@@ -215,7 +215,7 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 			}
 			var err4 = reader.EndArray();
 			err = err4;
-			if (err4 != EnumDataIoError.SUCCESS) {
+			if (err4 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'ConfArmorUpgradeSpec.levels.EndArray', "+err);
 				break;
 			}
@@ -232,6 +232,9 @@ public class ConfArmorUpgradeSpec: IMetaStruct
 	/// show on the other. A null list in other counts as empty. Copying an instance onto itself
 	/// leaves it fully reset, because reset clears everything before the source is read.
 	/// </summary>
+	public virtual void copy(IMetaStruct other) { copyFrom((ConfArmorUpgradeSpec)other); }
+	public virtual IMetaStruct clone() { var r = new ConfArmorUpgradeSpec(); r.copyFrom(this); return r; }
+
 	public void copyFrom(ConfArmorUpgradeSpec other)
 	{
 		reset();
@@ -273,45 +276,45 @@ public class RPC_REQ_SAVE_FB_ID: IMetaStruct
 		ticket = string.Empty;
 		fb_id = string.Empty;
 	}
-	public EnumDataIoError write(IDataWriter writer)
+	public MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public EnumDataIoError writeFields(IDataWriter writer)
+	public MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = writer.WriteString(ticket)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = writer.WriteString(ticket)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteString(fb_id)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteString(fb_id)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public EnumDataIoError read(IDataReader reader)
+	public MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -321,14 +324,14 @@ public class RPC_REQ_SAVE_FB_ID: IMetaStruct
 	/// Returns the error from fb_id even though that block breaks instead of returning. A failure
 	/// on ticket leaves fb_id empty.
 	/// </summary>
-	public EnumDataIoError readFields(IDataReader reader)
+	public MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = reader.ReadString(ref ticket);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'RPC_REQ_SAVE_FB_ID.ticket', "+err);
 				return err;
 			}
@@ -336,7 +339,7 @@ public class RPC_REQ_SAVE_FB_ID: IMetaStruct
 		do {
 			var err2 = reader.ReadString(ref fb_id);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'RPC_REQ_SAVE_FB_ID.fb_id', "+err);
 				break;
 			}
@@ -348,6 +351,9 @@ public class RPC_REQ_SAVE_FB_ID: IMetaStruct
 	{
 		return 2;
 	}
+	public virtual void copy(IMetaStruct other) { copyFrom((RPC_REQ_SAVE_FB_ID)other); }
+	public virtual IMetaStruct clone() { var r = new RPC_REQ_SAVE_FB_ID(); r.copyFrom(this); return r; }
+
 	public void copyFrom(RPC_REQ_SAVE_FB_ID other)
 	{
 		reset();
@@ -380,39 +386,39 @@ public class RPC_RSP_SAVE_FB_ID: IMetaStruct
 	public void reset()
 	{
 	}
-	public EnumDataIoError write(IDataWriter writer)
+	public MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public EnumDataIoError writeFields(IDataWriter writer)
+	public MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 
 		return err;
 	}
-	public EnumDataIoError read(IDataReader reader)
+	public MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -421,9 +427,9 @@ public class RPC_RSP_SAVE_FB_ID: IMetaStruct
 	/// <summary>
 	/// Nothing is read beyond the empty array that read opens and closes around this call.
 	/// </summary>
-	public EnumDataIoError readFields(IDataReader reader)
+	public MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 
 		return err;
@@ -432,6 +438,9 @@ public class RPC_RSP_SAVE_FB_ID: IMetaStruct
 	{
 		return 0;
 	}
+	public virtual void copy(IMetaStruct other) { copyFrom((RPC_RSP_SAVE_FB_ID)other); }
+	public virtual IMetaStruct clone() { var r = new RPC_RSP_SAVE_FB_ID(); r.copyFrom(this); return r; }
+
 	public void copyFrom(RPC_RSP_SAVE_FB_ID other)
 	{
 		reset();
@@ -464,42 +473,42 @@ public class Script_PlayerTeleportSentinel: ScriptBase, IMetaStruct
 	{
 		base.reset();
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -508,14 +517,14 @@ public class Script_PlayerTeleportSentinel: ScriptBase, IMetaStruct
 	/// <summary>
 	/// The base error code is passed up unchanged, and nothing is logged at this level.
 	/// </summary>
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				break;
 			}
 		} while(false);
@@ -561,55 +570,55 @@ public class Script_CopyPlayerTarget: ScriptBase, IMetaStruct
 	{
 		base.reset();
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				break;
 			}
 		} while(false);
@@ -653,47 +662,47 @@ public class Script_UnitSelectRandAction: ScriptBase, IMetaStruct
 		base.reset();
 		action = string.Empty;
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		// Base fields and action share one array whose header count is getFieldsCount, which here
 		// is 1.
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteString(action)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteString(action)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -702,21 +711,21 @@ public class Script_UnitSelectRandAction: ScriptBase, IMetaStruct
 	/// <summary>
 	/// A base read failure returns before action is touched, so action stays empty after reset.
 	/// </summary>
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				return err;
 			}
 		} while(false);
 		do {
 			var err2 = reader.ReadString(ref action);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_UnitSelectRandAction.action', "+err);
 				break;
 			}
@@ -799,14 +808,14 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		count = 0;
 		op = EnumCompareOp.EQ;
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
@@ -816,112 +825,112 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 	/// denied_status_effects, affect_boss, only_can_be_target, count, op. readFields follows the
 	/// same sequence.
 	/// </summary>
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(tag)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(tag)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		// Enums travel as signed 32-bit ints. Reading them back casts the int with no range check.
-		if ((err = writer.WriteI32((int)party)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteI32((int)party)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		// pos goes through its own write, so it appears as a single nested array entry here, not
 		// as flat fields. readFields reads it back with pos.read at the same position.
-		if ((err = pos.write(writer)) != EnumDataIoError.SUCCESS) {
+		if ((err = pos.write(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteFloat(radius)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteFloat(radius)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.BeginArray(filter == null ? 0 : filter.Count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.BeginArray(filter == null ? 0 : filter.Count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		for (int i=0; filter!=null && i<filter.Count; ++i) {
-			if ((err = writer.WriteString(filter[i])) != EnumDataIoError.SUCCESS) {
+			if ((err = writer.WriteString(filter[i])) != MetaIoError.SUCCESS) {
 				return err;
 			}
 		}
-		if ((err = writer.EndArray()) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.EndArray()) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.BeginArray(ignore == null ? 0 : ignore.Count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.BeginArray(ignore == null ? 0 : ignore.Count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		for (int i=0; ignore!=null && i<ignore.Count; ++i) {
-			if ((err = writer.WriteString(ignore[i])) != EnumDataIoError.SUCCESS) {
+			if ((err = writer.WriteString(ignore[i])) != MetaIoError.SUCCESS) {
 				return err;
 			}
 		}
-		if ((err = writer.EndArray()) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.EndArray()) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		// Each status effect is written as its int value inside one nested array. An empty or null
 		// list is written as an array of size 0.
-		if ((err = writer.BeginArray(denied_status_effects == null ? 0 : denied_status_effects.Count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.BeginArray(denied_status_effects == null ? 0 : denied_status_effects.Count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 		for (int i=0; denied_status_effects!=null && i<denied_status_effects.Count; ++i) {
-			if ((err = writer.WriteI32((int)denied_status_effects[i])) != EnumDataIoError.SUCCESS) {
+			if ((err = writer.WriteI32((int)denied_status_effects[i])) != MetaIoError.SUCCESS) {
 				return err;
 			}
 		}
-		if ((err = writer.EndArray()) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.EndArray()) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(affect_boss)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(affect_boss)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(only_can_be_target)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(only_can_be_target)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(count)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(count)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteI32((int)op)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteI32((int)op)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				return err;
 			}
 		} while(false);
 		do {
 			var err2 = reader.ReadU32(ref tag);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.tag', "+err);
 				return err;
 			}
@@ -930,7 +939,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 			int val = 0;
 			var err2 = reader.ReadI32(ref val);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.party', "+err);
 				return err;
 			}
@@ -939,7 +948,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = pos.read(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.pos', "+err);
 				return err;
 			}
@@ -947,7 +956,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.ReadFloat(ref radius);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.radius', "+err);
 				return err;
 			}
@@ -955,13 +964,13 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.BeginArray();
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.filter.BeginArray', "+err);
 				return err;
 			}
 			int __size = 0;
 			err = reader.GetArraySize(ref __size);
-			if (err != EnumDataIoError.SUCCESS) {
+			if (err != MetaIoError.SUCCESS) {
 				return err;
 			}
 			filter.Capacity = __size;
@@ -969,7 +978,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 				string __e = string.Empty;
 				var err3 = reader.ReadString(ref __e);
 				err = err3;
-				if (err3 != EnumDataIoError.SUCCESS) {
+				if (err3 != MetaIoError.SUCCESS) {
 					MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.filter.[]', "+err);
 					return err;
 				}
@@ -978,7 +987,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 			}
 			var err4 = reader.EndArray();
 			err = err4;
-			if (err4 != EnumDataIoError.SUCCESS) {
+			if (err4 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.filter.EndArray', "+err);
 				return err;
 			}
@@ -986,13 +995,13 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.BeginArray();
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.ignore.BeginArray', "+err);
 				return err;
 			}
 			int __size = 0;
 			err = reader.GetArraySize(ref __size);
-			if (err != EnumDataIoError.SUCCESS) {
+			if (err != MetaIoError.SUCCESS) {
 				return err;
 			}
 			ignore.Capacity = __size;
@@ -1000,7 +1009,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 				string __e = string.Empty;
 				var err3 = reader.ReadString(ref __e);
 				err = err3;
-				if (err3 != EnumDataIoError.SUCCESS) {
+				if (err3 != MetaIoError.SUCCESS) {
 					MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.ignore.[]', "+err);
 					return err;
 				}
@@ -1009,7 +1018,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 			}
 			var err4 = reader.EndArray();
 			err = err4;
-			if (err4 != EnumDataIoError.SUCCESS) {
+			if (err4 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.ignore.EndArray', "+err);
 				return err;
 			}
@@ -1017,13 +1026,13 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.BeginArray();
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.denied_status_effects.BeginArray', "+err);
 				return err;
 			}
 			int __size = 0;
 			err = reader.GetArraySize(ref __size);
-			if (err != EnumDataIoError.SUCCESS) {
+			if (err != MetaIoError.SUCCESS) {
 				return err;
 			}
 			denied_status_effects.Capacity = __size;
@@ -1035,7 +1044,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 					int val = 0;
 					var err3 = reader.ReadI32(ref val);
 					err = err3;
-					if (err3 != EnumDataIoError.SUCCESS) {
+					if (err3 != MetaIoError.SUCCESS) {
 						MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.denied_status_effects.[]', "+err);
 						return err;
 					}
@@ -1046,7 +1055,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 			}
 			var err4 = reader.EndArray();
 			err = err4;
-			if (err4 != EnumDataIoError.SUCCESS) {
+			if (err4 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.denied_status_effects.EndArray', "+err);
 				return err;
 			}
@@ -1054,7 +1063,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.ReadU32(ref affect_boss);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.affect_boss', "+err);
 				return err;
 			}
@@ -1062,7 +1071,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.ReadU32(ref only_can_be_target);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.only_can_be_target', "+err);
 				return err;
 			}
@@ -1070,7 +1079,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.ReadU32(ref count);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.count', "+err);
 				return err;
 			}
@@ -1079,7 +1088,7 @@ public class Script_CompareUnitsAmountEx: ScriptBase, IMetaStruct
 			int val = 0;
 			var err2 = reader.ReadI32(ref val);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CompareUnitsAmountEx.op', "+err);
 				// Breaks instead of returning, but err still carries the failure. op keeps its
 				// reset value EQ when this read fails.
@@ -1155,45 +1164,45 @@ public class Script_CheckAnyUnitExists: ScriptBase, IMetaStruct
 		base.reset();
 		tag = 0;
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
 	}
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteU32(tag)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteU32(tag)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -1202,21 +1211,21 @@ public class Script_CheckAnyUnitExists: ScriptBase, IMetaStruct
 	/// <summary>
 	/// A base failure returns early, and tag then stays 0 from reset.
 	/// </summary>
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				return err;
 			}
 		} while(false);
 		do {
 			var err2 = reader.ReadU32(ref tag);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_CheckAnyUnitExists.tag', "+err);
 				break;
 			}
@@ -1267,14 +1276,14 @@ public class Script_APSGuard: ScriptBase, IMetaStruct
 		action = string.Empty;
 		aps = 0;
 	}
-	public new EnumDataIoError write(IDataWriter writer)
+	public new MetaIoError write(IDataWriter writer)
 	{
 		var err = writer.BeginArray(getFieldsCount());
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		err = writeFields(writer);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 		return writer.EndArray();
@@ -1283,36 +1292,36 @@ public class Script_APSGuard: ScriptBase, IMetaStruct
 	/// Writes action first and aps second, the reverse of declaration order. readFields reads in
 	/// this same order, so a change to one must be made in both.
 	/// </summary>
-	public new EnumDataIoError writeFields(IDataWriter writer)
+	public new MetaIoError writeFields(IDataWriter writer)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
-		if ((err = base.writeFields(writer)) != EnumDataIoError.SUCCESS) {
+		MetaIoError err = MetaIoError.SUCCESS;
+		if ((err = base.writeFields(writer)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteString(action)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteString(action)) != MetaIoError.SUCCESS) {
 			return err;
 		}
-		if ((err = writer.WriteFloat(aps)) != EnumDataIoError.SUCCESS) {
+		if ((err = writer.WriteFloat(aps)) != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		return err;
 	}
-	public new EnumDataIoError read(IDataReader reader)
+	public new MetaIoError read(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		err = reader.BeginArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = readFields(reader);
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
 		err = reader.EndArray();
-		if (err != EnumDataIoError.SUCCESS) {
+		if (err != MetaIoError.SUCCESS) {
 			return err;
 		}
 
@@ -1321,21 +1330,21 @@ public class Script_APSGuard: ScriptBase, IMetaStruct
 	/// <summary>
 	/// Reads base fields first, then action, then aps, mirroring writeFields exactly.
 	/// </summary>
-	public new EnumDataIoError readFields(IDataReader reader)
+	public new MetaIoError readFields(IDataReader reader)
 	{
-		EnumDataIoError err = EnumDataIoError.SUCCESS;
+		MetaIoError err = MetaIoError.SUCCESS;
 		reset();
 		do {
 			var err2 = base.readFields(reader);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				return err;
 			}
 		} while(false);
 		do {
 			var err2 = reader.ReadString(ref action);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_APSGuard.action', "+err);
 				return err;
 			}
@@ -1343,7 +1352,7 @@ public class Script_APSGuard: ScriptBase, IMetaStruct
 		do {
 			var err2 = reader.ReadFloat(ref aps);
 			err = err2;
-			if (err2 != EnumDataIoError.SUCCESS) {
+			if (err2 != MetaIoError.SUCCESS) {
 				MetaHelper.LogError("Failed read 'Script_APSGuard.aps', "+err);
 				break;
 			}

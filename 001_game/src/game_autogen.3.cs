@@ -1,4 +1,3 @@
-using MetaDB;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 namespace game

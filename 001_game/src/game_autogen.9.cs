@@ -13,7 +13,7 @@ public class Script_ScriptArea : ScriptBase, IMetaStruct {
   public ConfPosition pos = default(ConfPosition);
   public CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat radius = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)0.00f;
   public ConfScript inject_script = default(ConfScript);
-  public CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat ttl = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)-1.00f;
+  public CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat ttl = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(-1.00f);
   public uint stop_on_leave = (uint)1;
   public uint stop_on_deinit = (uint)1;
 

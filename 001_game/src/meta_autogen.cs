@@ -1,4 +1,3 @@
-using msgpack.code;
 
 namespace game
 {
@@ -9,17 +8,19 @@ namespace game
         string CLASS_NAME();
         uint CLASS_ID();
 
-        EnumDataIoError write(IDataWriter writer);
-        EnumDataIoError read(IDataReader reader);
+        MetaIoError write(IDataWriter writer);
+        MetaIoError read(IDataReader reader);
 
         /// <summary>
         /// Field-level calls let a caller handle framing separately from the fields.
         /// </summary>
-        EnumDataIoError writeFields(IDataWriter writer);
-        EnumDataIoError readFields(IDataReader reader);
+        MetaIoError writeFields(IDataWriter writer);
+        MetaIoError readFields(IDataReader reader);
 
         int getFieldsCount();
         void reset();
+        void copy(IMetaStruct other);
+        IMetaStruct clone();
 	}
 	
     /// <summary>
@@ -32,10 +33,11 @@ namespace game
         IMetaStruct getRequest();
         IMetaStruct getResponse();
 
-        game.EnumDataIoError getError();
-        void setError(game.EnumDataIoError err);
+        IRpcError getError();
+        void setError(IRpcError err);
         
         bool isDone();
+        bool isSuccess();
         bool isFailed();
 
         void reset();

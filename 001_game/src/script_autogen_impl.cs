@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using game_metagen;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 namespace game
@@ -912,7 +911,7 @@ namespace game
                 // readGeneric builds the element itself, so the instance created just above is
                 // replaced. The result is cast to ConfPromoEvent, which throws if the stream holds
                 // a different type.
-                if ((events_var = (ConfPromoEvent)MetaHelper.readGeneric(reader, out res)) == null || res != MetaIoError.NoError)
+                if ((events_var = (ConfPromoEvent)MetaHelper.readGeneric(reader, ref res)) == null || res != MetaIoError.NoError)
                     return res;
                 events.Add(events_var);
             }

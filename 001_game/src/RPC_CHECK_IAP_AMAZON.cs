@@ -1,0 +1,30 @@
+namespace game
+{
+    /// <summary>
+    /// The call with code 104: the request RPC_REQ_CHECK_IAP_AMAZON and its response RPC_RSP_CHECK_IAP_AMAZON. It is
+    /// pending until setError gives it an error, done after; isOk on that error tells success.
+    /// </summary>
+    public class RPC_CHECK_IAP_AMAZON : IRpc
+    {
+        public IRpcError error;
+        public RPC_REQ_CHECK_IAP_AMAZON req = new RPC_REQ_CHECK_IAP_AMAZON();
+        public RPC_RSP_CHECK_IAP_AMAZON rsp = new RPC_RSP_CHECK_IAP_AMAZON();
+
+        public string CLASS_NAME() { return "RPC_CHECK_IAP_AMAZON"; }
+        public int getCode() { return 104; }
+        public void setError(IRpcError error) { this.error = error; }
+        public IRpcError getError() { return this.error; }
+        public IMetaStruct getRequest() { return this.req; }
+        public IMetaStruct getResponse() { return this.rsp; }
+        public bool isDone() { return this.error != null; }
+        public bool isSuccess() { return this.error == null || this.error.isOk(); }
+        public bool isFailed() { return this.isDone() && !this.isSuccess(); }
+
+        public void reset()
+        {
+            this.error = null;
+            this.req.reset();
+            this.rsp.reset();
+        }
+    }
+}

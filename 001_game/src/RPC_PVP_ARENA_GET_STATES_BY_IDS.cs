@@ -1,0 +1,30 @@
+namespace game
+{
+    /// <summary>
+    /// The call with code 156: the request RPC_REQ_PVP_ARENA_GET_STATES_BY_IDS and its response RPC_RSP_PVP_ARENA_GET_STATES_BY_IDS. It is
+    /// pending until setError gives it an error, done after; isOk on that error tells success.
+    /// </summary>
+    public class RPC_PVP_ARENA_GET_STATES_BY_IDS : IRpc
+    {
+        public IRpcError error;
+        public RPC_REQ_PVP_ARENA_GET_STATES_BY_IDS req = new RPC_REQ_PVP_ARENA_GET_STATES_BY_IDS();
+        public RPC_RSP_PVP_ARENA_GET_STATES_BY_IDS rsp = new RPC_RSP_PVP_ARENA_GET_STATES_BY_IDS();
+
+        public string CLASS_NAME() { return "RPC_PVP_ARENA_GET_STATES_BY_IDS"; }
+        public int getCode() { return 156; }
+        public void setError(IRpcError error) { this.error = error; }
+        public IRpcError getError() { return this.error; }
+        public IMetaStruct getRequest() { return this.req; }
+        public IMetaStruct getResponse() { return this.rsp; }
+        public bool isDone() { return this.error != null; }
+        public bool isSuccess() { return this.error == null || this.error.isOk(); }
+        public bool isFailed() { return this.isDone() && !this.isSuccess(); }
+
+        public void reset()
+        {
+            this.error = null;
+            this.req.reset();
+            this.rsp.reset();
+        }
+    }
+}

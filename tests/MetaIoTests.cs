@@ -1,0 +1,67 @@
+using System.IO;
+using game;
+using Xunit;
+
+public class MetaIoTests
+{
+	static T RoundTrip<T>(IMetaStruct src) where T : IMetaStruct, new()
+	{
+		var stream = new MemoryStream();
+		Assert.Equal(MetaIoError.OK, src.write(new MsgPackDataWriter(stream)));
+		stream.Position = 0;
+		var dst = new T();
+		Assert.Equal(MetaIoError.OK, dst.read(new MsgPackDataReader(stream)));
+		Assert.Equal(stream.Length, stream.Position);
+		return dst;
+	}
+
+	[Fact]
+	public void ConfigReadsBackWhatItWrote()
+	{
+		var conf = new ProtoKeystone();
+		conf.id = 7;
+		conf.strid = "@keystone/forest";
+		conf.tags.Add(EnumTag.NONE);
+		conf.icon.atlas = "inventory_Atlas";
+		conf.icon.sprite = "keystone_forest";
+		conf.price_in_gems = 2.5f;
+		conf.region = 3;
+
+		var back = RoundTrip<ProtoKeystone>(conf);
+		Assert.Equal(7u, back.id);
+		Assert.Equal("@keystone/forest", back.strid);
+		Assert.Single(back.tags);
+		Assert.Equal("keystone_forest", back.icon.sprite);
+		Assert.Equal(2.5f, (float)back.price_in_gems);
+		Assert.Equal(3u, back.region);
+	}
+
+	[Fact]
+	public void RpcMessageReadsBackWhatItWrote()
+	{
+		var rsp = new RPC_RSP_GET_TOP_PLAYERS_FOR_PVP_ARENA();
+		rsp.pvp_ratings.Add(1500);
+		rsp.pvp_ratings.Add(70000);
+		var booster = new DataBooster();
+		booster.player_id = 42;
+		booster.id = 9;
+		booster.time_left_ms = 60000;
+		rsp.boosters.Add(booster);
+
+		var back = RoundTrip<RPC_RSP_GET_TOP_PLAYERS_FOR_PVP_ARENA>(rsp);
+		Assert.Equal(new uint[] { 1500, 70000 }, back.pvp_ratings);
+		Assert.Single(back.boosters);
+		Assert.Equal(42u, back.boosters[0].player_id);
+		Assert.Equal(60000u, back.boosters[0].time_left_ms);
+	}
+
+	[Fact]
+	public void AutogenBundleCreatesClassById()
+	{
+		IMetaStruct s = AutogenBundle.createById((int)ProtoKeystone.STATIC_CLASS_ID);
+		Assert.IsType<ProtoKeystone>(s);
+		Assert.Equal(ProtoKeystone.STATIC_CLASS_ID, s.CLASS_ID());
+		Assert.IsType<RPC_PING>(AutogenBundle.createRpc(1));
+		Assert.Null(AutogenBundle.createById(1));
+	}
+}
