@@ -1,4 +1,3 @@
-using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
 namespace game {
 	/// <summary>

@@ -1,4 +1,3 @@
-using UnityEngine;
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
