@@ -1,7 +1,11 @@
 // Stands in for the Unity player: builds the first scene, runs the frames and delivers the
 // user's input (frames N, tap X Y, click PATH, key NAME, screen) from a command file or stdin.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using UnityEngine;
 
 namespace UnityPlayer
 {
@@ -10,15 +14,156 @@ namespace UnityPlayer
 		public static int Main(string[] args)
 		{
 			TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+			BuildFirstScene();
 			string line;
-			while((line = input.ReadLine()) != null)
+			while(!EngineLoop.quitRequested && (line = input.ReadLine()) != null)
 			{
 				line = line.Trim();
 				if(line.Length == 0 || line.StartsWith("#"))
 					continue;
 				Console.WriteLine("> " + line);
+				try
+				{
+					Run(line);
+				}
+				catch(FormatException e)
+				{
+					Console.WriteLine("bad command: " + e.Message);
+				}
 			}
 			return 0;
+		}
+
+		// The first scene holds one object, "G", with the game's startup component.
+		static void BuildFirstScene()
+		{
+			Type g = null;
+			foreach(Assembly a in new Assembly[] { Assembly.Load("game") })
+				g = a.GetType("game.G");
+			if(g == null || !typeof(MonoBehaviour).IsAssignableFrom(g))
+			{
+				Console.WriteLine("(no game.G: running the empty scene)");
+				return;
+			}
+			new GameObject("G").AddComponent(g);
+		}
+
+		static void Run(string line)
+		{
+			string[] p = line.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries);
+			string rest = p.Length > 1 ? p[1].Trim() : "";
+			switch(p[0])
+			{
+				case "frames":
+					EngineLoop.Frames(int.Parse(rest, CultureInfo.InvariantCulture));
+					break;
+				case "tap":
+					string[] xy = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+					if(xy.Length != 2) throw new FormatException("tap X Y");
+					EngineLoop.QueueTap(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+					break;
+				case "click":
+					GameObject go = FindActive(rest);
+					if(go == null)
+						Console.WriteLine("no active object at " + rest);
+					else
+						go.SendMessage("OnClick");
+					break;
+				case "key":
+					KeyCode k;
+					if(!Enum.TryParse(rest, true, out k)) throw new FormatException("no key " + rest);
+					EngineLoop.QueueKey(k);
+					break;
+				case "screen":
+					PrintScreen();
+					break;
+				default:
+					throw new FormatException("unknown command " + p[0]);
+			}
+		}
+
+		static IEnumerable<Transform> Children(Transform t)
+		{
+			for(int i = 0; i < t.childCount; i++)
+				yield return t.GetChild(i);
+		}
+
+		// The active object at a path of names from a root, e.g. "UI Root/ShopUI/buy_btn".
+		static GameObject FindActive(string path)
+		{
+			string[] names = path.Trim('/').Split('/');
+			foreach(GameObject root in EngineLoop.Roots())
+			{
+				if(root.name != names[0] || !root.activeInHierarchy) continue;
+				Transform t = root.transform;
+				for(int i = 1; i < names.Length && t != null; i++)
+				{
+					Transform next = null;
+					foreach(Transform c in Children(t))
+						if(c.name == names[i] && c.gameObject.activeInHierarchy)
+						{
+							next = c;
+							break;
+						}
+					t = next;
+				}
+				if(t != null) return t.gameObject;
+			}
+			return null;
+		}
+
+		// The renderer's stand-in: each active root, its active children (the windows), and under
+		// them the path and text of every active component with a public string property "text".
+		static void PrintScreen()
+		{
+			foreach(GameObject root in EngineLoop.Roots())
+			{
+				if(!root.activeInHierarchy) continue;
+				Console.WriteLine(root.name + Texts(root));
+				foreach(Transform w in Children(root.transform))
+				{
+					if(!w.gameObject.activeInHierarchy) continue;
+					Console.WriteLine("  " + w.name + Texts(w.gameObject));
+					foreach(Transform c in Children(w))
+						PrintTexts(c, c.name);
+				}
+			}
+		}
+
+		static void PrintTexts(Transform t, string path)
+		{
+			if(!t.gameObject.activeInHierarchy) return;
+			string texts = Texts(t.gameObject);
+			if(texts.Length > 0)
+				Console.WriteLine("    " + path + texts);
+			foreach(Transform c in Children(t))
+				PrintTexts(c, path + "/" + c.name);
+		}
+
+		static readonly Dictionary<Type, PropertyInfo> s_text = new Dictionary<Type, PropertyInfo>();
+
+		static string Texts(GameObject go)
+		{
+			string res = "";
+			foreach(Component c in go.GetComponents<Component>())
+			{
+				Behaviour b = c as Behaviour;
+				if(b != null && !b.enabled) continue;
+				Type type = c.GetType();
+				PropertyInfo prop;
+				if(!s_text.TryGetValue(type, out prop))
+				{
+					prop = type.GetProperty("text", BindingFlags.Public | BindingFlags.Instance);
+					if(prop != null && (prop.PropertyType != typeof(string) || !prop.CanRead || prop.GetIndexParameters().Length > 0))
+						prop = null;
+					s_text[type] = prop;
+				}
+				if(prop == null) continue;
+				string text = prop.GetValue(c) as string;
+				if(!string.IsNullOrEmpty(text))
+					res += " \"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\"";
+			}
+			return res;
 		}
 	}
 }

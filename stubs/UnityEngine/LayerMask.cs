@@ -1,0 +1,62 @@
+// Stands in for Unity's UnityEngine.LayerMask. The project's layer table is not here: Unity's
+// built-in layers are named, and any other name gets the next free layer when first asked for.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct LayerMask
+	{
+		int m_Mask;
+
+		static readonly string[] names = new string[32];
+		static LayerMask()
+		{
+			names[0] = "Default";
+			names[1] = "TransparentFX";
+			names[2] = "Ignore Raycast";
+			names[4] = "Water";
+			names[5] = "UI";
+		}
+
+		public int value { get { return m_Mask; } set { m_Mask = value; } }
+
+		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+		public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
+
+		public static int NameToLayer(string layerName)
+		{
+			lock(names)
+			{
+				for(int i = 0; i < 32; i++)
+					if(names[i] == layerName)
+						return i;
+				for(int i = 8; i < 32; i++)
+					if(names[i] == null)
+					{
+						names[i] = layerName;
+						return i;
+					}
+				return -1;
+			}
+		}
+
+		public static string LayerToName(int layer)
+		{
+			if(layer < 0 || layer >= 32) return "";
+			return names[layer] ?? "";
+		}
+
+		public static int GetMask(params string[] layerNames)
+		{
+			int mask = 0;
+			foreach(string n in layerNames)
+			{
+				int l = NameToLayer(n);
+				if(l != -1) mask |= 1 << l;
+			}
+			return mask;
+		}
+	}
+}

@@ -1,0 +1,135 @@
+// Stands in for the prefabs and scene objects the project lacks: a blank GameObject flagged as a
+// placeholder, built on demand. A child the code finds by name is made, a component it gets is added,
+// and the editor-set fields of a script added to one (public or [SerializeField] fields of
+// GameObject/Component types, and arrays or lists of them, left null) get new placeholder children.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	internal static class Placeholders
+	{
+		static int s_fill_depth;
+
+		// The engine's abstract components, as the editor would add them.
+		static Type Concrete(Type t)
+		{
+			if(t == typeof(Renderer)) return typeof(MeshRenderer);
+			if(t == typeof(Collider)) return typeof(BoxCollider);
+			return t;
+		}
+
+		internal static Component AddFor(GameObject go, Type type)
+		{
+			if(!typeof(Component).IsAssignableFrom(type)) return null;
+			type = Concrete(type);
+			if(type.IsAbstract || type.ContainsGenericParameters) return null;
+			return go.AddComponent(type);
+		}
+
+		// A blank prefab: not in the scene until instantiated.
+		internal static GameObject MakeAsset(string name)
+		{
+			EngineLoop.s_building_asset++;
+			try
+			{
+				GameObject go = new GameObject(name);
+				go.m_placeholder = true;
+				return go;
+			}
+			finally
+			{
+				EngineLoop.s_building_asset--;
+			}
+		}
+
+		internal static GameObject MakeScenePath(string path)
+		{
+			string[] parts = path.Trim('/').Split('/');
+			GameObject root = null;
+			foreach(GameObject r in EngineLoop.Roots())
+				if(r.name == parts[0] && r.activeInHierarchy)
+				{
+					root = r;
+					break;
+				}
+			if((object)root == null)
+			{
+				root = new GameObject(parts[0]);
+				root.m_placeholder = true;
+			}
+			if(parts.Length == 1) return root;
+			return MakePath(root.m_transform, string.Join("/", parts, 1, parts.Length - 1)).m_go;
+		}
+
+		internal static Transform MakePath(Transform from, string path)
+		{
+			Transform t = from;
+			foreach(string part in path.Split('/'))
+			{
+				if(part.Length == 0) continue;
+				Transform next = t.FindDirect(part);
+				if((object)next == null)
+				{
+					GameObject go = new GameObject(part, t.m_go.m_in_scene);
+					go.m_placeholder = true;
+					go.layer = t.m_go.layer;
+					go.m_transform.SetParent(t, false);
+					next = go.m_transform;
+				}
+				t = next;
+			}
+			return t;
+		}
+
+		static bool IsRef(Type t)
+		{
+			return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t);
+		}
+
+		internal static void FillFields(Component c)
+		{
+			Type type = c.GetType();
+			if(type.Assembly == typeof(GameObject).Assembly || s_fill_depth >= 3) return;
+			s_fill_depth++;
+			try
+			{
+				for(Type k = type; k != null && k.Assembly != typeof(GameObject).Assembly; k = k.BaseType)
+					foreach(FieldInfo f in k.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						if(!Cloner.IsSerialized(f) || f.GetValue(c) != null) continue;
+						Type ft = f.FieldType;
+						if(IsRef(ft))
+							f.SetValue(c, MakeRef(c, f.Name, ft));
+						else if(ft.IsArray && IsRef(ft.GetElementType()))
+						{
+							Array a = Array.CreateInstance(ft.GetElementType(), 1);
+							a.SetValue(MakeRef(c, f.Name, ft.GetElementType()), 0);
+							f.SetValue(c, a);
+						}
+						else if(ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsRef(ft.GetGenericArguments()[0]))
+						{
+							IList l = (IList)Activator.CreateInstance(ft);
+							l.Add(MakeRef(c, f.Name, ft.GetGenericArguments()[0]));
+							f.SetValue(c, l);
+						}
+					}
+			}
+			finally
+			{
+				s_fill_depth--;
+			}
+		}
+
+		static object MakeRef(Component owner, string name, Type t)
+		{
+			Transform child = MakePath(owner.transform, name);
+			if(t == typeof(GameObject)) return child.m_go;
+			if(t == typeof(Transform)) return child;
+			Component found = child.m_go.FindComponent(t);
+			return (object)found != null ? found : AddFor(child.m_go, t);
+		}
+	}
+}
