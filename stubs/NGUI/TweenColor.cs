@@ -1,0 +1,34 @@
+// Stands in for NGUI's TweenColor: tweens the colour of the widget on its object.
+using UnityEngine;
+
+public class TweenColor : UITweener
+{
+	public Color from = Color.white;
+	public Color to = Color.white;
+
+	UIWidget mWidget;
+
+	UIWidget widget { get { if (mWidget == null) mWidget = GetComponent<UIWidget>(); return mWidget; } }
+
+	public Color value
+	{
+		get { return widget != null ? widget.color : Color.white; }
+		set { if (widget != null) widget.color = value; }
+	}
+
+	protected override void OnUpdate(float factor, bool isFinished) { value = Color.Lerp(from, to, factor); }
+
+	/// <summary>Turns the widget from its colour to 'color' over 'duration'.</summary>
+	public static TweenColor Begin(GameObject go, float duration, Color color)
+	{
+		TweenColor comp = Begin<TweenColor>(go, duration);
+		comp.from = comp.value;
+		comp.to = color;
+		if (duration <= 0f)
+		{
+			comp.Sample(1f, true);
+			comp.enabled = false;
+		}
+		return comp;
+	}
+}

@@ -1,0 +1,22 @@
+// Stands in for NGUI's UIAtlas: a material whose texture packs many sprites, and the list of
+// those sprites by name.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIAtlas : MonoBehaviour
+{
+	public Material spriteMaterial;
+	public List<UISpriteData> spriteList = new List<UISpriteData>();
+
+	public Texture texture { get { return spriteMaterial != null ? spriteMaterial.mainTexture : null; } }
+
+	public UISpriteData GetSprite(string name)
+	{
+		if (string.IsNullOrEmpty(name))
+			return null;
+		for (int i = 0; i < spriteList.Count; ++i)
+			if (spriteList[i].name == name)
+				return spriteList[i];
+		return null;
+	}
+}
