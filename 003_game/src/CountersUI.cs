@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using fastJSON;
 using UnityEngine;
 using Loc=L;
 

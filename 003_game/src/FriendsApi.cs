@@ -85,7 +85,7 @@ namespace game
                 FriendInfo me = FriendInfo.Make(G.self.player);
                 Merge(res, me);
                 G.self.all_soc_nets.GetMe(SocCombiner.RUN_UNTIL_SUCCESS, delegate(SocNetResult err, List<SocNetFriend> friends, int req_code) {
-                    if(err == SocNetResult.SUCCEEDED && friends != null)
+                    if(err == SocNetResult.SUCCESS && friends != null)
                     {
                         // Assumes a successful GetMe returns at least one entry; the first one is
                         // taken as the local player.
@@ -98,7 +98,7 @@ namespace game
                     // Runs inside the GetMe callback so that me is already merged, with or without
                     // social data, before friends are added.
                     G.self.all_soc_nets.GetFriends(SocCombiner.RUN_ALL, delegate(SocNetResult err2, List<SocNetFriend> friends2, int req_code2) {
-                        if(err2 != SocNetResult.SUCCEEDED || friends2 == null)
+                        if(err2 != SocNetResult.SUCCESS || friends2 == null)
                         {
                             errors += G.self.all_soc_nets.errors;
                             // Both the failure and the success branch must clear in_progress and

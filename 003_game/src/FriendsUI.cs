@@ -829,7 +829,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
       return;
     }
 
-    if (res == SocNetResult.OK) {
+    if (res == SocNetResult.SUCCESS) {
       GetFriends();
     } else {
       RefreshState();
@@ -839,7 +839,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
   void OnInvite(SocNetResult res, List<string> ids) {
     menu.SetActive(false);
     G.AndroidMakeImmersive();
-    if (res == SocNetResult.OK) {
+    if (res == SocNetResult.SUCCESS) {
       NStats.Event("facebook/invite_friend");
       var fb_params = new FBParams();
       fb_params.Add("NumberInvited", ids.Count);

@@ -5,7 +5,6 @@ using game;
 using scene_action;
 using Hints;
 using Skirmish;
-using ProtoBuf;
 using AssetPipeline;
 
 /// <summary>

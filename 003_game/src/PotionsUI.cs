@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using ExitGames.Client.Photon.LoadBalancing;
 using game.client;
 using game_autogen;
 using Object = UnityEngine.Object;

@@ -143,8 +143,8 @@ namespace game
                 if ( strid != "visit_town" )
                 {
                     FBStats.TrackEvent( "fb_mobile_achievement_unlocked" ,
-                                        valueToSum: null ,
-                                        parameters: new FBParams() { { "AchievementID" , strid } } ) ;
+                                        count: null ,
+                                        p: new FBParams() { { "AchievementID" , strid } } ) ;
                 }
             }
 

@@ -9,5 +9,10 @@ namespace game
 	/// </summary>
 	public class StatArgs : Dictionary<string, object>
 	{
+		public new StatArgs Add(string key, object value)
+		{
+			base.Add(key, value);
+			return this;
+		}
 	}
 }

@@ -1,4 +1,3 @@
-using fastJSON;
 
 namespace game
 {
