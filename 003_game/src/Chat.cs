@@ -286,7 +286,7 @@ namespace game
             incoming.Add(a_wd);
         }
 
-        void WS_OnError(object a, ErrorEventArgs e)
+        void WS_OnError(object a, WebSocketSharp.ErrorEventArgs e)
         {
         }
 

@@ -70,6 +70,8 @@ public class JSONObject
         }
     }
 
+    public bool IsNull { get { return type == Type.NULL; } }
+
     public int Count { get { return list == null ? -1 : list.Count; } }
 
     /// <summary>The field of that name, or null when there is none.</summary>
