@@ -1,5 +1,3 @@
-using UnityEngine;
-using library;
 using CodeStage.AntiCheat.ObscuredTypes;
 namespace game {
 	/// <summary>
