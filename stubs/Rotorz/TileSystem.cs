@@ -1,28 +1,43 @@
-// Stands in for Rotorz Tile System's TileSystem: a grid of RowCount x ColumnCount cells of
-// CellSize, holding the painted tile of each cell (row-major in 'tiles').
+// Stands in for Rotorz Tile System (Rotorz.Tile): the tile map the level designer paints, which
+// the game turns into its navigation grid. The levels' painted maps are not here, so a tile system
+// is an open field: RowCount x ColumnCount cells, each painted with the default brush (category 0).
 using UnityEngine;
 
 namespace Rotorz.Tile
 {
-	public class TileSystem : MonoBehaviour
-	{
-		public int rowCount;
-		public int columnCount;
-		public Vector3 cellSize = Vector3.one;
-		/// <summary>The cells' tiles, row by row; null where nothing is painted.</summary>
-		public TileData[] tiles = new TileData[0];
+    public class Brush
+    {
+        public int category;
+    }
 
-		public int RowCount { get { return rowCount; } }
-		public int ColumnCount { get { return columnCount; } }
-		public Vector3 CellSize { get { return cellSize; } }
+    public class TileData
+    {
+        public Brush brush;
 
-		/// <summary>The tile at the cell, or null outside the grid or where nothing is painted.</summary>
-		public TileData GetTileOrNull(int row, int column)
-		{
-			if (row < 0 || row >= rowCount || column < 0 || column >= columnCount)
-				return null;
-			int i = row * columnCount + column;
-			return i < tiles.Length ? tiles[i] : null;
-		}
-	}
+        public bool Empty { get { return brush == null; } }
+    }
+
+    public class TileSystem : MonoBehaviour
+    {
+        public int RowCount = 64;
+        public int ColumnCount = 64;
+        public Vector3 CellSize = new Vector3(1f, 1f, 1f);
+
+        static readonly Brush default_brush = new Brush();
+        TileData[,] tiles;
+
+        public TileData GetTileOrNull(int row, int column)
+        {
+            if (row < 0 || column < 0 || row >= RowCount || column >= ColumnCount)
+                return null;
+            if (tiles == null || tiles.GetLength(0) != RowCount || tiles.GetLength(1) != ColumnCount)
+            {
+                tiles = new TileData[RowCount, ColumnCount];
+                for (int r = 0; r < RowCount; ++r)
+                    for (int c = 0; c < ColumnCount; ++c)
+                        tiles[r, c] = new TileData { brush = default_brush };
+            }
+            return tiles[row, column];
+        }
+    }
 }
