@@ -13,11 +13,7 @@ namespace UnityEngine
 		internal float m_time;
 
 		public int nameHash { get { return m_full; } }
-		public int fullPathHash { get { return m_full; } }
-		public int shortNameHash { get { return m_short; } }
 		public float normalizedTime { get { return m_time; } }
-		public float length { get { return Animator.STATE_LENGTH; } }
-		public bool IsName(string name) { return Animator.StringToHash(name) == m_short || Animator.StringToHash(name) == m_full; }
 	}
 
 	public class Animator : Behaviour
@@ -58,7 +54,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { m_params[name] = value; }
 		// A trigger stays set until reset: there is no state machine here to consume it.
 		public void SetTrigger(string name) { m_params[name] = true; }
-		public void ResetTrigger(string name) { m_params[name] = false; }
 		// Curves come from animation clips, which the player does not have.
 		public bool IsParameterControlledByCurve(string name) { return false; }
 

@@ -52,7 +52,6 @@ namespace UnityEngine
 		{
 			get { return s_cache ?? (s_cache = Dir(Env("UNITY_CACHE_PATH", Path.Combine(root, "run", "cache")))); }
 		}
-		public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
 
 		// The device the game believes it runs on: UNITY_PLATFORM, by default Android.
 		public static RuntimePlatform platform
@@ -63,9 +62,6 @@ namespace UnityEngine
 				return Enum.TryParse(Env("UNITY_PLATFORM", "Android"), true, out p) ? p : RuntimePlatform.Android;
 			}
 		}
-		public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isPlaying { get { return true; } }
 
 		// UNITY_SYSTEM_LANGUAGE, by default English.
 		public static SystemLanguage systemLanguage
@@ -78,8 +74,6 @@ namespace UnityEngine
 		}
 
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-		public static int targetFrameRate { get; set; } = -1;
-		public static bool runInBackground { get; set; }
 
 		// The player has no browser: the URL is written to the log.
 		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }

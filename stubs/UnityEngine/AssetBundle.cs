@@ -17,13 +17,6 @@ namespace UnityEngine
 			m_bytes = bytes;
 		}
 
-		public static AssetBundle LoadFromFile(string path)
-		{
-			return File.Exists(path) ? new AssetBundle(Path.GetFileName(path), File.ReadAllBytes(path)) : null;
-		}
-		public static AssetBundle LoadFromMemory(byte[] binary) { return binary == null ? null : new AssetBundle("memory", binary); }
-
-		public Object mainAsset { get { return Load(name, typeof(GameObject)); } }
 
 		public bool Contains(string name) { return !m_destroyed; }
 

@@ -24,12 +24,6 @@ namespace UnityEngine
 		}
 
 		public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
-		public void Encapsulate(Bounds b)
-		{
-			Encapsulate(b.center - b.extents);
-			Encapsulate(b.center + b.extents);
-		}
-		public void Expand(float amount) { m_Extents += new Vector3(amount, amount, amount) * 0.5f; }
 
 		public bool Contains(Vector3 p)
 		{
@@ -43,7 +37,6 @@ namespace UnityEngine
 			return lo.x <= bhi.x && hi.x >= blo.x && lo.y <= bhi.y && hi.y >= blo.y && lo.z <= bhi.z && hi.z >= blo.z;
 		}
 
-		public bool IntersectRay(Ray ray) { float d; return IntersectRay(ray, out d); }
 		public bool IntersectRay(Ray ray, out float distance)
 		{
 			// slab test
@@ -69,7 +62,16 @@ namespace UnityEngine
 		}
 
 		public Vector3 ClosestPoint(Vector3 p) { return Vector3.Max(min, Vector3.Min(max, p)); }
-		public float SqrDistance(Vector3 p) { return (ClosestPoint(p) - p).sqrMagnitude; }
+
+		// The world-space box around a box in an object's own space.
+		internal static Bounds InWorld(Transform t, Bounds local)
+		{
+			Vector3 c = local.center, e = local.extents;
+			Bounds b = new Bounds(t.TransformPoint(c), Vector3.zero);
+			for(int i = 0; i < 8; i++)
+				b.Encapsulate(t.TransformPoint(c + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
+			return b;
+		}
 
 		public override string ToString() { return "Center: " + m_Center + ", Extents: " + m_Extents; }
 	}

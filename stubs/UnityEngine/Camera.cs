@@ -8,9 +8,6 @@ namespace UnityEngine
 	{
 		Skybox = 1,
 		Color = 2,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
 	}
 
 	public class Camera : Behaviour
@@ -40,8 +37,6 @@ namespace UnityEngine
 				return new Rect(r.x * w, r.y * h, r.width * w, r.height * h);
 			}
 		}
-		public int pixelWidth { get { return (int)pixelRect.width; } }
-		public int pixelHeight { get { return (int)pixelRect.height; } }
 
 		public float aspect
 		{
@@ -53,7 +48,6 @@ namespace UnityEngine
 			}
 			set { m_aspect = value; }
 		}
-		public void ResetAspect() { m_aspect = -1f; }
 
 		// The enabled camera tagged MainCamera; a scene built as a placeholder gets one.
 		public static Camera main

@@ -62,9 +62,8 @@ namespace UnityEngine
 			}
 			finally
 			{
-				EngineLoop.s_suspend--;
+				EngineLoop.EndSuspend();
 			}
-			EngineLoop.Refresh(clone);
 			if(original is Component)
 			{
 				Object c;
@@ -79,7 +78,6 @@ namespace UnityEngine
 			dst.m_active_self = src.m_active_self;
 			dst.tag = src.tag;
 			dst.layer = src.layer;
-			dst.isStatic = src.isStatic;
 			dst.m_placeholder = src.m_placeholder;
 			map[src] = dst;
 			map[src.m_transform] = dst.m_transform;

@@ -20,7 +20,6 @@ namespace UnityEngine
 			get { return m_go.tag; }
 			set { m_go.tag = value; }
 		}
-		public bool CompareTag(string tag) { return m_go.CompareTag(tag); }
 
 		// Unity 4's shortcuts to the object's components.
 		public Camera camera { get { return m_go.camera; } }
@@ -42,15 +41,11 @@ namespace UnityEngine
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { m_go.GetComponentsInChildren(includeInactive, results); }
 		public void GetComponentsInChildren<T>(List<T> results) { m_go.GetComponentsInChildren(results); }
 		public T GetComponentInParent<T>() { return m_go.GetComponentInParent<T>(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive = false) { return m_go.GetComponentsInParent<T>(includeInactive); }
 
 		public void SendMessage(string methodName) { m_go.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_go.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_go.SendMessage(methodName, value, options); }
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.SendMessageUpwards(methodName, value, options); }
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.BroadcastMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { m_go.BroadcastMessage(methodName, options); }
 
 		// Called by the engine when the component's GameObject becomes active in the scene, or stops being.
 		internal virtual void OnLive() {}
@@ -75,7 +70,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isActiveAndEnabled { get { return m_enabled && (object)m_go != null && m_go.activeInHierarchy; } }
 
 		internal virtual void OnEnabledChanged() {}
 	}

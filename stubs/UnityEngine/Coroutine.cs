@@ -1,5 +1,5 @@
 // Stands in for Unity's coroutine types: Coroutine, YieldInstruction, WaitForSeconds,
-// WaitForEndOfFrame, WaitForFixedUpdate, CustomYieldInstruction and AsyncOperation.
+// WaitForEndOfFrame, CustomYieldInstruction and AsyncOperation.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ namespace UnityEngine
 
 	public sealed class Coroutine : YieldInstruction
 	{
-		internal enum Wait { None, NextFrame, Seconds, RealSeconds, EndOfFrame, FixedUpdate, Routine, Operation }
+		internal enum Wait { None, NextFrame, Seconds, EndOfFrame, Routine, Operation }
 
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
@@ -32,15 +32,7 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		double m_until;
-		public WaitForSecondsRealtime(float time) { m_until = Time.s_unscaled_time + time; }
-		public override bool keepWaiting { get { return Time.s_unscaled_time < m_until; } }
-	}
-
 	public sealed class WaitForEndOfFrame : YieldInstruction {}
-	public sealed class WaitForFixedUpdate : YieldInstruction {}
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -48,20 +40,6 @@ namespace UnityEngine
 		public object Current { get { return null; } }
 		public bool MoveNext() { return keepWaiting; }
 		public virtual void Reset() {}
-	}
-
-	public sealed class WaitUntil : CustomYieldInstruction
-	{
-		readonly Func<bool> m_predicate;
-		public WaitUntil(Func<bool> predicate) { m_predicate = predicate; }
-		public override bool keepWaiting { get { return !m_predicate(); } }
-	}
-
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly Func<bool> m_predicate;
-		public WaitWhile(Func<bool> predicate) { m_predicate = predicate; }
-		public override bool keepWaiting { get { return m_predicate(); } }
 	}
 
 	// An operation that finishes some frames later (scene and asset loads).
@@ -72,7 +50,5 @@ namespace UnityEngine
 
 		public bool isDone { get { return m_done == null || m_done(); } }
 		public float progress { get { return isDone ? 1f : m_progress != null ? m_progress() : 0f; } }
-		public bool allowSceneActivation { get; set; } = true;
-		public int priority { get; set; }
 	}
 }

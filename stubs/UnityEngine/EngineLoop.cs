@@ -18,6 +18,7 @@ namespace UnityEngine
 		internal static int s_building_asset;
 		internal static bool building_asset { get { return s_building_asset > 0; } }
 		internal static int s_suspend;
+		static readonly List<GameObject> s_refresh_later = new List<GameObject>();
 		internal static bool placeholder_scene = true;
 		static bool s_in_end_of_frame;
 
@@ -58,7 +59,6 @@ namespace UnityEngine
 				foreach(MonoBehaviour b in s_behaviours.ToArray())
 					if(Runs(b))
 						Run(b, ref b.m_fixed_update, "FixedUpdate");
-				Resume(Coroutine.Wait.FixedUpdate);
 				Time.inFixedTimeStep = false;
 			}
 
@@ -141,7 +141,6 @@ namespace UnityEngine
 				s_roots.Add(go);
 		}
 		internal static void RemoveRoot(GameObject go) { s_roots.Remove(go); }
-		internal static int RootIndex(GameObject go) { return s_roots.IndexOf(go); }
 
 		// The scene's root objects, in the order they were made.
 		public static GameObject[] Roots()
@@ -234,7 +233,11 @@ namespace UnityEngine
 		// Runs the activation messages of an object and its children whose active state changed.
 		internal static void Refresh(GameObject go)
 		{
-			if(s_suspend > 0) return;
+			if(s_suspend > 0)
+			{
+				s_refresh_later.Add(go);
+				return;
+			}
 			bool live = go.m_in_scene && !go.m_destroyed && go.activeInHierarchy;
 			if(live != go.m_live)
 			{
@@ -256,6 +259,16 @@ namespace UnityEngine
 			}
 			foreach(Transform t in go.m_transform.m_children.ToArray())
 				Refresh(t.m_go);
+		}
+
+		// Ends a stretch in which activation messages wait (while Instantiate copies objects).
+		internal static void EndSuspend()
+		{
+			if(--s_suspend > 0) return;
+			GameObject[] later = s_refresh_later.ToArray();
+			s_refresh_later.Clear();
+			foreach(GameObject go in later)
+				Refresh(go);
 		}
 
 		// --- destroy ------------------------------------------------------------------------------
@@ -391,8 +404,6 @@ namespace UnityEngine
 				co.wait = Coroutine.Wait.EndOfFrame;
 				if(!s_in_end_of_frame) co.resume_frame = Time.frameCount;
 			}
-			else if(y is WaitForFixedUpdate)
-				co.wait = Coroutine.Wait.FixedUpdate;
 			else if(y is Coroutine)
 				WaitFor(co, (Coroutine)y);
 			else if(y is IEnumerator)
@@ -480,14 +491,6 @@ namespace UnityEngine
 			foreach(InvokeCall c in s_invokes)
 				if(ReferenceEquals(c.owner, owner) && (method == null || c.method == method))
 					c.cancelled = true;
-		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			foreach(InvokeCall c in s_invokes)
-				if(!c.cancelled && ReferenceEquals(c.owner, owner) && (method == null || c.method == method))
-					return true;
-			return false;
 		}
 
 		static void InvokePass()

@@ -19,11 +19,6 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") {}
 		public GameObject(string name) : this(name, !EngineLoop.building_asset) {}
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach(Type t in components)
-				AddComponent(t);
-		}
 
 		internal GameObject(string name, bool in_scene)
 		{
@@ -43,8 +38,6 @@ namespace UnityEngine
 			get { return m_tag; }
 			set { m_tag = value ?? "Untagged"; }
 		}
-		public bool CompareTag(string tag) { return m_tag == tag; }
-		public bool isStatic { get; set; }
 
 		public bool activeSelf { get { return m_active_self; } }
 		public bool activeInHierarchy
@@ -178,13 +171,6 @@ namespace UnityEngine
 			foreach(Transform t in m_transform.m_children)
 				t.m_go.CollectInChildren(includeInactive, results);
 		}
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-		{
-			List<Component> res = new List<Component>();
-			CollectInChildren(includeInactive, res);
-			res.RemoveAll(c => !type.IsInstanceOfType(c));
-			return res.ToArray();
-		}
 
 		public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 		public Component GetComponentInParent(Type type)
@@ -217,27 +203,6 @@ namespace UnityEngine
 			if(!Messages.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			bool any = false;
-			for(Transform t = m_transform; (object)t != null; t = t.m_parent)
-				any |= Messages.Send(t.m_go, methodName, value);
-			if(!any && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			if(!Broadcast(methodName, value) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		bool Broadcast(string methodName, object value)
-		{
-			bool any = Messages.Send(this, methodName, value);
-			foreach(Transform t in m_transform.m_children.ToArray())
-				any |= t.m_go.Broadcast(methodName, value);
-			return any;
-		}
 
 		// Active scene objects only. In a scene built as a placeholder, a missing object is made.
 		public static GameObject Find(string name)
@@ -260,15 +225,6 @@ namespace UnityEngine
 				return go;
 			}
 			return null;
-		}
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> res = new List<GameObject>();
-			foreach(GameObject go in EngineLoop.AllSceneObjects())
-				if(go.m_tag == tag && go.activeInHierarchy)
-					res.Add(go);
-			return res.ToArray();
 		}
 	}
 

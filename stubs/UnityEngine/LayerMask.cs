@@ -8,8 +8,6 @@ namespace UnityEngine
 	[Serializable]
 	public struct LayerMask
 	{
-		int m_Mask;
-
 		static readonly string[] names = new string[32];
 		static LayerMask()
 		{
@@ -20,10 +18,7 @@ namespace UnityEngine
 			names[5] = "UI";
 		}
 
-		public int value { get { return m_Mask; } set { m_Mask = value; } }
 
-		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
-		public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
 
 		public static int NameToLayer(string layerName)
 		{
@@ -42,21 +37,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static string LayerToName(int layer)
-		{
-			if(layer < 0 || layer >= 32) return "";
-			return names[layer] ?? "";
-		}
 
-		public static int GetMask(params string[] layerNames)
-		{
-			int mask = 0;
-			foreach(string n in layerNames)
-			{
-				int l = NameToLayer(n);
-				if(l != -1) mask |= 1 << l;
-			}
-			return mask;
-		}
 	}
 }

@@ -11,16 +11,11 @@ namespace UnityEngine
 		public int boneIndex1 { get; set; }
 		public int boneIndex2 { get; set; }
 		public int boneIndex3 { get; set; }
-		public float weight0 { get; set; }
-		public float weight1 { get; set; }
-		public float weight2 { get; set; }
-		public float weight3 { get; set; }
 	}
 
 	public struct CombineInstance
 	{
 		public Mesh mesh { get; set; }
-		public int subMeshIndex { get; set; }
 		public Matrix4x4 transform { get; set; }
 	}
 
@@ -38,7 +33,6 @@ namespace UnityEngine
 		public int[] triangles { get { return (int[])m_triangles.Clone(); } set { m_triangles = (int[])(value ?? new int[0]).Clone(); } }
 		public Matrix4x4[] bindposes { get { return (Matrix4x4[])m_bindposes.Clone(); } set { m_bindposes = (Matrix4x4[])(value ?? new Matrix4x4[0]).Clone(); } }
 		public BoneWeight[] boneWeights { get { return (BoneWeight[])m_bone_weights.Clone(); } set { m_bone_weights = (BoneWeight[])(value ?? new BoneWeight[0]).Clone(); } }
-		public int vertexCount { get { return m_vertices.Length; } }
 		public Bounds bounds { get; set; }
 
 		public void RecalculateBounds()

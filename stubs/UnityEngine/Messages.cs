@@ -93,15 +93,6 @@ namespace UnityEngine
 				EngineLoop.StartCoroutine(b, routine, null);
 		}
 
-		// A message to a plain engine object (ScriptableObject).
-		internal static void CallPlain(object target, string name)
-		{
-			MethodInfo m = null;
-			for(Type t = target.GetType(); t != null && m == null && t != typeof(object); t = t.BaseType)
-				m = t.GetMethod(name, FLAGS, null, Type.EmptyTypes, null);
-			if(m != null) Invoke(target, m, null);
-		}
-
 		internal static Action Bind(MonoBehaviour b, string name)
 		{
 			MethodInfo m = FindZero(b.GetType(), name);

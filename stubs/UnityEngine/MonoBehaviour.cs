@@ -15,7 +15,6 @@ namespace UnityEngine
 		internal Action m_late_update;
 		internal Action m_fixed_update;
 
-		public bool useGUILayout { get; set; }
 
 		internal override void OnLive()
 		{
@@ -92,14 +91,10 @@ namespace UnityEngine
 		public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutine(this, routine); }
 		public void StopCoroutine(Coroutine routine) { EngineLoop.StopCoroutine(this, routine); }
 		public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, null); }
 
 		public void Invoke(string methodName, float time) { EngineLoop.Invoke(this, methodName, time, -1f); }
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.Invoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
-		public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}

@@ -21,7 +21,6 @@ namespace UnityEngine
 			set { m_name = value ?? ""; }
 		}
 
-		public HideFlags hideFlags { get; set; }
 
 		public int GetInstanceID() { return m_id; }
 
@@ -48,15 +47,7 @@ namespace UnityEngine
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static Object Instantiate(Object original) { return Cloner.Instantiate(original, null, false, null, null); }
-		public static Object Instantiate(Object original, Transform parent) { return Cloner.Instantiate(original, parent, false, null, null); }
-		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Cloner.Instantiate(original, parent, instantiateInWorldSpace, null, null); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Instantiate(original, null, true, position, rotation); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Cloner.Instantiate(original, parent, true, position, rotation); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Instantiate(original, null, false, null, null); }
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Cloner.Instantiate(original, parent, false, null, null); }
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Cloner.Instantiate(original, parent, worldPositionStays, null, null); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Instantiate(original, null, true, position, rotation); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Cloner.Instantiate(original, parent, true, position, rotation); }
 
 		// Takes effect at the end of the frame (or t seconds later); until then the object still compares non-null.
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
@@ -64,12 +55,6 @@ namespace UnityEngine
 		{
 			if(IsNull(obj)) return;
 			EngineLoop.QueueDestroy(obj, t);
-		}
-		public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-		{
-			if(IsNull(obj)) return;
-			EngineLoop.DestroyNow(obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
@@ -81,19 +66,6 @@ namespace UnityEngine
 			go.transform.root.gameObject.m_dont_destroy = true;
 		}
 
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-		public static Object FindObjectOfType(Type type)
-		{
-			Object[] all = FindObjectsOfType(type);
-			return all.Length > 0 ? all[0] : null;
-		}
-		public static T[] FindObjectsOfType<T>() where T : Object
-		{
-			Object[] all = FindObjectsOfType(typeof(T));
-			T[] res = new T[all.Length];
-			for(int i = 0; i < all.Length; i++) res[i] = (T)all[i];
-			return res;
-		}
 		// Active scene objects, and the enabled components on them.
 		public static Object[] FindObjectsOfType(Type type)
 		{
@@ -111,21 +83,11 @@ namespace UnityEngine
 					res.Add(c);
 				}
 			}
-			return res.ToArray();
+			// typed, as Unity makes it, so the code may cast it to T[]
+			Object[] typed = (Object[])Array.CreateInstance(type, res.Count);
+			res.CopyTo(typed);
+			return typed;
 		}
 	}
 
-	[Flags]
-	public enum HideFlags
-	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
-		DontSaveInEditor = 4,
-		NotEditable = 8,
-		DontSaveInBuild = 16,
-		DontUnloadUnusedAsset = 32,
-		DontSave = 52,
-		HideAndDontSave = 61
-	}
 }

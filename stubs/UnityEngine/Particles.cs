@@ -37,7 +37,6 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit { get; set; } = true;
 		public int particleCount { get; private set; }
 
 		public void Emit() { Emit(1); }

@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		bool m_enabled = true;
 		public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
-		public bool isTrigger { get; set; }
 
 		// The shape in the object's own space.
 		internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.zero); } }
@@ -20,15 +19,7 @@ namespace UnityEngine
 		// The world-space box around the collider.
 		public Bounds bounds
 		{
-			get
-			{
-				Bounds local = LocalBounds;
-				Vector3 c = local.center, e = local.extents;
-				Bounds b = new Bounds(transform.TransformPoint(c), Vector3.zero);
-				for(int i = 0; i < 8; i++)
-					b.Encapsulate(transform.TransformPoint(c + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
-				return b;
-			}
+			get { return Bounds.InWorld(transform, LocalBounds); }
 		}
 	}
 

@@ -13,13 +13,10 @@ namespace UnityEngine
 			m_Normal = inNormal.normalized;
 			m_Distance = -Vector3.Dot(m_Normal, inPoint);
 		}
-		public Plane(Vector3 inNormal, float d) { m_Normal = inNormal.normalized; m_Distance = d; }
 
 		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
-		public float distance { get { return m_Distance; } set { m_Distance = value; } }
 
 		public float GetDistanceToPoint(Vector3 p) { return Vector3.Dot(m_Normal, p) + m_Distance; }
-		public bool GetSide(Vector3 p) { return GetDistanceToPoint(p) > 0f; }
 
 		public bool Raycast(Ray ray, out float enter)
 		{

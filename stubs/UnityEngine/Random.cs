@@ -14,7 +14,6 @@ namespace UnityEngine
 			set { s_seed = value; s_rng = new System.Random(value); }
 		}
 
-		public static void InitState(int seed) { Random.seed = seed; }
 
 		// in [0, 1], both ends included
 		public static float value { get { return (float)(s_rng.Next(0, 16777217) / 16777216.0); } }
@@ -52,18 +51,5 @@ namespace UnityEngine
 			}
 		}
 
-		public static Vector3 onUnitSphere
-		{
-			get
-			{
-				while(true)
-				{
-					Vector3 v = insideUnitSphere;
-					if(v.sqrMagnitude > 1E-6f) return v.normalized;
-				}
-			}
-		}
-
-		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
 	}
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
 		Material[] m_materials = new Material[] { new Material((Shader)null) };
 
 		public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
-		public bool isVisible { get { return m_enabled && (object)m_go != null && m_go.activeInHierarchy; } }
 		public int sortingLayerID { get; set; }
 		public int sortingOrder { get; set; }
 
@@ -24,9 +23,7 @@ namespace UnityEngine
 				m_materials[0] = value;
 			}
 		}
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		public Material[] materials { get { return (Material[])m_materials.Clone(); } set { m_materials = (Material[])(value ?? new Material[0]).Clone(); } }
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 
 		internal virtual Mesh BoundsMesh
 		{
@@ -43,12 +40,7 @@ namespace UnityEngine
 			get
 			{
 				Mesh m = BoundsMesh;
-				Bounds local = (object)m == null ? new Bounds() : m.bounds;
-				Vector3 c = local.center, e = local.extents;
-				Bounds b = new Bounds(transform.TransformPoint(c), Vector3.zero);
-				for(int i = 0; i < 8; i++)
-					b.Encapsulate(transform.TransformPoint(c + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
-				return b;
+				return Bounds.InWorld(transform, (object)m == null ? new Bounds() : m.bounds);
 			}
 		}
 	}
@@ -58,8 +50,6 @@ namespace UnityEngine
 	public enum SkinQuality
 	{
 		Auto = 0,
-		Bone1 = 1,
-		Bone2 = 2,
 		Bone4 = 4
 	}
 
@@ -67,15 +57,11 @@ namespace UnityEngine
 	{
 		public Mesh sharedMesh { get; set; }
 		public Transform[] bones { get; set; } = new Transform[0];
-		public Transform rootBone { get; set; }
 		public SkinQuality quality { get; set; }
 		internal override Mesh BoundsMesh { get { return sharedMesh; } }
 	}
 
-	public sealed class Sprite : Object
-	{
-		public Texture2D texture { get; internal set; }
-	}
+	public sealed class Sprite : Object {}
 
 	public class SpriteRenderer : Renderer
 	{

@@ -58,26 +58,11 @@ namespace UnityEngine
 			if(typeof(Component).IsAssignableFrom(type))
 				return Placeholders.MakeAsset(name).GetComponent(type);
 			if(type.IsAbstract) return null;
-			Object blank = typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
+			Object blank = (Object)Activator.CreateInstance(type, true);
 			blank.name = name;
 			return blank;
 		}
 
-		public static T[] LoadAll<T>(string path) where T : Object
-		{
-			List<T> res = new List<T>();
-			string dir = Path.Combine(Dir, path);
-			if(Directory.Exists(dir))
-				foreach(string f in Directory.GetFiles(dir))
-				{
-					if(f.EndsWith(".meta")) continue;
-					T t = Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(f)).Replace('\\', '/'));
-					if(t != null) res.Add(t);
-				}
-			return res.ToArray();
-		}
-
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-		public static void UnloadAsset(Object assetToUnload) {}
 	}
 }

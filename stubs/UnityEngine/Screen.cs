@@ -4,13 +4,6 @@ using System;
 
 namespace UnityEngine
 {
-	public struct Resolution
-	{
-		public int width { get; set; }
-		public int height { get; set; }
-		public int refreshRate { get; set; }
-	}
-
 	public static class Screen
 	{
 		static int s_width = -1;
@@ -36,23 +29,6 @@ namespace UnityEngine
 
 		public static int width { get { Init(); return s_width; } }
 		public static int height { get { Init(); return s_height; } }
-		public static float dpi { get { return 160f; } }
-		public static bool fullScreen { get; set; } = true;
-		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-		public static int sleepTimeout { get; set; }
-		public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
 
-		public static void SetResolution(int width, int height, bool fullscreen)
-		{
-			s_width = width;
-			s_height = height;
-			fullScreen = fullscreen;
-		}
-	}
-
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 }

@@ -7,8 +7,6 @@ namespace UnityEngine
 	{
 		readonly byte[] m_bytes;
 
-		public TextAsset() : this("") {}
-		public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text ?? ""); }
 		internal TextAsset(string name, byte[] bytes)
 		{
 			this.name = name;

@@ -1,18 +1,13 @@
-// Stands in for Unity's textures (Texture, Texture2D, RenderTexture): sizes and pixels kept in memory;
-// PNG and JPEG sizes are read from their headers. Nothing is drawn, so what is read back from a render
-// target is clear.
+// Stands in for Unity's textures (Texture, Texture2D, RenderTexture): nothing is drawn; a texture keeps
+// its size, read from a PNG or JPEG header when loaded from one.
 using System;
 
 namespace UnityEngine
 {
 	public enum TextureFormat
 	{
-		Alpha8 = 1,
-		ARGB4444 = 2,
-		RGB24 = 3,
 		RGBA32 = 4,
 		ARGB32 = 5,
-		RGB565 = 7
 	}
 
 	public class Texture : Object
@@ -23,44 +18,15 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		Color[] m_pixels;
-
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) {}
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 		{
-			this.format = format;
-			Resize(width, height);
+			this.width = width;
+			this.height = height;
 		}
 
-		public TextureFormat format { get; private set; }
-
-		void Resize(int w, int h)
-		{
-			this.width = w;
-			this.height = h;
-			m_pixels = new Color[Math.Max(0, w * h)];
-		}
-
-		public Color GetPixel(int x, int y)
-		{
-			if(width == 0 || height == 0) return Color.clear;
-			x = Mathf.Clamp(x, 0, width - 1);
-			y = Mathf.Clamp(y, 0, height - 1);
-			return m_pixels[y * width + x];
-		}
-		public void SetPixel(int x, int y, Color color)
-		{
-			if(x >= 0 && y >= 0 && x < width && y < height)
-				m_pixels[y * width + x] = color;
-		}
-
-		// Copies from RenderTexture.active, which holds nothing drawn.
-		public void ReadPixels(Rect source, int destX, int destY)
-		{
-			for(int y = 0; y < (int)source.height; y++)
-				for(int x = 0; x < (int)source.width; x++)
-					SetPixel(destX + x, destY + y, Color.clear);
-		}
+		// Copies from RenderTexture.active; nothing is drawn there, so there is nothing to copy.
+		public void ReadPixels(Rect source, int destX, int destY) {}
 
 		public void Apply() {}
 
@@ -68,7 +34,8 @@ namespace UnityEngine
 		{
 			int w, h;
 			if(!ImageSize(data, out w, out h)) return false;
-			Resize(w, h);
+			width = w;
+			height = h;
 			return true;
 		}
 

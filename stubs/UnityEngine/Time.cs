@@ -21,16 +21,9 @@ namespace UnityEngine
 
 		public static float time { get { return (float)s_time; } }
 		public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : s_delta; } }
-		public static float unscaledTime { get { return (float)s_unscaled_time; } }
-		public static float unscaledDeltaTime { get { return s_unscaled_delta; } }
-		public static float smoothDeltaTime { get { return s_delta; } }
 		// The player's clock: unscaled game time, so a run gives the same results each time.
 		public static float realtimeSinceStartup { get { return (float)s_unscaled_time; } }
-		public static float timeSinceLevelLoad { get { return (float)(s_time - s_level_load_time); } }
-		internal static double s_level_load_time;
-		public static float fixedTime { get { return (float)s_fixed_time; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 		public static bool inFixedTimeStep { get; internal set; }
 		public static int frameCount { get; private set; }
 		public static float timeScale

@@ -16,27 +16,20 @@ namespace UnityEngine
 
 		internal Transform() {}
 
-		public bool hasChanged { get; set; }
-
 		public Vector3 localPosition
 		{
 			get { return m_local_position; }
-			set { m_local_position = value; hasChanged = true; }
+			set { m_local_position = value; }
 		}
 		public Quaternion localRotation
 		{
 			get { return m_local_rotation; }
-			set { m_local_rotation = value; hasChanged = true; }
+			set { m_local_rotation = value; }
 		}
 		public Vector3 localScale
 		{
 			get { return m_local_scale; }
-			set { m_local_scale = value; hasChanged = true; }
-		}
-		public Vector3 localEulerAngles
-		{
-			get { return m_local_rotation.eulerAngles; }
-			set { localRotation = Quaternion.Euler(value); }
+			set { m_local_scale = value; }
 		}
 
 		public Vector3 position
@@ -75,35 +68,20 @@ namespace UnityEngine
 			set { rotation = Quaternion.LookRotation(value); }
 		}
 
-		public Matrix4x4 localToWorldMatrix
-		{
-			get
-			{
-				Matrix4x4 local = Matrix4x4.TRS(m_local_position, m_local_rotation, m_local_scale);
-				return (object)m_parent == null ? local : m_parent.localToWorldMatrix * local;
-			}
-		}
-		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
-
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 local = m_local_position + m_local_rotation * Vector3.Scale(m_local_scale, p);
 			return (object)m_parent == null ? local : m_parent.TransformPoint(local);
 		}
-		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 local = (object)m_parent == null ? p : m_parent.InverseTransformPoint(p);
 			Vector3 v = Quaternion.Inverse(m_local_rotation) * (local - m_local_position);
 			return new Vector3(Div(v.x, m_local_scale.x), Div(v.y, m_local_scale.y), Div(v.z, m_local_scale.z));
 		}
-		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
 		static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformVector(Vector3 v) { return TransformPoint(v) - TransformPoint(Vector3.zero); }
-		public Vector3 InverseTransformVector(Vector3 v) { return InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero); }
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 		public void Translate(Vector3 translation, Space relativeTo)
@@ -112,12 +90,6 @@ namespace UnityEngine
 			else position += TransformDirection(translation);
 		}
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-		public void Translate(Vector3 translation, Transform relativeTo)
-		{
-			if((object)relativeTo != null) position += relativeTo.TransformDirection(translation);
-			else position += translation;
-		}
 
 		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
 		public void Rotate(Vector3 eulers, Space relativeTo)
@@ -127,22 +99,13 @@ namespace UnityEngine
 			else rotation = q * rotation;
 		}
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
 		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
 		public void Rotate(Vector3 axis, float angle, Space relativeTo)
 		{
 			if(relativeTo == Space.Self) localRotation = m_local_rotation * Quaternion.AngleAxis(angle, axis);
 			else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
 		}
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-		public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
 		{
@@ -156,7 +119,6 @@ namespace UnityEngine
 			get { return m_parent; }
 			set { SetParent(value, true); }
 		}
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			if((object)p != null && p.m_destroyed) p = null;
@@ -182,7 +144,6 @@ namespace UnityEngine
 				Vector3 ps = (object)p == null ? Vector3.one : p.lossyScale;
 				localScale = new Vector3(Div(ws.x, ps.x), Div(ws.y, ps.y), Div(ws.z, ps.z));
 			}
-			hasChanged = true;
 			EngineLoop.Refresh(m_go);
 		}
 
@@ -198,30 +159,6 @@ namespace UnityEngine
 
 		public int childCount { get { return m_children.Count; } }
 		public Transform GetChild(int index) { return m_children[index]; }
-		public int GetSiblingIndex()
-		{
-			return (object)m_parent == null ? EngineLoop.RootIndex(m_go) : m_parent.m_children.IndexOf(this);
-		}
-		public void SetSiblingIndex(int index)
-		{
-			if((object)m_parent == null) return;
-			List<Transform> list = m_parent.m_children;
-			list.Remove(this);
-			list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
-		}
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
-		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-		public void DetachChildren()
-		{
-			foreach(Transform c in m_children.ToArray())
-				c.SetParent(null, true);
-		}
-		public bool IsChildOf(Transform p)
-		{
-			for(Transform t = this; (object)t != null; t = t.m_parent)
-				if(ReferenceEquals(t, p)) return true;
-			return false;
-		}
 
 		// A child by name or a path of names ("a/b/c"), inactive ones included. On a placeholder
 		// a missing child is made.

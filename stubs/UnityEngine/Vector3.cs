@@ -42,18 +42,13 @@ namespace UnityEngine
 		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
 		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
 		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
-		public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } }
-		public static Vector3 left { get { return new Vector3(-1f, 0f, 0f); } }
 		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
-		public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
 
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public Vector3 normalized { get { return Normalize(this); } }
 
-		public void Set(float nx, float ny, float nz) { x = nx; y = ny; z = nz; }
-		public void Normalize() { this = Normalize(this); }
 		public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
 
 		public static Vector3 Normalize(Vector3 v)
@@ -69,17 +64,12 @@ namespace UnityEngine
 		}
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
 		public static float SqrMagnitude(Vector3 v) { return v.sqrMagnitude; }
-		public static float Magnitude(Vector3 v) { return v.magnitude; }
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
 		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			t = Mathf.Clamp01(t);
-			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-		}
-		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
-		{
 			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 		}
 		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
@@ -94,10 +84,6 @@ namespace UnityEngine
 			float sq = Dot(onNormal, onNormal);
 			if(sq < Mathf.Epsilon) return zero;
 			return onNormal * Dot(vector, onNormal) / sq;
-		}
-		public static Vector3 ProjectOnPlane(Vector3 vector, Vector3 planeNormal)
-		{
-			return vector - Project(vector, planeNormal);
 		}
 		public static float Angle(Vector3 from, Vector3 to)
 		{

@@ -25,9 +25,8 @@ namespace UnityEngine
 		// for LoadFromCacheOrDownload: where the downloaded bytes are kept
 		string m_cache_file;
 
-		public WWW(string url) : this(url, null, null) {}
-		public WWW(string url, byte[] postData) : this(url, postData, null) {}
-		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+		public WWW(string url) : this(url, (byte[])null) {}
+		public WWW(string url, byte[] postData)
 		{
 			m_url = url;
 			HttpRequestMessage req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
@@ -36,13 +35,6 @@ namespace UnityEngine
 				req.Content = new ByteArrayContent(postData);
 				req.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");
 			}
-			if(headers != null)
-				foreach(KeyValuePair<string, string> h in headers)
-					if(!req.Headers.TryAddWithoutValidation(h.Key, h.Value) && req.Content != null)
-					{
-						req.Content.Headers.Remove(h.Key);
-						req.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
-					}
 			Start(() => Send(req));
 		}
 
@@ -127,8 +119,6 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return !m_done; } }
 		public bool isDone { get { return m_done; } }
 		public float progress { get { return m_done ? 1f : 0f; } }
-		public float uploadProgress { get { return m_done ? 1f : 0f; } }
-		public int bytesDownloaded { get { return m_done ? m_bytes.Length : 0; } }
 		public string url { get { return m_url; } }
 		public string error { get { return m_done ? m_error : null; } }
 		public byte[] bytes { get { return m_done ? m_bytes : new byte[0]; } }
@@ -157,7 +147,6 @@ namespace UnityEngine
 		public void Dispose() {}
 
 		public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
-		public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
 
 		// Downloads once per version and keeps the bytes in Unity's cache (Caching).
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return LoadFromCacheOrDownload(url, version, 0); }
