@@ -73,5 +73,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return s_up.Contains(KeyCode.Mouse0 + button); }
 
 		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
+		// The player has no keyboard text entry.
+		public static string inputString { get { return ""; } }
 	}
 }

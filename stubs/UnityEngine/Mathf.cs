@@ -44,6 +44,7 @@ namespace UnityEngine
 			return m;
 		}
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+		public static float Exp(float p) { return (float)Math.Exp(p); }
 		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
 		public static float Log(float f) { return (float)Math.Log(f); }
 		public static float Log10(float f) { return (float)Math.Log10(f); }

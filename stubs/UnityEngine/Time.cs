@@ -21,6 +21,7 @@ namespace UnityEngine
 
 		public static float time { get { return (float)s_time; } }
 		public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : s_delta; } }
+		public static float unscaledDeltaTime { get { return s_unscaled_delta; } }
 		// The player's clock: unscaled game time, so a run gives the same results each time.
 		public static float realtimeSinceStartup { get { return (float)s_unscaled_time; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
