@@ -62,6 +62,21 @@ namespace game
             return c;
         }
 
+        /// <summary>
+        /// Like New, but takes the object from the pool when one of this prefab is free and holds
+        /// no other kind of EntityRoot; its T component is kept.
+        /// </summary>
+        public static T Reuse<T>(string prefab = "") where T : EntityRoot
+        {
+            GameObject go = ReuseGameObject(prefab, StrictTypeCheck<T>);
+            Error.Verify(go != null);
+
+            T c = go.GetComponent<T>();
+            if (c == null)
+                c = go.AddComponent<T>();
+            return c;
+        }
+
         public static void Destruct<T>(T c) where T : EntityRoot, IReleasable
         {
             EntityComponent.Destruct(c);

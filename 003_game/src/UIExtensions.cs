@@ -18,6 +18,11 @@ namespace game
             go.GetComponent<UILabel>().text = text;
         }
 
+        public static void SetTextLocalized(this GameObject go, string text)
+        {
+            go.SetText(L.T(text));
+        }
+
         public static string GetText(this GameObject go, string child = null)
         {
             if (child != null)

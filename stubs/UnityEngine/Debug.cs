@@ -15,6 +15,7 @@ namespace UnityEngine
 
 		public static void Log(object message) { Write(null, message); }
 		public static void Log(object message, Object context) { Write(null, message); }
+		public static void LogWarning(object message) { Write("Warning", message); }
 		public static void LogError(object message) { Write("Error", message); }
 		public static void LogError(object message, Object context) { Write("Error", message); }
 		public static void LogException(Exception exception) { Write("Exception", exception); }

@@ -43,6 +43,8 @@ namespace UnityEngine
 			return m_props.TryGetValue(key, out v) && v is T ? (T)v : fallback;
 		}
 
+		// Without shader sources, a material has the properties it was given.
+		public bool HasProperty(string name) { return m_props.ContainsKey(name); }
 		public void SetColor(string name, Color value) { m_props[name] = value; }
 		public Color GetColor(string name) { return Get(name, Color.white); }
 		public void SetFloat(string name, float value) { m_props[name] = value; }

@@ -1,0 +1,73 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+namespace game
+{
+    /// <summary>
+    /// Base of the game's pooled components. Components of a pooled object survive its release;
+    /// ReuseComponent hands out one that is not in use (or adds one), Release gives it back after
+    /// OnRelease has cleared its state, and Destruct removes it for good.
+    /// </summary>
+    public class EntityComponent : MonoBehaviour, IReleasable
+    {
+        static readonly ConditionalWeakTable<Component, object> in_use = new ConditionalWeakTable<Component, object>();
+
+        public virtual void OnRelease()
+        {
+        }
+
+        public T NewComponent<T>() where T : Component
+        {
+            return gameObject.AddComponent<T>();
+        }
+
+        public T EnsureComponent<T>() where T : Component
+        {
+            return gameObject.EnsureComponent<T>();
+        }
+
+        public T ReuseComponent<T>() where T : Component
+        {
+            object mark;
+            var all = gameObject.GetComponents<T>();
+            for (int i = 0; i < all.Length; ++i)
+            {
+                if (!in_use.TryGetValue(all[i], out mark))
+                {
+                    in_use.Add(all[i], null);
+                    return all[i];
+                }
+            }
+            T c = gameObject.AddComponent<T>();
+            in_use.Add(c, null);
+            return c;
+        }
+
+        /// <summary>
+        /// Clears the component's state and makes it free for ReuseComponent.
+        /// </summary>
+        public static void Release<T>(T c) where T : Component
+        {
+            if (c == null)
+                return;
+            var r = c as IReleasable;
+            if (r != null)
+                r.OnRelease();
+            in_use.Remove(c);
+        }
+
+        /// <summary>
+        /// Clears the component's state and destroys it.
+        /// </summary>
+        public static void Destruct<T>(T c) where T : Component
+        {
+            if (c == null)
+                return;
+            var r = c as IReleasable;
+            if (r != null)
+                r.OnRelease();
+            in_use.Remove(c);
+            Object.Destroy(c);
+        }
+    }
+}
