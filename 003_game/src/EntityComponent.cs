@@ -12,8 +12,18 @@ namespace game
     {
         static readonly ConditionalWeakTable<Component, object> in_use = new ConditionalWeakTable<Component, object>();
 
+        public delegate void TransformCb(Transform t);
+
         public virtual void OnRelease()
         {
+        }
+
+        /// <summary>
+        /// Places the entity: cb sets up its transform.
+        /// </summary>
+        public void Transform(TransformCb cb)
+        {
+            cb(transform);
         }
 
         public T NewComponent<T>() where T : Component

@@ -71,22 +71,36 @@ namespace game
 
         public static GameObject FindChildRecursive(this GameObject go, string name)
         {
-            Transform t = FindRecursive(go.transform, name);
+            Transform t = go.transform.FindRecursive(name);
             return t == null ? null : t.gameObject;
         }
 
-        static Transform FindRecursive(Transform t, string name)
+        /// <summary>
+        /// The first descendant named name, searched depth-first, or null.
+        /// </summary>
+        public static Transform FindRecursive(this Transform t, string name)
         {
             for (int i = 0; i < t.childCount; ++i)
             {
                 Transform c = t.GetChild(i);
                 if (c.name == name)
                     return c;
-                c = FindRecursive(c, name);
+                c = c.FindRecursive(name);
                 if (c != null)
                     return c;
             }
             return null;
+        }
+
+        /// <summary>
+        /// True when go is owner or lies under it.
+        /// </summary>
+        public static bool Belongs(this GameObject go, GameObject owner)
+        {
+            for (Transform t = go.transform; t != null; t = t.parent)
+                if (t == owner.transform)
+                    return true;
+            return false;
         }
 
         public static GameObject GetParent(this GameObject go)
@@ -311,6 +325,14 @@ namespace game
             return new Vector3(v.x, 0, v.y);
         }
 
+        /// <summary>
+        /// Exact equality, which also holds for infinite coordinates.
+        /// </summary>
+        public static bool IsEqual(this Vector2 a, Vector2 b)
+        {
+            return a.x == b.x && a.y == b.y;
+        }
+
         public static Vector3 ToVector3(this Vector4 v)
         {
             return new Vector3(v.x, v.y, v.z);
@@ -344,6 +366,11 @@ namespace game
         public static byte ToByte(this bool b)
         {
             return (byte)(b ? 1 : 0);
+        }
+
+        public static bool ToBool(this byte b)
+        {
+            return b != 0;
         }
 
         public static bool BitIsSet(this int mask, int bit)

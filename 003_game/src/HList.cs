@@ -64,5 +64,10 @@ namespace game
                     return i;
             return -1;
         }
+
+        public bool Contains(T item)
+        {
+            return IndexOf(item) >= 0;
+        }
     }
 }
