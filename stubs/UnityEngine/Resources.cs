@@ -57,8 +57,11 @@ namespace UnityEngine
 				return Placeholders.MakeAsset(name);
 			if(typeof(Component).IsAssignableFrom(type))
 				return Placeholders.MakeAsset(name).GetComponent(type);
-			if(type.IsAbstract) return null;
-			Object blank = (Object)Activator.CreateInstance(type, true);
+			Object blank;
+			if(type == typeof(Material)) blank = new Material((Shader)null);
+			else if(type == typeof(Texture2D)) blank = new Texture2D(2, 2);
+			else if(type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null) return null;
+			else blank = (Object)Activator.CreateInstance(type);
 			blank.name = name;
 			return blank;
 		}
