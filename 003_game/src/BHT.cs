@@ -9,7 +9,7 @@ namespace game
 		/// </summary>
 		public static BehaviorTreeNode UNTIL_FAILURE(params BehaviorTreeNode[] list)
 		{
-			var interNode = new MonitorFailureNode(BHS.Failure);
+			var interNode = new MonitorFailureNode(BHS.FAILURE);
 			for (int i = 0; i < list.Length; ++i)
 				interNode.addChild(list[i]);
 			return interNode;

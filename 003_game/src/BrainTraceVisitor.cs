@@ -29,7 +29,7 @@ public class BrainTraceVisitor : bhl.BehaviorVisitor {
     /// push and pop.
     /// </summary>
     void trace(bhl.BehaviorTreeNode node) {
-        if(node.getStatus() != bhl.BHS.eRunning) { return; }
+        if(node.getStatus() != bhl.BHS.RUNNING) { return; }
         StringBuilder sb = new StringBuilder();
         for(int i = 0; i < level; ++i) {
             sb.Append("+");

@@ -9,9 +9,9 @@ namespace game
     /// </summary>
     public static class DynValExt
     {
-        public static DynVal MakeVec3(Vector3 vec)
+        public static bhl.DynVal MakeVec3(this Vector3 vec)
         {
-            return new DynVal
+            return new bhl.DynVal
             {
                 num = vec.x,
                 num2 = vec.y,
@@ -19,9 +19,9 @@ namespace game
             };
         }
 
-        public static DynVal MakeQuat(Quaternion q)
+        public static bhl.DynVal MakeQuat(this Quaternion q)
         {
-            return new DynVal
+            return new bhl.DynVal
             {
                 num = q.x,
                 num2 = q.y,
@@ -30,12 +30,12 @@ namespace game
             };
         }
 
-        public static Vector3 GetVec3(this DynVal dv)
+        public static Vector3 GetVec3(this bhl.DynVal dv)
         {
             return new Vector3((float)dv.num, (float)dv.num2, (float)dv.num3);
         }
 
-        public static Quaternion GetQuat(this DynVal dv)
+        public static Quaternion GetQuat(this bhl.DynVal dv)
         {
             return new Quaternion((float)dv.num, (float)dv.num2, (float)dv.num3, (float)dv.num4);
         }

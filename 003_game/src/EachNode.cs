@@ -17,21 +17,21 @@ namespace game
 
         public override BHS execute(object agent)
         {
-            if (children.Count == 0) return BHS.Success;
+            if (children.Count == 0) return BHS.SUCCESS;
             if (curr_pos == -1) curr_pos = 0;
 
             while (true)
             {
                 BHS child_res = children[curr_pos].run(agent);
-                if (child_res == BHS.Runinng)
+                if (child_res == BHS.RUNNING)
                 {
-                    return BHS.Runinng;
+                    return BHS.RUNNING;
                 }
                 // A failing child does not stop the sequence.
                 ++curr_pos;
                 if (curr_pos == children.Count)
                 {
-                    return BHS.Success;
+                    return BHS.SUCCESS;
                 }
                 continue;
             }

@@ -125,7 +125,7 @@ namespace game {
             star_node = Script.PoolRequest(script);
             // The completion callback clears star_node, so OnReleaseImpl only removes nodes that
             // are still running.
-            G.self.ai.Add(star_node, false, delegate(bhl.Brain brain) { star_node = null; });
+            G.self.ai.Add(star_node, false, delegate(Brain brain) { star_node = null; });
             StartCoroutine(AnimateNewStarFlight(star));
             map_ui.placeholder.SetActive(false);
         }

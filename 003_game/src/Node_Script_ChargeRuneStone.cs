@@ -13,10 +13,10 @@ namespace game {
 
             if (target_comp) {
                 target_comp.ai.state = EnumScriptState.rune_stone_charged;
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
-            return bhl.BHS.Failure;
+            return bhl.BHS.FAILURE;
         }
     }
 }

@@ -15,7 +15,7 @@ public class Node_Script_CheckAbilityStatus : ScriptNode<Script_CheckAbilityStat
     public override bhl.BHS execute(object agent) 
     {
         Abilities ab = agent.AsComponent<Abilities>();
-        return ab.CheckAbilityStatus(conf.ability, conf.status) ? bhl.BHS.eSuccess : bhl.BHS.eFailure;
+        return ab.CheckAbilityStatus(conf.ability, conf.status) ? bhl.BHS.SUCCESS : bhl.BHS.FAILURE;
     }
 }
 

@@ -6,7 +6,7 @@ namespace game
     /// <summary>
     /// Succeeds while an attack streak is in progress, meaning any value other than zero.
     /// </summary>
-    public class Node_Script_CheckAttackStreak : bhl.ScriptNode<Script_CheckAttackStreak>
+    public class Node_Script_CheckAttackStreak : ScriptNode<Script_CheckAttackStreak>
     {
         public override BHS execute(object agent)
         {

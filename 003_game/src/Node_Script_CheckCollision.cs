@@ -24,10 +24,10 @@ public class Node_Script_CheckCollision : ScriptNode<Script_CheckCollision> {
                 memory.Set(conf.pos_var, collider_go.collider.ClosestPointOnBounds(unit.transform.position));
             }
 
-            return bhl.BHS.eSuccess; 
+            return bhl.BHS.SUCCESS; 
         }
 
-        return bhl.BHS.eFailure;
+        return bhl.BHS.FAILURE;
     }
 }
 

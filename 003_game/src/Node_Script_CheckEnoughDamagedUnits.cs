@@ -26,10 +26,10 @@ namespace game {
             }
 
             if (amount_damaged < conf.amount) {
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

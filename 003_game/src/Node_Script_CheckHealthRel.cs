@@ -20,11 +20,11 @@ public class Node_Script_CheckHealthRel : ScriptNode<Script_CheckHealthRel> {
             go = TargetUtils.Resolve(conf.subject, agent as GameObject);
             if(go == null) {
                 unit_info = "NULL";
-                return bhl.BHS.eFailure; 
+                return bhl.BHS.FAILURE; 
             }
         } else {
             unit_info = "NONE";
-            return bhl.BHS.eFailure;
+            return bhl.BHS.FAILURE;
         }
         CombatUnit cu = go.GetComponent<CombatUnit>();
         Unit u = go.GetComponent<Unit>();
@@ -32,7 +32,7 @@ public class Node_Script_CheckHealthRel : ScriptNode<Script_CheckHealthRel> {
         // The HP fraction is scaled to match conf.percent; for example 0.25 becomes 25, which is
         // then compared against the configured percent.
         float value = cu.GetHPPercent() * 100f;
-        return ScriptUtils.Compare(value, conf.percent, conf.op) ? bhl.BHS.eSuccess : bhl.BHS.eFailure;
+        return ScriptUtils.Compare(value, conf.percent, conf.op) ? bhl.BHS.SUCCESS : bhl.BHS.FAILURE;
     }
 
     public override string inspect(object agent)

@@ -23,12 +23,12 @@ public class Node_Script_CheckInteractionTrigger : ScriptNode<Script_CheckIntera
         // Matching is done by GameObject name, so two triggers with the same name are treated as
         // the same trigger.
         if(G.self.user_interaction_trigger != null) {
-            if(G.self.user_interaction_trigger.gameObject.name == conf.name) { return bhl.BHS.eSuccess; }
+            if(G.self.user_interaction_trigger.gameObject.name == conf.name) { return bhl.BHS.SUCCESS; }
         }
         if(G.self.forced_user_interaction_trigger != null) {
-            if(G.self.forced_user_interaction_trigger.gameObject.name == conf.name) { return bhl.BHS.eSuccess; }
+            if(G.self.forced_user_interaction_trigger.gameObject.name == conf.name) { return bhl.BHS.SUCCESS; }
         }
-        return bhl.BHS.eFailure;
+        return bhl.BHS.FAILURE;
     }
 
     public override string inspect(object agent)

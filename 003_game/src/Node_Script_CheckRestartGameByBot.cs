@@ -3,7 +3,7 @@ using bhl;
 
 namespace game
 {
-    public class Node_Script_CheckRestartGameByBot : bhl.ScriptNode<Script_CheckRestartGameByBot>
+    public class Node_Script_CheckRestartGameByBot : ScriptNode<Script_CheckRestartGameByBot>
     {
         /// <summary>
         /// Restarts a bot test run once the windmill dungeon has been cleared on at least one

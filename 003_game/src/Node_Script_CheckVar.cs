@@ -12,7 +12,7 @@ public class Node_Script_CheckVar : ScriptNode<Script_CheckVar> {
         var memory = agent.AsComponent<Memory>();
         // An unset variable reads as 0, so comparisons still work before any SetVar has run.
         float value = (float)(memory.GetOr(conf.name, 0f));
-        return ScriptUtils.Compare(value, conf.value, conf.op) ? bhl.BHS.eSuccess : bhl.BHS.eFailure;
+        return ScriptUtils.Compare(value, conf.value, conf.op) ? bhl.BHS.SUCCESS : bhl.BHS.FAILURE;
     }
 }
 

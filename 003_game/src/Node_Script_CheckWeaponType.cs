@@ -6,7 +6,7 @@ namespace game
     /// <summary>
     /// Compares the resolved unit's weapon attack type with conf.type; fails if nothing resolves.
     /// </summary>
-    public class Node_Script_CheckWeaponType : bhl.ScriptNode<Script_CheckWeaponType>
+    public class Node_Script_CheckWeaponType : ScriptNode<Script_CheckWeaponType>
     {
         public override BHS execute(object agent)
         {

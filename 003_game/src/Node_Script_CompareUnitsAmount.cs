@@ -54,9 +54,9 @@ namespace game {
             stored_alive_units = score;
 
             if (!ScriptUtils.Compare(score, conf.count, conf.op))
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
 
         public override string inspect(object agent) {

@@ -54,7 +54,7 @@ public class Node_Script_CustomAttack : bhl.SequentialNode {
     public override bhl.BHS execute(object agent) 
     {
         // With no child built, this fails instead of running an empty sequence.
-        if(children.Count == 0) { return bhl.BHS.eFailure; }
+        if(children.Count == 0) { return bhl.BHS.FAILURE; }
         var e = base.execute(agent);
         return e;
     }

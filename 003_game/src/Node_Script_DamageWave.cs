@@ -122,10 +122,10 @@ namespace game {
             float dt = Time.fixedDeltaTime;
             while (time_accum >= dt) {
                 bhl.BHS result = FixedExecute(agent, dt);
-                if (result != bhl.BHS.Running) return result;
+                if (result != bhl.BHS.RUNNING) return result;
                 time_accum -= dt;
             }
-            return bhl.BHS.Running;
+            return bhl.BHS.RUNNING;
         }
 
         private bhl.BHS FixedExecute(object agent, float dt) {
@@ -138,7 +138,7 @@ namespace game {
             // that it returns Success.
             if (ttl <= 0) {
                 if (ttl + conf.stay_time <= 0) {
-                    return bhl.BHS.Success;
+                    return bhl.BHS.SUCCESS;
                 }
                 stay = true;
             }
@@ -197,7 +197,7 @@ namespace game {
             }
 
 
-            return bhl.BHS.Running;
+            return bhl.BHS.RUNNING;
         }
 
     }

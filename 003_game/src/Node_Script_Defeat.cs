@@ -16,15 +16,15 @@ public class Node_Script_Defeat : ScriptNode<Script_Defeat> {
             // In the arena, the fight ends only once the friend is no longer active; until then
             // this keeps running.
             if(PvpArena.Friend.Active()) {
-                return bhl.BHS.eRunning;
+                return bhl.BHS.RUNNING;
             } else {
                 UI.Close<ArenaTimerUI>();
                 PvpArena.EndFight(false);
-                return bhl.BHS.eSuccess;
+                return bhl.BHS.SUCCESS;
             }
         } else {
             UI.Open<DefeatUI>();
-            return bhl.BHS.eSuccess;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

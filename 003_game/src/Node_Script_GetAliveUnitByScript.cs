@@ -33,11 +33,11 @@ namespace game {
 
             if (found) {
                 agent_comp.memory.Set(conf.var, (DynVal)found.GetInstanceID());
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
             agent_comp.memory.Set(conf.var, (DynVal)0);
-            return bhl.BHS.Failure;
+            return bhl.BHS.FAILURE;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace game {
                 PosUtils.Apply(conf.pos, agent_comp.transform, out unit_pos);
             }
             else{
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
             var targets = agent_comp.GetUnitsByMatcher(conf.matcher);
             for (int i=0; i<targets.Count; ++i) {
@@ -32,11 +32,11 @@ namespace game {
             }
             if (found) {
                 memory.Set(conf.var, (DynVal)found.GetInstanceID());
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
             memory.Unset(conf.var);
-            return bhl.BHS.Failure;
+            return bhl.BHS.FAILURE;
         }
     }
 }

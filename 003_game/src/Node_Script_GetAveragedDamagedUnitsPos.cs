@@ -28,13 +28,13 @@ namespace game {
                 count++;
             }
             if (count == 0) {
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
             Vector3 result_final = result / count;
 
             agent_comp.memory.Set(conf.var, (DynVal)result_final);
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

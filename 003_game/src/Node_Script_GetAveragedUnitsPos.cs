@@ -7,7 +7,7 @@ namespace game
     /// Averages the positions of matcher units, optionally limited to conf.radius around conf.pos
     /// and to those fully on screen, and stores the nudged result in conf.var.
     /// </summary>
-    public class Node_Script_GetAveragedUnitsPos : bhl.ScriptNode<Script_GetAveragedUnitsPos>
+    public class Node_Script_GetAveragedUnitsPos : ScriptNode<Script_GetAveragedUnitsPos>
     {
         public override BHS execute(object agent)
         {

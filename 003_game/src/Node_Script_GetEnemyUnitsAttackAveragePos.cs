@@ -8,7 +8,7 @@ namespace game
     /// Stores in conf.var a point to attack: the mean position of enemies fully on screen, or one
     /// enemy's position if no enemy lies within conf.radius of that mean.
     /// </summary>
-    public class Node_Script_GetEnemyUnitsAttackAveragePos : bhl.ScriptNode<Script_GetEnemyUnitsAttackAveragePos>
+    public class Node_Script_GetEnemyUnitsAttackAveragePos : ScriptNode<Script_GetEnemyUnitsAttackAveragePos>
     {
         public override BHS execute(object agent)
         {

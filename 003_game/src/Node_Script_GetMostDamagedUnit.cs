@@ -29,11 +29,11 @@ namespace game {
 
             if (found) {
                 agent_comp.memory.Set(conf.var, (DynVal)found.GetInstanceID());
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
             agent_comp.memory.Unset(conf.var);
-            return bhl.BHS.Failure;
+            return bhl.BHS.FAILURE;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace game {
 
             // A count of 0 or less fails before the variable is touched, which also avoids
             // dividing by zero.
-            if(conf.count <= 0) return bhl.BHS.Failure;
+            if(conf.count <= 0) return bhl.BHS.FAILURE;
 
             var arr = (List<DynVal>)memory.GetOr(conf.var, default(DynVal));
             if(arr == null) {
@@ -39,7 +39,7 @@ namespace game {
                 arr.Add(pos);
             }
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

@@ -27,11 +27,11 @@ namespace game {
 
             if (found) {
                 memory.Set(conf.var, (DynVal)found.GetInstanceID());
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
             memory.Unset(conf.var);
-            return bhl.BHS.Failure;
+            return bhl.BHS.FAILURE;
         }
     }
 }

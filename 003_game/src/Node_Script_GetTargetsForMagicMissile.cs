@@ -63,7 +63,7 @@ namespace game {
 
             // Failure is decided by scan hits only. A list holding just the main target still
             // fails.
-            if(added_count == 0) return bhl.BHS.Failure;
+            if(added_count == 0) return bhl.BHS.FAILURE;
 
             // When repeats are allowed, the list is padded with random picks from itself up to max
             // entries. For example, 2 targets with max 5 gives 3 extra random copies.
@@ -75,7 +75,7 @@ namespace game {
 
             }
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
 
         bool TryAdd(List<DynVal> arr, Unit u, int idx) {

@@ -29,9 +29,9 @@ namespace game {
             }
 
             // Even on Failure, the variable holds an empty list.
-            if(targets.Count <= 0) return bhl.BHS.Failure;
+            if(targets.Count <= 0) return bhl.BHS.FAILURE;
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

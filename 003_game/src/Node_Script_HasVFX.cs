@@ -11,7 +11,7 @@ public class Node_Script_HasVFX : ScriptNode<Script_HasVFX> {
     {
         // Tests the same thing as IsVFX: success means a VFX with this tag is alive.
         var vfx = VFX.FindByTag((int)conf.tag);
-        return (vfx != null) ? bhl.BHS.eSuccess : bhl.BHS.eFailure;
+        return (vfx != null) ? bhl.BHS.SUCCESS : bhl.BHS.FAILURE;
     }
 }
 

@@ -15,8 +15,8 @@ public class Node_Script_IsAbilityReady : ScriptNode<Script_IsAbilityReady> {
     {
         Abilities abs = agent.AsComponent<Abilities>();
         Ability ab = abs.Find(conf.ability);
-        if(ab == null) { return bhl.BHS.eFailure; }
-        return ab.is_cooling ? bhl.BHS.eFailure : bhl.BHS.eSuccess;
+        if(ab == null) { return bhl.BHS.FAILURE; }
+        return ab.is_cooling ? bhl.BHS.FAILURE : bhl.BHS.SUCCESS;
     }
 }
 

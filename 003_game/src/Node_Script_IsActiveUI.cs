@@ -21,14 +21,14 @@ public class Node_Script_IsActiveUI : ScriptNode<Script_IsActiveUI> {
             }
         }
 
-        if(top == null) { return bhl.BHS.eFailure; }
-        if(conf.ui_child.Length == 0) { return bhl.BHS.eSuccess; }
+        if(top == null) { return bhl.BHS.FAILURE; }
+        if(conf.ui_child.Length == 0) { return bhl.BHS.SUCCESS; }
 
         GameObject child = top.FindChild(conf.ui_child);
         // The child must be active in the hierarchy, so a child under an inactive parent fails.
-        if(child != null && child.activeInHierarchy) { return bhl.BHS.eSuccess; }
+        if(child != null && child.activeInHierarchy) { return bhl.BHS.SUCCESS; }
 
-        return bhl.BHS.eFailure;
+        return bhl.BHS.FAILURE;
     }
 }
 }

@@ -3,7 +3,7 @@ using bhl;
 
 namespace game
 {
-    public class Node_Script_IsBot : bhl.ScriptNode<Script_IsBot>
+    public class Node_Script_IsBot : ScriptNode<Script_IsBot>
     {
         /// <summary>
         /// Any unit other than the local player counts as a bot; the player itself counts only when

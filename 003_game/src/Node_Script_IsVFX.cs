@@ -11,7 +11,7 @@ public class Node_Script_IsVFX : ScriptNode<Script_IsVFX> {
     {
         // Succeeds only while some VFX with this tag exists.
         VFX vfx = VFX.FindByTag((int)conf.tag);
-        return (vfx != null) ? bhl.BHS.eSuccess : bhl.BHS.eFailure;
+        return (vfx != null) ? bhl.BHS.SUCCESS : bhl.BHS.FAILURE;
     }
 }
 

@@ -12,7 +12,7 @@ public class Node_Script_KillVFX : ScriptNode<Script_KillVFX> {
         // Succeeds whether or not a VFX with this tag existed.
         VFX.RemoveByTag((int)conf.tag);
 
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -10,7 +10,7 @@ namespace game {
             var agent_go = agent as UnityEngine.GameObject;
             UnityEngine.GameObject target_go = TargetUtils.Resolve(conf.target, agent_go);
             if (target_go == null) {
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
             Unit unit = target_go.GetComponent<Unit>();
 
@@ -22,7 +22,7 @@ namespace game {
 
             // A forced update never applies to a target of type fix.
             unit.Override(node_script, conf.force_update == 1U && conf.target.type != EnumTargetType.fix, null, agent_go);
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 
@@ -38,10 +38,10 @@ namespace game {
             var agent_go = agent as UnityEngine.GameObject;
             var unit_go = TargetUtils.Resolve(conf.target, agent_go);
             if (unit_go == null)
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             var ai = unit_go.GetComponent<AI>();
             ai.OverrideFinish();
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

@@ -69,7 +69,7 @@ namespace game {
             }
             else {
                 // Failure means there is currently no override to run.
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
         }
     }

@@ -7,7 +7,7 @@ namespace game
     /// Spawns a projectile and sets its start, target, damage and behaviour from conf, filling
     /// unset fields from the ProtoProjectile.
     /// </summary>
-    public class Node_Script_ProjectileFire : bhl.ScriptNode<Script_ProjectileFire>
+    public class Node_Script_ProjectileFire : ScriptNode<Script_ProjectileFire>
     {
         public uint ability_id = 0;
 

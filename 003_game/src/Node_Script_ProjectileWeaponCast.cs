@@ -7,7 +7,7 @@ namespace game
     /// Attaches the projectile's cast effect to the named bone; the bone must exist or the verify
     /// reports conf.from_bone.
     /// </summary>
-    public class Node_Script_ProjectileWeaponCast : bhl.ScriptNode<Script_ProjectileWeaponCast>
+    public class Node_Script_ProjectileWeaponCast : ScriptNode<Script_ProjectileWeaponCast>
     {
         public override BHS execute(object agent)
         {

@@ -22,8 +22,8 @@ public class Node_Script_RequestUserInput : ScriptNode<Script_RequestUserInput> 
 
     public override bhl.BHS execute(object agent) 
     {
-        if(!G.self.user_input_req.active) { return bhl.BHS.eSuccess; }
-        return bhl.BHS.eRunning;
+        if(!G.self.user_input_req.active) { return bhl.BHS.SUCCESS; }
+        return bhl.BHS.RUNNING;
     }
 }
 

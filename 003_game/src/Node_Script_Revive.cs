@@ -21,7 +21,7 @@ public class Node_Script_Revive : ScriptNode<Script_Revive> {
         var player = G.self.player;
         player.Revive();
         G.self.StartCoroutine(CheckMusicAfterReviveSound());
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

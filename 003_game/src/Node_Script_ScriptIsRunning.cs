@@ -12,13 +12,13 @@ namespace game {
             var agent_go = agent as UnityEngine.GameObject;
             UnityEngine.GameObject target_go = TargetUtils.Resolve(conf.target, agent_go);
             if (target_go == null) {
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
             BaseAI ai = target_go.GetComponent<BaseAI>();
             if (!ai.IsRunning(conf.id))
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

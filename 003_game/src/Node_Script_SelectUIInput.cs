@@ -19,7 +19,7 @@ public class Node_Script_SelectUIInput : ScriptNode<Script_SelectUIInput> {
             }
         }
 
-        if(top == null) { return bhl.BHS.eFailure; }
+        if(top == null) { return bhl.BHS.FAILURE; }
 
         GameObject child = null;
         // An empty child name uses the top object itself as the input to select.
@@ -29,14 +29,14 @@ public class Node_Script_SelectUIInput : ScriptNode<Script_SelectUIInput> {
             child = top.FindChild(conf.ui_child);
         }
 
-        if(child == null) { return bhl.BHS.eFailure; }
+        if(child == null) { return bhl.BHS.FAILURE; }
 
         UIInput inp = child.GetComponent<UIInput>();
         if(inp != null) {
             inp.isSelected = true;
-            return bhl.BHS.eSuccess;
+            return bhl.BHS.SUCCESS;
         }
-        return bhl.BHS.eFailure;
+        return bhl.BHS.FAILURE;
     }
 }
 

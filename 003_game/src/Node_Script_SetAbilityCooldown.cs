@@ -15,7 +15,7 @@ public class Node_Script_SetAbilityCooldown : ScriptNode<Script_SetAbilityCooldo
         Abilities ab = agent.AsComponent<Abilities>();
         ab.SetAbilityCooldown(conf.ability, (float)conf.value, (float)conf.multiply);
         // Always succeeds, since setting the cooldown returns no result.
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -10,7 +10,7 @@ public class Node_Script_SetVar : ScriptNode<Script_SetVar> {
     public override bhl.BHS execute(object agent) 
     {
         GameObject go = TargetUtils.Resolve(conf.target, agent as GameObject);
-        if(go == null) { return bhl.BHS.eFailure; }
+        if(go == null) { return bhl.BHS.FAILURE; }
         Unit u = go.GetComponent<Unit>();
         // A non-empty str stores a string value; otherwise the numeric value is stored, so string
         // values take priority.
@@ -19,7 +19,7 @@ public class Node_Script_SetVar : ScriptNode<Script_SetVar> {
         } else {
             u.memory.Set(conf.name, (float)conf.value);
         }
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

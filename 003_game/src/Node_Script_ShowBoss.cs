@@ -17,7 +17,7 @@ public class Node_Script_ShowBoss : ScriptNode<Script_ShowBoss> {
             UI.Open<BossHealthUI>();
         }
 
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -11,7 +11,7 @@ public class Node_Script_ShowCounters : ScriptNode<Script_ShowCounters> {
     {
         // Pushes the counters screen and always succeeds.
         CountersUI.Push();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -13,7 +13,7 @@ public class Node_Script_ShowCraft : ScriptNode<Script_ShowCraft> {
             // The craft type is set in the open callback.
             wnd.type = conf.type;
         });
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -10,7 +10,7 @@ public class Node_Script_ShowMap : ScriptNode<Script_ShowMap> {
     public override bhl.BHS execute(object agent) 
     {
         UI.Open<MapUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -10,7 +10,7 @@ public class Node_Script_ShowPotionShop : ScriptNode<Script_ShowPotionShop> {
     public override bhl.BHS execute(object agent) 
     {
         UI.Open<PotionsUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

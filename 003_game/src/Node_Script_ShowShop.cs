@@ -10,7 +10,7 @@ public class Node_Script_ShowShop : ScriptNode<Script_ShowShop> {
     public override bhl.BHS execute(object agent) 
     {
         UI.Open<ShopUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -10,7 +10,7 @@ public class Node_Script_ShowStorage : ScriptNode<Script_ShowStorage> {
     public override bhl.BHS execute(object agent) 
     {
         UI.Open<StorageUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

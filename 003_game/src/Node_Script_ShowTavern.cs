@@ -10,7 +10,7 @@ public class Node_Script_ShowTavern : ScriptNode<Script_ShowTavern> {
     public override bhl.BHS execute(object agent) 
     {
         UI.Open<FriendsUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

@@ -153,9 +153,9 @@ public class Node_Script_ShowVFX : ScriptNode<Script_ShowVFX> {
             var vfx = wvfx.ptr;
             // An attached effect keeps the node running until it is done or gone; a detached one
             // succeeds at once.
-            return ((vfx == null) || vfx.IsDone()) ? bhl.BHS.eSuccess : bhl.BHS.eRunning;
+            return ((vfx == null) || vfx.IsDone()) ? bhl.BHS.SUCCESS : bhl.BHS.RUNNING;
         }
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 
     public override string inspect(object agent)

@@ -40,7 +40,7 @@ namespace game {
                 }
                 target.ai.AddUnique(conf.inject_script, true, null, agent as GameObject);
             }
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

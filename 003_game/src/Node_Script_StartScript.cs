@@ -22,7 +22,7 @@ namespace game {
             var agent_go = agent as UnityEngine.GameObject;
             UnityEngine.GameObject target_go = TargetUtils.Resolve(conf.target, agent_go);
             if (target_go == null) {
-                return bhl.BHS.Failure;
+                return bhl.BHS.FAILURE;
             }
 
             BaseAI ai = target_go.GetComponent<BaseAI>();
@@ -65,7 +65,7 @@ namespace game {
                 ai.AddUnique(node_script, conf.id, force_update, on_complete, inflictor_go);
             }
 
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

@@ -11,11 +11,11 @@ namespace game {
             GameObject target_go = TargetUtils.Resolve(conf.target, agent_go);
             // With no target there is nothing to stop, so this still counts as Success.
             if (target_go == null) {
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
             BaseAI ai = target_go.GetComponent<BaseAI>();
             ai.RemoveByID(conf.id);
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace game {
                     ai.RemoveByID(conf.id);
                 }
             }
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

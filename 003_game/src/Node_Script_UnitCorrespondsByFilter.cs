@@ -11,8 +11,8 @@ namespace game {
             Unit comp = agent.AsComponent<Unit>();
             var matcher = UnitMatcher.Create(comp, conf.matcher);
             if (!matcher.Match(comp))
-                return bhl.BHS.Failure;
-            return bhl.BHS.Success;
+                return bhl.BHS.FAILURE;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

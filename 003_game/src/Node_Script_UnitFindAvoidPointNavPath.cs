@@ -7,7 +7,7 @@ namespace game
     /// Plans a path to the screen edge point nearest to conf.pos, offset by screen_offset, and
     /// succeeds even when no edge point is found.
     /// </summary>
-    public class Node_Script_UnitFindAvoidPointNavPath : bhl.ScriptNode<Script_UnitFindAvoidPointNavPath>
+    public class Node_Script_UnitFindAvoidPointNavPath : ScriptNode<Script_UnitFindAvoidPointNavPath>
     {
         public override BHS execute(object agent)
         {

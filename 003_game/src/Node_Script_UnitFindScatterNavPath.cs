@@ -8,7 +8,7 @@ namespace game
     /// Looks for a path that leads away from the player, trying up to 6 directions and accepting
     /// only paths at least 4.5 long.
     /// </summary>
-    public class Node_Script_UnitFindScatterNavPath : bhl.ScriptNode<Script_UnitFindScatterNavPath>
+    public class Node_Script_UnitFindScatterNavPath : ScriptNode<Script_UnitFindScatterNavPath>
     {
         const uint MAX_TRIES = 6;
         const float MIN_PATH_LEN = 4.5f;

@@ -7,7 +7,7 @@ namespace game
     /// Finds a target, by priority weights or plain search, optionally excluding the current
     /// target, and adopts it only if both units pass the screen check.
     /// </summary>
-    public class Node_Script_UnitFindTarget : bhl.ScriptNode<Script_UnitFindTarget>
+    public class Node_Script_UnitFindTarget : ScriptNode<Script_UnitFindTarget>
     {
         public override BHS execute(object agent)
         {

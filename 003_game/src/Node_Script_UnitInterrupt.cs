@@ -7,7 +7,7 @@ namespace game {
         public override bhl.BHS execute(object agent) {
             var unit = agent.AsComponent<Unit>();
             unit.Interrupt();
-            return bhl.BHS.Success;
+            return bhl.BHS.SUCCESS;
         }
     }
 }

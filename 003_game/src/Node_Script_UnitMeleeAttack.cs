@@ -7,7 +7,7 @@ namespace game
     /// Hits the current combat target immediately with weapon damage scaled by multiply_damage,
     /// then adds fixed_damage, with no projectile.
     /// </summary>
-    public class Node_Script_UnitMeleeAttack : bhl.ScriptNode<Script_UnitMeleeAttack>
+    public class Node_Script_UnitMeleeAttack : ScriptNode<Script_UnitMeleeAttack>
     {
         /// <summary>
         /// Zero means no ability, so the target's ability vulnerability is not applied.

@@ -8,7 +8,7 @@ namespace game
     /// Keeps steering toward the combat target: requests a new path at most every 0.8 s and never
     /// finishes by itself.
     /// </summary>
-    public class Node_Script_UnitUpdateAttackNavPath : bhl.ScriptNode<Script_UnitUpdateAttackNavPath>
+    public class Node_Script_UnitUpdateAttackNavPath : ScriptNode<Script_UnitUpdateAttackNavPath>
     {
         float last_request_time;
 

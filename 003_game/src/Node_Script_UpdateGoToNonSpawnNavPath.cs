@@ -8,7 +8,7 @@ namespace game
     /// Walks to conf.pos with nav tags enabled until the unit stands on a tag-1 tile and is on
     /// screen when required, or is near the goal.
     /// </summary>
-    public class Node_Script_UpdateGoToNonSpawnNavPath : bhl.ScriptNode<Script_UpdateGoToNonSpawnNavPath>
+    public class Node_Script_UpdateGoToNonSpawnNavPath : ScriptNode<Script_UpdateGoToNonSpawnNavPath>
     {
         float last_request_time;
 

@@ -7,7 +7,7 @@ namespace game
     /// Walks the unit toward the camera centre until it is on screen; nav tags are set for the
     /// node's lifetime and cleared in deinit.
     /// </summary>
-    public class Node_Script_UpdateGoToViewNavPath : bhl.ScriptNode<Script_UpdateGoToViewNavPath>
+    public class Node_Script_UpdateGoToViewNavPath : ScriptNode<Script_UpdateGoToViewNavPath>
     {
         float last_request_time;
 

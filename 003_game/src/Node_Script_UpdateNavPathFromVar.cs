@@ -21,7 +21,7 @@ namespace game {
         public override bhl.BHS execute(object agent) {
             Unit unit = agent.AsComponent<Unit>();
             if (!unit.flags.is_mobile.Yes()) {
-                return bhl.BHS.Success;
+                return bhl.BHS.SUCCESS;
             }
 
             // Can't send requests more often than time_threshold.
@@ -41,7 +41,7 @@ namespace game {
                 unit.nav_path[unit.nav_path.Length - 1] = last_pos;
             }
 
-            return bhl.BHS.Running;
+            return bhl.BHS.RUNNING;
         }
     }
 }

@@ -17,7 +17,7 @@ public class Node_Script_UpdateVFX : ScriptNode<Script_UpdateVFX> {
     public override bhl.BHS execute(object agent) 
     {
         VFX vfx = VFX.FindByTag((int)conf.tag);
-        if(vfx == null) { return bhl.BHS.eSuccess; }
+        if(vfx == null) { return bhl.BHS.SUCCESS; }
         wvfx.ptr = vfx;
         Transform tfm = agent.AsComponent<Transform>();
         // An empty child name targets the VFX root, while a non-empty name targets that named
@@ -89,7 +89,7 @@ public class Node_Script_UpdateVFX : ScriptNode<Script_UpdateVFX> {
             vfx_tfm.gameObject.SetActive(conf.enable.Yes());
         }
 
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 
     public override string inspect(object agent)

@@ -18,20 +18,20 @@ public class Node_Script_UseAbilityByType : ScriptNode<Script_UseAbilityByType> 
         Abilities abs = agent.AsComponent<Abilities>();
 
         if(ch.equipment.GetWeaponCategory() == EnumWeaponCategory.NONE) {
-            return bhl.BHS.eFailure;
+            return bhl.BHS.FAILURE;
         }
 
         Ability a = abs.Find(conf.ability);
-        if(a == null) { return bhl.BHS.eFailure; }
-        if(a.is_cooling) { return bhl.BHS.eFailure; }
+        if(a == null) { return bhl.BHS.FAILURE; }
+        if(a.is_cooling) { return bhl.BHS.FAILURE; }
 
         ActiveAbility active_a = ch.abilities.FindActive(a.index);
         // While the same ability is still active this returns running, so it is not fired a second
         // time.
-        if(active_a != null) { return bhl.BHS.eRunning; }
+        if(active_a != null) { return bhl.BHS.RUNNING; }
 
         ch.UseAbility(a.index, false);
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 }
 

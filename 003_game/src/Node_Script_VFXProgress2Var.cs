@@ -26,7 +26,7 @@ public class Node_Script_VFXProgress2Var : ScriptNode<Script_VFXProgress2Var> {
     public override bhl.BHS execute(object agent) 
     {
         VFX vfx = VFX.FindByTag((int)conf.tag);
-        if(vfx == null) { return bhl.BHS.eFailure; }
+        if(vfx == null) { return bhl.BHS.FAILURE; }
         float value = vfx.GetProgress();
         if(conf.mode == 1) {
             // Example: with values 0.4 then 0.3 in mode 1, the variable stays at 0.4.
@@ -39,7 +39,7 @@ public class Node_Script_VFXProgress2Var : ScriptNode<Script_VFXProgress2Var> {
         prev_value = value;
         // Never succeeds and keeps writing the value each tick; it fails only once the VFX is
         // gone.
-        return bhl.BHS.eRunning;
+        return bhl.BHS.RUNNING;
     }
 }
 

@@ -11,7 +11,7 @@ public class Node_Script_Victory : ScriptNode<Script_Victory> {
     {
         StartVictoryScript(agent);
         UI.Open<VictoryUI>();
-        return bhl.BHS.eSuccess;
+        return bhl.BHS.SUCCESS;
     }
 
     void StartVictoryScript(object agent) 

@@ -41,7 +41,7 @@ public class Node_Script_WaitAbilityUsed : ScriptNode<Script_WaitAbilityUsed> {
 
     public override bhl.BHS execute(object agent) 
     {
-        return used ? bhl.BHS.eSuccess : bhl.BHS.eRunning ;
+        return used ? bhl.BHS.SUCCESS : bhl.BHS.RUNNING ;
     }
 }
 

@@ -10,8 +10,8 @@ public class Node_Script_WaitInteractionTrigger : ScriptNode<Script_WaitInteract
     public override bhl.BHS execute(object agent) 
     {
         // Either the normal or the forced interaction trigger ends the wait.
-        if(G.self.user_interaction_trigger != null || G.self.forced_user_interaction_trigger != null) { return bhl.BHS.eSuccess; }
-        return bhl.BHS.eRunning;
+        if(G.self.user_interaction_trigger != null || G.self.forced_user_interaction_trigger != null) { return bhl.BHS.SUCCESS; }
+        return bhl.BHS.RUNNING;
     }
 }
 

@@ -28,13 +28,13 @@ namespace game
             if (curr_pos == -1)
             {
                 curr_pos = 0;
-                while (children[curr_pos].run(agent) == BHS.Failure)
+                while (children[curr_pos].run(agent) == BHS.FAILURE)
                 {
                     curr_pos += 2;
                     if (curr_pos >= children.Count)
                     {
                         curr_pos = -1;
-                        return BHS.Success;
+                        return BHS.SUCCESS;
                     }
                 }
             }

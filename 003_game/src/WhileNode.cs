@@ -15,17 +15,17 @@ namespace game
         public override BHS execute(object agent)
         {
             var cond_res = children[0].run(agent);
-            if (cond_res == BHS.Failure)
+            if (cond_res == BHS.FAILURE)
             {
                 children[0].stop(agent);
                 children[1].stop(agent);
-                return BHS.Success;
+                return BHS.SUCCESS;
             }
-            if (cond_res != BHS.Runinng) children[0].stop(agent);
+            if (cond_res != BHS.RUNNING) children[0].stop(agent);
 
             var loop_res = children[1].run(agent);
-            if (loop_res != BHS.Runinng) children[1].stop(agent);
-            return BHS.Runinng;
+            if (loop_res != BHS.RUNNING) children[1].stop(agent);
+            return BHS.RUNNING;
         }
     }
 }

@@ -130,7 +130,7 @@ namespace game
             CraftUI ui = UI.Find<CraftUI>();
             if(ui == null || ui.type != conf.type)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             return BHS.SUCCESS;
@@ -178,7 +178,7 @@ namespace game
                 return BHS.SUCCESS;
             }
              
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -190,7 +190,7 @@ namespace game
         {
             if(G.self.player.xp.level < conf.level)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
              
             return BHS.SUCCESS;
@@ -206,12 +206,12 @@ namespace game
             var d = (WorldNavigator.FindDungeon(conf.dungeon) as Dungeon);
             if(d == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
             
             if(!d.IsLocationComplete(conf.level))
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
              
             return BHS.SUCCESS;
@@ -229,7 +229,7 @@ namespace game
             // otherwise a null reference is thrown.
             if(g == null || (g as RegionGate).opened == false)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
              
             return BHS.SUCCESS;
@@ -248,14 +248,14 @@ namespace game
             {
                 if(G.self.curr_loc_id != conf.location)
                 {
-                    return BHS.FAIL;
+                    return BHS.FAILURE;
                 }
             }
             else
             {
                 if(G.self.curr_loc == null)
                 {
-                    return BHS.FAIL;
+                    return BHS.FAILURE;
                 }
             }
 
@@ -380,7 +380,7 @@ namespace game
             var chest = this.FindChest(agent);
             if(chest == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             if(_chest.HasGoPos())
@@ -449,7 +449,7 @@ namespace game
             var ui = UI.Find(conf.ui_prefab);
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             string btn_name = conf.button;
@@ -486,20 +486,20 @@ namespace game
             var ui = UI.Find(conf.ui_prefab);
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             string btn_name = conf.button;
             // Unlike ClickUIButton, there is no memory fallback here. An empty name fails.
             if(btn_name.Length == 0)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             UnityEngine.GameObject btn = ui.FindChild(btn_name);
             if(btn == null || !btn.activeInHierarchy)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             return BHS.SUCCESS;
@@ -515,7 +515,7 @@ namespace game
             var ui = UI.Find(conf.ui_prefab);
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             UnityEngine.GameObject el = ui.FindChild(conf.name);
@@ -527,7 +527,7 @@ namespace game
             global::UIInput input = el.GetComponent<global::UIInput>();
             if(input == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             // Sets the text and submits, so the NGUI submit handlers run as if the user had typed
@@ -561,7 +561,7 @@ namespace game
                 return BHS.SUCCESS;
             }
 
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -580,13 +580,13 @@ namespace game
 
             if(idx >= G.self.loots.Count)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             var loot = G.self.loots[idx];
             if(loot == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             // Non-interactive loot, a missing icon and an inactive icon all mean waiting, not
@@ -612,7 +612,7 @@ namespace game
             // fails.
             if(!loot.is_flying && loot.is_dead)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             return BHS.SUCCESS;
@@ -692,7 +692,7 @@ namespace game
                 return BHS.SUCCESS;
             }
 
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
     
@@ -724,7 +724,7 @@ namespace game
                 }
             }
 
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -743,7 +743,7 @@ namespace game
             var ui = UI.Find(this.conf.ui_prefab);
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             var inv = agent.AsComponent<Inventory>();
@@ -768,7 +768,7 @@ namespace game
 
             if(btn == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             btn.SendMessage("OnClick");
@@ -828,7 +828,7 @@ namespace game
                 }
             }
 
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -848,7 +848,7 @@ namespace game
             Chest chest = G.self.chests[idx];
             if(chest == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             chest.Interact();
@@ -895,12 +895,12 @@ namespace game
             var abl = G.self.player.abilities.GetHealing();
             if(abl == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             if(abl.is_cooling)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             return BHS.SUCCESS;
@@ -922,12 +922,12 @@ namespace game
             var ui = UI.Find<MapUI>();
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
             
             if(ui.highlight_spot == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             var loc = ui.highlight_spot.GetComponent<ConfComponent>().conf as ProtoBaseLocation;
@@ -995,7 +995,7 @@ namespace game
 
                     if(cand == null)
                     {
-                        return BHS.FAIL;
+                        return BHS.FAILURE;
                     }
 
                     cand.SendMessage("OnClick");
@@ -1031,24 +1031,24 @@ namespace game
             var _abl = GetAbilityInSlot(conf.slot_num);
             if(_abl == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             if(_abl.is_cooling)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             var ui = UI.Find<MainUI>();
             if(ui == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             var btn = ui.FindChild("slots/slot" + conf.slot_num);
             if(btn == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             btn.SendMessage("OnClick");
@@ -1099,7 +1099,7 @@ namespace game
                 return BHS.SUCCESS;
             }
 
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -1114,7 +1114,7 @@ namespace game
             int u_c = inv.UpgradeSlotsCount();
             if(u_c <= 0)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             return BHS.SUCCESS;
@@ -1130,13 +1130,13 @@ namespace game
             UnityEngine.GameObject obj = G.self.curr_loc.gameObject.FindChild(conf.scene_path);
             if(obj == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
 
             UserInteractiveObject uio = obj.GetComponent<UserInteractiveObject>();
             if(uio == null)
             {
-                return BHS.FAIL;
+                return BHS.FAILURE;
             }
             
             // Does not click directly. It hands the object to G.self to trigger as a user
@@ -1168,7 +1168,7 @@ namespace game
                 return BHS.SUCCESS;
             }
         
-            return BHS.FAIL;
+            return BHS.FAILURE;
         }
     }
 
@@ -1274,12 +1274,12 @@ namespace game
                         bool canenter = completion_info.CanEnter(d);
                         if(!canenter)
                         {
-                            return BHS.FAIL;
+                            return BHS.FAILURE;
                         }
                             
                         if(d.difficults_done != Dungeon.MAX_STARS)
                         {
-                            return BHS.FAIL;
+                            return BHS.FAILURE;
                         }
                     }
                 }

@@ -193,18 +193,34 @@ namespace bhl
         }
         
         /// <summary>
-        /// Unlike the others, this one looks up "conf" and "reset" by name at run time, so it works
-        /// for any node that has such a field, without a cast.
+        /// The getters above, by the node type each one casts to.
         /// </summary>
-        private static void fel(BehaviorTreeNode n, ref DynVal v, bool reset)
+        static partial void RegisterConfigGetters(System.Collections.Generic.Dictionary<Type, Interpreter.ConfigGetter> getters)
         {
-            var x = GetField(n, "conf");
-            // The field value is read from this node instance, so every node gets its own conf.
-            var obj = x.GetValue(n);
-            v.obj = obj;
-            // Reset is called by name, so the conf's type must have a method called "reset" or the
-            // reset fails only at run time.
-            if (reset) CallMethod(obj, "reset");
+            getters[typeof(Node_Script_CopyPartyGuard)] = fcp;
+            getters[typeof(Node_Script_WaitUnitAttack)] = fcr;
+            getters[typeof(Node_Script_WaitUnitWeaponAttack)] = fcu;
+            getters[typeof(Node_Script_GetQuiverParams)] = fcw;
+            getters[typeof(Node_Script_GetFocusParams)] = fcy;
+            getters[typeof(Node_Script_GetUnitMagicShield)] = fda;
+            getters[typeof(Node_Script_SetUnitMagicShield)] = fdc;
+            getters[typeof(Node_Script_SetUnitMagicShieldDamageAbsorption)] = fde;
+            getters[typeof(Node_Script_DisableInventory)] = fdg;
+            getters[typeof(Node_Script_DisableUnitHealing)] = fdi;
+            getters[typeof(Node_Script_AddBoosterIcon)] = fdk;
+            getters[typeof(Node_Script_AddBoosterIconTemp)] = fdm;
+            getters[typeof(Node_Script_UpdateBoosterIcon)] = fdo;
+            getters[typeof(Node_Script_RemoveBoosterIcon)] = fdq;
+            getters[typeof(Node_Script_BlinkBoosterIcon)] = fds;
+            getters[typeof(Node_Script_GetBoosterStack)] = fdu;
+            getters[typeof(Node_Script_WaitKill)] = fdw;
+            getters[typeof(Node_Script_GetLastKilledUnitHP)] = fdy;
+            getters[typeof(Node_Script_GetQuiverProtoId)] = fea;
+            getters[typeof(Node_Script_GetFocusProtoId)] = fec;
+            getters[typeof(Node_Script_GetUnitHPPercent)] = fee;
+            getters[typeof(Node_Script_SetUnitHPPercent)] = feg;
+            getters[typeof(Node_Script_IsUnitProtoEqual)] = fei;
+            getters[typeof(Node_Script_GetGuildBossParams)] = fek;
         }
     } // end of class BHL_AutoBindings
 } // end of namespace bhl

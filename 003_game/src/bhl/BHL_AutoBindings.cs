@@ -984,5 +984,74 @@ namespace bhl {
         /// find it here.
         /// </summary>
         static Interpreter.ConfigGetter __func_fxttx_getter;
+
+        /// <summary>
+        /// Unlike the others, this one looks up "conf" and "reset" by name at run time, so it works
+        /// for any node that has such a field, without a cast.
+        /// </summary>
+        private static void fel(BehaviorTreeNode n, ref DynVal v, bool reset)
+        {
+            var x = GetField(n, "conf");
+            // The field value is read from this node instance, so every node gets its own conf.
+            var obj = x.GetValue(n);
+            v.obj = obj;
+            // Reset is called by name, so the conf's type must have a method called "reset" or the
+            // reset fails only at run time.
+            if (reset) CallMethod(obj, "reset");
+        }
+
+        /// <summary>
+        /// Binds every script node (a ScriptNode of some Script_ config) as a function named after its
+        /// config without the "Script_" prefix; a call makes the node and sets its config's fields from
+        /// the arguments, in field order. The config classes come from BHL_DLL_AutoBindings.
+        /// </summary>
+        public static void Register(GlobalScope globs)
+        {
+            BHL_DLL_AutoBindings.Register(globs);
+
+            var getters = new System.Collections.Generic.Dictionary<System.Type, Interpreter.ConfigGetter>();
+            RegisterConfigGetters(getters);
+
+            foreach(var type in typeof(BHL_AutoBindings).Assembly.GetTypes())
+            {
+                if(type.IsAbstract || !type.Name.StartsWith("Node_Script_"))
+                    continue;
+                System.Type conf_type = null;
+                for(var b = type.BaseType; b != null; b = b.BaseType)
+                    if(b.IsGenericType && b.GetGenericTypeDefinition() == typeof(game.ScriptNode<>))
+                        conf_type = b.GetGenericArguments()[0];
+                if(conf_type == null)
+                    continue;
+
+                var node_type = type;
+                var ctype = conf_type;
+                Interpreter.FuncNodeCreator creator = () => {
+                    var conf = System.Activator.CreateInstance(ctype);
+                    var empty_ctor = node_type.GetConstructor(System.Type.EmptyTypes);
+                    var node = (BehaviorTreeNode)(empty_ctor != null ? empty_ctor.Invoke(null) : System.Activator.CreateInstance(node_type, conf));
+                    GetField(node, "conf").SetValue(node, conf);
+                    return node;
+                };
+                Interpreter.ConfigGetter getter;
+                if(!getters.TryGetValue(type, out getter))
+                    getter = fel;
+                globs.define(new ConfNodeSymbol(conf_type.Name.Substring("Script_".Length), globs.type(conf_type.Name), creator, getter));
+            }
+        }
+
+        static partial void RegisterConfigGetters(System.Collections.Generic.Dictionary<System.Type, Interpreter.ConfigGetter> getters);
+
+        static System.Reflection.FieldInfo GetField(object o, string name)
+        {
+            var field = o.GetType().GetField(name);
+            if(field == null)
+                throw new System.Exception("'" + o.GetType() + "' has no field '" + name + "'");
+            return field;
+        }
+
+        static object CallMethod(object o, string name)
+        {
+            return o.GetType().GetMethod(name, System.Type.EmptyTypes).Invoke(o, null);
+        }
     }
 }

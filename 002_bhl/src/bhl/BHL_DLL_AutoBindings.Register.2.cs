@@ -1,0 +1,67 @@
+// Generated from BHL_DLL_AutoBindings.2.cs: registers with bhl each class whose creator stands there,
+// with its fields, filling the hooks of bhl_dll_autobindings.cs in their order.
+namespace bhl {
+	public static partial class BHL_DLL_AutoBindings {
+		static partial void RegisterPart2(GlobalScope globs) {
+			ClassBindSymbol cl;
+			cl = globs.define(new ClassBindSymbol("Script_Debug", c = New_Script_Debug));
+			cl.define(new FieldSymbol("msg", globs.type("string"), d = Get_Script_Debug_msg, e = Set_Script_Debug_msg));
+			cl = globs.define(new ClassBindSymbol("ConfVarName", f = New_ConfVarName));
+			cl.define(new FieldSymbol("type", globs.type("int"), h = Get_ConfVarName_type, i = Set_ConfVarName_type));
+			cl.define(new FieldSymbol("n", globs.type("int"), j = Get_ConfVarName_n, k = Set_ConfVarName_n));
+			cl.define(new FieldSymbol("s", globs.type("string"), l = Get_ConfVarName_s, m = Set_ConfVarName_s));
+			cl = globs.define(new ClassBindSymbol("Script_DebugVar", o = New_Script_DebugVar));
+			cl.define(new FieldSymbol("msg", globs.type("string"), q = Get_Script_DebugVar_msg, u = Set_Script_DebugVar_msg));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), w = Get_Script_DebugVar_var, aa = Set_Script_DebugVar_var));
+			cl = globs.define(new ClassBindSymbol("Script_DebugRay", ab = New_Script_DebugRay));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), ac = Get_Script_DebugRay_var, ad = Set_Script_DebugRay_var));
+			cl.define(new FieldSymbol("ttl", globs.type("float"), ae = Get_Script_DebugRay_ttl, af = Set_Script_DebugRay_ttl));
+			cl = globs.define(new ClassBindSymbol("Script_Error", ag = New_Script_Error));
+			cl.define(new FieldSymbol("msg", globs.type("string"), ah = Get_Script_Error_msg, ai = Set_Script_Error_msg));
+			cl = globs.define(new ClassBindSymbol("Script_ArrayGet", aj = New_Script_ArrayGet));
+			cl.define(new FieldSymbol("arr", globs.type("ConfVarName"), ak = Get_Script_ArrayGet_arr, al = Set_Script_ArrayGet_arr));
+			cl.define(new FieldSymbol("idx", globs.type("int"), am = Get_Script_ArrayGet_idx, an = Set_Script_ArrayGet_idx));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), ao = Get_Script_ArrayGet_var, ap = Set_Script_ArrayGet_var));
+			cl = globs.define(new ClassBindSymbol("Script_ArraySet", aq = New_Script_ArraySet));
+			cl.define(new FieldSymbol("arr", globs.type("ConfVarName"), ar = Get_Script_ArraySet_arr, at = Set_Script_ArraySet_arr));
+			cl.define(new FieldSymbol("vals", globs.type("string[]"), au = Get_Script_ArraySet_vals, av = Set_Script_ArraySet_vals));
+			cl.define(new FieldSymbol("strs", globs.type("string[]"), aw = Get_Script_ArraySet_strs, ax = Set_Script_ArraySet_strs));
+			cl = globs.define(new ClassBindSymbol("Script_Wait", ay = New_Script_Wait));
+			cl.define(new FieldSymbol("ms", globs.type("int"), az = Get_Script_Wait_ms, ba = Set_Script_Wait_ms));
+			cl.define(new FieldSymbol("sec", globs.type("float"), bb = Get_Script_Wait_sec, bc = Set_Script_Wait_sec));
+			cl = globs.define(new ClassBindSymbol("ConfRange", bd = New_ConfRange));
+			cl.define(new FieldSymbol("min", globs.type("float"), be = Get_ConfRange_min, bf = Set_ConfRange_min));
+			cl.define(new FieldSymbol("max", globs.type("float"), bg = Get_ConfRange_max, bh = Set_ConfRange_max));
+			cl = globs.define(new ClassBindSymbol("Script_WaitRandom", bi = New_Script_WaitRandom));
+			cl.define(new FieldSymbol("range_ms", globs.type("ConfRange"), bj = Get_Script_WaitRandom_range_ms, bk = Set_Script_WaitRandom_range_ms));
+			cl = globs.define(new ClassBindSymbol("Script_StateIs", bl = New_Script_StateIs));
+			cl.define(new FieldSymbol("state", globs.type("EnumScriptState"), bm = Get_Script_StateIs_state, bn = Set_Script_StateIs_state));
+			cl = globs.define(new ClassBindSymbol("ConfTarget", bo = New_ConfTarget));
+			cl.define(new FieldSymbol("type", globs.type("EnumTargetType"), bp = Get_ConfTarget_type, bq = Set_ConfTarget_type));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), br = Get_ConfTarget_var, bs = Set_ConfTarget_var));
+			cl.define(new FieldSymbol("sval", globs.type("string"), bt = Get_ConfTarget_sval, bu = Set_ConfTarget_sval));
+			cl.define(new FieldSymbol("val", globs.type("float"), bv = Get_ConfTarget_val, bw = Set_ConfTarget_val));
+			cl = globs.define(new ClassBindSymbol("Script_StateSet", bx = New_Script_StateSet));
+			cl.define(new FieldSymbol("target", globs.type("ConfTarget"), bz = Get_Script_StateSet_target, ca = Set_Script_StateSet_target));
+			cl.define(new FieldSymbol("state", globs.type("EnumScriptState"), cb = Get_Script_StateSet_state, cc = Set_Script_StateSet_state));
+			cl.define(new FieldSymbol("provided", globs.type("EnumScriptState"), cd = Get_Script_StateSet_provided, ce = Set_Script_StateSet_provided));
+			cl = globs.define(new ClassBindSymbol("Script_UnitDie", cf = New_Script_UnitDie));
+			cl.define(new FieldSymbol("duration", globs.type("float"), cg = Get_Script_UnitDie_duration, ch = Set_Script_UnitDie_duration));
+			cl = globs.define(new ClassBindSymbol("Script_UpdateGoToViewNavPath", ci = New_Script_UpdateGoToViewNavPath));
+			cl.define(new FieldSymbol("fully_in_bounds", globs.type("int"), cj = Get_Script_UpdateGoToViewNavPath_fully_in_bounds, ck = Set_Script_UpdateGoToViewNavPath_fully_in_bounds));
+			cl = globs.define(new ClassBindSymbol("ConfPosition", cl = New_ConfPosition));
+			cl.define(new FieldSymbol("type", globs.type("EnumPositionType"), cm = Get_ConfPosition_type, cn = Set_ConfPosition_type));
+			cl.define(new FieldSymbol("x", globs.type("float"), co = Get_ConfPosition_x, cp = Set_ConfPosition_x));
+			cl.define(new FieldSymbol("y", globs.type("float"), cq = Get_ConfPosition_y, cr = Set_ConfPosition_y));
+			cl.define(new FieldSymbol("z", globs.type("float"), cs = Get_ConfPosition_z, ct = Set_ConfPosition_z));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), cu = Get_ConfPosition_var, cv = Set_ConfPosition_var));
+			cl.define(new FieldSymbol("sval", globs.type("string"), cw = Get_ConfPosition_sval, cx = Set_ConfPosition_sval));
+			cl.define(new FieldSymbol("val", globs.type("float"), cy = Get_ConfPosition_val, cz = Set_ConfPosition_val));
+			cl = globs.define(new ClassBindSymbol("Script_UpdateGoToNonSpawnNavPath", da = New_Script_UpdateGoToNonSpawnNavPath));
+			cl.define(new FieldSymbol("pos", globs.type("ConfPosition"), db = Get_Script_UpdateGoToNonSpawnNavPath_pos, dc = Set_Script_UpdateGoToNonSpawnNavPath_pos));
+			cl = globs.define(new ClassBindSymbol("Script_UpdateNavPathFromVar", dd = New_Script_UpdateNavPathFromVar));
+			cl.define(new FieldSymbol("var", globs.type("ConfVarName"), de = Get_Script_UpdateNavPathFromVar_var, df = Set_Script_UpdateNavPathFromVar_var));
+			cl.define(new FieldSymbol("time_threshold", globs.type("float"), dg = Get_Script_UpdateNavPathFromVar_time_threshold, dh = Set_Script_UpdateNavPathFromVar_time_threshold));
+		}
+	}
+}
