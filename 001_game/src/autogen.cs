@@ -1,9 +1,7 @@
-using UnityEngine;
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using shared;
 
 namespace game {
 /// <summary>
