@@ -1,3 +1,4 @@
+using bhl;
 using UnityEngine;
 using game;
 using scene_action;

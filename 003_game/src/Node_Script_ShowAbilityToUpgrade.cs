@@ -1,3 +1,4 @@
+using bhl;
 using UnityEngine;
 using Ref;
 
