@@ -57,27 +57,15 @@ namespace UnityEngine
 				return Placeholders.MakeAsset(name);
 			if(typeof(Component).IsAssignableFrom(type))
 				return Placeholders.MakeAsset(name).GetComponent(type);
-			if(type.IsAbstract) return null;
-			Object blank = typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
+			Object blank;
+			if(type == typeof(Material)) blank = new Material((Shader)null);
+			else if(type == typeof(Texture2D)) blank = new Texture2D(2, 2);
+			else if(type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null) return null;
+			else blank = (Object)Activator.CreateInstance(type);
 			blank.name = name;
 			return blank;
 		}
 
-		public static T[] LoadAll<T>(string path) where T : Object
-		{
-			List<T> res = new List<T>();
-			string dir = Path.Combine(Dir, path);
-			if(Directory.Exists(dir))
-				foreach(string f in Directory.GetFiles(dir))
-				{
-					if(f.EndsWith(".meta")) continue;
-					T t = Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(f)).Replace('\\', '/'));
-					if(t != null) res.Add(t);
-				}
-			return res.ToArray();
-		}
-
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-		public static void UnloadAsset(Object assetToUnload) {}
 	}
 }
