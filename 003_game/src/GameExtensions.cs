@@ -8,10 +8,18 @@ namespace game
     /// Game-specific extension methods: config values, time stamps (seconds since the Unix epoch, shown in local
     /// time), downloads and rendering.
     /// </summary>
-    public static class GameExtensions
+    public static partial class GameExtensions
     {
         static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         const double SECONDS_PER_DAY = 86400;
+
+        /// <summary>
+        /// The counter of limit for arg (see Limits).
+        /// </summary>
+        public static LimitId AsId(this EnumLimit limit, uint arg)
+        {
+            return LimitId.Make((uint)limit, arg);
+        }
 
         // -- time
 

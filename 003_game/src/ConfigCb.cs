@@ -1,0 +1,4 @@
+namespace game
+{
+    public delegate void ConfigCb(ConfEntry ce);
+}
