@@ -183,7 +183,7 @@ namespace game
         {
             if (!string.IsNullOrEmpty(www.error))
             {
-                p.setError(new RpcError(EnumRpcError.CONNECTION_FAILED));
+                p.setError(new RpcError(EnumRpcError.NET_ERROR));
                 if (cb != null) cb(p);
                 return;
             }

@@ -31,7 +31,7 @@ namespace game
 
       static CompanionSlot GetSlot()
       {
-        return FriendHelper.GetCompanionSlot(EnumCompanionKind.PVP_ARENA);
+        return FriendHelper.GetCompanionSlot(EnumCompanionKind.PVP_FRIEND);
       }
 
       public static void Hire(FriendInfo finfo)
@@ -195,7 +195,7 @@ namespace game
 
     static CompanionSlot GetPlayerSnapshot()
     {
-      return FriendHelper.GetCompanionSlot(EnumCompanionKind.PVP_ARENA_PLAYER);
+      return FriendHelper.GetCompanionSlot(EnumCompanionKind.PVP_PLAYER_SNAPSHOT);
     }
 
     static void MakePlayerSnapshot()

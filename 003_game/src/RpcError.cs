@@ -21,7 +21,7 @@ namespace game
 
         public bool isOk()
         {
-            return merr == MetaIoError.NO_ERROR && rerr == EnumRpcError.NO_ERROR;
+            return merr == MetaIoError.NO_ERROR && rerr == EnumRpcError.SUCCESS;
         }
     }
 }

@@ -14,14 +14,16 @@ namespace game {
         public static readonly bool USE_TIME_SYNC = true;
         public static readonly bool USE_LZ4_CONFIGS = true;
         
-        public static readonly string RPC_GATEWAY = "https://rpggp.example/gateway";
+        // The game server's and chat server's stand-ins (stubs/GameServer) listen on this port.
+        public static readonly int SERVER_PORT = 18766;
+        public static readonly string RPC_GATEWAY = "http://127.0.0.1:" + SERVER_PORT + "/gateway";
         public static readonly string URL_LOG_ERR = "http://rpggp.example/rpggp/cerr.php";
         public static readonly string URL_STAT = "http://rpggp.example/rpggp/stat.php";
         public static readonly string URL_LOG_INFO = "http://rpggp.example/rpggp/log_info.php";
         public static readonly string URL_FUPLOAD = "/server/www/fupload.php";
         public static readonly string SERVER_STAT_PASS = "<server-stat-pass>";
-        public static readonly string CHAT_WS = "wss://rpggp.example/chat";
-        public static readonly string TIME_SERVER = "https://rpggp.example";
+        public static readonly string CHAT_WS = "ws://127.0.0.1:" + SERVER_PORT + "/chat";
+        public static readonly string TIME_SERVER = "http://127.0.0.1:" + SERVER_PORT;
         
         public static readonly string TUTORIAL_LOCATION = "@location/fields/00_tutorial/start";
         public static readonly string START_LOCATION = "@location/town";
