@@ -14,6 +14,8 @@ namespace UnityPlayer
 		public static int Main(string[] args)
 		{
 			TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+			// The game's servers (stand-ins) on 127.0.0.1, at the port the game's settings name.
+			GameServer.Host.StartIfConfigured();
 			BuildFirstScene();
 			string line;
 			while(!EngineLoop.quitRequested && (line = input.ReadLine()) != null)
