@@ -122,8 +122,9 @@ namespace GameServer
 			case RPC_SAVE_WORLD_DIFF c:
 			{
 				Player p = Me(c.req.ticket);
-				DataWorld w = p.World();
-				if(p.world != null && c.req.data.prev_version == p.version)
+				DataWorld w = new DataWorld();
+				w.copy(p.World());
+				if(p.world == null || c.req.data.prev_version == p.version)
 					WorldDiff.Apply(w, c.req.data.world);
 				c.rsp.error = SaveWorld(p, w, c.req.data.prev_version);
 				c.rsp.version = p.version;
