@@ -10,7 +10,7 @@ namespace game
         static CompanionSlot GetSlot()
         {
             // The single legacy slot that every member of this class works on.
-            return FriendHelper.GetCompanionSlot(EnumCompanionKind.LEGACY);
+            return FriendHelper.GetCompanionSlot(EnumCompanionKind.PVE_FRIEND);
         }
 
         public static FriendInfo GetFriendInfo()
