@@ -194,6 +194,7 @@ namespace game
 
 	public enum EnumChestType {
 		CHEST_TOWN = 0,
+		FRIEND = CHEST_FRIEND,
 		CHEST_REGULAR = 1,
 		CHEST_BOSS = 2,
 		CHEST_FRIEND = 3,
@@ -247,6 +248,8 @@ namespace game
 
 	public enum EnumDailyRewardFilter {
 		NONE = 0,
+		DAILY_RNDWEAPON = FOR_RANDOM_WEAPON,
+		DAILY_PLAYERWEAPON = FOR_PLAYER_WEAPON,
 		FOR_RANDOM_WEAPON = 1,
 		FOR_PLAYER_WEAPON = 2,
 	}
@@ -325,6 +328,14 @@ namespace game
 	/// </summary>
 	public enum EnumEventContext {
 		DEBUG_ADD = 1,
+		// Names the world, pendings and arena code uses for the same contexts.
+		NONE = 0,
+		PENDING = COLLECT_PENDING,
+		TAPJOY = COLLECT_PENDING_TAPJOY,
+		PVP_ARENA = BUY_PVP_ATTEMPT,
+		BuyKeystones = DUNGEON_KEYSTONES_EXCHANGE,
+		TutorialTreasureHunt = DUNGEON_TUTORIAL,
+		DUNGEON_PASS = DUNGEON_PLAY,
 		PURCHASE = 10,
 		EXCHANGE_IN = 20,
 		EXCHANGE_OUT = 30,
@@ -489,6 +500,8 @@ namespace game
 
 	public enum EnumLevelRelativeDifficulty {
 		NONE = 0,
+		ORANGE = HARD,
+		VERY_HARD = NIGHTMARE,
 		VERY_EASY = 1,
 		EASY = 2,
 		NORMAL = 3,
@@ -498,6 +511,14 @@ namespace game
 
 	public enum EnumLimit {
 		dummy = 0,
+		// Names the dungeon, friend, offer and arena code uses for the same limits.
+		REPLAY_DIF_1 = replay_location,
+		REPLAY_DIF_2 = replay_location_2,
+		REPLAY_DIF_3 = replay_location_3,
+		AskAllies = hire_friend,
+		SpecialOffers = special_offer_shown,
+		pvp = pvp_arena_buy_attempt,
+		pvp_revenge = pvp_arena_attack_defeated_again,
 		hire_friend = 1,
 		replay_location = 2,
 		replay_location_2 = 3,
@@ -884,6 +905,10 @@ namespace game
 	/// </summary>
 	public enum EnumStock {
 		GOLD = 108683766,
+		// Names the location, arena and treasure-search code uses for the same stocks.
+		COIN = GOLD,
+		ENERGY_CRYSTAL = GEMS,
+		Ticket = FIELDS_KEYSTONE,
 		XP = 90110385,
 		GEMS = 9211505,
 		GEMS_PAID = 51128752,
@@ -920,6 +945,15 @@ namespace game
 	/// </summary>
 	public enum EnumTownActivity {
 		ITEM_UPGRADE = 1,
+		// Names the town and promo code uses for the same activities (and their NPCs).
+		BLACKSMITH = ITEM_UPGRADE,
+		Craft = ITEM_UPGRADE,
+		ELIXIRIST = ABILITY_UPGRADE,
+		abilityUpgrade = ABILITY_UPGRADE,
+		ALCHEMIST = POTION_BREW,
+		JEWELLER = MANA_DRAIN,
+		JEWEL = MANA_DRAIN,
+		HIRE_A_FRIEND = FRIEND_HIRE,
 		ABILITY_UPGRADE = 2,
 		POTION_BREW = 4,
 		MANA_DRAIN = 8,

@@ -902,7 +902,7 @@ namespace game
     /// Twelve values per record. The first six are required; the last six may be absent in older
     /// data and keep their reset() defaults.
     /// </summary>
-    public struct DataPending : IMetaStruct
+    public partial struct DataPending : IMetaStruct
     {
         public uint id;
         public uint player_id;

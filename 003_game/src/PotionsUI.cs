@@ -580,7 +580,7 @@ namespace game
 			
 			G.self.pmemory.Add(var_POTIONS_BREWED, job.item.amount);
 			
-			PromoEvents.RollActivityReward(Game.TownActivity.brewing);
+			PromoEvents.RollActivityReward(EnumTownActivity.POTION_BREW);
 		}
 
 		/// <summary>

@@ -496,7 +496,7 @@ namespace game
                 this.lockboxes.Add(difficulty, lockboxes);
             }
 
-            InventoryItem item = null;
+            InventoryItem item = default(InventoryItem);
 
             if (!lockboxes.TryGetValue(type, out item))
             {
