@@ -985,6 +985,12 @@ namespace game
 
 	public enum EnumWeaponType {
 		NONE = 0,
+		// Names the friend, arena and difficulty code uses for the same types.
+		ARCHER = RANGED,
+		ranged = RANGED,
+		bow = RANGED,
+		WIZARD = MAGIC,
+		staff = MAGIC,
 		MELEE = 1,
 		RANGED = 2,
 		MAGIC = 3,

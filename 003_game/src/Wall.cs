@@ -25,7 +25,8 @@ namespace game
         public static List<DataWall> outgoing = new List<DataWall>();
 
         /// <summary>
-        /// Takes the letters the server delivered by RPC_SYNC_WALL; the sent ones are done.
+        /// Takes the letters the server delivered by RPC_SYNC_WALL (the sent ones are done) and
+        /// posts the news not read yet.
         /// </summary>
         public static void OnSynced(List<DataWall> delivered)
         {
@@ -35,6 +36,7 @@ namespace game
                 if (incoming.FindIndex(l => l.id != 0 && l.id == delivered[i].id) < 0)
                     incoming.Add(delivered[i]);
             }
+            WallHelper.AddNews();
         }
 
         public static void Clear()
