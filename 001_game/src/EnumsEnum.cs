@@ -985,12 +985,15 @@ namespace game
 
 	public enum EnumWeaponType {
 		NONE = 0,
-		// Names the friend, arena and difficulty code uses for the same types.
+		// Names the friend, arena, avatar and difficulty code uses for the same types.
+		Undefined = NONE,
 		ARCHER = RANGED,
+		Archer = RANGED,
 		ranged = RANGED,
-		bow = RANGED,
+		BOW = RANGED,
 		WIZARD = MAGIC,
-		staff = MAGIC,
+		Wizard = MAGIC,
+		WAND = MAGIC,
 		MELEE = 1,
 		RANGED = 2,
 		MAGIC = 3,

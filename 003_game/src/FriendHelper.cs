@@ -130,7 +130,7 @@ namespace game
     {
         static List<CompanionSlot> companions = new List<CompanionSlot>();
         
-        public static Character Create(FriendInfo finfo, string proto_strid, EnumParty party, bool with_abilities)
+        public static Character Create(FriendInfo finfo, string proto_strid, EnumParty party, bool with_abilities = true)
         {
             for(int i=0; i<finfo.eq_items.Count; i+=1)
             {

@@ -10,7 +10,8 @@ namespace game
         {
             CANT_TELL,
             SOC_FRIEND,
-            NOT_FRIEND
+            NOT_FRIEND,
+            SOC_UNDEFINED = CANT_TELL
         }
         /// <summary>
         /// Null until the first friends request completes; SocRelate reports CANT_TELL until then

@@ -16,6 +16,16 @@ namespace game {
 			active_events.Add(evt);
 		}
 
+		/// <summary>
+		/// The running event with this tag, or null.
+		/// </summary>
+		public static ConfPromoEvent Find(int tag) {
+			for(int i = 0; i < active_events.Count; i++)
+				if(active_events[i].tag == tag)
+					return active_events[i];
+			return null;
+		}
+
 		public static void Remove(int tag) {
 			// Goes backwards so RemoveAt does not skip items.
 			for(int i = active_events.Count; i-- > 0; )

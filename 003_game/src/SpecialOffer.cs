@@ -63,6 +63,13 @@ public class SpecialOffer
         }
     }
 
+    /// <summary>
+    /// The promo event of this offer (the running event with the offer's tag), or null.
+    /// </summary>
+    public ConfPromoEvent FindEventConfig() {
+        return PromoEvents.Find(conf.tag);
+    }
+
     public void LaunchScript() {
         // The offer id serves as the unique key, so relaunching does not add a second copy.
         script = G.self.ai.AddUnique(conf.script, (int) conf.id, false);
