@@ -51,6 +51,9 @@ namespace game
 
         static L()
         {
+            // The generated config classes localize their texts through MetaHelper.
+            MetaHelper.L_T = T;
+            MetaHelper.L_FromList = FromList;
             game_langs = new List<GameLanguage>();
             // The list order sets the order of next and previous switching, and the index checked
             // against the stored language count, so new languages must be appended.
