@@ -64,4 +64,46 @@ public class MetaIoTests
 		Assert.IsType<RPC_PING>(AutogenBundle.createRpc(1));
 		Assert.Null(AutogenBundle.createById(1));
 	}
+
+	static void BundleEntry(MsgPackDataWriter w, ConfBase conf)
+	{
+		w.BeginArray(5);
+		w.WriteI32(Configs.FMT_REGULAR);
+		w.WriteU32(conf.id);
+		w.WriteU32(Hash.CRC28(conf.strid));
+		w.WriteI32((int)((IMetaStruct)conf).CLASS_ID());
+		conf.write(w);
+		w.EndArray();
+	}
+
+	[Fact]
+	public void ConfigsLoadReadsABundle()
+	{
+		var keystone = new ProtoKeystone();
+		keystone.reset();
+		keystone.id = 7;
+		keystone.strid = "@keystone/forest";
+		keystone.region = 3;
+		var limits = new ConfLimits();
+		limits.id = 8;
+		limits.strid = "@config/limits";
+		var limit = new ConfLimit();
+		limit.id = 2;
+		limit.max = 5;
+		limits.items.Add(limit);
+
+		var stream = new MemoryStream();
+		var w = new MsgPackDataWriter(stream);
+		w.BeginArray(2);
+		BundleEntry(w, keystone);
+		BundleEntry(w, limits);
+		w.EndArray();
+
+		var configs = new Configs();
+		Assert.True(configs.Load(stream));
+		Assert.Equal(2, configs.Count);
+		Assert.Equal(3u, configs.Get<ProtoKeystone>(7u).region);
+		Assert.Equal(5u, configs.Get<ConfLimits>("@config/limits").items[0].max);
+		Assert.Null(configs.Find<ConfLimits>(7u));
+	}
 }

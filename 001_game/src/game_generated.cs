@@ -3,7 +3,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 namespace game
 {
     // Spawn unit
-    public class Script_Spawn : ScriptBase
+    public class Script_Spawn : ScriptBase, IMetaStruct
     {
         public string path = string.Empty;
         public EnumSpawnZone zone;
@@ -464,7 +464,7 @@ namespace game
     /// <summary>
     /// Command that carries only a target. Its stream holds the base fields and then the target.
     /// </summary>
-    public class Script_ForceThink : ScriptBase
+    public class Script_ForceThink : ScriptBase, IMetaStruct
     {
         public ConfTarget target = new ConfTarget();
 
@@ -550,7 +550,7 @@ namespace game
     }
 
     // Apply GUS file to current game
-    public class Script_ApplyGUS : ScriptBase
+    public class Script_ApplyGUS : ScriptBase, IMetaStruct
     {
         public string path = string.Empty;
         /// <summary>
@@ -641,7 +641,7 @@ namespace game
     /// <summary>
     /// Wire order is var, then as_string, then on_screen, so the count is 3.
     /// </summary>
-    public class Script_PickRandomSpawnZone : ScriptBase
+    public class Script_PickRandomSpawnZone : ScriptBase, IMetaStruct
     {
         public ConfVarName var = new ConfVarName();
 
@@ -742,7 +742,7 @@ namespace game
     /// <summary>
     /// Wire order is tag, then is_boss, then count.
     /// </summary>
-    public class Script_WaitForUnitsGone : ScriptBase
+    public class Script_WaitForUnitsGone : ScriptBase, IMetaStruct
     {
         public uint tag;
         /// <summary>
