@@ -15,10 +15,10 @@ namespace game
             friend_level        = (uint)Mathf.Clamp((float)friend_level, 6f, (float)friend_level);
 
             FriendInfo fi = FriendInfo.Make(
-                ID:         (uint)UnityEngine.Random.Range(1000, 10000),
-                Nick:       "Hired Friend",
-                Level:      friend_level,
-                EI:         Stranger.MakeEquipment(friend_level, weapon_type)
+                player_id:  (uint)UnityEngine.Random.Range(1000, 10000),
+                name:       "Hired Friend",
+                level:      friend_level,
+                items:      Stranger.MakeEquipment(friend_level, weapon_type)
             );
 
             FriendCharacter.Hire(fi);

@@ -14,7 +14,7 @@ namespace game
             return new LimitId { basic = basic, arg = arg };
         }
 
-        public static explicit operator LimitId(EnumLimit limit)
+        public static implicit operator LimitId(EnumLimit limit)
         {
             return Make((uint)limit, 0);
         }
