@@ -80,12 +80,22 @@ namespace game
         }
 
         /// <summary>
+        /// A generated hero's stats come from its level and gear (hit points at full).
+        /// </summary>
+        static void StatsFromGear(Character c)
+        {
+            c.combat.is_fixed_hp = false;
+            c.combat.is_fixed_effect_resistance = false;
+            c.combat.Refresh();
+            c.combat.MaxHP();
+        }
+
+        /// <summary>
         /// A companion enters the field at full health.
         /// </summary>
         public static void TweakCommonFriendHp(Character c)
         {
-            c.combat.Refresh();
-            c.combat.MaxHP();
+            StatsFromGear(c);
         }
 
         /// <summary>
@@ -93,8 +103,7 @@ namespace game
         /// </summary>
         public static void TweakPvPGuyForArenaTest(Character c)
         {
-            c.combat.SetXpLevel((uint)c.xp.level);
-            c.combat.MaxHP();
+            StatsFromGear(c);
         }
 
         /// <summary>
@@ -102,9 +111,8 @@ namespace game
         /// </summary>
         public static void TweakDungeonGuy(Character c)
         {
-            c.combat.SetXpLevel((uint)c.xp.level);
+            StatsFromGear(c);
             c.combat.RecalcAttackLevel();
-            c.combat.MaxHP();
         }
 
         /// <summary>
@@ -115,7 +123,15 @@ namespace game
             if (unit == null)
                 return;
             G.self.units.Remove(unit);
-            Entity.Release(unit);
+            unit.combat.Unregister();
+            Character ch = unit as Character;
+            if (ch != null)
+            {
+                info.RemoveAll(i => i.player_id == (uint)ch.id);
+                FriendHelper.Release(ch);
+            }
+            else
+                Entity.Release(unit);
         }
 
         /// <summary>

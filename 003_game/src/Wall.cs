@@ -17,9 +17,10 @@ namespace game
         }
 
         /// <summary>
-        /// DataWall.status of a letter the player has answered.
+        /// DataWall.status of a letter the player has answered (0 while unread).
         /// </summary>
-        public const int STATUS_RESOLVED = 1;
+        public const int STATUS_ACCEPTED = 1;
+        public const int STATUS_DECLINED = 2;
 
         public static List<DataWall> incoming = new List<DataWall>();
         public static List<DataWall> outgoing = new List<DataWall>();

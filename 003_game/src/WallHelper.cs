@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 
 namespace game
 {
@@ -53,7 +52,7 @@ namespace game
         /// </summary>
         public static bool IsNew(DataWall letter)
         {
-            return letter.status != Wall.STATUS_RESOLVED;
+            return letter.status == 0;
         }
 
         /// <summary>
@@ -87,10 +86,17 @@ namespace game
         /// <summary>
         /// Answers a letter: accepting a news or special message hands its rewards to on_rewards;
         /// accepting an invite makes the sender a friend and tells them so; an accepted invite
-        /// makes its sender a friend. The letter is then resolved.
+        /// makes its sender a friend. A letter is answered once.
         /// </summary>
         public static void Resolve(DataWall letter, bool accept, Action<List<ConfReward>> on_rewards)
         {
+            int idx = IndexOf(letter);
+            if (idx < 0 || !IsNew(Wall.incoming[idx]))
+                return;
+            DataWall stored = Wall.incoming[idx];
+            stored.status = accept ? Wall.STATUS_ACCEPTED : Wall.STATUS_DECLINED;
+            Wall.incoming[idx] = stored;
+
             switch ((int)letter.type)
             {
                 case (int)Wall.Type.News:
@@ -114,13 +120,7 @@ namespace game
                     break;
             }
 
-            int idx = IndexOf(letter);
-            if (idx >= 0)
-            {
-                DataWall l = Wall.incoming[idx];
-                l.status = Wall.STATUS_RESOLVED;
-                Wall.incoming[idx] = l;
-            }
+            G.self.TrySaveLocal();
         }
 
         static int IndexOf(DataWall letter)
@@ -145,12 +145,13 @@ namespace game
             letter.type = (EnumWallType)type;
             letter.player_id = G.PLAYER_ID;
             letter.recipient_id = player_id;
-            letter.payload.Add(Regex.Escape(me.name));
+            letter.payload.Add(NameUI.EncodeNonAsciiCharacters(me.name));
             letter.payload.Add(me.level.ToString());
             letter.payload.Add(me.rating.ToString());
             letter.payload.Add(me.attack.ToString());
             letter.payload.Add(me.armor.ToString());
             Wall.outgoing.Add(letter);
+            G.self.StartCoroutine(G.self.SyncWall());
         }
 
         /// <summary>
