@@ -293,6 +293,46 @@ namespace game
 		OFFHAND = 60,
 		QUIVER = 61,
 		FOCUS = 62,
+		// Names the item, loot and crafting code uses for the same categories.
+		MELEE = WEAPON_MELEE,
+		SWORD = WEAPON_MELEE,
+		weapon1 = WEAPON_MELEE,
+		abilityMelee = WEAPON_MELEE,
+		ATTACK_SPELL = WEAPON_MELEE,
+		BOW = WEAPON_BOW,
+		bow = WEAPON_BOW,
+		bows = WEAPON_BOW,
+		weapon2 = WEAPON_BOW,
+		abilityBow = WEAPON_BOW,
+		DEF_SPELL = WEAPON_BOW,
+		STAFF = WEAPON_STAFF,
+		wand = WEAPON_STAFF,
+		weapon3 = WEAPON_STAFF,
+		abilitySpell = WEAPON_STAFF,
+		WILD_SPELL = WEAPON_STAFF,
+		Ability = NONE,
+		BuffSilverlust = 19,
+		armor = ARMOR_BODY,
+		boots = ARMOR_BOOTS,
+		gloves = ARMOR_GLOVES,
+		helm = ARMOR_HELMET,
+		shield = SHIELD,
+		Shield = SHIELD,
+		CladShield = SHIELD,
+		CeramicShield = SHIELD,
+		MetalShield = SHIELD,
+		Special = SHIELD,
+		swords_shield = 31,
+		axes_shield = 32,
+		ring = RING,
+		SOURCE = FOCUS,
+		bows_quiver = QUIVER,
+		back = QUIVER,
+		RUNE = 63,
+		one_handed = 71,
+		two_handed = 72,
+		right_handed = 73,
+		left_handed = 74,
 	}
 
 	public enum EnumEquipmentSlot {
@@ -308,6 +348,13 @@ namespace game
 		artefact1 = 9,
 		artefact2 = 10,
 		quiver = 11,
+		// Names the equipment code uses for the same slots.
+		NONE = none,
+		NOT_AN_EQUIPMENT = none,
+		SHIELD = left_hand,
+		OFFHAND = quiver,
+		ACCESSORY_1 = artefact1,
+		ACCESSORY_2 = artefact2,
 	}
 
 	public enum EnumEvalOpcode {
@@ -375,6 +422,11 @@ namespace game
 		HIRE_FRIEND_PVP = 460,
 		BUY_PVP_ATTEMPT = 470,
 		RENEW_BOOSTERS = 480,
+		// Names the economy code uses for the same contexts.
+		OTHER_EXCHANGE_OBTAIN = EXCHANGE_IN,
+		OTHER_EXCHANGE_USE = EXCHANGE_OUT,
+		OTHER_RESOURCE_TO_GMONEY_STORE_BUYBACK = BUY_BACK,
+		loot = COLLECT_STOCK,
 	}
 
 	public enum EnumFTextStyle {
@@ -388,11 +440,21 @@ namespace game
 		SET_ITEM = 7,
 		HIT = 8,
 		CRITICAL_HIT = 9,
+		// Names the loot code uses for the same styles.
+		item = INFO,
+		item_gold = GOLD,
+		item_common = COMMON_ITEM,
+		item_uncommon = MAGICAL_ITEM,
+		item_rare = RARE_ITEM,
+		item_epic = UNIQUE_ITEM,
+		item_legend = SET_ITEM,
 	}
 
 	public enum EnumGameTrack {
 		MANA_LVL = 10,
 		POTION_LVL = 20,
+		HT5_MANA_UPGRADE_RANKS = MANA_LVL,
+		POTION_MASTER_UPGRADE = POTION_LVL,
 	}
 
 	public enum EnumGroundType {
@@ -415,6 +477,15 @@ namespace game
 		FREE_SLOTS = 4,
 		BUSY_SLOTS = 5,
 		ABILITY_RATING = 6,
+		// Names the equipment hints use for the same values.
+		ITEM_RATING = RATING,
+		INVENTORY_COST = RATING,
+		GEMS_RATING = ABILITY_RATING,
+		GOLD = GOLD_VALUE,
+		STOCKAMOUNT = SELL_PRICE,
+		ALL = SLOTS,
+		NEW = FREE_SLOTS,
+		INVAVAIL = BUSY_SLOTS,
 	}
 
 	/// <summary>
@@ -439,6 +510,50 @@ namespace game
 		DAILY_REWARD = 13,
 		ABILITY_EXTRACT = 14,
 		INVENTORY_OVERRIDE_ID = 1000,
+		// Names the item, job and recipe code uses for the same lists.
+		none = NONE,
+		unknown = NONE,
+		items = INVENTORY,
+		BACKPACK = INVENTORY,
+		CURRENCY = INVENTORY,
+		RESOURCES = INVENTORY,
+		LOOTBAG = EQUIP,
+		CRAFT = CRAFTING,
+		craft = CRAFTING,
+		EQUIPMENT = CRAFTING,
+		ITEM_CRAFT = CRAFTING,
+		ENCHANT_CRAFT_CACHE = CRAFTING,
+		EQUIP_RECIPES = CRAFTING,
+		ABILITY = ABILITY_UPGRADE,
+		GEM_CRAFT_CACHE = ABILITY_UPGRADE,
+		GEM_RECIPES = ABILITY_UPGRADE,
+		abilities_upgrade = ABILITY_UPGRADE,
+		MANA = MANA_DRAIN,
+		PROCESSOR = MANA_DRAIN,
+		ML_RECIPES = MANA_DRAIN,
+		LIST_MANA_DRAIN = MANA_DRAIN,
+		ABILITY_EXTRACT_MANA = MANA_DRAIN,
+		MANA_DRAIN_CRYSTAL = MANA_UPGRADE,
+		JEWELRY = MANA_UPGRADE,
+		potion_craft = POTION_CRAFT,
+		ITEM_UPGRADE_POTION = POTION_CRAFT,
+		potion_craft_upgrade = POTION_UPGRADE,
+		ABIL_EXTRACT_RECIPES = ABILITY_EXTRACT,
+		LIST_PROD_GEMUPGRADE = ABILITY_EXTRACT,
+		ability_melee = ABILITIES_MELEE,
+		abilities_melee = ABILITIES_MELEE,
+		HUD_1 = ABILITIES_MELEE,
+		ability_ranged = ABILITIES_RANGED,
+		abilities_archer = ABILITIES_RANGED,
+		HUD_2 = ABILITIES_RANGED,
+		ability_magic = ABILITIES_MAGIC,
+		abilities_wizard = ABILITIES_MAGIC,
+		HUD_3 = ABILITIES_MAGIC,
+		REWARD_LOCKBOX = LOCKBOX_REWARD,
+		DAILYREWARDS = DAILY_REWARD,
+		WEAPON_SLOT = 15,
+		ARMOR_SLOT = 16,
+		ITEMS_TAKEN = 17,
 	}
 
 	/// <summary>
@@ -452,6 +567,20 @@ namespace game
 		UNIQUE = 3,
 		LEGENDARY = 4,
 		SET = 5,
+		// Names the item and loot code uses for the same qualities.
+		none = -1,
+		invalid = -1,
+		common = COMMON,
+		uncommon = MAGICAL,
+		magic = MAGICAL,
+		Magic = MAGICAL,
+		Rare = RARE,
+		epic = UNIQUE,
+		Epic = UNIQUE,
+		legend = LEGENDARY,
+		Legendary = LEGENDARY,
+		oem_legend = SET,
+		artifact = SET,
 	}
 
 	public enum EnumItemType {
@@ -519,6 +648,7 @@ namespace game
 		pvp_arena_buy_attempt = 19,
 		mana_booster_lockbox = 20,
 		pvp_arena_attack_defeated_again = 21,
+		LOCKBOX = shop_lockbox_reroll,
 	}
 
 	/// <summary>
@@ -581,6 +711,12 @@ namespace game
 		EFFECT_RESIST_MULT = 44,
 		EVASION_BONUS = 50,
 		EVASION_MULT = 51,
+		// Modifiers the upgrade rating leaves out.
+		None = NONE,
+		SOCKET_LEVEL = 60,
+		SOCKET_COUNT_GEM = 61,
+		SOCKET_COUNT_CHARM = 62,
+		SPELL_POWER = 63,
 	}
 
 	/// <summary>
@@ -777,6 +913,10 @@ namespace game
 		SPAWNED4 = 32,
 		OVERRIDE = 99,
 		DUMMY = 100,
+		// States of chests.
+		INTERACTIVE = INTERACT,
+		READT_TO_INTERACT = 33,
+		OPENING = 34,
 	}
 
 	public enum EnumSex {
@@ -954,5 +1094,14 @@ namespace game
 		MELEE = 1,
 		RANGED = 2,
 		MAGIC = 3,
+		// Names the item and loot code uses for the same types.
+		Melee = MELEE,
+		melee = MELEE,
+		SWORD = MELEE,
+		W1 = MELEE,
+		Ranged = RANGED,
+		archer = RANGED,
+		Magic = MAGIC,
+		wizard = MAGIC,
 	}
 }

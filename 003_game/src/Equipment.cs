@@ -385,7 +385,7 @@ namespace game {
 		}
 
 		bool UpgradePlayerInventory(uint price) {
-			if(!Economics.Spend(Economics.Buy.NO_CTX, EnumStock.CASH, price)) {
+			if(!Economics.Spend(EnumEventContext.UPGRADE_INV, EnumStock.GEMS, price)) {
 				return false;
 			}
 

@@ -8,7 +8,7 @@ namespace game
     /// Game-specific extension methods: config values, time stamps (seconds since the Unix epoch, shown in local
     /// time), downloads and rendering.
     /// </summary>
-    public static class GameExtensions
+    public static partial class GameExtensions
     {
         static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         const double SECONDS_PER_DAY = 86400;
@@ -155,6 +155,16 @@ namespace game
             var renderers = go.GetComponentsInChildren<Renderer>(true);
             for (int i = 0; i < renderers.Length; ++i)
                 renderers[i].enabled = visible;
+        }
+
+        // -- items, loot and economy
+
+        /// <summary>
+        /// Key of a Limits counter for this limit and an object id.
+        /// </summary>
+        public static LimitId AsId(this EnumLimit limit, uint arg)
+        {
+            return LimitId.Make((uint)limit, arg);
         }
     }
 }

@@ -175,7 +175,7 @@ namespace game {
         int init_total_slots,
         int max_slots,
         int slots_per_upgrade,
-        string upgrade_conf_strid) {
+        string upgrade_conf_strid = null) {
       TOTAL_SLOTS = init_total_slots;
       if(upgrade_conf_strid != null) {
         upgrade_conf = G.conf.Get<ConfInventoryUpgrades>(upgrade_conf_strid);

@@ -38,6 +38,11 @@ namespace game
         public static readonly int ITEM_LIST_CODE_OFFSET = 10000000;
         public static readonly int COMPANION_CODE_OFFSET = 1000;
 
+        public static InventoryItem Empty
+        {
+            get { return new InventoryItem(); }
+        }
+
         /// <summary>
         /// This runs when an item is created, so gem sets are rolled again each time Make runs.
         /// Load overwrites all three gem sockets afterwards, which makes a rolled set only matter
@@ -90,7 +95,7 @@ namespace game
             return proto.gem_sockets[N - 1].gems;
         }
 
-        public static InventoryItem Make(uint proto_id_, uint amount_)
+        public static InventoryItem Make(uint proto_id_, uint amount_ = 1)
         {
             // gem_sockets and affix_sockets are set before InitUpgrades because that method writes
             // into gem_sockets.

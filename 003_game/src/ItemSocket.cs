@@ -9,7 +9,7 @@ namespace game {
     public int level;
     public float value;
 
-    public ItemSocket(uint proto_id, uint level, float value) {
+    public ItemSocket(uint proto_id, uint level, float value = 0) {
       _gem = null;
       _affix = null;
       this.level = (int)level;

@@ -42,7 +42,7 @@ namespace game
 		{
 		};
 
-		public static uint GetRating(InventoryItem item, int upgrade_level = 0)
+		public static uint GetRating(this InventoryItem item, int upgrade_level = 0)
 		{
 			// Rating = base rating x quality multiplier x upgrade multiplier, rounded up. A base
 			// of 40 with multipliers 1.2 and 1.1 gives 52.8, which becomes 53.

@@ -17,7 +17,7 @@ namespace game {
             party_member.equipment.ForeachArmor(
                 (p, item) => character.equipment.Equip(item)
             );
-            ItemWeapon weapon_main = party_member.equipment.GetWeaponItem();
+            InventoryItem weapon_main = party_member.equipment.GetWeaponItem();
             character.equipment.Equip(weapon_main);
             return bhl.BHS.SUCCESS;
         }

@@ -13,6 +13,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredInt(int v) { return new ObscuredInt(v); }
 		public static implicit operator int(ObscuredInt v) { return v.value; }
+		public static explicit operator uint(ObscuredInt v) { return (uint)v.value; }
 		public static ObscuredInt operator ++(ObscuredInt v) { return new ObscuredInt(v.value + 1); }
 		public static ObscuredInt operator --(ObscuredInt v) { return new ObscuredInt(v.value - 1); }
 

@@ -13,6 +13,8 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredUInt(uint v) { return new ObscuredUInt(v); }
 		public static implicit operator uint(ObscuredUInt v) { return v.value; }
+		public static explicit operator int(ObscuredUInt v) { return (int)v.value; }
+		public static explicit operator float(ObscuredUInt v) { return v.value; }
 		public static ObscuredUInt operator ++(ObscuredUInt v) { return new ObscuredUInt(v.value + 1); }
 		public static ObscuredUInt operator --(ObscuredUInt v) { return new ObscuredUInt(v.value - 1); }
 

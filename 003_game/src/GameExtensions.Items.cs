@@ -1,0 +1,61 @@
+namespace game
+{
+    /// <summary>
+    /// Game-specific extension methods on the item, loot and crafting configs.
+    /// </summary>
+    public static partial class GameExtensions
+    {
+        /// <summary>
+        /// Number of upgrade levels of an item kind, counting the unupgraded level 0.
+        /// </summary>
+        public static int GetLevelsCount(this ProtoItem proto)
+        {
+            if (proto is ProtoWeapon)
+                return (int)ItemUpgrades.GetWeaponLevelsCount((ProtoWeapon)proto);
+            if (proto is ProtoQuiver)
+                return (int)ItemUpgrades.GetQuiverLevelsCount((ProtoQuiver)proto);
+            if (proto is ProtoArmor)
+                return (int)ItemUpgrades.GetArmorLevelsCount((ProtoArmor)proto);
+            if (proto is ProtoAccessory)
+                return (int)ItemUpgrades.GetAccessoryLevelsCount((ProtoAccessory)proto);
+            if (proto is ProtoFocus)
+                return (int)ItemUpgrades.GetFocusLevelsCount((ProtoFocus)proto);
+            if (proto is ProtoGem)
+                return ((ProtoGem)proto).levels.Count;
+            return 1;
+        }
+
+        public static bool IsEmpty(this ConfScript script)
+        {
+            return script.nodes == null || script.nodes.Count == 0;
+        }
+
+        public static ConfReward DeepClone(this ConfReward reward)
+        {
+            return (ConfReward)reward.clone();
+        }
+
+        /// <summary>
+        /// The stock's strid as stats name: "@item/booster/speed" gives "booster/speed".
+        /// </summary>
+        public static string StatsId(this ProtoStock stock)
+        {
+            string id = stock.strid ?? string.Empty;
+            if (id.StartsWith("@"))
+            {
+                int slash = id.IndexOf('/');
+                id = slash >= 0 ? id.Substring(slash + 1) : id.Substring(1);
+            }
+            return id;
+        }
+
+        /// <summary>
+        /// StatsId without a leading prefix: "booster/" leaves "speed" of "@item/booster/speed".
+        /// </summary>
+        public static string StatsIdWithout(this ProtoStock stock, string prefix)
+        {
+            string id = stock.StatsId();
+            return id.StartsWith(prefix) ? id.Substring(prefix.Length) : id;
+        }
+    }
+}
