@@ -25,11 +25,6 @@ namespace game
             return 1;
         }
 
-        public static bool IsEmpty(this ConfScript script)
-        {
-            return script.nodes == null || script.nodes.Count == 0;
-        }
-
         public static ConfReward DeepClone(this ConfReward reward)
         {
             return (ConfReward)reward.clone();

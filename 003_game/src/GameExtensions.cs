@@ -13,6 +13,14 @@ namespace game
         static readonly DateTime EPOCH = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         const double SECONDS_PER_DAY = 86400;
 
+        /// <summary>
+        /// The counter of limit for arg (see Limits).
+        /// </summary>
+        public static LimitId AsId(this EnumLimit limit, uint arg)
+        {
+            return LimitId.Make((uint)limit, arg);
+        }
+
         // -- time
 
         /// <summary>
@@ -155,16 +163,6 @@ namespace game
             var renderers = go.GetComponentsInChildren<Renderer>(true);
             for (int i = 0; i < renderers.Length; ++i)
                 renderers[i].enabled = visible;
-        }
-
-        // -- items, loot and economy
-
-        /// <summary>
-        /// Key of a Limits counter for this limit and an object id.
-        /// </summary>
-        public static LimitId AsId(this EnumLimit limit, uint arg)
-        {
-            return LimitId.Make((uint)limit, arg);
         }
     }
 }

@@ -1,8 +1,8 @@
 namespace game
 {
     /// <summary>
-    /// Key of a Limits counter: the limit's config id (basic) and an argument that keeps separate
-    /// counters per object, e.g. per friend or per location.
+    /// Names one limit counter: the limit (basic, an EnumLimit value) and what it counts for
+    /// (arg, e.g. a dungeon or player id; 0 when the limit is global).
     /// </summary>
     public struct LimitId
     {
@@ -11,10 +11,7 @@ namespace game
 
         public static LimitId Make(uint basic, uint arg)
         {
-            LimitId id = new LimitId();
-            id.basic = basic;
-            id.arg = arg;
-            return id;
+            return new LimitId { basic = basic, arg = arg };
         }
 
         public static explicit operator LimitId(EnumLimit limit)
