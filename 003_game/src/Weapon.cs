@@ -40,9 +40,9 @@ namespace game
         {
             if (proto == null)
                 return EnumWeaponType.NONE;
-            if (item.CategoryIs(EnumEquipmentCategory.BOW) || item.CategoryIs(EnumEquipmentCategory.WEAPON_RANGED))
+            if (item.CategoryIs(EnumEquipmentCategory.WEAPON_RANGED))
                 return EnumWeaponType.RANGED;
-            if (item.CategoryIs(EnumEquipmentCategory.STAFF) || item.CategoryIs(EnumEquipmentCategory.WEAPON_MAGIC))
+            if (item.CategoryIs(EnumEquipmentCategory.WEAPON_MAGIC))
                 return EnumWeaponType.MAGIC;
             return EnumWeaponType.MELEE;
         }
