@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace game
 {
     /// <summary>
@@ -52,5 +54,36 @@ namespace game
             string id = stock.StatsId();
             return id.StartsWith(prefix) ? id.Substring(prefix.Length) : id;
         }
-    }
+
+        /// <summary>
+        /// Moves a UI object (a loot icon) back onto the screen when the widget at path, its
+        /// visible part, sticks out of it.
+        /// </summary>
+        public static void RestrictWithinScreen(this GameObject go, string path)
+        {
+            GameObject child = go.GetChild(path);
+            UIWidget w = child != null ? child.GetComponent<UIWidget>() : null;
+            Camera cam = UI.camera;
+            if (w == null || cam == null)
+                return;
+            Bounds b = w.CalculateBounds();
+            Vector3 min = cam.WorldToScreenPoint(child.transform.TransformPoint(b.min));
+            Vector3 max = cam.WorldToScreenPoint(child.transform.TransformPoint(b.max));
+            float dx = 0f, dy = 0f;
+            if (min.x < 0f)
+                dx = -min.x;
+            else if (max.x > Screen.width)
+                dx = Screen.width - max.x;
+            if (min.y < 0f)
+                dy = -min.y;
+            else if (max.y > Screen.height)
+                dy = Screen.height - max.y;
+            if (dx == 0f && dy == 0f)
+                return;
+            Vector3 pos = cam.WorldToScreenPoint(go.transform.position);
+            pos.x += dx;
+            pos.y += dy;
+            go.transform.position = cam.ScreenToWorldPoint(pos);
+        }
+}
 }
