@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using Crosstales.BadWord;
 using UnityEngine;
-using UI = NewUI.UI;
 
 namespace game
 {
@@ -108,8 +107,8 @@ namespace game
             if (syslang2locale == null)
                 syslang2locale = new CsvMapping("i18n/syslang2locale");
 
-            this.MarkAsFloater();
-            this.MarkExclusive();
+            UI.MarkAsFloater(this);
+            UI.MarkExclusive(this);
 
             this.top_list = this.gameObject.AddComponentOnce<UISlotRecycler>();
 

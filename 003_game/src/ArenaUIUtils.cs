@@ -7,7 +7,7 @@ namespace game
 		/// <summary>
 		/// Weapon icon falls back to the melee sprite for every type other than bow or staff.
 		/// </summary>
-		public static void FillPvpAvatar(GameObject root, FriendInfo finfo, string bg_child = null)
+		public static void FillPvpAvatar(this GameObject root, FriendInfo finfo, string bg_child = null)
 		{
 			var type_icon = root.FindChild("type");
 			if (type_icon != null)
@@ -63,7 +63,7 @@ namespace game
 			});
 		}
 
-		public static string LeaguePrefix(int league_id)
+		public static string LeaguePrefix(this int league_id)
 		{
 			var league = PvpArena.GetLeagueById(league_id);
 			if (league == null)
@@ -75,7 +75,7 @@ namespace game
 			return league.prefix;
 		}
 
-		public static string LeaguePrefixByRating(uint pvp_rating)
+		public static string LeaguePrefixByRating(this uint pvp_rating)
 		{
 			var league = PvpArena.GetLeagueForRating(pvp_rating);
 			if (league == null)

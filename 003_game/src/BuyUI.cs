@@ -3,6 +3,45 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 
 namespace game {
+/// <summary>
+/// Base of the "buy with diamonds" confirmations (gold, mana, evolvers, slots, rating, inventory
+/// expansion). The opener sets price and onBuy; the buy button calls onBuy(price), and when it
+/// succeeds userOnBuy runs and the window closes. They share prefabs, so they are opened by type
+/// and not registered.
+/// </summary>
+public class BuyUI : UIWindowBase
+{
+	public delegate bool BuyCb(uint price);
+	public delegate void UserBuyCb();
+
+	public uint price;
+	public BuyCb onBuy;
+	public UserBuyCb userOnBuy;
+
+	protected void Init(string buy_btn)
+	{
+		UI.MarkAsFloater(this);
+		UI.MarkExclusive(this);
+		MakeButton("close_btn", CloseSelf);
+		var cancel = FindChild("cancel_btn");
+		if (cancel != null)
+			MakeButton(cancel, CloseSelf);
+		var btn = MakeButton(buy_btn, OnBuy);
+		var txt_price = btn.FindChild("txt_price");
+		if (txt_price != null)
+			txt_price.SetText(price.ToString());
+	}
+
+	void OnBuy(GameObject btn)
+	{
+		if (onBuy != null && !onBuy(price))
+			return;
+		if (userOnBuy != null)
+			userOnBuy();
+		UI.Close(this);
+	}
+}
+
 public class GoldBuyUI : BuyUI
 {
 	/// <summary>
@@ -131,7 +170,7 @@ public class EvolverBuyUI: BuyUI
 		// amount label.
 		if(evolver is ProtoGemEvolver)
 		{
-			FTextParams ftp = Loot.ChooseFtextStyle(evolver as ProtoGemEvolver);
+			EnumFTextStyle ftp = Loot.ChooseFtextStyle(evolver as ProtoGemEvolver);
 			UILabel lvl = game.FText.SelectChildLabel(GetChild("level").transform, ftp);
 			GetChild("level").SetActive(true);
 			lvl.text = amount_to_buy.ToString();

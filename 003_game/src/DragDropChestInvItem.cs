@@ -1,5 +1,4 @@
 using UnityEngine;
-using DragDrop;
 
 namespace game
 {

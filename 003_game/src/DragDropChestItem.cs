@@ -1,6 +1,6 @@
 namespace game
 {
-	public class DragDropChestItem : DragDrop.DragDropInGameItem
+	public class DragDropChestItem : DragDropInGameItem
 	{
 		/// <summary>
 		/// Drops a chest item on the ground and removes it from the chest; idx below zero means

@@ -54,6 +54,90 @@ namespace game
 		private bool reset_cooldowns = false;
 		private bool pending_indicators_update = false;
 
+		/// <summary>
+		/// root is the window; prefix is the path of the equipment widgets and prefix_inv that of
+		/// the bag (null: no bag). With finfo the view shows that friend; otherwise it edits a copy
+		/// of the hero (player) that is written back to the hero (eq_source) on every change. The
+		/// hero's own inventory screen (equipment and bag under one path) also gets the stats info
+		/// button and the booster list.
+		/// </summary>
+		public EquipmentView(UIWindowBase root, string prefix, string prefix_inv, FriendInfo finfo = null)
+		{
+			this.root = root;
+			this.prefix = prefix;
+			this.prefix_inv = prefix_inv;
+			this.finfo = finfo;
+			eslots = new List<GameObject>();
+			EquipmentOnDoubleClick = DefaultDoubleClickAction;
+			conf = G.conf.Get<ConfStatsColorRules>("@config/stats_color_rules");
+
+			if(finfo != null)
+			{
+				player = FriendHelper.Create(finfo, Character.conf.strid, EnumParty.FRIEND, true);
+				player.Wakeup();
+				eq_source = player;
+				with_new_version_content = finfo.newer_version;
+			}
+			else
+			{
+				eq_source = G.self.player;
+				ProtoUnit prc = Character.conf;
+				player = Entity.Reuse<Character>(prc.prefab);
+				player.Init(prc);
+				player.xp.Init((uint)eq_source.xp.level, 0);
+				player.combat.Init((uint)eq_source.xp.level, eq_source.proto.max_health, player.CalcCombatRadius());
+				player.combat.SetXpLevel((uint)eq_source.xp.level);
+				SyncPlayer(eq_source);
+				player.boosters.OnDrink += eq_source.boosters.Drink;
+				player.inventory.OnChange += SyncBack;
+				player.equipment.OnChange += SyncBack;
+			}
+
+			player.inventory.OnChange += OnInventoryChange;
+			player.equipment.OnChange += OnEquipmentChange;
+			eq_source.combat.on_modifiers_changed += UpdateCombatIndicators;
+			eq_source.boosters.OnChange += OnBoostersChange;
+
+			dummy = EquipmentCharacterDummy.Make(player, GetChild(prefix + "/player_spot").transform, GetChild(prefix + "/bgr").GetComponent<UIWidget>());
+
+			name_label = GetChild(prefix + "/txt_name").GetComponent<UILabel>();
+			root.MakeButton(name_label.gameObject, OnClickName);
+			rating_label = GetChild(prefix + "/txt_rating").GetComponent<UILabel>();
+			health_label = GetChild(prefix + "/txt_health").GetComponent<UILabel>();
+			txt_level = GetChild(prefix + "/txt_level");
+			txt_level.SetText(L.T("Lv. {0}", eq_source.xp.level));
+			txt_damage = GetChild(prefix + "/txt_damage");
+			txt_armor = GetChild(prefix + "/txt_armor");
+			equipment_drag_surf = GetChild(prefix + "/equipment_drag_surf");
+			equipment_drag_surf.SetActive(false);
+			MainUI main = UI.Find<MainUI>();
+			if(main != null)
+				main_drag_surf = main.drag_surf;
+
+			inv_view = new InvView();
+			inv_view.inv = player.inventory;
+			inv_view.player = player;
+			if(prefix_inv != null)
+			{
+				inv_view.inv_item_tpl_name = prefix_inv + "/inventory_item";
+				inv_view.inv_drag_surf = prefix_inv + "/inventory_drag_surf";
+				inv_view.other_drag_surf = prefix + "/equipment_drag_surf";
+				inv_view.upgrade_btn_name = prefix_inv + "/upgrade_btn";
+				upgrade_btn = root.MakeButton(inv_view.upgrade_btn_name, ShowUpgrade);
+				GetChild(inv_view.inv_drag_surf).SetActive(false);
+			}
+
+			if(finfo == null && prefix == prefix_inv)
+			{
+				info_btn = root.MakeButton(prefix + "/info_btn", OnInfo);
+				GetChild("back/window_bgr_stats").SetActive(false);
+				GetChild("front/stats").SetActive(false);
+				ebp = new EmbededBoosterPanel(root.GetChild("booster_list"), eq_source);
+			}
+
+			UpdateCombatIndicators();
+		}
+
 		GameObject GetChild(string name)
 		{
 			return root.GetChild(name);

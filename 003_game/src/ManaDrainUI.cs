@@ -140,11 +140,11 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 		current_level.SetText(string.Format(L.T("Level {0}"), ManaLimit.current_level + 1));
 	}
 
-	static UIWindowInitializer<ManaDrainUI> gom = null;
+	static UI.UIWindowInitializer<ManaDrainUI> gom = null;
 	public static void Show()
 	{
 		if (gom == null) {
-			gom = new UIWindowInitializer<ManaDrainUI>(delegate (ManaDrainUI wnd) {
+			gom = new UI.UIWindowInitializer<ManaDrainUI>(delegate (ManaDrainUI wnd) {
 			});
 		}
 

@@ -6,7 +6,7 @@ namespace game
 	/// Marker subclass binding the generic inventory view to the storage window.
 	/// </summary>
 	public class StorageUIInventoryView<DragDropBhv> : InventoryView<StorageUI, DragDropBhv>
-		where DragDropBhv : DragDrop.DragDropInGameItem
+		where DragDropBhv : DragDropInGameItem
 	{
 	}
 

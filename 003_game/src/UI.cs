@@ -637,6 +637,42 @@ public class UI
         return w;
     }
     
+    /// <summary>
+    /// Instantiates the window's main prefab (already loaded) on the top layer, attaches T (a
+    /// prefab made in the editor already holds it) and lists it. A second window of the same type,
+    /// unless MULTUPLE_INSTANCES_ALLOWED, and the open windows of the same instance group are
+    /// closed first.
+    /// </summary>
+    static T OpenLoadedEx<T>(string[] prefabs) where T : UIWindowBase
+    {
+        GameObject go = Entity.NewGameObject(prefabs[0]);
+        go.SetActive(false);
+        ChangeParent(go, top_layer);
+        go.transform.localPosition = Vector3.zero;
+        go.SetLayerRecursively(top_layer.layer);
+
+        T w = go.GetComponent<T>();
+        if (w == null)
+            w = go.AddComponent<T>();
+
+        for (int i = windows.Count; i-- > 0;)
+        {
+            UIWindowBase other = windows[i].wnd;
+            bool same_type = other.GetType() == typeof(T) && !w.MULTUPLE_INSTANCES_ALLOWED;
+            bool same_group = w.instance_group != UIInstanceGroup.NONE && other.instance_group == w.instance_group;
+            if (same_type || same_group)
+                Close(windows[i]);
+        }
+
+        ActiveWindow aw = new ActiveWindow();
+        aw.prefabs = prefabs;
+        aw.wnd = w;
+        windows.Add(aw);
+
+        go.SetActive(true);
+        return w;
+    }
+
     public static void OpenByPrefab(string prefab)
     {
         reg_dict[prefab]();

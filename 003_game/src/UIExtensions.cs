@@ -45,7 +45,7 @@ namespace game
             return (int)c.id;
         }
 
-        public static int GetIndexOr(this GameObject go, int default_value)
+        public static int GetIndexOr(this GameObject go, int default_value = -1)
         {
             var c = go.GetComponent<IdRef>();
             if (c == null)
@@ -86,10 +86,10 @@ namespace game
 
         public static void Tint(this GameObject go, Color color)
         {
-            go.ForeachComponentR<UIWidget>((c) => ((c as UIWidget).color = color));
+            go.ForeachComponentR<UIWidget>((c) => (c as UIWidget).color = color);
         }
 
-        public static IEnumerator EnableBehaviorDelayed(Behaviour b, bool flag, float delay)
+        public static IEnumerator EnableBehaviorDelayed(this Behaviour b, bool flag, float delay)
         {
             yield return new WaitForSeconds(delay);
             b.enabled = flag;
