@@ -67,10 +67,10 @@ namespace game
             // shows the melee icon.
             switch (gem.suits_for[0])
             {
-                case EnumEquipmentCategory.bow:
+                case EnumEquipmentCategory.WEAPON_RANGED:
                     cs.spriteName = "bows_icon";
                     break;
-                case EnumEquipmentCategory.staff:
+                case EnumEquipmentCategory.WEAPON_MAGIC:
                     cs.spriteName = "staffs";
                     break;
                 default:
@@ -112,25 +112,25 @@ namespace game
                 GameObject val_type_bg = content.GetChild("type");
                 switch (pa.base_value_type)
                 {
-                    case EnumAbilityBaseValue.defence_value:
+                    case EnumAbilityBaseValue.ARMOR:
                         // Elemental defence shows the element's own child; otherwise the generic
                         // defence child is used.
-                        if (pa.defence_element != EnumHitType.undefined)
+                        if (pa.defence_element != EnumDefenceElement.none)
                             SelectChild(val_type_bg, pa.defence_element.ToString());
                         else
                             SelectChild(val_type_bg, "defence");
                         break;
-                    case EnumAbilityBaseValue.health:
+                    case EnumAbilityBaseValue.HEALTH:
                         SelectChild(val_type_bg, "health");
                         break;
-                    case EnumAbilityBaseValue.attack_dodge:
+                    case EnumAbilityBaseValue.EVASION:
                         SelectChild(val_type_bg, "dodge");
                         break;
-                    case EnumAbilityBaseValue.magic_attack:
+                    case EnumAbilityBaseValue.FEAR:
                         SelectChild(val_type_bg, "magic_attack");
                         break;
                     default:
-                        if (pa.attack_element != EnumHitType.undefined)
+                        if (pa.attack_element != EnumAttackElement.none)
                             SelectChild(val_type_bg, pa.attack_element.ToString());
                         break;
                 }

@@ -26,13 +26,13 @@ public class AbilityStagesUI : UIWindow<DungeonInfoUI>
         // the prefab sprite.
         switch (gem_common.suits_for[0])
         {
-            case  EnumEquipmentCategory.ROD_MAGE:
+            case  EnumEquipmentCategory.WEAPON_MAGIC:
                 type.GetComponent<UISprite>().spriteName = "staffs";
                 break;
             case EnumEquipmentCategory.WEAPON_MELEE:
                 type.GetComponent<UISprite>().spriteName = "meele";
                 break;
-            case EnumEquipmentCategory.WEAPON_ARCHER:
+            case EnumEquipmentCategory.WEAPON_RANGED:
                 type.GetComponent<UISprite>().spriteName = "bows";
                 break;
             default:
@@ -58,10 +58,10 @@ public class AbilityStagesUI : UIWindow<DungeonInfoUI>
             // Common.
             switch (Loot.ChooseFtextStyle(item.stock))
             {
-                case EnumFTextStyle.EPIC:
+                case EnumFTextStyle.UNIQUE_ITEM:
                     lvl.text = L.T("Rare");
                     break;
-                case EnumFTextStyle.RARE:
+                case EnumFTextStyle.RARE_ITEM:
                     lvl.text = L.T("Uncommon");
                     break;
                 default:

@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Core;
 using UnityEngine;
 
 namespace game
@@ -270,9 +269,9 @@ namespace game
 		{
 			set_slots.Clear();
 			
-			FillAbilitiesSet(EnumEquipmentCategory.abilityMelee, "meele");
-			FillAbilitiesSet(EnumEquipmentCategory.abilityBow, "bows");
-			FillAbilitiesSet(EnumEquipmentCategory.abilitySpell, "staffs");
+			FillAbilitiesSet(EnumEquipmentCategory.WEAPON_MELEE, "meele");
+			FillAbilitiesSet(EnumEquipmentCategory.WEAPON_RANGED, "bows");
+			FillAbilitiesSet(EnumEquipmentCategory.WEAPON_MAGIC, "staffs");
 		}
 
 		private bool InvSlotLocked(GameObject slot)
@@ -428,7 +427,7 @@ namespace game
                 Loot.DropCollectFromUI(UI.GetGroundPosition(start), j.product, G.self.player.inventory, (drop_to_slot ? 1 : 0));
 			}
 			
-			PromoEvents.RollActivityReward(EnumTownActivity.abilityUpgrade);
+			PromoEvents.RollActivityReward(EnumTownActivity.ABILITY_UPGRADE);
 			
 			craft_prod.RemoveJob(j);
 		}
@@ -488,7 +487,7 @@ namespace game
 
 				switch(dst_pa.base_value_type)
 				{
-				case EnumAbilityBaseValue.DEFENCE:
+				case EnumAbilityBaseValue.ARMOR:
 					s.spriteName = "defence_icon";
 					s.width = 16;
 					break;
@@ -498,7 +497,7 @@ namespace game
 					s.width = 20;
 					break;
 					
-				case EnumAbilityBaseValue.DODGE:
+				case EnumAbilityBaseValue.EVASION:
 					s.spriteName = "dodge";
 					s.width = 20;
 					break;
@@ -653,9 +652,9 @@ namespace game
 			CraftJob job = craft_prod.FindJob(id);
 			
 			NStats.EventBegin( JobIsEvolve(job) ? "evolve/speed_up" : "ability_upgrade/speed_up" );
-			EnumEventContext ctx = JobIsEvolve(job) ? EnumEventContext.PAGET_EVOLVE_SPEED_UP : EnumEventContext.PAGET_ABILITY_UPGRADE_SPEED_UP;
+			EnumEventContext ctx = JobIsEvolve(job) ? EnumEventContext.BOOST_EVOLVE : EnumEventContext.BOOST_ABIL_UPG;
 			
-			if (Economics.Spend(ctx, EnumStock.ABILITY_UPGRADE_SPEEDUP_COINS, job.boost_cost))
+			if (Economics.Spend(ctx, EnumStock.GEMS, job.boost_cost))
 			{
 				craft_prod.BoostJob(job);
 				NStats.EventCommit();
@@ -672,7 +671,7 @@ namespace game
 			if (craft_prod.UpgradeSlotsCount() == 0)
 				return false;
 
-			if (!Economics.Spend(EnumEventContext.PAGET_EXTRA_SLOT_BUY, EnumStock.ABILITY_UPGRADE_SPEEDUP_COINS, price))
+			if (!Economics.Spend(EnumEventContext.BUY_JOB_SLOT, EnumStock.GEMS, price))
 				return false;
 
 			craft_prod.UpgradeSlots();
@@ -1194,7 +1193,7 @@ namespace game
 				
 				switch(dst_pa.base_value_type)
 				{
-				case EnumAbilityBaseValue.DEFENCE:
+				case EnumAbilityBaseValue.ARMOR:
 					attack_icon.spriteName = "defence_icon";
 					attack_icon.width = 17;
 					break;
@@ -1204,7 +1203,7 @@ namespace game
 					attack_icon.width = 21;
 					break;
 					
-				case EnumAbilityBaseValue.DODGE:
+				case EnumAbilityBaseValue.EVASION:
 					attack_icon.spriteName = "dodge";
 					attack_icon.width = 21;
 					break;
@@ -1278,11 +1277,11 @@ namespace game
 
 			NStats.EventBegin(!is_evolve ? "ability_upgrade/start" : "evolve/start");
 
-			if (! Economics.Spend(EnumEventContext.PAGET_COOKING_COST, EnumStock.COINS, selected_upgrade.cost, true))
+			if (! Economics.Spend(EnumEventContext.START_ABIL_UPG, EnumStock.GOLD, selected_upgrade.cost, true))
 				return;
 			
-			if (!Economics.Spend(EnumEventContext.PAGET_COOKING_COST, resource_id, selected_upgrade.rating_cost, true))
-				Economics.Spend(EnumEventContext.PAGET_COOKING_COST, resource_id, inv_view.inv.GetTotalAmount(resource_id), true);
+			if (!Economics.Spend(EnumEventContext.START_ABIL_UPG, resource_id, selected_upgrade.rating_cost, true))
+				Economics.Spend(EnumEventContext.START_ABIL_UPG, resource_id, inv_view.inv.GetTotalAmount(resource_id), true);
 				
 			CraftJob j = craft_prod.NewJob(selected_upgrade);
 			NStats.EventCommit();
@@ -1346,7 +1345,7 @@ namespace game
 
 		void OnRegularUpgrade()
 		{
-			if (!Economics.CheckSpend(EnumStock.COINS, selected_upgrade.cost)) 
+			if (!Economics.CheckSpend(EnumStock.GOLD, selected_upgrade.cost)) 
 			{
 				GoldBuyUI.SetStatsContext("ability_upgrade/buy_gold");
 				return;
@@ -1400,7 +1399,7 @@ namespace game
 				return;
 			}
 
-			if (!Economics.CheckSpend(EnumStock.COINS, selected_upgrade.cost))
+			if (!Economics.CheckSpend(EnumStock.GOLD, selected_upgrade.cost))
 			{
 				GoldBuyUI.SetStatsContext("evolve/buy_gold");
                 return;
@@ -1431,7 +1430,7 @@ namespace game
 
 		void RefreshRecipes()
 		{
-			recipes_protos = CraftRecipes.GetAll(EnumItemList.abilities_upgrade, inv_view.player);
+			recipes_protos = CraftRecipes.GetAll(EnumItemList.ABILITY_UPGRADE, inv_view.player);
 		}
 		
 		public override void OnRelease()

@@ -41,7 +41,7 @@ namespace game
         {
             // Every way of closing leads here, so the reward is granted once per window; amount
             // must be set through Show before that.
-            Economics.Reward(EnumEventContext.PRIZE_VIDEO, EnumStock.Diamonds, amount);
+            Economics.Reward(EnumEventContext.COLLECT_PENDING_ADCOLONY, EnumStock.GEMS, amount);
             base.OnRelease();
         }
 

@@ -161,7 +161,7 @@ namespace game
             refresh_time_icon = refresh_btn.GetChild("time_icon");
             refresh_timeout = refresh_btn.GetChild("txt_time");
             refresh_timeout.AddComponentOnce<TimerView>().Init(self =>
-                Limits.GetSecondsBeforeExpired(EnumLimit.PVP_ARENA_REFRESH.AsId(0))
+                Limits.GetSecondsBeforeExpired(EnumLimit.pvp_arena_refresh.AsId(0))
             );
 
             // TOP TABS
@@ -216,13 +216,13 @@ namespace game
         // by a time limit and might need replenishment
         private static bool IsRefreshLocked()
         {
-            return Limits.Reached(EnumLimit.PVP_ARENA_REFRESH.AsId(0));
+            return Limits.Reached(EnumLimit.pvp_arena_refresh.AsId(0));
         }
 
         public static void ResetRefreshLimit()
         {
             force_refresh = true;
-            Limits.Reset(EnumLimit.PVP_ARENA_REFRESH.AsId(0));
+            Limits.Reset(EnumLimit.pvp_arena_refresh.AsId(0));
         }
 
         private bool ShouldRefreshDefenderText(uint time_left)
@@ -266,13 +266,13 @@ namespace game
         private IEnumerator ReloginToRefreshAttempts()
         {
             can_relogin = false;
-            yield return G.self.StartCoroutine(PvpArena.LoginCoroutine(retry_if_fail: true));
+            yield return G.self.StartCoroutine(PvpArena.LoginCoroutine());
             can_relogin = true;
         }
 
         private void OnArenaChanged(PvpArena.Event e)
         {
-            if (e == PvpArena.Event.LOGGED_IN)
+            if (e == PvpArena.Event.STATS_UPDATED)
             {
                 this.RefreshCurrentLeague();
                 this.RefreshBattleTab();
@@ -305,7 +305,7 @@ namespace game
             if (!IsRefreshLocked())
             {
                 StartCoroutine(RequestOpponents());
-                Limits.Inc(EnumLimit.PVP_ARENA_REFRESH.AsId(0));
+                Limits.Inc(EnumLimit.pvp_arena_refresh.AsId(0));
                 force_refresh = true;
             }
         }
@@ -314,7 +314,7 @@ namespace game
         {
             this.GetChild("league_tab_root/league_tab/grid").SetActive(false);
 
-            yield return G.self.StartCoroutine(PvpArena.LoginCoroutine(retry_if_fail: true));
+            yield return G.self.StartCoroutine(PvpArena.LoginCoroutine());
 
             if (force_refresh && !IsRefreshLocked())
             {
@@ -502,7 +502,7 @@ namespace game
                     gold_parent.SetText(key.amount.ToString());
                 }
 
-                if (key.proto_id == (uint)EnumStock.GEM)
+                if (key.proto_id == (uint)EnumStock.GEMS)
                 {
                     gem_parent.SetActive(true);
                     gem_parent.SetText(key.amount.ToString());
@@ -1108,7 +1108,7 @@ namespace game
                 return;
             }
             NStats.EventBegin("party/hire/pvp");
-            Economics.Spend(EnumEventContext.Hire, EnumStock.GOLD, candidate.pvp_hire_cost);
+            Economics.Spend(EnumEventContext.HIRE_FRIEND_PVP, EnumStock.GOLD, candidate.pvp_hire_cost);
 
             PvpArena.HireFriend(candidate);
 

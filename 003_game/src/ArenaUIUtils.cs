@@ -15,11 +15,11 @@ namespace game
 				var type_sprite = type_icon.GetComponent<UISprite>();
 				var summaryInfo = finfo.summary;
 
-				if (summaryInfo.weapon_type == game_autogen.EnumWeaponType.bow)
+				if (summaryInfo.weapon_type == EnumWeaponType.RANGED)
 				{
 					type_sprite.spriteName = "bow_icon";
 				}
-				else if (finfo.summary.weapon_type == game_autogen.EnumWeaponType.staff)
+				else if (finfo.summary.weapon_type == EnumWeaponType.MAGIC)
 				{
 					type_sprite.spriteName = "staff_icon";
 				}

@@ -237,13 +237,13 @@ namespace game
                 class_icon.SetActive(true);
                 switch (proto_booster.categories[0])
                 {
-                    case EnumEquipmentCategory.staff:
+                    case EnumEquipmentCategory.WEAPON_MAGIC:
                         class_icon.GetComponent<UISprite>().spriteName = "staffs";
                         break;
-                    case EnumEquipmentCategory.sword:
+                    case EnumEquipmentCategory.WEAPON_MELEE:
                         class_icon.GetComponent<UISprite>().spriteName = "meele";
                         break;
-                    case EnumEquipmentCategory.bow:
+                    case EnumEquipmentCategory.WEAPON_RANGED:
                         class_icon.GetComponent<UISprite>().spriteName = "bows_icon";
                         break;
                     default:

@@ -448,11 +448,9 @@ public class BoosterIconInfoUI : ItemInfoUI
 		var sprite = ic.GetComponent<UISprite>();
 
 		switch(cat) {
-		case EnumEquipmentCategory.Wands:sprite.spriteName = "staffs"; return true;
-		case EnumEquipmentCategory.Staff:sprite.spriteName = "staffs"; return true;
-		case EnumEquipmentCategory.Mace: sprite.spriteName = "meele"; return true;
-		case EnumEquipmentCategory.Bows: sprite.spriteName = "bows_icon"; return true;
-		case EnumEquipmentCategory.XBows: sprite.spriteName = "bows_icon"; return true;
+		case EnumEquipmentCategory.WEAPON_MAGIC:sprite.spriteName = "staffs"; return true;
+		case EnumEquipmentCategory.WEAPON_MELEE: sprite.spriteName = "meele"; return true;
+		case EnumEquipmentCategory.WEAPON_RANGED: sprite.spriteName = "bows_icon"; return true;
 		default:
 			ic.SetActive(false);
 			return false;
@@ -601,7 +599,7 @@ public class BoosterExpiredUI : UIWindow<BoosterExpiredUI>
 	{
 		NStats.EventBegin("booster/renew");
 		// Stats event is committed only on a successful spend.
-		if(Economics.Spend(EnumEventContext.RENEW_BOOSTERS, EnumStock.DIAMONDS, cost)) {
+		if(Economics.Spend(EnumEventContext.RENEW_BOOSTERS, EnumStock.GEMS, cost)) {
 			RenewBoostersToInventory();
 			NStats.EventCommit();
 			CloseSelf();
@@ -628,7 +626,7 @@ public class BoosterExpiredUI : UIWindow<BoosterExpiredUI>
 			return;
 		}
 		NStats.EventBegin("booster/renew");
-		if(Economics.Spend(EnumEventContext.RENEW_BOOSTERS, EnumStock.DIAMONDS, cost)) {
+		if(Economics.Spend(EnumEventContext.RENEW_BOOSTERS, EnumStock.GEMS, cost)) {
 			RenewBoosters();
 			NStats.EventCommit();
 			CloseSelf();

@@ -79,9 +79,9 @@ public class GoldBuyUI : BuyUI
 			NStats.EventBegin(nstats_context);
 		else
 			NStats.EventBegin("buy_gold_generic");
-		if(!Economics.Spend(EnumEventContext.BUY_GEMS, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_GOLD, EnumStock.GEMS, price))
 			return false;
-		Economics.Reward(EnumEventContext.BUY_GEMS, EnumStock.GOLD, (uint)gold_to_buy);
+		Economics.Reward(EnumEventContext.BUY_GOLD, EnumStock.GOLD, (uint)gold_to_buy);
 		NStats.EventCommit();
 		// Clears the caller's context after a successful purchase so a later generic gold purchase
 		// is not logged under it.
@@ -134,9 +134,9 @@ public class ManaBuyUI : BuyUI
 	bool DoBuyMana(uint price)
 	{
 		NStats.EventBegin("enchant/buy_mana");
-		if(!Economics.Spend(EnumEventContext.BUY_GEMS_FOR_MANA, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_MANA, EnumStock.GEMS, price))
 			return false;
-		Economics.Reward(EnumEventContext.BUY_GEMS_FOR_MANA, EnumStock.MANA, (uint)mana_to_buy);
+		Economics.Reward(EnumEventContext.BUY_MANA, EnumStock.MANA, (uint)mana_to_buy);
 		NStats.EventCommit();
 		return true;
 	}
@@ -190,7 +190,7 @@ public class EvolverBuyUI: BuyUI
 	bool DoBuyResource(uint price)
 	{
 		NStats.EventBegin("evolve/buy_evolver");
-		if(!Economics.Spend(EnumEventContext.BUY_EVOLVE_RESOURCE, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_EVOLVER, EnumStock.GEMS, price))
 			return false;
 		var inv = InventoryItem.Make(proto_id, (uint)amount_to_buy);
 		// The drop starts slightly offset from the resource icon, so the collected loot appears to
@@ -283,7 +283,7 @@ public class ExpandInventoryUI : BuyUI
 
 	static bool UpgradePlayerInventory(uint price)
 	{
-		if (!Economics.Spend(EnumEventContext.INVENTORY_EXPAND, EnumStock.GEMS, price))
+		if (!Economics.Spend(EnumEventContext.UPGRADE_INV, EnumStock.GEMS, price))
 			return false;
 		// When the equipment screen is open, slots are upgraded through its inventory view;
 		// otherwise the player's inventory is upgraded directly.

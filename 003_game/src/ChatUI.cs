@@ -475,7 +475,7 @@ namespace game
         return;
       // The filter runs on the client before sending, so the local input field is cleared only
       // after a filtered message is sent.
-      str = Crosstales.BadWord.MultiManager.ReplaceAll(str, ManagerMask.All);
+      str = Crosstales.BadWord.MultiManager.ReplaceAll(str, Crosstales.BadWord.ManagerMask.All);
 
       G.self.chat_client.Say(str);
       // empty text input

@@ -55,15 +55,15 @@ namespace game
                 c.SetActive(true);
                 var p = GetChild("ok_btn/txt_resume_btn");
                 p.SetText(action_title);
-                MakeButton(c, OnAction, null);
+                MakeButton(c, OnAction);
             } else {
                 GetChild("ok_btn").SetActive(false);
                 var p = GetChild("resume_btn");
                 p.GetChild("txt_resume_btn").SetText(action_title);
-                MakeButton(p, OnAction, null);
+                MakeButton(p, OnAction);
                 var q = GetChild("exit_btn");
                 q.GetChild("txt_exit_btn").SetText(cancel_title);
-                MakeButton(q, OnCancel, null);
+                MakeButton(q, OnCancel);
             }
             GetChild("txt_options_btn").SetText(info);
         }

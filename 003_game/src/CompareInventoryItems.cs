@@ -64,13 +64,13 @@ public static class CompareInventoryItems
         {
             // Returns 0 when item1 has the category and item2 lacks it; only that direction is
             // checked.
-            if (item1.proto.categories.IndexOf(EnumEquipmentCategory.one_handed) >= 0 &&
-                item2.proto.categories.IndexOf(EnumEquipmentCategory.one_handed) == -1)
+            if (item1.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0 &&
+                item2.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) == -1)
             {
                 return 0f;
             }
-            if (item1.proto.categories.IndexOf(EnumEquipmentCategory.two_handed) >= 0 &&
-                item2.proto.categories.IndexOf(EnumEquipmentCategory.two_handed) == -1)
+            if (item1.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0 &&
+                item2.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) == -1)
             {
                 return 0f;
             }
@@ -113,7 +113,7 @@ public static class CompareInventoryItems
         }
         if (!(item is ProtoWeapon))
         {
-            if (item.categories.IndexOf(EnumEquipmentCategory.shield) >= 0)
+            if (item.categories.IndexOf(EnumEquipmentCategory.OFFHAND) >= 0)
             {
                 return CompareEquipment(slot.item);
             }
@@ -145,15 +145,15 @@ public static class CompareInventoryItems
     private static InventoryItem CompareEquipment(InventoryItem candidate)
     {
         ProtoWeapon weapon = G.self.player.combat.weapon.proto;
-        if (weapon.categories.IndexOf(EnumEquipmentCategory.right_handed) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.swords_shield) >= 0)
+        if (weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.SHIELD) >= 0)
         {
             return candidate;
         }
-        if (weapon.categories.IndexOf(EnumEquipmentCategory.left_handed) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.axes_shield) >= 0)
+        if (weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MAGIC) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.FOCUS) >= 0)
         {
             return candidate;
         }
-        if (weapon.categories.IndexOf(EnumEquipmentCategory.bows) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.bows_quiver) >= 0)
+        if (weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0 && candidate.proto.categories.IndexOf(EnumEquipmentCategory.QUIVER) >= 0)
         {
             return candidate;
         }
@@ -163,20 +163,20 @@ public static class CompareInventoryItems
 
     public static InventoryItem EnsureCanCompareWeapon(ProtoItem source, InventoryItem candidate)
     {
-        if (source.categories.IndexOf(EnumEquipmentCategory.right_handed) >= 0 &&
-            candidate.proto.categories.IndexOf(EnumEquipmentCategory.right_handed) >= 0)
+        if (source.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0 &&
+            candidate.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0)
         {
             return candidate;
         }
 
-        if (source.categories.IndexOf(EnumEquipmentCategory.left_handed) >= 0 &&
-            candidate.proto.categories.IndexOf(EnumEquipmentCategory.left_handed) >= 0)
+        if (source.categories.IndexOf(EnumEquipmentCategory.WEAPON_MAGIC) >= 0 &&
+            candidate.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_MAGIC) >= 0)
         {
             return candidate;
         }
 
-        if (source.categories.IndexOf(EnumEquipmentCategory.bows) >= 0 &&
-            candidate.proto.categories.IndexOf(EnumEquipmentCategory.bows) >= 0)
+        if (source.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0 &&
+            candidate.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0)
         {
             return candidate;
         }
@@ -220,8 +220,8 @@ public static class CompareInventoryItems
 
         if (item.proto is ProtoArmor)
         {
-            if (item.proto.categories.IndexOf(EnumEquipmentCategory.swords_shield) >= 0 &&
-                G.self.player.combat.weapon.proto.categories.IndexOf(EnumEquipmentCategory.right_handed) == -1)
+            if (item.proto.categories.IndexOf(EnumEquipmentCategory.SHIELD) >= 0 &&
+                G.self.player.combat.weapon.proto.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) == -1)
             {
                 return 0f;
             }

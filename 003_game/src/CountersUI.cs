@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Loc=L;
+using Loc=game.L;
 
 namespace game
 {

@@ -42,7 +42,7 @@ public class CraftUI : UIWindow<CraftUI>
 
     void Start()
     {
-        if(type == EnumItemList.Book)
+        if(type == EnumItemList.CRAFTING)
         {
             G.self.pmemory.Set(new VarName("SHOW_CRAFT_VALUE"), 1);
         }
@@ -396,8 +396,8 @@ public class CraftUI : UIWindow<CraftUI>
         InventoryItem source = InventoryItem.Load(current_craft.source);
         NStats.EventBegin("craft/upgrade/" + source.stock.StatsId());
         
-        EnumEventContext ctx2 = EnumEventContext.UPGRADE_LEVELUP;
-        if(!Economics.Spend(ctx2, EnumStock.game_coins, current_craft.cost, true, null))
+        EnumEventContext ctx2 = EnumEventContext.START_CRAFT;
+        if(!Economics.Spend(ctx2, EnumStock.GOLD, current_craft.cost, true, null))
             return;
         
         WithdrawCraftIngreds();
@@ -420,8 +420,8 @@ public class CraftUI : UIWindow<CraftUI>
     {
         NStats.EventBegin("craft/upgrade/buy_rating");
         // I'll set it to unknown because I have no direct way to know what was used to buy it
-        EnumEventContext ctx2 = EnumEventContext.IN_SOFT_EXPC_UNKNOWN;
-        if(!Economics.Spend(ctx2, EnumStock.greenstone, price, false, null))
+        EnumEventContext ctx2 = EnumEventContext.BUY_RATING;
+        if(!Economics.Spend(ctx2, EnumStock.GEMS, price, false, null))
             return false;
 
         NStats.EventCommit();
@@ -461,7 +461,7 @@ public class CraftUI : UIWindow<CraftUI>
 
         bool all_spec_ingreds_are_collected = CraftProduction.ValidateSpecialIngredients(current_craft, current_ingreds);
         bool rating_collected = CheckRatingCollected();
-        bool gold_enough = G.self.player.inventory.GetTotalAmount((uint)EnumStock.game_coins) >= current_craft.cost;
+        bool gold_enough = G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD) >= current_craft.cost;
 
         // Only the special ingredient check decides whether the button is enabled; rating and
         // coins are checked again in OnCraft.
@@ -741,7 +741,7 @@ public class CraftUI : UIWindow<CraftUI>
         // and hides level and amount.
         if(!item.IsValid() && conf != null)
         {
-            if(conf.quality != EnumItemQuality.invalid)
+            if(System.Enum.IsDefined(typeof(EnumItemQuality), conf.quality))
                 SetAtlasIcon(wnd.GetChild("background"), UI.GetItemIconAtlas(conf.quality));
 
             GameObject lvl_badge = wnd.GetChild("upgrade_level_badge");
@@ -759,7 +759,7 @@ public class CraftUI : UIWindow<CraftUI>
 
         // Any failed check ends here; the non-silent rating check may already have opened the
         // rating buy dialog.
-        if(!Economics.CheckSpend(EnumStock.game_coins, current_craft.cost) || !CheckRatingCollected(false))
+        if(!Economics.CheckSpend(EnumStock.GOLD, current_craft.cost) || !CheckRatingCollected(false))
         {
             GoldBuyUI.SetStatsContext("craft/upgrade/buy_gold");
             return;
@@ -1099,8 +1099,8 @@ public class CraftUI : UIWindow<CraftUI>
     {
         CraftJob job = craft_prod.FindJob(id);
         NStats.EventBegin("craft/speed_up");
-        EnumEventContext ctx2 = EnumEventContext.IN_SOFT_EXPC_CRAFT_SPEEDUP;
-        if(!Economics.Spend(ctx2, EnumStock.greenstone, job.boost_cost, false, null))
+        EnumEventContext ctx2 = EnumEventContext.BOOST_CRAFT;
+        if(!Economics.Spend(ctx2, EnumStock.GEMS, job.boost_cost, false, null))
         {
             return;
         }
@@ -1172,7 +1172,7 @@ public class CraftUI : UIWindow<CraftUI>
         {
             Loot.DropCollectFromUI(UI.GetGroundPosition(pos), result, ev.inv_view.inv);
         }
-        PromoEvents.RollActivityReward(EnumTownActivity.Craft);
+        PromoEvents.RollActivityReward(EnumTownActivity.ITEM_UPGRADE);
 
         ev.SyncBack();
 
@@ -1196,8 +1196,8 @@ public class CraftUI : UIWindow<CraftUI>
             return false;
         }
         NStats.EventBegin("craft/buy_job_slot");
-        EnumEventContext ctx2 = EnumEventContext.IN_SOFT_EXPC_CRAFT_SLOT;
-        if(!Economics.Spend(ctx2, EnumStock.greenstone, price, false, null))
+        EnumEventContext ctx2 = EnumEventContext.BUY_JOB_SLOT;
+        if(!Economics.Spend(ctx2, EnumStock.GEMS, price, false, null))
         {
             return false;
         }

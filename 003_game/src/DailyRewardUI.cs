@@ -109,7 +109,7 @@ namespace game
             {
                 GameObject go = slots[i];
                 DailyReward reward = DailyRewards.Get(i);
-                if (reward.state != DailyReward.STATE.UPCOMING)
+                if (reward.state != DailyReward.State.LOCKED)
                     unlocked_rewards_count++;
 
                 go.GetChild("label").SetActive(reward.IsClaimed());    //已领取

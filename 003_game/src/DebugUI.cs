@@ -118,15 +118,15 @@ void GameIsTestReleaseButtons() {
   row++;
   col = 0;
   DbgButton(col++, row, "Warrior Equip", delegate(GameObject go) {
-    Cheats.Equip(G.self.player, EnumWeaponType.STEEL_SWORD);
+    Cheats.Equip(G.self.player, EnumWeaponType.MELEE);
   });
 
   DbgButton(col++, row, "Archer Equip", delegate(GameObject go) {
-    Cheats.Equip(G.self.player, EnumWeaponType.BOW);
+    Cheats.Equip(G.self.player, EnumWeaponType.RANGED);
   });
 
   DbgButton(col++, row, "Wizard Equip", delegate(GameObject go) {
-    Cheats.Equip(G.self.player, EnumWeaponType.STAFF);
+    Cheats.Equip(G.self.player, EnumWeaponType.MAGIC);
   });
 
   row++;
@@ -260,13 +260,13 @@ public static void KillTarget() {
 /// the fixed 10000000 damage range (min equal to max) lands as a direct hit.
 /// </summary>
 static void KillUnit(Unit e) {
-  if(e.can_be_target && e.combat.party == EnumParty.ENEMY) {
+  if(e.can_be_target && e.combat.party == EnumParty.EVIL) {
     var lethal = new ConfRange();
     lethal.min = 10000000;
     lethal.max = 10000000;
     e.flags.is_invincible = 0;
     e.MarkCanBeTarget(true, true);
-    e.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.NORMAL));
+    e.GetHit(new HitInfo(EnumHit.MELEE, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
   }
 }
 
@@ -443,11 +443,11 @@ void GameIsDevButtons() {
 
   DbgButton(col++, row, "KILL", delegate(GameObject go) {
     for(int i = 0; i < G.self.units.Count; i += 1) {
-      if(G.self.units[i].combat.party == EnumParty.ENEMY) {
+      if(G.self.units[i].combat.party == EnumParty.EVIL) {
         var lethal = new ConfRange();
         lethal.min = 10000000;
         lethal.max = 10000000;
-        G.self.units[i].GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.NORMAL));
+        G.self.units[i].GetHit(new HitInfo(EnumHit.MELEE, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
       }
     }
   });
@@ -531,7 +531,7 @@ void GameIsDevButtons() {
   DbgButton(col++, row, "RST INVENTORY", delegate(GameObject go) {
     G.self.player.inventory.Reset();
     G.self.player.inventory.Init(9, 18, 3, "@config/inventory_upgrade/player");
-    Economics.Reward(EnumEventContext.DEBUG, EnumStock.GEM, 100);
+    Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GEMS, 100);
   });
 
   DbgButton(col++, row, "Toggle Lighting", delegate(GameObject go) {

@@ -134,7 +134,7 @@ namespace game {
 		/// </summary>
 		public void OnRevive(GameObject btn) {
 			NStats.EventBegin("revive/" + G.self.curr_loc.short_name);
-			if (!Economics.Spend(EnumEventContext.REVIVE, EnumStock.COINS, CostCalc.GetRevivePrice()))
+			if (!Economics.Spend(EnumEventContext.REVIVE, EnumStock.GOLD, CostCalc.GetRevivePrice()))
 				return;
 			NStats.EventCommit();
 			G.self.player.ai.state = EnumScriptState.REVIVE;

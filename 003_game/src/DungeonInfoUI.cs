@@ -223,7 +223,7 @@ public class DungeonInfoUI : UIWindow<DungeonInfoUI>
         {
             return "hard";
         }
-        else if (selectedDifficulty == EnumLevelRelativeDifficulty.VERY_HARD)
+        else if (selectedDifficulty == EnumLevelRelativeDifficulty.NIGHTMARE)
         {
             return "very_hard";
         } else

@@ -142,7 +142,7 @@ namespace game
 
         static string GetSlotName(ProtoItem proto) {
             // Two-handed weapons use the "left_hand" widget; every other slot uses its enum name.
-            if (proto.equipment_slot == EnumEquipmentSlot.WEAPON2H)
+            if (proto.equipment_slot == EnumEquipmentSlot.left_hand)
                 return "left_hand";
             return proto.equipment_slot.ToString();
         }

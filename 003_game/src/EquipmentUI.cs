@@ -56,8 +56,8 @@ namespace game {
         {
             switch (cat)
             {
-                case EnumEquipmentCategory.ARCHER: return "archer_";
-                case EnumEquipmentCategory.MAGE: return "mage_";
+                case EnumEquipmentCategory.WEAPON_RANGED: return "archer_";
+                case EnumEquipmentCategory.WEAPON_MAGIC: return "mage_";
                 default: return "warrior_";
             }
         }
@@ -66,12 +66,12 @@ namespace game {
         {
             switch (q)
             {
-                case EnumItemQuality.GREEN: return "green";
-                case EnumItemQuality.BLUE: return "blue";
-                case EnumItemQuality.PURPLE: return "purple";
-                case EnumItemQuality.ORANGE: return "orange";
+                case EnumItemQuality.MAGICAL: return "green";
+                case EnumItemQuality.RARE: return "blue";
+                case EnumItemQuality.UNIQUE: return "purple";
+                case EnumItemQuality.LEGENDARY: return "orange";
                 // GYPSED reuses the orange mask, so there is no separate sprite for it.
-                case EnumItemQuality.GYPSED: return "orange";
+                case EnumItemQuality.SET: return "orange";
                 default: return "grey";
             }
         }
@@ -191,7 +191,7 @@ namespace game {
         /// </summary>
         void OnAbilDoubleClick(GameObject slot) {
             int slot_idx = (int)slot.AddComponentOnce<IdRef>().id;
-            G.self.player.abilities.UnequipToInventory(ev.inv_view.inv, slot_idx, -1, EnumEquipmentCategory.WARRIOR);
+            G.self.player.abilities.UnequipToInventory(ev.inv_view.inv, slot_idx, -1, EnumEquipmentCategory.WEAPON_MELEE);
         }
 
         void SetupAbilityItemInfo(ItemInfoUI ui)

@@ -687,7 +687,7 @@ namespace game
 					continue;
 				// An empty ornament slot is skipped, because ornaments share the off-hand widget
 				// (see FindEquipmentSlot). Drawing it would blank out an equipped off-hand item.
-				if(es.conf.name == EnumEquipmentSlot.ornament_slot && es.Empty())
+				if(es.conf.name == EnumEquipmentSlot.quiver && es.Empty())
 					continue;
 
 				var item = FindEquipmentSlot(es.conf.name);
@@ -765,8 +765,8 @@ namespace game
 		public GameObject FindEquipmentSlot(EnumEquipmentSlot name)
 		{
 			// Ornaments are shown in the off-hand widget.
-			if(name == EnumEquipmentSlot.ornament_slot)
-				return FindEquipmentSlot(EnumEquipmentSlot.off_hand);
+			if(name == EnumEquipmentSlot.quiver)
+				return FindEquipmentSlot(EnumEquipmentSlot.left_hand);
 			var item = root.FindChild(prefix + "/right_side/" + name);
 			if(item != null)
 				return item;
@@ -785,7 +785,7 @@ namespace game
 
 		void SetOffhandIcon(EquipmentSlot eslot)
 		{
-			GameObject item = FindEquipmentSlot(EnumEquipmentSlot.off_hand);
+			GameObject item = FindEquipmentSlot(EnumEquipmentSlot.left_hand);
 			if(item == null)
 				return;
 
@@ -804,11 +804,11 @@ namespace game
 			var proto_weapon = eslot.item.proto as ProtoWeapon;
 			if(proto_weapon == null)
 				sprite_name = "shield_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.shield_one_hand) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0)
 				sprite_name = "shield_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.bow_for_two) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0)
 				sprite_name = "quiver_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.wand_for_two) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MAGIC) >= 0)
 				sprite_name = "sphere_icon";
 
 			if(sprite.atlas.GetSprite(sprite_name) != null)
@@ -882,7 +882,7 @@ namespace game
 			EquipmentOnDoubleClick(slot);
 		}
 
-		public void SetupItemInfo(ItemInfoUI wnd, bool align_left, bool from_equipment)
+		public void SetupItemInfo(ItemInfoUI wnd, bool align_left, bool from_equipment = false)
 		{
 			wnd.player = player;
 			wnd.from_equipment = from_equipment;
@@ -903,8 +903,8 @@ namespace game
 		{
 			NStats.EventBegin("inventory/buy_upgrade");
 			bool rv = Economics.Spend(
-				EnumEventContext.BUY_UPGRADE_INVENTORY,
-				EnumStock.upgrades_inventory,
+				EnumEventContext.UPGRADE_INV,
+				EnumStock.GEMS,
 				price);
 			if (rv)
 			{

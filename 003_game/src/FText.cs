@@ -52,7 +52,7 @@ namespace game
 		public static void Create(
 			string text, 
 			Vector3 pos,
-			EnumFTextStyle style = EnumFTextStyle.Common,
+			EnumFTextStyle style = EnumFTextStyle.INFO,
 			bool above_hud = false,
 			bool force_on_screen = false
 		)
@@ -99,7 +99,7 @@ namespace game
 		private void Float()
 		{
 			// Critical hits hold at full size 0.3 s longer before fading.
-			float time_offset = style == EnumFTextStyle.CriticalHit ? 0.3f : 0f;
+			float time_offset = style == EnumFTextStyle.CRITICAL_HIT ? 0.3f : 0f;
 
 			this.flow = new TweenFlow();
 			// Appear phase: rises 10 units, scale goes 0.5→1.4, alpha goes 0.7→1.
@@ -152,23 +152,23 @@ namespace game
 		{
 			switch (style)
 			{
-				case EnumFTextStyle.Common:
+				case EnumFTextStyle.INFO:
 					return "txt_info";
-				case EnumFTextStyle.Gold:
+				case EnumFTextStyle.GOLD:
 					return "txt_gold";
-				case EnumFTextStyle.CommonItem:
+				case EnumFTextStyle.COMMON_ITEM:
 					return "txt_common_item";
-				case EnumFTextStyle.MagicalItem:
+				case EnumFTextStyle.MAGICAL_ITEM:
 					return "txt_magical_item";
-				case EnumFTextStyle.RareItem:
+				case EnumFTextStyle.RARE_ITEM:
 					return "txt_rare_item";
-				case EnumFTextStyle.SetItem:
+				case EnumFTextStyle.SET_ITEM:
 					return "txt_set_item";
-				case EnumFTextStyle.UniqueItem:
+				case EnumFTextStyle.UNIQUE_ITEM:
 					return "txt_unique_item";
-				case EnumFTextStyle.Hit:
+				case EnumFTextStyle.HIT:
 					return "txt_hit";
-				case EnumFTextStyle.CriticalHit:
+				case EnumFTextStyle.CRITICAL_HIT:
 					return "txt_critical_hit";
 			}
 			return string.Empty;

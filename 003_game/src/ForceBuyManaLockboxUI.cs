@@ -80,7 +80,7 @@ namespace game
 				return;
 
 			// Only checks the balance; the actual spend is left to LockboxUI via auto_buy.
-			if (!Economics.CheckSpend(EnumStock.Excite, shop_item.price))
+			if (!Economics.CheckSpend(EnumStock.GEMS, shop_item.price))
 				return;
 
 			UI.Open<LockboxUI>(delegate (LockboxUI wnd) {

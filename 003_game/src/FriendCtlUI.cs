@@ -143,7 +143,7 @@ namespace game
 			NStats.EventBegin("party/hire/" + friend_kind);
 			// If the gold spend fails, the purchase stats context is set and the window stays
 			// open; the hire stats event begun above is not committed.
-			if (!Economics.Spend(EnumEventContext.HIRE, EnumStock.MONEY, FriendsUI.GetHireCost(for_pvp, finfo), false))
+			if (!Economics.Spend(EnumEventContext.HIRE_FRIEND, EnumStock.GOLD, FriendsUI.GetHireCost(for_pvp, finfo), false))
 			{
 				GoldBuyUI.SetStatsContext("party/buy_gold_to_hire/" + friend_kind);
 				return;
@@ -160,7 +160,7 @@ namespace game
 
 			// The event is committed only after the hire has taken effect.
 			NStats.EventCommit();
-			PromoEvents.RollActivityReward(EnumTownActivity.HIRE_A_FRIEND);
+			PromoEvents.RollActivityReward(EnumTownActivity.FRIEND_HIRE);
 			
 			CloseSelf();
 			if (OnAction != null)
@@ -290,7 +290,7 @@ namespace game
 		{
 			if (hire_btn != null && finfo != null)
 			{
-				LimitId id = GameExtensions.AsId(EnumLimit.HIRE_FRIEND, finfo.player_id);
+				LimitId id = GameExtensions.AsId(EnumLimit.hire_friend, finfo.player_id);
 				// Checked every frame so the button follows the hire limit for this player, ban
 				// state and CanHire as they change.
 				hire_btn.Enable(!Limits.Reached(id) && !finfo.is_banned && FriendsUI.CanHire(for_pvp, finfo));

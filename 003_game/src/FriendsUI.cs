@@ -60,7 +60,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
     main_soc_net = G.self.all_soc_nets.GetMainNetwork();
     CheckSocButtons(GetChild("party/friends_tab/connect_btn"),
                     GetChild("party/friends_tab/facebook_btn"),
-                    EnumSocialNetwork.FACEBOOK);
+                    EnumSocialNetwork.FB);
     CheckSocButtons(GetChild("party/friends_tab/vk_btn"),
                     GetChild("party/friends_tab/vk_community_btn"),
                     EnumSocialNetwork.VK);
@@ -126,7 +126,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
     // players_soc and refresh the active tab.
     GetFriends();
 
-    if (Limits.IncIfNotReached(EnumLimit.FRIENDS_WINDOW_OPENED)) {
+    if (Limits.IncIfNotReached(EnumLimit.ask_name)) {
       UI.Open<NameUI>();
     }
     // Read after the menu sprite is set up. ShowMenu restores this height before shrinking it for
@@ -176,9 +176,9 @@ public class FriendsUI : UIWindow<FriendsUI> {
 
       var icon = loot.GetChild("opponent/type").GetComponent<UISprite>();
       EnumWeaponType wt = info[i].summary.weapon_type;
-      if (wt == EnumWeaponType.BOW)
+      if (wt == EnumWeaponType.RANGED)
         icon.spriteName = "bow_icon";
-      else if (wt == EnumWeaponType.STAFF)
+      else if (wt == EnumWeaponType.MAGIC)
         icon.spriteName = "staff_icon";
       else
         icon.spriteName = "meele_icon";
@@ -245,9 +245,9 @@ public class FriendsUI : UIWindow<FriendsUI> {
 
       var icon = card.GetChild("opponent/type").GetComponent<UISprite>();
       EnumWeaponType wt = info.summary.weapon_type;
-      if (wt == EnumWeaponType.BOW)
+      if (wt == EnumWeaponType.RANGED)
         icon.spriteName = "bow_icon";
-      else if (wt == EnumWeaponType.STAFF)
+      else if (wt == EnumWeaponType.MAGIC)
         icon.spriteName = "staff_icon";
       else
         icon.spriteName = "meele_icon";
@@ -301,7 +301,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
       
       CheckSocButtons(GetChild("party/friends_tab/connect_btn"),
                       GetChild("party/friends_tab/facebook_btn"),
-                      EnumSocialNetwork.FACEBOOK);
+                      EnumSocialNetwork.FB);
       CheckSocButtons(GetChild("party/friends_tab/vk_btn"),
                       GetChild("party/friends_tab/vk_community_btn"),
                       EnumSocialNetwork.VK);
@@ -904,7 +904,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
       join_handler.JoinCommunity(Settings.VK_COMMUNITY_URL, Settings.VK_COMMUNITY_PAGE_ID, L.T("Guild Of Heroes Official Community"));
     } else {
       string url = Settings.FACEBOOK_COMMUNITY_URL_EN;
-      if (L.language == EnumLanguage.RU)
+      if (L.language == EnumLanguage.ru)
         url = Settings.FACEBOOK_COMMUNITY_URL_RU;
       Application.OpenURL(url);
     }

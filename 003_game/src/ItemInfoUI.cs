@@ -442,10 +442,10 @@ public class RegularItemInfoUI: ItemInfoUI {
 
         var target = set_blue;
         set_blue.SetActive(false);
-        if (proto.overall_quality == EnumItemQuality.LEGENDARY || proto.overall_quality == EnumItemQuality.LEGENDARY_1) {
+        if (proto.overall_quality == EnumItemQuality.LEGENDARY || proto.overall_quality == EnumItemQuality.SET) {
             target = set_orange;
             name_bg.spriteName = "orange_icon";
-        }else if (proto.overall_quality == EnumItemQuality.EPIC) {
+        }else if (proto.overall_quality == EnumItemQuality.UNIQUE) {
             target = set_violet;
             name_bg.spriteName = "violet_icon";
         }
@@ -484,7 +484,7 @@ public class RegularItemInfoUI: ItemInfoUI {
         if (!player.equipment.UnequipToInventory(item, -1)) {
             var pos = UI.GetGroundPosition(w.transform.position);
             pos.y += 0.25f;
-            FText.Create(L.T("Bag is full!"), pos, EnumFTextStyle.ST_OVERMAX, floating: true);
+            FText.Create(L.T("Bag is full!"), pos, EnumFTextStyle.INFO, above_hud: true);
         } else {
             ItemSoundInteraction(item);
             UI.Close(this);
@@ -648,7 +648,7 @@ public class ItemInfoUI : UIWindowBase {
         } else {
             var pos = UI.GetGroundPosition(w.transform.position);
             pos.y += 0.25f;
-            FText.Create(err_msg, pos, EnumFTextStyle.ST_OVERMAX, floating: true);
+            FText.Create(err_msg, pos, EnumFTextStyle.INFO, above_hud: true);
         }
     }
 
@@ -727,7 +727,7 @@ public class ItemInfoUI : UIWindowBase {
             // drops then land at the player's position.
             if (from_equipment) {
                 if (item.proto is ProtoGem) {
-                    G.self.player.abilities.RemoveUnsafe(idx, EnumEquipmentCategory.amulet);
+                    G.self.player.abilities.RemoveUnsafe(idx, EnumEquipmentCategory.AMULET);
                 } else {
                     player.equipment.Unequip(item);
                 }

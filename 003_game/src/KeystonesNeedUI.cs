@@ -63,9 +63,9 @@ public class KeystonesNeedUI : UIWindow<KeystonesNeedUI> {
 		NStats.EventBegin(buy_event);
 		// Diamonds are spent first; keystones are rewarded and the stats event committed only when
 		// that spend succeeds.
-		if (Economics.Spend(EnumEventContext.BuyKeystones, EnumStock.Gems, price_in_gems)) {
+		if (Economics.Spend(EnumEventContext.DUNGEON_KEYSTONES_EXCHANGE, EnumStock.GEMS, price_in_gems)) {
 			CloseSelf(null);
-			Economics.Reward(EnumEventContext.BuyKeystones, keystone.id, amount);
+			Economics.Reward(EnumEventContext.DUNGEON_KEYSTONES_EXCHANGE, keystone.id, amount);
 			NStats.EventCommit();
 			// The callback is invoked without a null check, so the opener must set it before Buy
 			// can be pressed.

@@ -244,7 +244,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 				SetItemIcon(icon_go, mana_jewel.proto);
 				uint mana = mana_jewel.ManaToAdd();
 
-				InventoryItem res = InventoryItem.Make((uint)EnumStock._RESOURCE_MANA, mana);
+				InventoryItem res = InventoryItem.Make((uint)EnumStock.MANA, mana);
 				SetItemIcon(result.GetChild("icon"), res.stock);
 				result.AddComponentOnce<InventoryItemRef>().item = res;
 				var iic_res = result.AddComponentOnce<ItemInfoComponent>();
@@ -318,8 +318,8 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 		UI.SetAlpha(drain_btn, (!enabled) ? 0.6f : 1.0f);
 
 		// The recipe list is rebuilt on every layout refresh, before AddJewel looks it up.
-		recipes_protos = new List<ProtoCraft>(CraftRecipes.GetAll(EnumItemList.LIST_MANA_DRAIN));
-		recipes_protos.AddRange(CraftRecipes.GetAll(EnumItemList.LIST_PROD_GEMUPGRADE));
+		recipes_protos = new List<ProtoCraft>(CraftRecipes.GetAll(EnumItemList.MANA_DRAIN));
+		recipes_protos.AddRange(CraftRecipes.GetAll(EnumItemList.ABILITY_EXTRACT));
 
 		inv_view.RefreshInventory(null, OnInventoryItemDoubleClick);
 
@@ -350,7 +350,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 
 		// The stats event is committed only if the spend succeeds; on failure it stays open.
 		NStats.EventBegin("mana/buy_job_slot");
-		if (!Economics.Spend(EnumEventContext.UPGRADE_JOB_SLOT, EnumResource.UPGRADE_SLOTS, price)) {
+		if (!Economics.Spend(EnumEventContext.BUY_JOB_SLOT, EnumResource.UPGRADE_SLOTS, price)) {
 			return false;
 		}
 
@@ -379,11 +379,11 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 			ManaJewel mana_jewel = ManaJewel.Make(job.product);
 			uint mana = mana_jewel.ManaToAdd();
 
-			InventoryItem res = InventoryItem.Make((uint)EnumStock._RESOURCE_MANA, mana);
+			InventoryItem res = InventoryItem.Make((uint)EnumStock.MANA, mana);
 			Loot.DropCollectFromUI(UI.GetGroundPosition(tfm_local_pos), res, G.self.player.inventory);
 
 			ManaLimit.AddManaXp(mana_jewel.Mana);
-			PromoEvents.RollActivityReward(EnumTownActivity.JEWEL);
+			PromoEvents.RollActivityReward(EnumTownActivity.MANA_DRAIN);
 		} else if (job.product.proto is ProtoGem) {
 			// The gem extraction config is looked up from the job source, not the product.
 			ProtoGem gem = (job.source.proto as ProtoGem);
@@ -489,7 +489,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 
 		NStats.EventBegin("mana/drain/speed_up");
 
-		if (Economics.Spend(EnumEventContext.CRAFT_BOOST, EnumResource.UPGRADE_SLOTS, job.boost_cost)) {
+		if (Economics.Spend(EnumEventContext.BOOST_JOB, EnumResource.UPGRADE_SLOTS, job.boost_cost)) {
 			craft_prod.BoostJob(job);
 			NStats.EventCommit();
 		}
@@ -522,7 +522,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 
 			// If the spend fails, the jewel stays in current_craft and no job is started, so the
 			// player can retry.
-			if (!Economics.Spend(EnumEventContext.DRAIN_START, EnumResource.GOLD, current_craft.cost))
+			if (!Economics.Spend(EnumEventContext.START_DRAIN, EnumResource.GOLD, current_craft.cost))
 				return;
 
 			// The tutorial also zeroes the boost cost on the recipe before the job is created from
@@ -533,7 +533,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 
 			CraftJob job = craft_prod.NewJob(current_craft);
 
-			NStats.LogResource(EnumStock._RESOURCE_MANA, (int)ManaJewel.Make(job.source).Mana);
+			NStats.LogResource(EnumStock.MANA, (int)ManaJewel.Make(job.source).Mana);
 			NStats.EventCommit();
 			// Clearing current_craft before copying the working inventory back means the consumed
 			// jewel is not returned on close.
@@ -712,7 +712,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 		NStats.EventBegin(stats_level);
 
 		// Gold is spent before the upgrade job starts; on failure nothing is started.
-		if (!Economics.Spend(EnumEventContext.UPG_MANA_JOBSLOT, EnumResource.GOLD, cur_item.cost)) {
+		if (!Economics.Spend(EnumEventContext.MANA_UPGRADE, EnumResource.GOLD, cur_item.cost)) {
 			GoldBuyUI.SetStatsContext("mana/levelup/buy_gold");
 			return false;
 		} else {

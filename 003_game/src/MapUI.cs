@@ -334,7 +334,7 @@ namespace game
                                 var key = new VarName("TREASURE_SEARCH_TUTORIAL_TICKETS");
                                 if (G.self.pmemory.GetOr(key, (DynVal)0) == (DynVal)0)
                                 {
-                                    Economics.Reward(EnumEventContext.TutorialTreasureHunt, EnumStock.Ticket, 3);
+                                    Economics.Reward(EnumEventContext.DUNGEON_TUTORIAL, EnumStock.FIELDS_KEYSTONE, 3);
                                     G.self.pmemory.Set(key, (DynVal)1);
                                 }
 

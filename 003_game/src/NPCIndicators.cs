@@ -227,7 +227,7 @@ namespace game
     void BlacksmithShow(GameObject unused)
     {
       if (grz == null)
-        grz = wnd => { wnd.type = EnumItemList.craft; };
+        grz = wnd => { wnd.type = EnumItemList.CRAFTING; };
 
       UI.Open(grz);
     }

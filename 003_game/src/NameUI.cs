@@ -83,7 +83,7 @@ namespace game
       G.self.player.name = name.text;
       G.self.PlayerName2Mem();
       UI.Close(this);
-      Limits.Inc(EnumLimit.player_named);
+      Limits.Inc(EnumLimit.ask_name);
     }
 
     public override void OnRelease()

@@ -52,12 +52,12 @@ namespace game {
             // unpause animations
             gameObject.ForeachComponentR<UITweener>((c) => ((UITweener)c).ignoreTimeScale = true);
 
-            sound_was = GetPref(EnumUserSetting.SOUNDS_ON);
+            sound_was = GetPref(EnumUserSetting.ENABLE_SOUNDS);
             var s1 = GetChild("options/sounds_switch").GetComponent<GameUISwitch>();
             s1.SetState(sound_was);
             s1.onSwitch += SwitchSound;
 
-            music_was = GetPref(EnumUserSetting.MUSIC_ON);
+            music_was = GetPref(EnumUserSetting.ENABLE_MUSIC);
             var s2 = GetChild("options/music_switch").GetComponent<GameUISwitch>();
             s2.SetState(music_was);
             s2.onSwitch += SwitchMusic;
@@ -245,12 +245,12 @@ namespace game {
         }
 
         void SwitchSound(bool state) {
-            SetPref(EnumUserSetting.SOUNDS_ON, state);
+            SetPref(EnumUserSetting.ENABLE_SOUNDS, state);
             G.self.ApplySoundSettings();
         }
 
         void SwitchMusic(bool state) {
-            SetPref(EnumUserSetting.MUSIC_ON, state);
+            SetPref(EnumUserSetting.ENABLE_MUSIC, state);
             G.self.ApplySoundSettings();
         }
 
@@ -259,8 +259,8 @@ namespace game {
         /// closing.
         /// </summary>
         void RevertAndClose(GameObject go) {
-            SetPref(EnumUserSetting.SOUNDS_ON, sound_was);
-            SetPref(EnumUserSetting.MUSIC_ON, music_was);
+            SetPref(EnumUserSetting.ENABLE_SOUNDS, sound_was);
+            SetPref(EnumUserSetting.ENABLE_MUSIC, music_was);
             G.self.ApplySoundSettings();
             CloseSelf(go);
         }
@@ -321,7 +321,7 @@ namespace game {
             string url = Settings.FACEBOOK_COMMUNITY_URL_EN;
             // Russian gets its own community page. Every other language falls back to the English
             // one.
-            if (L.language == EnumLanguage.RUS) {
+            if (L.language == EnumLanguage.ru) {
                 url = Settings.FACEBOOK_COMMUNITY_URL_RU;
             }
             Application.OpenURL(url);

@@ -13,7 +13,7 @@ namespace game
     {
         protected GameObject btn;
         protected DataPending current_reward;
-        protected EnumEventContext context = EnumEventContext.PENDING;
+        protected EnumEventContext context = EnumEventContext.COLLECT_PENDING;
         protected string nstats_context = "pending/insider";
 
         struct JSONNumericFields {
@@ -271,7 +271,7 @@ namespace game
 
         void Start()
         {
-            context = EnumEventContext.PENDING;
+            context = EnumEventContext.COLLECT_PENDING;
             UI.MarkExclusive(this);
             GetChild("close_btn").SetActive(false);
             GetChild("cancel_btn").SetActive(false);
@@ -298,7 +298,7 @@ namespace game
 
         void Start()
         {
-            context = EnumEventContext.TAPJOY;
+            context = EnumEventContext.COLLECT_PENDING_TAPJOY;
             nstats_context = "pending/tapjoy";
             UI.MarkExclusive(this);
             GetChild("close_btn").SetActive(false);

@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using game.client;
-using game_autogen;
 using Object = UnityEngine.Object;
 
 namespace game
@@ -580,7 +578,7 @@ namespace game
 			
 			G.self.pmemory.Add(var_POTIONS_BREWED, job.item.amount);
 			
-			PromoEvents.RollActivityReward(Game.TownActivity.brewing);
+			PromoEvents.RollActivityReward(EnumTownActivity.POTION_BREW);
 		}
 
 		/// <summary>

@@ -68,7 +68,7 @@ namespace game
 		{
 			NStats.EventBegin("inventory/buy_upgrade");
 			// If the spend fails the window stays open and the stats event is never committed.
-			if (!Economics.Spend(EnumEventContext.BUY_INVENTORY_SLOTS, EnumStock.Excite, (uint)price))
+			if (!Economics.Spend(EnumEventContext.UPGRADE_INV, EnumStock.GEMS, (uint)price))
 				return;
 
 			inventory.UpgradeSlots();

@@ -270,10 +270,10 @@ namespace game {
 			// melee or any other type.
 			int[] lockbox_idx = {0, 1, 2};
 			EnumWeaponType weapon_type = G.self.player.combat.weapon.GetAttackType();
-			if (weapon_type == EnumWeaponType.STAFFS) {
+			if (weapon_type == EnumWeaponType.MAGIC) {
 				lockbox_idx[0] = 2;
 				lockbox_idx[2] = 0;
-			} else if (weapon_type == EnumWeaponType.ARCHERY) {
+			} else if (weapon_type == EnumWeaponType.RANGED) {
 				lockbox_idx[0] = 1;
 				lockbox_idx[1] = 0;
 			}
@@ -353,10 +353,10 @@ namespace game {
 
 				string quality_name = L.T("[{0}]{1} item[-]");
 				switch(Loot.ChooseFtextStyle(item_info.stock)) {
-					case EnumFTextStyle.FTEXT_AD:
+					case EnumFTextStyle.RARE_ITEM:
 						quality_name = String.Format(quality_name, "30B9FF", L.T("Rare"));
 						break;
-					case EnumFTextStyle.FTEXT_BUFF:
+					case EnumFTextStyle.MAGICAL_ITEM:
 						quality_name = String.Format(quality_name, "11EC06", L.T("Uncommon"));
 						break;
 					default:
@@ -511,9 +511,9 @@ namespace game {
 
 		void DoBuy(GameObject go = null) {
 			ConfShopItem item = tabs.GetActiveContent()[pending_item_index];
-			InventoryItem cost = InventoryItem.Make(EnumStock.GOLD, item.price);
+			InventoryItem cost = InventoryItem.Make((uint)EnumStock.GOLD, item.price);
 			NStats.EventBegin("shop/buy/" + pending_item.stock.StatsId());
-			if (Economics.Spend(EnumEventContext.SHOP_BUY, cost)) {
+			if (Economics.Spend(EnumEventContext.BUY_STOCK, cost)) {
 				// If the inventory is full but can still grow, the expand window is offered, and
 				// the item is dropped whether the player expands or not.
 				if (inv_view.inv.CanAddItem(pending_item) || inv_view.inv.UpgradeSlotsCount() == 0) {
@@ -565,7 +565,7 @@ namespace game {
 				if (auto_buy) {
 					if (for_mana) {
 						NStats.EventBegin("shop/buy/" + pending_item.stock.StatsId());
-						if (!Economics.Spend(EnumEventContext.SHOP_BUY, EnumStock.MANA, CostCalc.GetBuyBoostersChestForManaCost())) {
+						if (!Economics.Spend(EnumEventContext.BUY_STOCK, EnumStock.MANA, CostCalc.GetBuyBoostersChestForManaCost())) {
 							return;
 						}
 
@@ -652,9 +652,9 @@ namespace game {
 				BuyLockbox(btn, true, true, false, force_buy_mana_lockbox);
 			} else {
 				ConfShopItem item = tabs.GetActiveContent()[pending_item_index];
-				InventoryItem cost = InventoryItem.Make(EnumStock.GOLD, item.price);
+				InventoryItem cost = InventoryItem.Make((uint)EnumStock.GOLD, item.price);
 				NStats.EventBegin("shop/buy/" + pending_item.stock.StatsId());
-				if (Economics.Spend(EnumEventContext.SHOP_BUY, cost)) {
+				if (Economics.Spend(EnumEventContext.BUY_STOCK, cost)) {
 					if (inv_view.inv.CanAddItem(pending_item) || inv_view.inv.UpgradeSlotsCount() == 0) {
 						Vector3 pos = btn.GetParent().GetChild("icon").transform.TestLocalTranslate(-40, 15);
 						GameObject slot = GetTargetSlot();
@@ -886,7 +886,7 @@ namespace game {
 				}
 			}
 
-			EquipmentSlot wpn_slot = G.self.player.equipment.FindSlot(EnumEquipmentSlot.WEAPON);
+			EquipmentSlot wpn_slot = G.self.player.equipment.FindSlot(EnumEquipmentSlot.right_hand);
 			if (!wpn_slot.Empty()) {
 				++weapon_count;
 			}
@@ -1007,7 +1007,7 @@ namespace game {
 				return;
 			}
 
-			InventoryItem gold = InventoryItem.Make(EnumStock.COINS, CostCalc.GetSellPrice(item) * (uint) item.amount);
+			InventoryItem gold = InventoryItem.Make((uint)EnumStock.GOLD, CostCalc.GetSellPrice(item) * (uint) item.amount);
 			// Asks before selling the last weapon. On confirm the method runs again with the check
 			// turned off.
 			if (item.proto is ProtoWeapon && check_last_weapon && TrySellLastWeapon()) {
@@ -1021,7 +1021,7 @@ namespace game {
 					}
 
 			NStats.EventBegin("shop/sell/" + item.stock.StatsId());
-			if (!Economics.Spend(EnumEventContext.SHOP_SELL, new Inventory.Index(inv_idx, true))) {
+			if (!Economics.Spend(EnumEventContext.SELL_STOCK, new Inventory.Index(inv_idx, true))) {
 				return;
 			}
 

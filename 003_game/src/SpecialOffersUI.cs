@@ -162,14 +162,14 @@ namespace game
         /// variable defaults to now, giving 0.
         /// </summary>
         static UInt32 GetSecondsLeft(ConfOfferTimeSpan span) {
-            if (span.format == EnumOfferTimeFormat.ODTF_DURATION) { // expiration date from var
+            if (span.format == EnumOfferTimeFormat.VAR_INTERVAL) { // expiration date from var
                 var date_or_duration = (UnityEngine.Vector3)G.self.pmemory.GetOr(new VarName(span.end_var), G.time_stamp.ToTimeVector());
                 var date = date_or_duration.ToStamp();
                 // A past end date makes this negative, and the cast to UInt32 wraps it to a huge
                 // value rather than 0.
                 return (UInt32)(date - G.time_stamp);
             }
-            if (span.format == EnumOfferTimeFormat.ODTF_ABS_SERVER) { // server time
+            if (span.format == EnumOfferTimeFormat.TILL_DATE) { // server time
                 var end_dt = Str2Date(span.end_var);
                 // Clamped at 0 before the cast so an expired server date shows 0.
                 return (UInt32)Math.Max(end_dt.ToStamp() - G.time_stamp, 0);
@@ -203,11 +203,11 @@ namespace game
         static string TimeSpanToString(SpecialOffer so) {
             ConfOfferTimeSpan span = so.conf.time_span;
             switch (span.format) {
-                case EnumOfferTimeFormat.ODTF_DURATION:
-                case EnumOfferTimeFormat.ODTF_ABS_SERVER:
+                case EnumOfferTimeFormat.VAR_INTERVAL:
+                case EnumOfferTimeFormat.TILL_DATE:
                     uint seconds = GetSecondsLeft(span);
                     return FmtSecondsLeft(seconds);
-                case EnumOfferTimeFormat.ODTF_MONTH:
+                case EnumOfferTimeFormat.CUR_MONTH:
                     return GetCurMonthString();
                 default:
                     return span.raw;
@@ -297,7 +297,7 @@ namespace game
             buy_ob.GetChild("txt_price").SetText(L.T("Buy") + " " + Billing.GetLocalPrice(sku));
             // The SKU is stored on the button because BuyStarterPack is static and reads it from
             // the clicked object.
-            buy_ob.AddComponentOnce<global::StringDataComponent>().data = sku;
+            buy_ob.AddComponentOnce<StringDataComponent>().data = sku;
             buy_ob.SetActive(true);
             UIEventListener.Get(buy_ob).onClick = BuyStarterPack;
 
@@ -583,7 +583,7 @@ namespace game
             if (car == null)
                 return false;
             EnumTownActivity activity_id = GetFirstRewardedActivity(car);
-            if (activity_id == EnumTownActivity.TOWN_TAVERN) {
+            if (activity_id == EnumTownActivity.FRIEND_HIRE) {
                 var tavern_tr = G.self.curr_loc.gameObject.transform.FindChild("objects/tavern");
                 if (tavern_tr == null)
                     return false;

@@ -151,7 +151,7 @@ namespace game
 				// backpack is the full side.
 				var ppos = UI.GetGroundPosition(slot.transform.position);
 				ppos.y += 0.25f;
-				FText.Create(L.T("Chest is full!"), ppos, EnumFTextStyle.ECONOMICS_LOSE, true);
+				FText.Create(L.T("Chest is full!"), ppos, EnumFTextStyle.INFO, true);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace game
 		bool DoInventoryUpgrade(uint price)
 		{
 			NStats.EventBegin("inventory/buy_upgrade");
-			if (!Economics.Spend(EnumEventContext.BUY_INVENTORY_SLOTS, EnumStock.Excite, price))
+			if (!Economics.Spend(EnumEventContext.UPGRADE_INV, EnumStock.GEMS, price))
 				return false;
 
 			inv_view.inv.UpgradeSlots();
@@ -256,7 +256,7 @@ namespace game
 		bool DoChestUpgrade(uint price)
 		{
 			NStats.EventBegin("storage/buy_upgrade");
-			if (!Economics.Spend(EnumEventContext.BUY_STORAGE_SLOTS, EnumStock.Excite, price))
+			if (!Economics.Spend(EnumEventContext.UPGRADE_CHEST, EnumStock.GEMS, price))
 				return false;
 
 			chest_view.inv.UpgradeSlots();

@@ -45,7 +45,7 @@ public class TabMgr<T>{
     public int Count { get { return tabs.Count; } }
 
 
-    public Tab MakeTab( string tab_name, string title, T content, 
+    public Tab MakeTab( string tab_name, string title, T content = default(T), 
                         Tab.TabFiller special_filler = null){
         Tab t = new Tab();
         // The tab object is switched on here, so prefabs can keep unused tabs hidden.

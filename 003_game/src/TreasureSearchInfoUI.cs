@@ -521,7 +521,7 @@ namespace game {
             ConfStockPrice cost = GetSelectedPlayCost();
             
             bool payRes = Economics.Spend(
-                EnumEventContext.DUNGEON_PASS,
+                EnumEventContext.DUNGEON_PLAY,
                 cost.stock,
                 cost.amount
             );
@@ -703,7 +703,7 @@ namespace game {
                     
                     bool legendary_or_stellar = 
                         (proto.quality == EnumItemQuality.LEGENDARY)
-                        || (proto.quality == EnumItemQuality.STELLAR);
+                        || (proto.quality == EnumItemQuality.SET);
                     // Legendary and stellar items show their own icon on an orange background;
                     // others show only a quality icon.
                     SetAtlasIcon(item_go.GetChild("icon/icon"), ((!legendary_or_stellar) ? UI.GetItemIconAtlas(proto.quality, true) : proto.icon));
@@ -782,7 +782,7 @@ namespace game {
                     return "normal";
                 case EnumLevelRelativeDifficulty.HARD:
                     return "hard";
-                case EnumLevelRelativeDifficulty.VERY_HARD:
+                case EnumLevelRelativeDifficulty.NIGHTMARE:
                     return "very_hard";
                 default:
                     return "undefined";

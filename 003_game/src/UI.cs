@@ -100,7 +100,7 @@ public class UI
         Error.Verify(go != null, path);
         PointArrowTo(go, ttl);
     }
-    static public void PointArrowTo(GameObject wnd, float ttl)
+    static public void PointArrowTo(GameObject wnd, float ttl = -1)
     {
         ResetPointArrow();
 
@@ -406,22 +406,22 @@ public class UI
 
         switch(q)
         {
-            case EnumItemQuality.none:
+            case EnumItemQuality.COMMON:
                 sprite = s + "_bgr_gray";
                 break;
-            case EnumItemQuality.common:
+            case EnumItemQuality.MAGICAL:
                 sprite = s + "_bgr_green";
                 break;
-            case EnumItemQuality.magic:
+            case EnumItemQuality.RARE:
                 sprite = s + "_bgr_blue";
                 break;
-            case EnumItemQuality.epic:
+            case EnumItemQuality.UNIQUE:
                 sprite = s + "_bgr_violet";
                 break;
-            case EnumItemQuality.legend:
+            case EnumItemQuality.LEGENDARY:
                 sprite = s + "_bgr_orange";
                 break;
-            case EnumItemQuality.artifact:
+            case EnumItemQuality.SET:
                 sprite = s + "_bgr_orange";
                 break;
         }
@@ -451,10 +451,10 @@ public class UI
             case EnumEquipmentSlot.pants:
                 sprite = "pants_icon";
                 break;
-            case EnumEquipmentSlot.rifle:
+            case EnumEquipmentSlot.right_hand:
                 sprite = "sword_icon";
                 break;
-            case EnumEquipmentSlot.hoe:
+            case EnumEquipmentSlot.left_hand:
                 sprite = "sword_icon";
                 break;
             case EnumEquipmentSlot.shoes:
@@ -463,10 +463,10 @@ public class UI
             case EnumEquipmentSlot.potion:
                 sprite = "potion_icon";
                 break;
-            case EnumEquipmentSlot.accessory:
+            case EnumEquipmentSlot.artefact1:
                 sprite = "necklace_icon";
                 break;
-            case EnumEquipmentSlot.rune:
+            case EnumEquipmentSlot.artefact2:
                 sprite = "ring_icon";
                 break;
         }
@@ -477,7 +477,7 @@ public class UI
     {
         var pi = stock as ProtoItem;
         if (pi != null) return pi.quality;
-        else return EnumItemQuality.none;
+        else return EnumItemQuality.COMMON;
     }
 
     public static ConfAtlasItem ResolveStockIcon(ProtoStock stock, int level)
@@ -1044,7 +1044,7 @@ public class UI
     /// The bound is scaled by the pixel adjustment and the orthographic size, then the offset is
     /// added. For example, 0.5 × 1.5 × 1 + 10 gives 10.75.
     /// </summary>
-    public static float MakeRestrictionCoord(float bound, float offset)
+    public static float MakeRestrictionCoord(float bound, float offset = 0)
     {
         bound *= root.pixelSizeAdjustment;
         bound *= camera.orthographicSize;

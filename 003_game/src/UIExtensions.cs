@@ -84,6 +84,16 @@ namespace game
                 button.collider.enabled = flag;
         }
 
+        public static void SetAlpha(this GameObject go, float alpha)
+        {
+            UI.SetAlpha(go, alpha);
+        }
+
+        public static UILabel SelectChildLabel(this Transform t, EnumFTextStyle style)
+        {
+            return FText.SelectChildLabel(t, style);
+        }
+
         public static void Tint(this GameObject go, Color color)
         {
             go.ForeachComponentR<UIWidget>((c) => (c as UIWidget).color = color);
@@ -126,10 +136,10 @@ namespace game
         public static string Describe(this EnumAbilityBaseValue value_kind)
         {
             switch (value_kind) {
-                case EnumAbilityBaseValue.ATTACK: return L.T("Attack");
+                case EnumAbilityBaseValue.DAMAGE: return L.T("Attack");
                 case EnumAbilityBaseValue.ARMOR: return L.T("Armor");
-                case EnumAbilityBaseValue.DECOY_HP: return L.T("Decoy HP");
-                case EnumAbilityBaseValue.DODGE: return L.T("Evasion");
+                case EnumAbilityBaseValue.HEALTH: return L.T("Decoy HP");
+                case EnumAbilityBaseValue.EVASION: return L.T("Evasion");
                 case EnumAbilityBaseValue.FEAR: return L.T("Fear");
                 // Unlisted values fall back to the Attack label.
                 default: return L.T("Attack");
@@ -143,8 +153,8 @@ namespace game
             var avatar_bg = new ConfAtlasItem();
 
             switch (finfo.summary.weapon_type) {
-            case EnumWeaponType.BOW: avatar_bg.sprite = "friend_bgr_green"; break;
-            case EnumWeaponType.DESTRUCTIVE: avatar_bg.sprite = "friend_bgr_purple"; break;
+            case EnumWeaponType.RANGED: avatar_bg.sprite = "friend_bgr_green"; break;
+            case EnumWeaponType.MAGIC: avatar_bg.sprite = "friend_bgr_purple"; break;
             default: avatar_bg.sprite = "friend_bgr_yellow"; break;
             }
 

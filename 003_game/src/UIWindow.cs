@@ -80,17 +80,16 @@ namespace game {
 
 		public static string AbilityBorderName(EnumItemQuality q) {
 			switch (q) {
-			case EnumItemQuality.DEFAULT:
 			case EnumItemQuality.COMMON:
 				return "border_silver";
-			case EnumItemQuality.UNCOMMON:
+			case EnumItemQuality.MAGICAL:
 				return "border_green";
 			case EnumItemQuality.RARE:
 				return "border_blue";
 			case EnumItemQuality.UNIQUE:
 				return "border_pink";
 			case EnumItemQuality.LEGENDARY:
-			case EnumItemQuality.ANCIENT:
+			case EnumItemQuality.SET:
 				return "border_orange";
 			default:
 				return "border_silver";
@@ -184,9 +183,9 @@ namespace game {
 		public static ConfAtlasItem GetGemBgrIcon(EnumSocketType type) {
 			var atlas = new ConfAtlasItem();
 			atlas.atlas = Assets.R("item_icons_Atlas");
-			if (type == EnumSocketType.POSITIVE) {
+			if (type == EnumSocketType.MODIFIER) {
 				atlas.sprite = "gem_2_bgr";
-			} else if (type == EnumSocketType.NEGATIVE) {
+			} else if (type == EnumSocketType.ABILITY) {
 				atlas.sprite = "gem_1_bgr";
 			}
 			return atlas;
@@ -285,7 +284,7 @@ namespace game {
 				Sound.Event("interact_armor",null);
 			} else if (item.stock is ProtoGem) {
 				Sound.Event("interact_gem",null);
-			} else if (item.proto != null && item.proto.equipment_slot == EnumEquipmentSlot.Potion) {
+			} else if (item.proto != null && item.proto.equipment_slot == EnumEquipmentSlot.potion) {
 				Sound.Event("interact_potion",null);
 			}
 		}
@@ -346,7 +345,7 @@ namespace game {
 		}
 
 		protected void ShowInfoFText(GameObject where, string text) {
-			FText.Create(text, UI.GetWorldPosition(where.transform.position), global::EnumFTextStyle.INFORMATIVE);
+			FText.Create(text, UI.GetWorldPosition(where.transform.position), EnumFTextStyle.INFO);
 		}
 
 	}
