@@ -18,7 +18,7 @@ public class UIInput : MonoBehaviour
 	public bool hideInput = false;
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 
-	string mValue;
+	[SerializeField] string mValue;
 
 	UILabel mLabel
 	{

@@ -13,8 +13,8 @@ public class UILabel : UIWidget
 	/// <summary>The most lines shown; 0 means no limit.</summary>
 	public int maxLineCount = 0;
 
-	string mText = "";
-	Overflow mOverflow = Overflow.ShrinkContent;
+	[SerializeField] string mText = "";
+	[SerializeField] Overflow mOverflow = Overflow.ShrinkContent;
 
 	static readonly Regex markup = new Regex(@"\[(?:[0-9a-fA-F]{6}(?:[0-9a-fA-F]{2})?|-|/?[bisuc]|/?sub|/?sup|url=[^\]]*|/url)\]");
 

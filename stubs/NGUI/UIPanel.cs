@@ -14,8 +14,8 @@ public class UIPanel : UIRect
 	public Vector2 clipOffset = Vector2.zero;
 	public int startingRenderQueue = 3000;
 
-	float mAlpha = 1f;
-	int mDepth = 0;
+	[SerializeField] float mAlpha = 1f;
+	[SerializeField] int mDepth = 0;
 	readonly List<UIDrawCall> drawCalls = new List<UIDrawCall>();
 
 	public override float alpha

@@ -11,7 +11,7 @@ public class UIProgressBar : MonoBehaviour
 	public UIWidget backgroundWidget;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
-	protected float mValue = 1f;
+	[SerializeField] protected float mValue = 1f;
 
 	public float value
 	{

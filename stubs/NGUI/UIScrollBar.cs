@@ -7,7 +7,7 @@ public class UIScrollBar : UIProgressBar
 	public enum Direction { Horizontal, Vertical }
 
 	public Direction direction = Direction.Vertical;
-	float mSize = 1f;
+	[SerializeField] float mSize = 1f;
 
 	public float barSize
 	{

@@ -7,7 +7,7 @@ public class UISprite : UIWidget
 	public UIAtlas atlas;
 	public string spriteName;
 
-	float mFillAmount = 1f;
+	[SerializeField] float mFillAmount = 1f;
 
 	public float fillAmount
 	{

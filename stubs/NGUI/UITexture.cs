@@ -4,8 +4,8 @@ using UnityEngine;
 
 public class UITexture : UIWidget
 {
-	Texture mTexture;
-	Shader mShader;
+	[SerializeField] Texture mTexture;
+	[SerializeField] Shader mShader;
 
 	public override Texture mainTexture
 	{

@@ -9,11 +9,11 @@ public class UIWidget : UIRect
 	public Color color = Color.white;
 	public bool autoResizeBoxCollider = false;
 
-	protected int mWidth = 100;
-	protected int mHeight = 100;
-	protected int mDepth = 0;
-	protected Pivot mPivot = Pivot.Center;
-	protected Material mMat;
+	[SerializeField] protected int mWidth = 100;
+	[SerializeField] protected int mHeight = 100;
+	[SerializeField] protected int mDepth = 0;
+	[SerializeField] protected Pivot mPivot = Pivot.Center;
+	[SerializeField] protected Material mMat;
 
 	/// <summary>Set by the panel when it batches its widgets.</summary>
 	public UIDrawCall drawCall { get; internal set; }
