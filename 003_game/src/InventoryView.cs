@@ -23,8 +23,10 @@ namespace game {
 
 			GameObject tpl = wnd.GetChild(inv_item_tpl_name);
 			GameObject container = tpl.GetParent();
+			// Views whose templates share a parent (the shop's bag and buy-back grids) each keep
+			// their own recycler.
 			if (slots == null)
-				slots = container.AddComponentOnce<UISlotRecycler>();
+				slots = container.AddComponent<UISlotRecycler>();
 			slots.SetupOrRefresh(tpl, FillSlot, () => inv.TOTAL_SLOTS);
 
 			UIGrid grid = container.GetComponent<UIGrid>();
