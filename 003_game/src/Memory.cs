@@ -189,6 +189,11 @@ public struct VarName
         return s + "(" + n + ")";
     }
 
+    static public implicit operator VarName(string s)
+    {
+        return new VarName(s);
+    }
+
     static public implicit operator VarName(ConfVarName c)
     {
         return new VarName(c.type, c.n, c.s);
@@ -253,7 +258,7 @@ public class Memory : MonoBehaviour, IReleasable, IReusable
         return scope.TryGet(key, out val);
     }
 
-    public void Add(VarName key, float delta)
+    public void Add(VarName key, float delta = 1)
     {
         // The value is read and written as a 32-bit float, so large or fine double values lose
         // precision on each Add.
