@@ -159,7 +159,7 @@ namespace game
             else
             {
                 // The max value shown is the base value of the ability at the top starred level.
-                ProtoAbility starred_pa = gem.levels[starred_grade].ability.AsConf();
+                ProtoAbility starred_pa = gem.levels[starred_grade].ability.AsConf<ProtoAbility>();
                 uint max_value = (uint)starred_pa.base_value;
                 GameObject txt_max = content.GetChild("txt_max_value");
                 if (max_value > 0)

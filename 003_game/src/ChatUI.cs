@@ -332,7 +332,7 @@ namespace game
     {
       // Non-text messages are dropped before the cache, so they never reach the list or the unread
       // counter.
-      if((ChatMessageType)nmsg.Type() != ChatMessageType.Text)
+      if(nmsg.Type() != ChatMsgType.Chat)
         return;
 
       // search for duplicates by id

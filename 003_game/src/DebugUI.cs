@@ -266,7 +266,7 @@ static void KillUnit(Unit e) {
     lethal.max = 10000000;
     e.flags.is_invincible = 0;
     e.MarkCanBeTarget(true, true);
-    e.GetHit(new HitInfo(EnumHit.MELEE, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
+    e.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
   }
 }
 
@@ -447,7 +447,7 @@ void GameIsDevButtons() {
         var lethal = new ConfRange();
         lethal.min = 10000000;
         lethal.max = 10000000;
-        G.self.units[i].GetHit(new HitInfo(EnumHit.MELEE, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
+        G.self.units[i].GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
       }
     }
   });
@@ -521,7 +521,7 @@ void GameIsDevButtons() {
   DbgButton(col++, row, "Drop dbg stuff", delegate(GameObject go) {
     ConfDebug conf = G.conf.Get<ConfDebug>("@config/debug");
     for(int i = 0; i < conf.give_items.Count; i += 1) {
-      InventoryItem item = LootSpawn.Spawn(conf.give_items[i], 1, G.self.player.xp.level);
+      InventoryItem item = LootSpawn.Spawn(conf.give_items[i], 1, (uint)G.self.player.xp.level);
       Loot.DropFromInventory(G.self.player.transform, item, i);
     }
   });

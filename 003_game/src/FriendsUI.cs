@@ -126,7 +126,7 @@ public class FriendsUI : UIWindow<FriendsUI> {
     // players_soc and refresh the active tab.
     GetFriends();
 
-    if (Limits.IncIfNotReached(EnumLimit.ask_name)) {
+    if (Limits.IncIfNotReached(EnumLimit.ask_name.AsId(0))) {
       UI.Open<NameUI>();
     }
     // Read after the menu sprite is set up. ShowMenu restores this height before shrinking it for

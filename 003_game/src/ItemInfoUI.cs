@@ -87,7 +87,7 @@ public class RegularItemInfoUI: ItemInfoUI {
             desc.text = item.proto.description;
             var jewel = ManaJewel.Make (item);
             var mana = content_obj.GetChild ("sell_value/mana_icon");
-            UI.SetAtlasIcon(mana, EnumStock.MANA.AsConf().icon, null);
+            UI.SetAtlasIcon(mana, ((uint)EnumStock.MANA).AsConf<ProtoStock>().icon, null);
             mana.SetActive (true);
             var mana_txt = content_obj.GetChild ("sell_value/txt_mana_value");
             mana_txt.GetComponent<UILabel> ().text = jewel.Mana.ToString ();

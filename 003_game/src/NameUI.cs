@@ -83,7 +83,7 @@ namespace game
       G.self.player.name = name.text;
       G.self.PlayerName2Mem();
       UI.Close(this);
-      Limits.Inc(EnumLimit.ask_name);
+      Limits.Inc(EnumLimit.ask_name.AsId(0));
     }
 
     public override void OnRelease()

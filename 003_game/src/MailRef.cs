@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace game {
+	/// <summary>
+	/// The letter a mailbox row shows.
+	/// </summary>
+	public class MailRef : MonoBehaviour {
+		public DataWall msg;
+	}
+}
