@@ -961,9 +961,14 @@ public class UI
         }
     }
 
-    public static void ShowError(string title, string text, UIEventListener.VoidDelegate onOk = null, string ok_title = null, bool show_close_btn = true)
+    /// <summary>
+    /// dismiss_tint: a tap on the tinted background dismisses the dialog (as a floater).
+    /// </summary>
+    public static void ShowError(string title, string text, UIEventListener.VoidDelegate onOk = null, string ok_title = null, bool show_close_btn = true, bool dismiss_tint = false)
     {
         UI.Open<ErrorMessageUI>(delegate(ErrorMessageUI wnd) {
+                if (dismiss_tint)
+                    MarkAsFloater(wnd);
                 wnd.title = title;
                 wnd.text = text;
                 wnd.onOk = onOk;
@@ -974,9 +979,11 @@ public class UI
 
     public static void ShowChoice(string info, string action_title, UIEventListener.VoidDelegate on_action,
         string cancel_title = "", UIEventListener.VoidDelegate on_cancel = null,
-        bool can_close = true, bool auto_close = true, bool one_button = false)
+        bool can_close = true, bool auto_close = true, bool one_button = false, bool dismiss_tint = false)
     {
         UI.Open<ChoiceUI>(delegate(ChoiceUI wnd){
+                if (dismiss_tint)
+                    MarkAsFloater(wnd);
                 wnd.info = info;
                 wnd.action_title = action_title;
                 wnd.on_action = on_action;
