@@ -3,6 +3,45 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 
 namespace game {
+/// <summary>
+/// Base of the "buy with diamonds" confirmations (gold, mana, evolvers, slots, rating, inventory
+/// expansion). The opener sets price and onBuy; the buy button calls onBuy(price), and when it
+/// succeeds userOnBuy runs and the window closes. They share prefabs, so they are opened by type
+/// and not registered.
+/// </summary>
+public class BuyUI : UIWindowBase
+{
+	public delegate bool BuyCb(uint price);
+	public delegate void UserBuyCb();
+
+	public uint price;
+	public BuyCb onBuy;
+	public UserBuyCb userOnBuy;
+
+	protected void Init(string buy_btn)
+	{
+		UI.MarkAsFloater(this);
+		UI.MarkExclusive(this);
+		MakeButton("close_btn", CloseSelf);
+		var cancel = FindChild("cancel_btn");
+		if (cancel != null)
+			MakeButton(cancel, CloseSelf);
+		var btn = MakeButton(buy_btn, OnBuy);
+		var txt_price = btn.FindChild("txt_price");
+		if (txt_price != null)
+			txt_price.SetText(price.ToString());
+	}
+
+	void OnBuy(GameObject btn)
+	{
+		if (onBuy != null && !onBuy(price))
+			return;
+		if (userOnBuy != null)
+			userOnBuy();
+		UI.Close(this);
+	}
+}
+
 public class GoldBuyUI : BuyUI
 {
 	/// <summary>
@@ -40,9 +79,9 @@ public class GoldBuyUI : BuyUI
 			NStats.EventBegin(nstats_context);
 		else
 			NStats.EventBegin("buy_gold_generic");
-		if(!Economics.Spend(EnumEventContext.BUY_GEMS, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_GOLD, EnumStock.GEMS, price))
 			return false;
-		Economics.Reward(EnumEventContext.BUY_GEMS, EnumStock.GOLD, (uint)gold_to_buy);
+		Economics.Reward(EnumEventContext.BUY_GOLD, EnumStock.GOLD, (uint)gold_to_buy);
 		NStats.EventCommit();
 		// Clears the caller's context after a successful purchase so a later generic gold purchase
 		// is not logged under it.
@@ -95,9 +134,9 @@ public class ManaBuyUI : BuyUI
 	bool DoBuyMana(uint price)
 	{
 		NStats.EventBegin("enchant/buy_mana");
-		if(!Economics.Spend(EnumEventContext.BUY_GEMS_FOR_MANA, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_MANA, EnumStock.GEMS, price))
 			return false;
-		Economics.Reward(EnumEventContext.BUY_GEMS_FOR_MANA, EnumStock.MANA, (uint)mana_to_buy);
+		Economics.Reward(EnumEventContext.BUY_MANA, EnumStock.MANA, (uint)mana_to_buy);
 		NStats.EventCommit();
 		return true;
 	}
@@ -131,7 +170,7 @@ public class EvolverBuyUI: BuyUI
 		// amount label.
 		if(evolver is ProtoGemEvolver)
 		{
-			FTextParams ftp = Loot.ChooseFtextStyle(evolver as ProtoGemEvolver);
+			EnumFTextStyle ftp = Loot.ChooseFtextStyle(evolver as ProtoGemEvolver);
 			UILabel lvl = game.FText.SelectChildLabel(GetChild("level").transform, ftp);
 			GetChild("level").SetActive(true);
 			lvl.text = amount_to_buy.ToString();
@@ -151,7 +190,7 @@ public class EvolverBuyUI: BuyUI
 	bool DoBuyResource(uint price)
 	{
 		NStats.EventBegin("evolve/buy_evolver");
-		if(!Economics.Spend(EnumEventContext.BUY_EVOLVE_RESOURCE, EnumStock.GEMS, price))
+		if(!Economics.Spend(EnumEventContext.BUY_EVOLVER, EnumStock.GEMS, price))
 			return false;
 		var inv = InventoryItem.Make(proto_id, (uint)amount_to_buy);
 		// The drop starts slightly offset from the resource icon, so the collected loot appears to
@@ -244,7 +283,7 @@ public class ExpandInventoryUI : BuyUI
 
 	static bool UpgradePlayerInventory(uint price)
 	{
-		if (!Economics.Spend(EnumEventContext.INVENTORY_EXPAND, EnumStock.GEMS, price))
+		if (!Economics.Spend(EnumEventContext.UPGRADE_INV, EnumStock.GEMS, price))
 			return false;
 		// When the equipment screen is open, slots are upgraded through its inventory view;
 		// otherwise the player's inventory is upgraded directly.

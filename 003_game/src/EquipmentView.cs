@@ -54,6 +54,90 @@ namespace game
 		private bool reset_cooldowns = false;
 		private bool pending_indicators_update = false;
 
+		/// <summary>
+		/// root is the window; prefix is the path of the equipment widgets and prefix_inv that of
+		/// the bag (null: no bag). With finfo the view shows that friend; otherwise it edits a copy
+		/// of the hero (player) that is written back to the hero (eq_source) on every change. The
+		/// hero's own inventory screen (equipment and bag under one path) also gets the stats info
+		/// button and the booster list.
+		/// </summary>
+		public EquipmentView(UIWindowBase root, string prefix, string prefix_inv, FriendInfo finfo = null)
+		{
+			this.root = root;
+			this.prefix = prefix;
+			this.prefix_inv = prefix_inv;
+			this.finfo = finfo;
+			eslots = new List<GameObject>();
+			EquipmentOnDoubleClick = DefaultDoubleClickAction;
+			conf = G.conf.Get<ConfStatsColorRules>("@config/stats_color_rules");
+
+			if(finfo != null)
+			{
+				player = FriendHelper.Create(finfo, Character.conf.strid, EnumParty.FRIEND, true);
+				player.Wakeup();
+				eq_source = player;
+				with_new_version_content = finfo.newer_version;
+			}
+			else
+			{
+				eq_source = G.self.player;
+				ProtoUnit prc = Character.conf;
+				player = Entity.Reuse<Character>(prc.prefab);
+				player.Init(prc);
+				player.xp.Init((uint)eq_source.xp.level, 0);
+				player.combat.Init((uint)eq_source.xp.level, eq_source.proto.max_health, player.CalcCombatRadius());
+				player.combat.SetXpLevel((uint)eq_source.xp.level);
+				SyncPlayer(eq_source);
+				player.boosters.OnDrink += eq_source.boosters.Drink;
+				player.inventory.OnChange += SyncBack;
+				player.equipment.OnChange += SyncBack;
+			}
+
+			player.inventory.OnChange += OnInventoryChange;
+			player.equipment.OnChange += OnEquipmentChange;
+			eq_source.combat.on_modifiers_changed += UpdateCombatIndicators;
+			eq_source.boosters.OnChange += OnBoostersChange;
+
+			dummy = EquipmentCharacterDummy.Make(player, GetChild(prefix + "/player_spot").transform, GetChild(prefix + "/bgr").GetComponent<UIWidget>());
+
+			name_label = GetChild(prefix + "/txt_name").GetComponent<UILabel>();
+			root.MakeButton(name_label.gameObject, OnClickName);
+			rating_label = GetChild(prefix + "/txt_rating").GetComponent<UILabel>();
+			health_label = GetChild(prefix + "/txt_health").GetComponent<UILabel>();
+			txt_level = GetChild(prefix + "/txt_level");
+			txt_level.SetText(L.T("Lv. {0}", eq_source.xp.level));
+			txt_damage = GetChild(prefix + "/txt_damage");
+			txt_armor = GetChild(prefix + "/txt_armor");
+			equipment_drag_surf = GetChild(prefix + "/equipment_drag_surf");
+			equipment_drag_surf.SetActive(false);
+			MainUI main = UI.Find<MainUI>();
+			if(main != null)
+				main_drag_surf = main.drag_surf;
+
+			inv_view = new InvView();
+			inv_view.inv = player.inventory;
+			inv_view.player = player;
+			if(prefix_inv != null)
+			{
+				inv_view.inv_item_tpl_name = prefix_inv + "/inventory_item";
+				inv_view.inv_drag_surf = prefix_inv + "/inventory_drag_surf";
+				inv_view.other_drag_surf = prefix + "/equipment_drag_surf";
+				inv_view.upgrade_btn_name = prefix_inv + "/upgrade_btn";
+				upgrade_btn = root.MakeButton(inv_view.upgrade_btn_name, ShowUpgrade);
+				GetChild(inv_view.inv_drag_surf).SetActive(false);
+			}
+
+			if(finfo == null && prefix == prefix_inv)
+			{
+				info_btn = root.MakeButton(prefix + "/info_btn", OnInfo);
+				GetChild("back/window_bgr_stats").SetActive(false);
+				GetChild("front/stats").SetActive(false);
+				ebp = new EmbededBoosterPanel(root.GetChild("booster_list"), eq_source);
+			}
+
+			UpdateCombatIndicators();
+		}
+
 		GameObject GetChild(string name)
 		{
 			return root.GetChild(name);
@@ -603,7 +687,7 @@ namespace game
 					continue;
 				// An empty ornament slot is skipped, because ornaments share the off-hand widget
 				// (see FindEquipmentSlot). Drawing it would blank out an equipped off-hand item.
-				if(es.conf.name == EnumEquipmentSlot.ornament_slot && es.Empty())
+				if(es.conf.name == EnumEquipmentSlot.quiver && es.Empty())
 					continue;
 
 				var item = FindEquipmentSlot(es.conf.name);
@@ -681,8 +765,8 @@ namespace game
 		public GameObject FindEquipmentSlot(EnumEquipmentSlot name)
 		{
 			// Ornaments are shown in the off-hand widget.
-			if(name == EnumEquipmentSlot.ornament_slot)
-				return FindEquipmentSlot(EnumEquipmentSlot.off_hand);
+			if(name == EnumEquipmentSlot.quiver)
+				return FindEquipmentSlot(EnumEquipmentSlot.left_hand);
 			var item = root.FindChild(prefix + "/right_side/" + name);
 			if(item != null)
 				return item;
@@ -701,7 +785,7 @@ namespace game
 
 		void SetOffhandIcon(EquipmentSlot eslot)
 		{
-			GameObject item = FindEquipmentSlot(EnumEquipmentSlot.off_hand);
+			GameObject item = FindEquipmentSlot(EnumEquipmentSlot.left_hand);
 			if(item == null)
 				return;
 
@@ -720,11 +804,11 @@ namespace game
 			var proto_weapon = eslot.item.proto as ProtoWeapon;
 			if(proto_weapon == null)
 				sprite_name = "shield_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.shield_one_hand) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MELEE) >= 0)
 				sprite_name = "shield_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.bow_for_two) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_RANGED) >= 0)
 				sprite_name = "quiver_icon";
-			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.wand_for_two) >= 0)
+			else if(proto_weapon.categories.IndexOf(EnumEquipmentCategory.WEAPON_MAGIC) >= 0)
 				sprite_name = "sphere_icon";
 
 			if(sprite.atlas.GetSprite(sprite_name) != null)
@@ -798,7 +882,7 @@ namespace game
 			EquipmentOnDoubleClick(slot);
 		}
 
-		public void SetupItemInfo(ItemInfoUI wnd, bool align_left, bool from_equipment)
+		public void SetupItemInfo(ItemInfoUI wnd, bool align_left, bool from_equipment = false)
 		{
 			wnd.player = player;
 			wnd.from_equipment = from_equipment;
@@ -819,8 +903,8 @@ namespace game
 		{
 			NStats.EventBegin("inventory/buy_upgrade");
 			bool rv = Economics.Spend(
-				EnumEventContext.BUY_UPGRADE_INVENTORY,
-				EnumStock.upgrades_inventory,
+				EnumEventContext.UPGRADE_INV,
+				EnumStock.GEMS,
 				price);
 			if (rv)
 			{

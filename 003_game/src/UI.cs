@@ -100,7 +100,7 @@ public class UI
         Error.Verify(go != null, path);
         PointArrowTo(go, ttl);
     }
-    static public void PointArrowTo(GameObject wnd, float ttl)
+    static public void PointArrowTo(GameObject wnd, float ttl = -1)
     {
         ResetPointArrow();
 
@@ -406,22 +406,22 @@ public class UI
 
         switch(q)
         {
-            case EnumItemQuality.none:
+            case EnumItemQuality.COMMON:
                 sprite = s + "_bgr_gray";
                 break;
-            case EnumItemQuality.common:
+            case EnumItemQuality.MAGICAL:
                 sprite = s + "_bgr_green";
                 break;
-            case EnumItemQuality.magic:
+            case EnumItemQuality.RARE:
                 sprite = s + "_bgr_blue";
                 break;
-            case EnumItemQuality.epic:
+            case EnumItemQuality.UNIQUE:
                 sprite = s + "_bgr_violet";
                 break;
-            case EnumItemQuality.legend:
+            case EnumItemQuality.LEGENDARY:
                 sprite = s + "_bgr_orange";
                 break;
-            case EnumItemQuality.artifact:
+            case EnumItemQuality.SET:
                 sprite = s + "_bgr_orange";
                 break;
         }
@@ -451,10 +451,10 @@ public class UI
             case EnumEquipmentSlot.pants:
                 sprite = "pants_icon";
                 break;
-            case EnumEquipmentSlot.rifle:
+            case EnumEquipmentSlot.right_hand:
                 sprite = "sword_icon";
                 break;
-            case EnumEquipmentSlot.hoe:
+            case EnumEquipmentSlot.left_hand:
                 sprite = "sword_icon";
                 break;
             case EnumEquipmentSlot.shoes:
@@ -463,10 +463,10 @@ public class UI
             case EnumEquipmentSlot.potion:
                 sprite = "potion_icon";
                 break;
-            case EnumEquipmentSlot.accessory:
+            case EnumEquipmentSlot.artefact1:
                 sprite = "necklace_icon";
                 break;
-            case EnumEquipmentSlot.rune:
+            case EnumEquipmentSlot.artefact2:
                 sprite = "ring_icon";
                 break;
         }
@@ -477,7 +477,7 @@ public class UI
     {
         var pi = stock as ProtoItem;
         if (pi != null) return pi.quality;
-        else return EnumItemQuality.none;
+        else return EnumItemQuality.COMMON;
     }
 
     public static ConfAtlasItem ResolveStockIcon(ProtoStock stock, int level)
@@ -637,6 +637,42 @@ public class UI
         return w;
     }
     
+    /// <summary>
+    /// Instantiates the window's main prefab (already loaded) on the top layer, attaches T (a
+    /// prefab made in the editor already holds it) and lists it. A second window of the same type,
+    /// unless MULTUPLE_INSTANCES_ALLOWED, and the open windows of the same instance group are
+    /// closed first.
+    /// </summary>
+    static T OpenLoadedEx<T>(string[] prefabs) where T : UIWindowBase
+    {
+        GameObject go = Entity.NewGameObject(prefabs[0]);
+        go.SetActive(false);
+        ChangeParent(go, top_layer);
+        go.transform.localPosition = Vector3.zero;
+        go.SetLayerRecursively(top_layer.layer);
+
+        T w = go.GetComponent<T>();
+        if (w == null)
+            w = go.AddComponent<T>();
+
+        for (int i = windows.Count; i-- > 0;)
+        {
+            UIWindowBase other = windows[i].wnd;
+            bool same_type = other.GetType() == typeof(T) && !w.MULTUPLE_INSTANCES_ALLOWED;
+            bool same_group = w.instance_group != UIInstanceGroup.NONE && other.instance_group == w.instance_group;
+            if (same_type || same_group)
+                Close(windows[i]);
+        }
+
+        ActiveWindow aw = new ActiveWindow();
+        aw.prefabs = prefabs;
+        aw.wnd = w;
+        windows.Add(aw);
+
+        go.SetActive(true);
+        return w;
+    }
+
     public static void OpenByPrefab(string prefab)
     {
         reg_dict[prefab]();
@@ -925,9 +961,14 @@ public class UI
         }
     }
 
-    public static void ShowError(string title, string text, UIEventListener.VoidDelegate onOk = null, string ok_title = null, bool show_close_btn = true)
+    /// <summary>
+    /// dismiss_tint: a tap on the tinted background dismisses the dialog (as a floater).
+    /// </summary>
+    public static void ShowError(string title, string text, UIEventListener.VoidDelegate onOk = null, string ok_title = null, bool show_close_btn = true, bool dismiss_tint = false)
     {
         UI.Open<ErrorMessageUI>(delegate(ErrorMessageUI wnd) {
+                if (dismiss_tint)
+                    MarkAsFloater(wnd);
                 wnd.title = title;
                 wnd.text = text;
                 wnd.onOk = onOk;
@@ -938,9 +979,11 @@ public class UI
 
     public static void ShowChoice(string info, string action_title, UIEventListener.VoidDelegate on_action,
         string cancel_title = "", UIEventListener.VoidDelegate on_cancel = null,
-        bool can_close = true, bool auto_close = true, bool one_button = false)
+        bool can_close = true, bool auto_close = true, bool one_button = false, bool dismiss_tint = false)
     {
         UI.Open<ChoiceUI>(delegate(ChoiceUI wnd){
+                if (dismiss_tint)
+                    MarkAsFloater(wnd);
                 wnd.info = info;
                 wnd.action_title = action_title;
                 wnd.on_action = on_action;
@@ -1008,7 +1051,7 @@ public class UI
     /// The bound is scaled by the pixel adjustment and the orthographic size, then the offset is
     /// added. For example, 0.5 × 1.5 × 1 + 10 gives 10.75.
     /// </summary>
-    public static float MakeRestrictionCoord(float bound, float offset)
+    public static float MakeRestrictionCoord(float bound, float offset = 0)
     {
         bound *= root.pixelSizeAdjustment;
         bound *= camera.orthographicSize;
