@@ -101,6 +101,8 @@ namespace game
 		HURRICANE_AURA = 81,
 		SHADOW_SPEED = 82,
 		FEARBLAST = 83,
+		INVINCIBLE = 84,
+		TREASURE_ARENA_INVINCIBLE = 85,
 	}
 
 	public enum EnumAffixTitleType {
@@ -119,6 +121,8 @@ namespace game
 	public enum EnumAbilityStatus {
 		PREPARE = 0,
 		ACTION = 1,
+		READY = 2,
+		USED_UP = 3,
 	}
 
 	public enum EnumAbilityBaseValue {
@@ -405,6 +409,7 @@ namespace game
 		RANGED = 1,
 		AOE = 2,
 		DOT = 3,
+		DIRECT = 4,
 	}
 
 	public enum EnumInventoryValue {
@@ -581,6 +586,20 @@ namespace game
 		EFFECT_RESIST_MULT = 44,
 		EVASION_BONUS = 50,
 		EVASION_MULT = 51,
+		/// <summary>
+		/// Damage bonus (and multiplier) with a weapon of one category; the rest change nothing in
+		/// combat.
+		/// </summary>
+		DAMAGE_AXE = 60,
+		DAMAGE_AXE_INRPC = 61,
+		DAMAGE_KATAR = 62,
+		DAMAGE_KATAR_INRPC = 63,
+		DAMAGE_MACE = 64,
+		DAMAGE_MACE_INRPC = 65,
+		WALK_FRIENDLY = 66,
+		POSTPROCESS = 67,
+		ENERGY = 68,
+		FATIGUE = 69,
 	}
 
 	/// <summary>
@@ -590,6 +609,15 @@ namespace game
 		ALL = 1,
 		SPAWN = 2,
 		RESTRICT = 4,
+		/// <summary>
+		/// The game uses a nav tag as the index of a node tag (tile category): a unit may walk the
+		/// nodes whose tag bit is set in its nav_tags_bits.
+		/// </summary>
+		NORMAL = 0,
+		AI = 3,
+		OUT_OF_VIEW = 5,
+		GOTO_NONSPAWN_FLY = 6,
+		GOTO_NONSPAWN_BLOCK = 7,
 	}
 
 	public enum EnumNotificationType {
@@ -639,6 +667,19 @@ namespace game
 		/// GROUP_BAD.
 		/// </summary>
 		GROUP_BAD = 272,
+		/// <summary>
+		/// Names the game code uses for the sides: the hero's side (hero, allies, companions,
+		/// summons) and the enemies' side; UNKNOWN is a unit not yet given a side.
+		/// </summary>
+		HERO = 8,
+		ALLY = 32,
+		COMPANION = 32,
+		COMPANIONS = 32,
+		PLAYER_COMPANION = 32,
+		SUMMON = 32,
+		ENEMY = 16,
+		OPPONENT = 16,
+		UNKNOWN = 0,
 	}
 
 	public enum EnumPendingSource {
@@ -695,6 +736,7 @@ namespace game
 		UNIT_TAG = 28,
 		USER_INPUT_CAPPED_COLLIDE_MASSIVE_UNITS = 29,
 		PARENT_UNIT_STATUS_EFFECT_HEAD_BONE = 30,
+		FIXED_HUD_WIDGET = 17,
 	}
 
 	public enum EnumPotionCost {
@@ -777,6 +819,28 @@ namespace game
 		SPAWNED4 = 32,
 		OVERRIDE = 99,
 		DUMMY = 100,
+		/// <summary>
+		/// States the game code sets and tests: ACTIVE/READY/IGNORE drive the unit brains, AGGRO
+		/// to INERT are behaviour states their scripts switch on, INTERACTIVE to ACTIVATED belong
+		/// to chests, the rune stone states to rune stones.
+		/// </summary>
+		ACTIVE = 40,
+		READY = 41,
+		IGNORE = 42,
+		FINISHED = 43,
+		NOT_READY = 44,
+		AGGRO = 45,
+		FLEE = 46,
+		DIVE = 47,
+		EXECUTION = 48,
+		BREAK = 49,
+		INERT = 50,
+		INTERACTIVE = 51,
+		READY_TO_INTERACT = 52,
+		OPENING = 53,
+		ACTIVATED = 54,
+		RUNE_STONE_CHARGED = 55,
+		RUNE_STONE_SPENT = 56,
 	}
 
 	public enum EnumSex {
@@ -869,6 +933,13 @@ namespace game
 		SLOW_APS = 20,
 		EYE_LESS = 21,
 		BITE_AGONY = 22,
+		FREEZE_AURA = 30,
+		NO_HEAL = 31,
+		PVE_SLOWED = 32,
+		PVE_STUNNED = 33,
+		PVP_FROZEN = 34,
+		PVP_SLOWED = 35,
+		PVP_STUNNED = 36,
 	}
 
 	public enum EnumStatusEffectKind {

@@ -661,7 +661,7 @@ namespace game
         {
             for (int i = 0; i < actives.Count; ++i)
             {
-                if (actives[i].proto.ability == EnumAbility.HEALING)
+                if (actives[i].proto.ability == EnumAbility.HEAL)
                 {
                     return true;
                 }

@@ -113,10 +113,10 @@ namespace game
 		public static bool IsEnemy(EnumParty src, EnumParty dst)
 		{
 			// Neutral units count only PartyE and PartyG as enemies.
-			if (src == EnumParty.Neuatral)
+			if (src == EnumParty.NEUTRAL)
 			{
 				return IsPartyGroupMember(
-					EnumParty.PartyE | EnumParty.PartyG, dst);
+					EnumParty.PLAYER | EnumParty.FRIEND, dst);
 			}
 
 			return IsPartyGroupMember(GetEnemiesPartyGroup(src), dst);
@@ -124,15 +124,15 @@ namespace game
 
 		public static EnumParty ResolveParty(EnumParty unit_party, EnumParty party)
 		{
-			if (party == EnumParty.Matching)
+			if (party == EnumParty.QUERY_SELF)
 			{
 				return unit_party;
 			}
-			else if (party == EnumParty.Allies)
+			else if (party == EnumParty.QUERY_ALLIES)
 			{
 				return GetAlliesPartyGroup(unit_party);
 			}
-			else if (party == EnumParty.Enemies)
+			else if (party == EnumParty.QUERY_ENEMIES)
 			{
 				return GetEnemiesPartyGroup(unit_party);
 			}
@@ -144,7 +144,7 @@ namespace game
 
 		public static bool IsPartyGroupMember(EnumParty group_party, EnumParty party)
 		{
-			return (group_party & party) != EnumParty.None;
+			return (group_party & party) != EnumParty.NONE;
 		}
 
 		/// <summary>
@@ -153,39 +153,39 @@ namespace game
 		/// </summary>
 		public static EnumParty GetEnemiesPartyGroup(EnumParty party)
 		{
-			if (IsPartyGroupMember(EnumParty.PartyE | EnumParty.PartyG, party))
+			if (IsPartyGroupMember(EnumParty.PLAYER | EnumParty.FRIEND, party))
 			{
-				return EnumParty.PartyF | EnumParty.PartyH;
+				return EnumParty.EVIL | EnumParty.EVIL_CANT;
 			}
-			else if (IsPartyGroupMember(EnumParty.PartyF | EnumParty.PartyH, party))
+			else if (IsPartyGroupMember(EnumParty.EVIL | EnumParty.EVIL_CANT, party))
 			{
-				return EnumParty.PartyE | EnumParty.PartyG;
+				return EnumParty.PLAYER | EnumParty.FRIEND;
 			}
 			else
 			{
-				return EnumParty.None;
+				return EnumParty.NONE;
 			}
 		}
 
 		public static EnumParty GetAlliesPartyGroup(EnumParty party)
 		{
-			if (IsPartyGroupMember(EnumParty.PartyE | EnumParty.PartyG, party))
+			if (IsPartyGroupMember(EnumParty.PLAYER | EnumParty.FRIEND, party))
 			{
-				return EnumParty.PartyE | EnumParty.PartyG;
+				return EnumParty.PLAYER | EnumParty.FRIEND;
 			}
-			else if (IsPartyGroupMember(EnumParty.PartyF | EnumParty.PartyH, party))
+			else if (IsPartyGroupMember(EnumParty.EVIL | EnumParty.EVIL_CANT, party))
 			{
-				return EnumParty.PartyF | EnumParty.PartyH;
+				return EnumParty.EVIL | EnumParty.EVIL_CANT;
 			}
 			else
 			{
-				return EnumParty.None;
+				return EnumParty.NONE;
 			}
 		}
 
 		public static bool IsMatch(EnumParty mask, EnumParty p)
 		{
-			return (mask & p) != EnumParty.None;
+			return (mask & p) != EnumParty.NONE;
 		}
 
 		public static CombatUnit FindClosestTarget(CombatUnit u, bool screen_check, Unit not_this_one = null,
@@ -455,7 +455,7 @@ namespace game
 			// walkable. Each retry steps sideways around the target by the cosine-rule angle.
 			while ((screen_check && !origin_on_screen && !IsOnScreen(attack_pos.FromXY() + cc.center, screen_size))
 				|| ((conflicting_unit = FindConflictingAttackPositionUnit(a, attack_pos, t, out conflicting_attack_pos)) != null
-					|| !PosUtils.IsTraversablePosition(attack_pos.FromXY(), EnumNavTag.Walkable.ToBit())))
+					|| !PosUtils.IsTraversablePosition(attack_pos.FromXY(), EnumNavTag.NORMAL.ToBit())))
 			{
 				// After max_attempts rotations this direction gives up, so the caller can try the
 				// other side or a wider ring.

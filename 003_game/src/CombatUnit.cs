@@ -922,7 +922,7 @@ namespace game
 			return hit2;
 		}
 
-		public DamageInfo GetHit(ConfRange dmg_range, GameObject hitter, EnumHit type = EnumHit.MELEE, bool weapon = false, EnumCritChance crit_chance = EnumCritChance.UNSET)
+		public DamageInfo GetHit(ConfRange dmg_range, GameObject hitter, EnumHit type = EnumHit.MELEE, bool weapon = false, EnumCritChance crit_chance = EnumCritChance.RANDOM)
 		{
 			return GetHit(dmg_range.Random(), hitter, type, weapon,crit_chance);
 		}
@@ -937,7 +937,7 @@ namespace game
 			return damage;
 		}
 
-		public DamageInfo GetHit(float weapon_damage, GameObject hitter, EnumHit type = EnumHit.MELEE, bool weapon = false, EnumCritChance crit_chance = EnumCritChance.UNSET)
+		public DamageInfo GetHit(float weapon_damage, GameObject hitter, EnumHit type = EnumHit.MELEE, bool weapon = false, EnumCritChance crit_chance = EnumCritChance.RANDOM)
 		{
 			DamageInfo result = default(DamageInfo);
 			result.weapon = weapon;
@@ -980,7 +980,7 @@ namespace game
 				flag = attacker_combat.crit_chance.Dice(false);
 			}
 			bool flag2 = crit_receive_chance.Dice(false);
-			if (crit_chance != EnumCritChance.NEVER && attacker_combat != null && (crit_chance == EnumCritChance.ALWAYS || flag || flag2))
+			if (crit_chance != EnumCritChance.NEVER && attacker_combat != null && (crit_chance == EnumCritChance.FORCE || flag || flag2))
 			{
 				float crit_strenth = (float) attacker_combat.crit_tweak.Get(false) - 1;
 				// Crit strength is crit_tweak minus 1. Each whole unit adds one extra roll of the

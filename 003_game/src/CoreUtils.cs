@@ -177,19 +177,19 @@ namespace game {
             if ( mod.type == EnumModifier.HP_BONUS ) {
                 o.GetComponent<CombatUnit>().hp_bonus.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.HP_TWEAK ) {
+            } else if ( mod.type == EnumModifier.HP_MULT ) {
                 o.GetComponent<CombatUnit>().hp_tweak.Apply( mod.value, dir, persistent );
 
 
-            } else if ( mod.type == EnumModifier.DAMAGE_BONUS || mod.type == EnumModifier.DAMAGE_AXE ||
+            } else if ( mod.type == EnumModifier.ATTACK_BONUS || mod.type == EnumModifier.DAMAGE_AXE ||
                         mod.type == EnumModifier.DAMAGE_KATAR || mod.type == EnumModifier.DAMAGE_MACE ) {
                 o.GetComponent<CombatUnit>().attack_bonus.Apply( mod.value, dir, persistent );
             }
-            else if ( mod.type == EnumModifier.DAMAGE_TWEAK || mod.type == EnumModifier.DAMAGE_AXE_INRPC ||
+            else if ( mod.type == EnumModifier.ATTACK_MULT || mod.type == EnumModifier.DAMAGE_AXE_INRPC ||
                         mod.type == EnumModifier.DAMAGE_KATAR_INRPC || mod.type == EnumModifier.DAMAGE_MACE_INRPC ) {
                 o.GetComponent<CombatUnit>().attack_tweak.Apply( mod.value, dir, persistent );
             }
-            else if ( mod.type == EnumModifier.APS ) {
+            else if ( mod.type == EnumModifier.APS_MULT ) {
                 o.GetComponent<CombatUnit>().aps_tweak.Apply( mod.value, dir, persistent );
 
             } else if ( mod.type == EnumModifier.DEFENSE_BONUS ) {
@@ -197,65 +197,65 @@ namespace game {
                 // reversing.
                 o.GetComponent<CombatUnit>().defense_bonus.Apply(Mathf.Ceil(mod.value), dir, persistent);
 
-            } else if ( mod.type == EnumModifier.DEFENSE_TWEAK ) {
+            } else if ( mod.type == EnumModifier.DEFENSE_MULT ) {
                 o.GetComponent<CombatUnit>().defense_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.DAMAGE_REDUCTION ) {
+            } else if ( mod.type == EnumModifier.DAMAGE_REDUCTION_BONUS ) {
                 o.GetComponent<CombatUnit>().damage_reduction_bonus.Apply( mod.value, dir, persistent );
 
             } else if ( mod.type == EnumModifier.EVASION_BONUS ) {
                 o.GetComponent<CombatUnit>().evasion_bonus.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.EVASION_TWEAK ) {
+            } else if ( mod.type == EnumModifier.EVASION_MULT ) {
                 o.GetComponent<CombatUnit>().evasion_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.DODGE_CHANCE ) {
+            } else if ( mod.type == EnumModifier.DODGE_BONUS ) {
                 o.GetComponent<CombatUnit>().dodge_melee_chance.Apply( mod.value, dir, persistent );
                 o.GetComponent<CombatUnit>().dodge_ranged_chance.Apply(mod.value, dir, persistent);
 
-            } else if ( mod.type == EnumModifier.DODGE_GROUND_CHANCE ) {
+            } else if ( mod.type == EnumModifier.DODGE_BONUS_MELEE ) {
                 o.GetComponent<CombatUnit>().dodge_melee_chance.Apply(mod.value, dir, persistent);
             
-            } else if ( mod.type == EnumModifier.DODGE_AIR_CHANCE ) {
+            } else if ( mod.type == EnumModifier.DODGE_BONUS_RANGED ) {
                 o.GetComponent<CombatUnit>().dodge_ranged_chance.Apply(mod.value, dir, persistent);
             
-            } else if ( mod.type == EnumModifier.CRITICAL_CHANCE ) {
+            } else if ( mod.type == EnumModifier.CRIT_CHANCE_BONUS ) {
                 o.GetComponent<CombatUnit>().crit_chance.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.CRITICAL_TWEAK ) {
+            } else if ( mod.type == EnumModifier.CRIT_DMG_MULT ) {
                 o.GetComponent<CombatUnit>().crit_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.CRITICAL_RECIEVE_CHANCE ) {
+            } else if ( mod.type == EnumModifier.CRIT_RECEIVE_CHANCE_BONUS ) {
                 o.GetComponent<CombatUnit>().crit_receive_chance.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.CRITICAL_RECIEVE_TWEAK ) {
+            } else if ( mod.type == EnumModifier.CRIT_RECEIVE_DMG_MULT ) {
                 o.GetComponent<CombatUnit>().crit_receive_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.DAMAGE_RECEIVE_TWEAK ) {
+            } else if ( mod.type == EnumModifier.DAMAGE_RECEIVE_DMG_MULT ) {
                 o.GetComponent<CombatUnit>().damage_receive_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.MOVEMENT_SPEED ) {
+            } else if ( mod.type == EnumModifier.MOVE_SPEED_MULT ) {
                 o.GetComponent<CombatUnit>().move_speed_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.EFFECT_RESISTANCE ) {
+            } else if ( mod.type == EnumModifier.EFFECT_RESIST_BONUS ) {
                 o.GetComponent<CombatUnit>().effect_resistance_bonus.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.KNOCKBACK_RESISTANCE ) {
+            } else if ( mod.type == EnumModifier.EFFECT_RESIST_MULT ) {
                 o.GetComponent<CombatUnit>().effect_resistance_tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.ABILITY_COOLDOWN ) {
+            } else if ( mod.type == EnumModifier.COOLDN_REDUCT_MULT ) {
                 o.GetComponent<Abilities>().cooldown_reduction.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.MISS_CHANCE ) {
+            } else if ( mod.type == EnumModifier.MISS_CHANCE_BONUS ) {
                 o.GetComponent<CombatUnit>().miss_chance.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.EXPERIENCE ) {
+            } else if ( mod.type == EnumModifier.XP_BONUS ) {
                 o.GetComponent<XP>().bonus.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.EXPERIENCE_TWEAK ) {
+            } else if ( mod.type == EnumModifier.XP_MULT ) {
                 o.GetComponent<XP>().tweak.Apply( mod.value, dir, persistent );
 
-            } else if ( mod.type == EnumModifier.GOLD_BONUS ) {
+            } else if ( mod.type == EnumModifier.GOLD_MULT ) {
                 o.GetComponent<CombatUnit>().gold_tweak.Apply( mod.value, dir, persistent );
 
             } else if ( mod.type == EnumModifier.WALK_FRIENDLY ) {

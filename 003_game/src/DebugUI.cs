@@ -266,7 +266,7 @@ static void KillUnit(Unit e) {
     lethal.max = 10000000;
     e.flags.is_invincible = 0;
     e.MarkCanBeTarget(true, true);
-    e.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.NORMAL));
+    e.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
   }
 }
 
@@ -447,7 +447,7 @@ void GameIsDevButtons() {
         var lethal = new ConfRange();
         lethal.min = 10000000;
         lethal.max = 10000000;
-        G.self.units[i].GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.NORMAL));
+        G.self.units[i].GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
       }
     }
   });

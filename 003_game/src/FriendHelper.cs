@@ -51,7 +51,7 @@ namespace game
             f.Wakeup();
             f.transform.position = CalcSummonPos();
             f.party = EnumParty.COMPANIONS;
-            f.ai.state = EnumScriptState.EXECUTING;
+            f.ai.state = EnumScriptState.EXECUTION;
             f.ai.Update();
             G.self.units.Add(f);
         }

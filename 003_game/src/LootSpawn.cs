@@ -148,7 +148,7 @@ public static class LootSpawn
         for (int i = 0; i < item.affix_sockets.Capacity; i++)
         {
             ConfModifier mod = item.affix_sockets[i].AsModifierOf(item.proto, (int)item.level);
-            if (mod.type != EnumModifier.None && affix_proto.modifier == mod.type)
+            if (mod.type != EnumModifier.NONE && affix_proto.modifier == mod.type)
                 return false;
         }
         return true;

@@ -169,7 +169,7 @@ float duration_time=-1f;
 /// <summary>
 /// For these effects an IMMUNE result shows no floating text, even when silent is 0.
 /// </summary>
-static readonly EnumStatusEffect[] silent_immunity={EnumStatusEffect.STUNNED,EnumStatusEffect.FREEZE_AURA,EnumStatusEffect.PVE_SLOWED,EnumStatusEffect.PVP_SLOWED,EnumStatusEffect.PVP_FROZEN,EnumStatusEffect.FREEZE,EnumStatusEffect.PVE_STUNNED,EnumStatusEffect.PVP_STUNNED,};
+static readonly EnumStatusEffect[] silent_immunity={EnumStatusEffect.STUN,EnumStatusEffect.FREEZE_AURA,EnumStatusEffect.PVE_SLOWED,EnumStatusEffect.PVP_SLOWED,EnumStatusEffect.PVP_FROZEN,EnumStatusEffect.FREEZE,EnumStatusEffect.PVE_STUNNED,EnumStatusEffect.PVP_STUNNED,};
 bool IsImmunitySilent(EnumStatusEffect e){for(int i=0;i<silent_immunity.Length;++i){if(silent_immunity[i]==e){return true;}}
 return false;}
 public Node_Script_StatusEffectApply():base(){}

@@ -11,7 +11,7 @@ namespace game {
                 Chest cht = G.self.chests[i];
                 if ((long)cht.ntag == conf.tag) {
                     ok = true;
-                    cht.ai.state = EnumScriptState.Activated;
+                    cht.ai.state = EnumScriptState.ACTIVATED;
                 }
             }
             return bhl.BHS.SUCCESS;

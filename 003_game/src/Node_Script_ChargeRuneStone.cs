@@ -12,7 +12,7 @@ namespace game {
             var target_comp = target_go.GetComponent<Unit>();
 
             if (target_comp) {
-                target_comp.ai.state = EnumScriptState.rune_stone_charged;
+                target_comp.ai.state = EnumScriptState.RUNE_STONE_CHARGED;
                 return bhl.BHS.SUCCESS;
             }
 

@@ -15,7 +15,7 @@ public class Node_Script_CheckHealthRel : ScriptNode<Script_CheckHealthRel> {
     {
         GameObject go = null;
         // A NONE subject or an unresolved subject fails before any health is read.
-        if(conf.subject.type != CheckTarget.NONE) { 
+        if(conf.subject.type != EnumTargetType.NONE) { 
             unit_info = "not NONE";
             go = TargetUtils.Resolve(conf.subject, agent as GameObject);
             if(go == null) {

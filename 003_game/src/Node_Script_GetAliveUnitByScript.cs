@@ -15,7 +15,7 @@ namespace game {
             var targets = agent_comp.GetUnitsByMatcher(conf.matcher);
             for (int i=0; i < targets.Count; ++i) {
                 Unit target_comp = targets[i];
-                if (target_comp.party == EnumParty.Player)
+                if (target_comp.party == EnumParty.PLAYER)
                     continue;
 
                 if (conf.radius > 0 && !Combat.IsAttackDistanceOk(agent_comp.transform.position,conf.radius,0,target_comp.combat)) {

@@ -14,7 +14,7 @@ namespace game {
 
             Unit found = null;
             UnityEngine.Vector3 unit_pos = UnityEngine.Vector3.zero;
-            if (conf.pos.type != EnumTargetType._) {
+            if (conf.pos.type != EnumTargetType.NONE) {
                 PosUtils.Apply(conf.pos, agent_comp.transform, out unit_pos);
             }
             else{

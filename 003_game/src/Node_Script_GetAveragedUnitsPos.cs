@@ -15,7 +15,7 @@ namespace game
             var center_pos = Vector3.zero;
 
             // With no centre position configured the node fails before looking at any unit.
-            if (conf.pos.type != EffectTargetPos.NONE)
+            if (conf.pos.type != EnumPositionType.NONE)
             {
                 PosUtils.Apply(conf.pos, self.transform, ref center_pos);
             }

@@ -19,7 +19,7 @@ namespace game {
                 if (target_comp.transform == agent_transform)
                     continue;
 
-                if (target_comp.ai.state == EnumScriptState.rune_stone_spent) {
+                if (target_comp.ai.state == EnumScriptState.RUNE_STONE_SPENT) {
                     found = target_comp;
                     break;
                 }

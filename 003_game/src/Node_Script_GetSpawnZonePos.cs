@@ -13,7 +13,7 @@ namespace game
         {
             var unit = agent.AsComponent<Unit>();
             var zone_type = conf.zone;
-            if (zone_type != EnumSpawnZone.NONE)
+            if (zone_type != EnumSpawnZone.none)
             {
                 var zone = ScriptUtils.ResolvePath(zone_type.ToString());
                 unit.memory.Set(conf.var, zone.transform.position);

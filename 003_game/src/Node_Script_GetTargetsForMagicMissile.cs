@@ -20,11 +20,11 @@ namespace game {
             // the unit.
             Vector3 start_pos = Vector3.zero;
 
-            if(conf.pos.type != EnumTargetType._) {
+            if(conf.pos.type != EnumTargetType.NONE) {
                 start_pos = PosUtils.Apply(conf.pos, unit.transform);
             }
 
-            if (conf.target.type != EnumTargetType._) {
+            if (conf.target.type != EnumTargetType.NONE) {
                 selected_main_target = TargetUtils.Resolve(conf.target, unit.gameObject).GetComponent<Unit>();
             }
 

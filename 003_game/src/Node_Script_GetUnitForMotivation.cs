@@ -16,7 +16,7 @@ namespace game {
             var targets = agent_comp.GetUnitsByMatcher(conf.matcher);
             for (int i=0; i < targets.Count; ++i) {
                 Unit target_comp = targets[i];
-                if (target_comp.ai.state == EnumScriptState.dead || target_comp.flags.is_responsive.No())
+                if (target_comp.ai.state == EnumScriptState.DEAD || target_comp.flags.is_responsive.No())
                     continue;
 
                 if (conf.radius > 0 && !Combat.IsAttackDistanceOk(agent_comp.transform.position,conf.radius,0,target_comp.combat)) {

@@ -31,12 +31,12 @@ namespace game
 
             val = (float)u.memory.Get(conf.param_var);
 
-            if (conf.type == EnumTranslate.ZERO_X)
+            if (conf.type == EnumTranslate.FWD_DIST)
             {
                 var pos = origin + t.forward * distance * val;
                 u.MoveToPos(pos);
             }
-            else if (conf.type == EnumTranslate.ZEROXZ)
+            else if (conf.type == EnumTranslate.FWD_XZ)
             {
                 float val2 = (float)u.memory.Get(conf.param_var2);
                 // The offset is taken in the unit's current rotation, so turning the unit while
@@ -44,7 +44,7 @@ namespace game
                 var pos = origin + t.rotation * new Vector3(val, 0, val2);
                 u.MoveToPos(pos);
             }
-            else if (conf.type == EnumTranslate.ZEROXY)
+            else if (conf.type == EnumTranslate.FWD_YZ)
             {
                 float val2 = (float)u.memory.Get(conf.param_var2);
                 var pos = origin + t.rotation * new Vector3(0, val, val2);

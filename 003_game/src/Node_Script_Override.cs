@@ -21,7 +21,7 @@ namespace game {
             }
 
             // A forced update never applies to a target of type fix.
-            unit.Override(node_script, conf.force_update == 1U && conf.target.type != EnumTargetType.fix, null, agent_go);
+            unit.Override(node_script, conf.force_update == 1U && conf.target.type != EnumTargetType.SELF, null, agent_go);
             return bhl.BHS.SUCCESS;
         }
     }

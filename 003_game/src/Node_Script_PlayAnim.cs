@@ -40,7 +40,7 @@ public override void init(object agent) {
         }
 public override void deinit(object agent) {
             // The flag is cleared only if no other node has since replaced the trigger.
-            if (conf.mode == EnumAnimMode.AM_WAIT && ai.current_animation_trigger == trigger) {
+            if (conf.mode == EnumAnimMode.ONCE && ai.current_animation_trigger == trigger) {
                 anim.SetBool(ai.current_animation_trigger, false);
                 ai.current_animation_trigger = string.Empty;
             }
@@ -49,7 +49,7 @@ public override void deinit(object agent) {
         }
 public override bhl.BHS execute(object agent) {
             timer += Time.deltaTime;
-            if (conf.mode == EnumAnimMode.AM_TRIGGER) {
+            if (conf.mode == EnumAnimMode.TRIGGER) {
                 return bhl.BHS.SUCCESS;
             }
             // While the trigger is still set, the transition has not happened yet. Once the
@@ -61,7 +61,7 @@ public override bhl.BHS execute(object agent) {
             }
             else if (curr_anim_hash != -1) {
                 int nameHash = anim.GetCurrentAnimatorStateInfo(0).nameHash;
-                if (conf.mode == EnumAnimMode.AM_WAIT) {
+                if (conf.mode == EnumAnimMode.ONCE) {
                     // Another node took over the animation, so this wait fails.
                     if (ai.current_animation_trigger != trigger) {
                         return bhl.BHS.FAILURE;
@@ -76,7 +76,7 @@ public override bhl.BHS execute(object agent) {
 public override string inspect(object agent) {
             Animator animator = agent.AsComponent<Animator>();
             AI ai = agent.AsComponent<AI>();
-            if (conf.mode == EnumAnimMode.AM_WAIT) {
+            if (conf.mode == EnumAnimMode.ONCE) {
                 return "(" + trigger + " vs " + ai.current_animation_trigger + ", hash " + curr_anim_hash + " vs " + animator.GetCurrentAnimatorStateInfo(0).nameHash + ")";
             }
             return "(" + trigger + ")";

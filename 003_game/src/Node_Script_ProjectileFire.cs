@@ -17,7 +17,7 @@ namespace game
         /// </summary>
         private void GetStartPos(Unit u, ref Vector3 start_pos, ref Quaternion start_rot)
         {
-            if (conf.from_pos.type != EffectTargetPos.NONE)
+            if (conf.from_pos.type != EnumPositionType.NONE)
             {
                 PosUtils.Apply(conf.from_pos, u.transform, ref start_pos);
                 start_rot = Quaternion.identity;
@@ -75,14 +75,14 @@ namespace game
 
             // A configured position takes priority and drops any resolved object, so the
             // projectile flies to a point.
-            if (conf.pos.type != EffectTargetPos.NONE)
+            if (conf.pos.type != EnumPositionType.NONE)
             {
                 Vector3 pos = Vector3.zero;
                 PosUtils.Apply(conf.pos, u.transform, ref pos);
                 tgt.dest = pos;
                 tgt.obj = null;
             }
-            else if (conf.target.type != EffectTarget.NONE)
+            else if (conf.target.type != EnumTargetType.NONE)
             {
                 // If the target was configured but did not resolve, fire 50 units straight ahead
                 // instead of failing.

@@ -30,12 +30,12 @@ public class Node_Script_ShowVFX : ScriptNode<Script_ShowVFX> {
 
         // reset hud widget orientation for controlled VFX
         bool is_managed_vfx = false;
-        if(conf.pos.type == EnumPositionType.TOP_LAYER_WIDGET || conf.pos.type == EnumPositionType.ROOT_LAYER_WIDGET) {
+        if(conf.pos.type == EnumPositionType.HUD_REL || conf.pos.type == EnumPositionType.HUD_ABS) {
             is_managed_vfx = true;
             GameObject parent = null;
-            if(conf.pos.type == EnumPositionType.TOP_LAYER_WIDGET) { 
+            if(conf.pos.type == EnumPositionType.HUD_REL) { 
                 parent = UI.top_layer.gameObject.FindChild(conf.pos.sval); 
-            } else if(conf.pos.type == EnumPositionType.ROOT_LAYER_WIDGET) { 
+            } else if(conf.pos.type == EnumPositionType.HUD_ABS) { 
                 parent = UI.root.gameObject.FindChild(conf.pos.sval); 
             }
             // When the named parent widget is missing, init returns early, so the VFX is never

@@ -15,8 +15,8 @@ namespace game {
             var agent_transform = agent.AsComponent<Transform>();
 
             Vector3 origin_pos = Vector3.zero;
-            // EnumTargetType._ means no position is set, and the agent's own position is used.
-            if( conf.pos.type != EnumTargetType._) {
+            // EnumTargetType.NONE means no position is set, and the agent's own position is used.
+            if( conf.pos.type != EnumTargetType.NONE) {
                 PosUtils.Apply(conf.pos, agent_transform, out origin_pos);
             }
             else {

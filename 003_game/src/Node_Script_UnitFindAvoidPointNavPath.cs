@@ -15,7 +15,7 @@ namespace game
             Vector3 pos = u.transform.position;
 
             Vector3 target = Vector3.zero;
-            if (conf.pos.type != EffectTargetPos.NONE)
+            if (conf.pos.type != EnumPositionType.NONE)
             {
                 if (!PosUtils.TryApply(conf.pos, u.transform, ref target))
                 {

@@ -31,7 +31,7 @@ namespace game
             var sfx = Sound.ResolveConfSFX(conf.sfx, self.equipment.GetWeaponAttackSoundFX());
             Sound.Play(self.gameObject, self.transform.position, sfx.attack);
 
-            target.GetHit(new HitInfo(EnumHit.NONE, true, new_damage, self.gameObject, conf.knock_down == 1,
+            target.GetHit(new HitInfo(EnumHit.MELEE, true, new_damage, self.gameObject, conf.knock_down == 1,
                 conf.prefab_hit == string.Empty ? self.combat.weapon.proto.prefab_hit : conf.prefab_hit, sfx));
 
             return BHS.SUCCESS;

@@ -44,28 +44,28 @@ namespace game
             if (conf.type == EnumPositionType.NONE)
             {
             }
-            else if (conf.type == EnumPositionType.INPUT)
+            else if (conf.type == EnumPositionType.USER_INPUT)
             {
                 dst_pos = G.self.user_input_req.Get() + off;
             }
-            else if (conf.type == EnumPositionType.INPUT_CAP)
+            else if (conf.type == EnumPositionType.USER_INPUT_CAPPED)
             {
                 // Walks from the player toward the input point and takes the first walkable node;
                 // within conf.val of the input, the input itself is used. A conf.val of 0 or less
                 // means 1. No offset is added.
                 dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? conf.val : 1f);
             }
-            else if (conf.type == EnumPositionType.INPUT_CAP_TO_PLAYER)
+            else if (conf.type == EnumPositionType.USER_INPUT_CAPPED_COLLIDE_MASSIVE_UNITS)
             {
                 // Same as INPUT_CAP, but nodes that overlap a unit at least as heavy as the player
                 // are passed over.
                 dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? conf.val : 1f, G.self.player);
             }
-            else if (conf.type == EnumPositionType.SELF)
+            else if (conf.type == EnumPositionType.CURRENT)
             {
                 dst_pos = src_pos + off;
             }
-            else if (conf.type == EnumPositionType.SCREEN_TOP)
+            else if (conf.type == EnumPositionType.OUTER_BOUNDS)
             {
                 Vector3 screen_pos = Vector3.zero;
                 // The -0.05 margin widens the scanned viewport range to -0.05..1.05; true picks
@@ -84,7 +84,7 @@ namespace game
                 GameObject owner = ScriptUtils.ResolvePath(conf.sval);
                 dst_pos = owner.transform.position + off;
             }
-            else if (conf.type == EnumPositionType.SPAWN_ZONE)
+            else if (conf.type == EnumPositionType.RAND_ZONE_POS)
             {
                 GameObject src_go = ScriptUtils.ResolvePath(conf.sval);
                 SpawnZone zone = src_go.GetComponent<SpawnZone>();
@@ -122,7 +122,7 @@ namespace game
 
                 dst_pos = cunit.target.transform.position + off;
             }
-            else if (conf.type == EnumPositionType.TARGET_INTERACTIVE)
+            else if (conf.type == EnumPositionType.TARGET_VALID)
             {
                 CombatUnit cunit = src.GetComponent<CombatUnit>();
                 if (cunit == null || cunit.target == null || !cunit.target.is_interactive)
@@ -132,12 +132,12 @@ namespace game
 
                 dst_pos = cunit.target.transform.position + off;
             }
-            else if (conf.type == EnumPositionType.BY_NAME)
+            else if (conf.type == EnumPositionType.CHILD)
             {
                 Transform child = src.GetChildRecursive(conf.sval);
                 dst_pos = child.position + off;
             }
-            else if (conf.type == EnumPositionType.SCRIPT)
+            else if (conf.type == EnumPositionType.PLAYER)
             {
                 if (G.self.player == null)
                 {
@@ -146,7 +146,7 @@ namespace game
 
                 dst_pos = G.self.player.transform.position + off;
             }
-            else if (conf.type == EnumPositionType.SUMMON)
+            else if (conf.type == EnumPositionType.FRIEND_SUMMON)
             {
                 if (G.self.player == null)
                 {
@@ -155,32 +155,32 @@ namespace game
 
                 dst_pos = FriendCharacter.CalcSummonPos() + off;
             }
-            else if (conf.type == EnumPositionType.VAR)
+            else if (conf.type == EnumPositionType.MEM)
             {
                 Memory mem = src.GetComponent<Memory>();
                 Vector4 vpos = (Vector4)mem.Get(conf.var);
                 dst_pos = vpos.ToVector3() + off;
             }
-            else if (conf.type == EnumPositionType.VAR_GLOBAL)
+            else if (conf.type == EnumPositionType.MEM_GLOB)
             {
                 Memory mem = G.self.memory;
                 Vector4 vpos = (Vector4)mem.Get(conf.var);
                 dst_pos = vpos.ToVector3() + off;
             }
-            else if (conf.type == EnumPositionType.BY_MEM_GO_NAME)
+            else if (conf.type == EnumPositionType.UNIT_ID)
             {
                 // The memory variable holds a unit instance id, looked up among G.self.units.
-                GameObject go = TargetUtils.Resolve(new ConfTarget {type = EnumTargetType.MEMORY, var = conf.var}, src.gameObject);
+                GameObject go = TargetUtils.Resolve(new ConfTarget {type = EnumTargetType.UNIT_ID, var = conf.var}, src.gameObject);
                 if (go != null)
                 {
                     dst_pos = go.transform.position + off;
                     return true;
                 }
             }
-            else if (conf.type == EnumPositionType.BY_LAYER)
+            else if (conf.type == EnumPositionType.UNIT_TAG)
             {
                 // conf.val is matched against each unit's ntag.
-                GameObject go = TargetUtils.Resolve(new ConfTarget {type = EnumTargetType.BY_LAYER, val = conf.val}, src.gameObject);
+                GameObject go = TargetUtils.Resolve(new ConfTarget {type = EnumTargetType.UNIT_TAG, val = conf.val}, src.gameObject);
                 if (go != null)
                 {
                     dst_pos = go.transform.position + off;
@@ -211,7 +211,7 @@ namespace game
         {
             Vector3 off = new Vector3(conf.x, conf.y, conf.z);
 
-            if (conf.type == EnumPositionType.BOTTOM)
+            if (conf.type == EnumPositionType.PARENT_CHCTL_CENTER)
             {
                 dst.parent = src;
                 CharacterController cc = src.GetComponent<CharacterController>();
@@ -221,31 +221,31 @@ namespace game
                 Vector3 position = src.transform.position + cc.center;
                 dst.position = position + off;
             }
-            else if (conf.type == EnumPositionType.HEAD)
+            else if (conf.type == EnumPositionType.PARENT_CHCTL_TOP_CENTER)
             {
                 dst.parent = src;
                 CharacterController cc = src.GetComponent<CharacterController>();
                 Vector3 position = src.transform.position + cc.center + new Vector3(0.0f, cc.height * 0.5f, 0.0f);
                 dst.position = position + off;
             }
-            else if (conf.type == EnumPositionType.NECK)
+            else if (conf.type == EnumPositionType.PARENT_CHCTL_BOTTOM_CENTER)
             {
                 dst.parent = src;
                 CharacterController cc = src.GetComponent<CharacterController>();
                 Vector3 position = src.transform.position + cc.center - new Vector3(0.0f, cc.height * 0.5f, 0.0f);
                 dst.position = position + off;
             }
-            else if (conf.type == EnumPositionType.BONE || conf.type == EnumPositionType.HEAD_BONE)
+            else if (conf.type == EnumPositionType.PARENT_UNIT_STATUS_EFFECT || conf.type == EnumPositionType.PARENT_UNIT_STATUS_EFFECT_HEAD_BONE)
             {
                 // Uses the bone and offset named in the unit's proto. With no bone set, falls back
                 // to the HEAD placement.
                 Unit u = src.GetComponent<Unit>();
                 string bone = null;
-                if (conf.type == EnumPositionType.BONE)
+                if (conf.type == EnumPositionType.PARENT_UNIT_STATUS_EFFECT)
                 {
                     bone = u.proto.status_effect_bone;
                 }
-                else if (conf.type == EnumPositionType.HEAD_BONE)
+                else if (conf.type == EnumPositionType.PARENT_UNIT_STATUS_EFFECT_HEAD_BONE)
                 {
                     bone = u.proto.status_effect_head_bone;
                 }
@@ -256,7 +256,7 @@ namespace game
                     dst.parent = src;
                     ConfVec3 effect_offset = u.proto.status_effect_offset;
 
-                    if (conf.type == EnumPositionType.HEAD_BONE)
+                    if (conf.type == EnumPositionType.PARENT_UNIT_STATUS_EFFECT_HEAD_BONE)
                     {
                         effect_offset = u.proto.status_effect_head_offset;
                     }
@@ -273,28 +273,28 @@ namespace game
                     dst.position = position + off;
                 }
             }
-            else if (conf.type == EnumPositionType.ORIGIN)
+            else if (conf.type == EnumPositionType.PARENT)
             {
                 dst.parent = src;
                 // Snaps onto the parent's origin with no rotation; the conf offset is ignored.
                 dst.localPosition = Vector3.zero;
                 dst.localRotation = Quaternion.identity;
             }
-            else if (conf.type == EnumPositionType.ATTACH_BY_NAME)
+            else if (conf.type == EnumPositionType.PARENT_CHILD)
             {
                 Transform child = src.GetChildRecursive(conf.sval);
                 dst.parent = child;
                 dst.localPosition = Vector3.zero;
                 dst.localRotation = Quaternion.identity;
             }
-            else if (conf.type == EnumPositionType.ATTACH_PATH)
+            else if (conf.type == EnumPositionType.PARENT_PATH)
             {
                 GameObject path = ScriptUtils.ResolvePath(conf.sval);
                 dst.parent = path.transform;
                 dst.localPosition = Vector3.zero;
                 dst.localRotation = Quaternion.identity;
             }
-            else if (conf.type == EnumPositionType.UI)
+            else if (conf.type == EnumPositionType.PARENT_VAR_REF)
             {
                 // The memory variable holds a WeakRegistry id for the view; the offset is local to
                 // that view.
@@ -304,7 +304,7 @@ namespace game
                 dst.localPosition = off;
                 dst.localRotation = Quaternion.identity;
             }
-            else if (conf.type == EnumPositionType.UI_BY_NAME)
+            else if (conf.type == EnumPositionType.HUD_REL)
             {
                 GameObject ui_view = UI.top_layer.gameObject.GetChild(conf.sval);
                 dst.parent = ui_view.transform;
@@ -312,13 +312,13 @@ namespace game
                 // position recomputed under the view.
                 dst.localPosition = dst.localPosition + off;
             }
-            else if (conf.type == EnumPositionType.UI_BY_NAME_ROOT)
+            else if (conf.type == EnumPositionType.HUD_ABS)
             {
                 GameObject ui_view = UI.root.gameObject.GetChild(conf.sval);
                 dst.parent = ui_view.transform;
                 dst.localPosition = dst.localPosition + off;
             }
-            else if (conf.type == EnumPositionType.MEMORY2HUD)
+            else if (conf.type == EnumPositionType.MEM_WORLD2HUD)
             {
                 Memory mem = src.GetComponent<Memory>();
                 Vector4 vpos = (Vector4)mem.Get(conf.var);

@@ -117,7 +117,7 @@ namespace game {
 				return;
 
 			if (conf.damage_units) {
-				var hit_info = new HitInfo(EnumHit.DAMAGE, conf.weapon, conf.damage.Multiply(GetDamageMultiplier(u)), 
+				var hit_info = new HitInfo(EnumHit.RANGED, conf.weapon, conf.damage.Multiply(GetDamageMultiplier(u)), 
 					conf.inflictor.ptr, conf.knock_down, conf.prefab_hit, conf.sfx, 
 					true, false, conf.hit_script, conf.crit_chance, true);
 
@@ -126,7 +126,7 @@ namespace game {
 				// unit once.
 				IgnoreUnit(u.gameObject);
 				// A hit with NONE status returns early, leaving pierce and is_dead as they were.
-				if (dinfo.status != EnumDamageStatus.NONE)
+				if (dinfo.status != DamageStatus.NONE)
 					pierce--;
 				else
 					return;
@@ -208,7 +208,7 @@ namespace game {
 					if (unit != null)
 						HitUnit(unit);
 				}
-				else if(conf.collide_mode == EnumProjectileCollideMode.DEST)
+				else if(conf.collide_mode == EnumProjectileCollideMode.ONLY_TARGET)
 					HitDest(conf.target.dest);
 
 				// A shot that pierced on arrival keeps going along its last direction as a free
@@ -231,7 +231,7 @@ namespace game {
 
 		private void MakeFreeTarget(Vector3 fwd)
 		{
-			conf.collide_mode  = EnumProjectileCollideMode.FREE; // colidir com qualquer coisa
+			conf.collide_mode  = EnumProjectileCollideMode.PARTY; // colidir com qualquer coisa
 			IgnoreUnit (conf.target.obj);
 			conf.target.obj  	 = null; // mata o alvo
 			// The new point lies 50 steps of the last frame's motion ahead, so the shot keeps its
@@ -256,8 +256,8 @@ namespace game {
 				return;
 				
 			// In OBJ mode, stray hits count only after the chosen target has died.
-			if (conf.collide_mode == EnumProjectileCollideMode.FREE 
-				|| (conf.collide_mode == EnumProjectileCollideMode.OBJ
+			if (conf.collide_mode == EnumProjectileCollideMode.PARTY 
+				|| (conf.collide_mode == EnumProjectileCollideMode.PARTY_IF_TARGET_DEAD
 						&& conf.target.obj != null
 						&& conf.target.obj.AsComponent<Unit>().is_dead))
 			{

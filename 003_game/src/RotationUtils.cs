@@ -98,7 +98,7 @@ namespace game
 
         public static Quaternion Apply(ConfRotation conf, Transform src)
         {
-            if (conf.type == EnumRotationType.VAR)
+            if (conf.type == EnumRotationType.MEM)
             {
                 Memory mem = src.GetComponent<Memory>();
                 return mem.Get(conf.var).v.ToQuaternion();
@@ -108,7 +108,7 @@ namespace game
                 GameObject owner = ScriptUtils.ResolvePath(conf.sval);
                 return owner.transform.rotation;
             }
-            else if (conf.type == EnumRotationType.BY_NAME)
+            else if (conf.type == EnumRotationType.CHILD)
             {
                 Transform child = src.GetChildRecursive(conf.sval);
                 return child.rotation;

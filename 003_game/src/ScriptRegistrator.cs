@@ -20,7 +20,16 @@ namespace game
         {
             // Dictionary.Add throws on a duplicate, so each config type can be registered only
             // once.
+            // Nodes built around their config take it in the constructor; the others are made
+            // empty and get it through SetConfig.
+            bool takes_conf = type.GetConstructor(new Type[] { typeof(C) }) != null;
             dict.Add(typeof(C).Name, (ScriptBase conf) => {
+                if(!takes_conf)
+                {
+                    var snode = (ScriptNode<C>) Activator.CreateInstance(type);
+                    snode.SetConfig((C) conf);
+                    return snode;
+                }
                 reg_args[0] = conf;
                 bhl.BehaviorTreeNode node = (bhl.BehaviorTreeNode) Activator.CreateInstance(type, reg_args);
                 return node;

@@ -31,17 +31,17 @@ namespace game
                 return target == null ? null : target.gameObject;
             }
 
-            if (conf.type == EnumTargetType.DAMAGE_HITTER)
+            if (conf.type == EnumTargetType.LAST_HITTER)
             {
                 return src.GetComponent<CombatUnit>().last_hitter.ptr;
             }
 
-            if (conf.type == EnumTargetType.DAMAGE_INFLICTOR)
+            if (conf.type == EnumTargetType.INFLICTOR)
             {
                 // Taken from the shared Brain.context, not from src.
                 return Brain.context.inflictor.ptr;
             }
-            else if (conf.type == EnumTargetType.MEMORY)
+            else if (conf.type == EnumTargetType.UNIT_ID)
             {
                 // The memory variable is compared with each unit's instance id; the first match
                 // wins.
@@ -58,7 +58,7 @@ namespace game
 
                 return null;
             }
-            else if (conf.type == EnumTargetType.BY_LAYER)
+            else if (conf.type == EnumTargetType.UNIT_TAG)
             {
                 // Scans from the end, so when several units share the ntag, the last one in
                 // G.self.units wins.
@@ -73,24 +73,24 @@ namespace game
 
                 return null;
             }
-            else if (conf.type == EnumTargetType.MAP_CURR_LOC)
+            else if (conf.type == EnumTargetType.LOCATION)
             {
                 return G.self.curr_loc.gameObject;
             }
-            else if (conf.type == EnumTargetType.ZUI_SCENE)
+            else if (conf.type == EnumTargetType.GLOB)
             {
                 return G.self.gameObject;
             }
-            else if (conf.type == EnumTargetType.SCRIPT)
+            else if (conf.type == EnumTargetType.PATH)
             {
                 return ScriptUtils.ResolvePath(conf.sval);
             }
-            else if (conf.type == EnumTargetType.UI_BY_NAME)
+            else if (conf.type == EnumTargetType.HUD)
             {
                 GameObject ui_view = UI.top_layer.gameObject.FindChild(conf.sval);
                 return ui_view;
             }
-            else if (conf.type == EnumTargetType.BY_NAME)
+            else if (conf.type == EnumTargetType.CHILD)
             {
                 return src.GetChildRecursive(conf.sval);
             }

@@ -930,7 +930,7 @@ namespace game
         {
             string path = string.Empty;
             // A named zone takes precedence over a path.
-            if( conf.zone != EnumSpawnZone.NONE )
+            if( conf.zone != EnumSpawnZone.none )
             {
                 path = conf.zone.ToString();
             }

@@ -1,4 +1,4 @@
-// Stands in for Unity's physics: colliders (Collider, BoxCollider, CharacterController), Rigidbody,
+// Stands in for Unity's physics: colliders (Collider, BoxCollider, CharacterController, CapsuleCollider), Rigidbody,
 // ray casts against the colliders in the scene (Physics, RaycastHit) and frustum tests
 // (GeometryUtility). Nothing is simulated: bodies keep the settings and forces the code gives them.
 using System;
@@ -31,6 +31,29 @@ namespace UnityEngine
 	}
 
 	public class CharacterController : Collider
+	{
+		public Vector3 center { get; set; } = Vector3.zero;
+		public float height { get; set; } = 2f;
+		public float radius { get; set; } = 0.5f;
+		internal override Bounds LocalBounds { get { return new Bounds(center, new Vector3(radius * 2f, Math.Max(height, radius * 2f), radius * 2f)); } }
+
+		// Moves by motion; nothing is simulated, so no collider stops it.
+		public CollisionFlags Move(Vector3 motion)
+		{
+			transform.position += motion;
+			return CollisionFlags.None;
+		}
+	}
+
+	public enum CollisionFlags
+	{
+		None = 0,
+		Sides = 1,
+		Above = 2,
+		Below = 4
+	}
+
+	public class CapsuleCollider : Collider
 	{
 		public Vector3 center { get; set; } = Vector3.zero;
 		public float height { get; set; } = 2f;

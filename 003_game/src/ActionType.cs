@@ -1,0 +1,10 @@
+namespace game
+{
+    public enum ActionType
+    {
+        NONE,
+        UNIT,
+        POSITION,
+        ABILITY,
+    }
+}

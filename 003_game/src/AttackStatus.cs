@@ -1,0 +1,7 @@
+namespace game
+{
+    public enum AttackStatus
+    {
+        OK, MISS,
+    }
+}

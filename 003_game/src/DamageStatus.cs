@@ -1,0 +1,11 @@
+namespace game
+{
+    public enum DamageStatus
+    {
+        NONE,
+        HIT,
+        CRIT,
+        DODGE,
+        BLOCK,
+    }
+}

@@ -1,0 +1,7 @@
+namespace game
+{
+    public enum EnumTargetDir
+    {
+        REVERSE = 0, FORWARD = 1, FRONT = 2,
+    }
+}

@@ -1,0 +1,7 @@
+namespace game
+{
+    public enum EnumTraverseDir
+    {
+        FROM_DEST, TO_DEST,
+    }
+}

@@ -1,0 +1,7 @@
+namespace game
+{
+    public enum ModVarApplyDirection
+    {
+        FORWARD, BACKWARD,
+    }
+}

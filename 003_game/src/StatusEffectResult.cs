@@ -1,0 +1,7 @@
+namespace game
+{
+    public enum StatusEffectResult
+    {
+        NONE, OK, WAIT, BUSY, BLOCKED, IMMUNE,
+    }
+}

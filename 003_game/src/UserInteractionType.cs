@@ -1,0 +1,9 @@
+namespace game
+{
+    public enum UserInteractionType
+    {
+        NONE,
+        GO_POS,
+        SCROLL_CAM,
+    }
+}
