@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using AssetPipeline;
-using Hints;
 
 namespace game
 {

@@ -1,6 +1,5 @@
 using bhl;
 using UnityEngine;
-using Ref;
 
 namespace game
 {

@@ -1,6 +1,5 @@
 using bhl;
 using UnityEngine;
-using Ref;
 using System;
 
 namespace game

@@ -1,5 +1,4 @@
 using bhl;
-using Data;
 using UnityEngine;
 
 namespace game {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using bhl;
-using Data;
 
 namespace game {
     /// <summary>

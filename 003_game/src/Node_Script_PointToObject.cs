@@ -1,7 +1,6 @@
 using bhl;
 using UnityEngine;
 using game;
-using scene_action;
 
 namespace game
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using bhl;
-using Data;
 
 namespace game {
     /// <summary>

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using bhl;
 using game;
-using scene_action;
-using Hints;
-using AssetPipeline;
 
 namespace game
 {

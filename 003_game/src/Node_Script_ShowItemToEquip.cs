@@ -2,10 +2,7 @@ using UnityEngine;
 using System;
 using bhl;
 using game;
-using scene_action;
-using Hints;
 using Skirmish;
-using AssetPipeline;
 
 /// <summary>
 /// This node shows hint to equip item

@@ -1,8 +1,6 @@
 using UnityEngine;
-using AssetPipeline;
 using game;
 using bhl;
-using Hints;
 
 namespace game
 {

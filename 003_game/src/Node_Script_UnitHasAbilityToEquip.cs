@@ -2,8 +2,6 @@ using bhl;
 using UnityEngine;
 using System;
 using game;
-using scene_action;
-using Hints;
 
 namespace game
 {

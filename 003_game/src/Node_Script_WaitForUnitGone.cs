@@ -1,6 +1,5 @@
 using UnityEngine;
 using bhl;
-using extOSTypes;
 
 namespace game
 {

@@ -61,7 +61,7 @@ namespace game
                 return false;
             if (!string.IsNullOrEmpty(conf.collider_tag) && u.gameObject.tag != conf.collider_tag)
                 return false;
-            string strid = u.proto != null ? G.conf.StrID(u.proto.id) : string.Empty;
+            string strid = u.proto != null ? u.proto.strid : string.Empty;
             if (conf.filter != null && conf.filter.Count > 0 && !Listed(conf.filter, strid))
                 return false;
             if (Listed(conf.ignore, strid))
