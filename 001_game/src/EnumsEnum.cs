@@ -194,6 +194,11 @@ namespace game
 		PATH = 2,
 		PLAYER_ON_PATH = 3,
 		HOLD = 4,
+		/// <summary>
+		/// The camera looks down on the hero, following the gamepad stick while it is held.
+		/// </summary>
+		PLAYER_TOP_DOWN = 5,
+		PLAYER_TOP_DOWN_GAMEPAD = 6,
 	}
 
 	public enum EnumChestType {

@@ -389,7 +389,7 @@ namespace game
             yield return null;
             var consumable = G.conf.Get<ProtoStock>(consumable_id);
             var itm = consumable as ProtoItem;
-            if (itm == null || itm.equipment_slot == EnumEquipmentSlot.NONE)
+            if (itm == null || itm.equipment_slot == EnumEquipmentSlot.none)
             {
                 yield break;
             }

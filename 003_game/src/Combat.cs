@@ -369,7 +369,7 @@ namespace game
 					// Checks the target with the inner radius set to 0, ignoring the position
 					// check. If that succeeds, the unit is too close rather than too far, so the
 					// spot is searched on the minimum-radius ring.
-					if (p.u.CanAttack(p.u.target, p.u.attack_radius, 0, target_pos_check: false))
+					if (p.u.CanAttack(p.u.target, p.u.attack_radius, 0, check_sector: false))
 					{
 						flags |= (int)Flags.MinRadius;
 						attack_radius = p.u.attack_radius_min;

@@ -37,6 +37,11 @@ namespace game
             return child;
         }
 
+        public static Transform GetChild(this Transform t, string path)
+        {
+            return t.gameObject.GetChild(path).transform;
+        }
+
         public static GameObject GetChild(this GameObject go, int idx)
         {
             return go.transform.GetChild(idx).gameObject;
@@ -64,9 +69,9 @@ namespace game
             return child;
         }
 
-        public static GameObject GetChildRecursive(this Transform t, string name)
+        public static Transform GetChildRecursive(this Transform t, string name)
         {
-            return t.gameObject.GetChildRecursive(name);
+            return t.gameObject.GetChildRecursive(name).transform;
         }
 
         public static GameObject FindChildRecursive(this GameObject go, string name)
@@ -297,6 +302,25 @@ namespace game
                 t.rotation = Quaternion.LookRotation(dir);
         }
 
+        /// <summary>
+        /// The centre of the unit's body (its character controller), or its position without one.
+        /// </summary>
+        public static Vector3 GetCharacterCenter(this GameObject go)
+        {
+            var cc = go.GetComponent<CharacterController>();
+            return cc == null ? go.transform.position : cc.GetCenter();
+        }
+
+        public static int GetLayerIdx(this Animator anim, string layer)
+        {
+            return anim.GetLayerIndex(layer);
+        }
+
+        public static Vector3 GetCenter(this CharacterController cc)
+        {
+            return cc.transform.position + cc.center;
+        }
+
         public static Vector3 X(this Vector3 v, float x)
         {
             v.x = x;
@@ -361,6 +385,11 @@ namespace game
         public static bool Yes(this int v)
         {
             return v > 0;
+        }
+
+        public static bool No(this int v)
+        {
+            return v == 0;
         }
 
         public static byte ToByte(this bool b)

@@ -88,6 +88,13 @@ namespace game
             return res;
         }
 
+        public static ConfRange Add(this ConfRange r, float v)
+        {
+            r.min += v;
+            r.max += v;
+            return r;
+        }
+
         public static ConfRange Add(this ConfRange r, ConfRange other)
         {
             var res = new ConfRange();

@@ -98,7 +98,7 @@ return BHS.RUNNING;}};
 public class Node_Script_EquipmentSlotSet:ScriptNode<Script_EquipmentSlotSet>{public Node_Script_EquipmentSlotSet():base(){}
 public override BHS execute(object agent){Unit self=agent.AsComponent<Unit>();
 Transform look_at=null;
-if(conf.look_at_slot!=EnumEquipmentSlot.NONE){EquipmentSlot look_at_slot=self.equipment.EnsureSlot(conf.look_at_slot);
+if(conf.look_at_slot!=EnumEquipmentSlot.none){EquipmentSlot look_at_slot=self.equipment.EnsureSlot(conf.look_at_slot);
 Error.Verify(look_at_slot.conf.bone.Length>0);
 look_at=self.transform.FindRecursive(look_at_slot.conf.bone);}
 EquipmentSlot slot=self.equipment.SetupSlot(conf.slot,conf.prefab);

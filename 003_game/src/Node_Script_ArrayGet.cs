@@ -11,7 +11,7 @@ namespace game
             var mem = agent.AsComponent<Memory>();
             // A missing array is treated as an error, while an index past the end only fails the
             // node.
-            var _arr = mem.Get(conf.arr).vals;
+            var _arr = mem.Get(conf.arr).a;
             Error.Verify(_arr != null);
             // Only the upper bound is checked, so the index is expected never to be negative.
             if (_arr.Count <= conf.idx)

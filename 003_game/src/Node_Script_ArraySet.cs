@@ -11,7 +11,7 @@ namespace game
         {
             var mem = agent.AsComponent<Memory>();
             // The array is looked up without an error, and is created and stored on first use.
-            var arr = (List<DynVal>)mem.GetOr(conf.arr);
+            var arr = (List<DynVal>)mem.GetOr(conf.arr, new DynVal());
             if (arr == null)
             {
                 arr = new List<DynVal>();

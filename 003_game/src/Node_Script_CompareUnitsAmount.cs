@@ -19,7 +19,7 @@ namespace game {
             var unit_pos = unit.transform.position;
             var score = 0U;
 
-            if (conf.pos.type != EnumTargetType.NONE) {
+            if (conf.pos.type != EnumPositionType.NONE) {
                 unit_pos = PosUtils.Apply(conf.pos, unit.transform);
             }
 

@@ -35,9 +35,9 @@ namespace game {
         public override void init(object agent) {
             var agent_comp = agent.AsComponent<Unit>();
             var agent_transform = agent_comp.transform;
-            PosUtils.Apply(conf.origin, agent_transform, out origin_pos);
+            PosUtils.Apply(conf.origin, agent_transform, ref origin_pos);
             Vector3 target_pos = Vector3.zero;
-            PosUtils.Apply(conf.target, agent_transform, out target_pos);
+            PosUtils.Apply(conf.target, agent_transform, ref target_pos);
 
             hit_units.Clear();
             radius = 0;

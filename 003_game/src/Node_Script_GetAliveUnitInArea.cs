@@ -14,8 +14,8 @@ namespace game {
 
             Unit found = null;
             UnityEngine.Vector3 unit_pos = UnityEngine.Vector3.zero;
-            if (conf.pos.type != EnumTargetType.NONE) {
-                PosUtils.Apply(conf.pos, agent_comp.transform, out unit_pos);
+            if (conf.pos.type != EnumPositionType.NONE) {
+                PosUtils.Apply(conf.pos, agent_comp.transform, ref unit_pos);
             }
             else{
                 return bhl.BHS.FAILURE;

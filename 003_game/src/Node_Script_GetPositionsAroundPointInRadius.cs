@@ -17,7 +17,7 @@ namespace game {
             var memory = comp.memory;
 
             var origin_pos = comp.transform.position;
-            if (conf.pos.type != EnumTargetType.NONE) {
+            if (conf.pos.type != EnumPositionType.NONE) {
                 origin_pos = PosUtils.Apply(conf.pos, comp.transform);
             }
 

@@ -10,7 +10,7 @@ namespace game {
             GameObject obj = agent as GameObject;
             CombatUnit comb = obj.AsComponent<CombatUnit>();
             Memory mem = obj.AsComponent<Memory>();
-            int player_level = (int)comb.attack_level;
+            int player_level = (int)(uint)comb.attack_level;
             player_level = (int)Mathf.Clamp(player_level, conf.min_level, player_level);
 
             uint power = PlayerPowerCalculator.GetBaseEffectAttackForNominalLevel(player_level);

@@ -20,7 +20,7 @@ namespace game {
             // the unit.
             Vector3 start_pos = Vector3.zero;
 
-            if(conf.pos.type != EnumTargetType.NONE) {
+            if(conf.pos.type != EnumPositionType.NONE) {
                 start_pos = PosUtils.Apply(conf.pos, unit.transform);
             }
 

@@ -22,7 +22,7 @@ namespace game
                 PosUtils.Apply(conf.from_pos, u.transform, ref start_pos);
                 start_rot = Quaternion.identity;
             }
-            else if (conf.from_slot != EnumEquipmentSlot.NONE)
+            else if (conf.from_slot != EnumEquipmentSlot.none)
             {
                 var slot = u.equipment.EnsureSlot(conf.from_slot);
                 if (slot.obj == null)

@@ -16,8 +16,8 @@ namespace game {
 
             Vector3 origin_pos = Vector3.zero;
             // EnumTargetType.NONE means no position is set, and the agent's own position is used.
-            if( conf.pos.type != EnumTargetType.NONE) {
-                PosUtils.Apply(conf.pos, agent_transform, out origin_pos);
+            if( conf.pos.type != EnumPositionType.NONE) {
+                PosUtils.Apply(conf.pos, agent_transform, ref origin_pos);
             }
             else {
                 origin_pos = agent_transform.position;

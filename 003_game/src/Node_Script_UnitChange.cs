@@ -19,12 +19,12 @@ using UnityEngine;
                 u.combat.target = target_go.GetComponent<Unit>();
             }
 
-            if (conf.go_pos.type != EnumTargetType.NONE) {
+            if (conf.go_pos.type != EnumPositionType.NONE) {
                 Vector3 p = PosUtils.Apply(conf.go_pos, u.transform);
                 u.SetGoPos(p);
             }
 
-            if (conf.pos.type != EnumTargetType.NONE) {
+            if (conf.pos.type != EnumPositionType.NONE) {
                 Vector3 p = PosUtils.Apply(conf.pos, u.transform);
                 u.transform.position = p;
             }

@@ -17,7 +17,7 @@ public class Node_Script_UseAbilityByType : ScriptNode<Script_UseAbilityByType> 
         Character ch = agent.AsComponent<Character>();
         Abilities abs = agent.AsComponent<Abilities>();
 
-        if(ch.equipment.GetWeaponCategory() == EnumWeaponCategory.NONE) {
+        if(ch.equipment.GetWeaponCategory() == EnumEquipmentCategory.NONE) {
             return bhl.BHS.FAILURE;
         }
 

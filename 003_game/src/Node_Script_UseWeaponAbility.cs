@@ -14,7 +14,7 @@ using System.Linq;
         
         public override BHS execute(object agent) {
             var ch = agent.AsComponent<Character>();
-            if (ch.equipment.GetWeaponCategory() == EnumWeaponCategory.NONE) {
+            if (ch.equipment.GetWeaponCategory() == EnumEquipmentCategory.NONE) {
                 return BHS.FAILURE;
             }
             

@@ -53,13 +53,13 @@ namespace game
                 // Walks from the player toward the input point and takes the first walkable node;
                 // within conf.val of the input, the input itself is used. A conf.val of 0 or less
                 // means 1. No offset is added.
-                dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? conf.val : 1f);
+                dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? (float)conf.val : 1f);
             }
             else if (conf.type == EnumPositionType.USER_INPUT_CAPPED_COLLIDE_MASSIVE_UNITS)
             {
                 // Same as INPUT_CAP, but nodes that overlap a unit at least as heavy as the player
                 // are passed over.
-                dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? conf.val : 1f, G.self.player);
+                dst_pos = CapNavPosition(G.self.player.transform.position, G.self.user_input_req.Get(), G.self.player.nav_tags_bits, EnumTraverseDir.FROM_DEST, conf.val > 0f ? (float)conf.val : 1f, G.self.player);
             }
             else if (conf.type == EnumPositionType.CURRENT)
             {
@@ -94,6 +94,18 @@ namespace game
             }
 
             return true;
+        }
+
+        public static void Apply(ConfPosition conf, Vector3 src_pos, ref Vector3 dst_pos)
+        {
+            bool ok = TryApply(conf, src_pos, ref dst_pos);
+            Error.Verify(ok);
+        }
+
+        public static void Apply(ConfPosition conf, Transform src, ref Vector3 dst_pos)
+        {
+            bool ok = TryApply(conf, src, ref dst_pos);
+            Error.Verify(ok);
         }
 
         public static Vector3 Apply(ConfPosition conf, Transform src)

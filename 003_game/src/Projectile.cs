@@ -27,7 +27,7 @@ namespace game {
 		private Iso   iso;
 
 		public static Projectile Create(string prefab = "") {
-			var prj = Projectile.Reuse<Projectile>(prefab);
+			var prj = Entity.Reuse<Projectile>(prefab);
 			G.self.projectiles.Add(prj);
 
 			return prj;
@@ -35,7 +35,7 @@ namespace game {
 
 		public static void Remove(Projectile p) {
 			G.self.projectiles.Remove(p);
-			Release<Projectile>(p);
+			Entity.Release<Projectile>(p);
 		}
 
 		public void Purge() {

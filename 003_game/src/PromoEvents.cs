@@ -52,7 +52,7 @@ namespace game {
 			if (spot == null)
 				return;
 
-			bool is_friend = chest.proto.chest_type == EnumChestType.FRIEND;
+			bool is_friend = chest.proto.chest_type == EnumChestType.CHEST_FRIEND;
 
 			for(int i = 0; i < active_events.Count; i++) {
 				var event_chest = active_events[i] as ConfPromoChestReward;

@@ -42,11 +42,11 @@ namespace game
             Purge();
         }
 
-        public void Init(uint level_, uint xp)
+        public void Init(uint level_, double xp)
         {
             level = (int)Mathf.Max(1, level_);
             current = 0;
-            Add(xp);
+            Add((uint)xp);
         }
 
         public static ConfLevel FindLevelConfig(uint level)

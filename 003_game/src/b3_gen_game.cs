@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using bhl;
-using CodeStage.AntiCheat.Storage;
 
 namespace game
 {
@@ -637,7 +636,7 @@ namespace game
                 {
                     info = FriendInfo.Make( (uint)UnityEngine.Random.Range(1000, 10000), name, clvl, Stranger.MakeEquipment(clvl, wpn_group));
                 }
-                var pvp_guy = FriendHelper.Create( info, cproto.strid, parent );
+                var pvp_guy = FriendHelper.Create( info, cproto.strid, parent, true );
                 pvp_guy.Wakeup();
                 // Generated opponents are tuned only outside an arena fight; arena fight opponents
                 // keep their data.
@@ -741,22 +740,22 @@ namespace game
         private void FillChestLoot(Chest chest, ProtoChest proto)
         {
             // Chests marked as not a chest get no loot here.
-            if( proto.chest_type == EnumChestType.NOT_A_CHEST )
+            if( proto.chest_type == EnumChestType.CHEST_TOWN )
             {
             }
-            else if( proto.chest_type == EnumChestType.FRIEND )
+            else if( proto.chest_type == EnumChestType.CHEST_FRIEND )
             {
                 FillChestFriendLoot(chest, proto);
             }
-            else if( proto.chest_type == EnumChestType.REGULAR )
+            else if( proto.chest_type == EnumChestType.CHEST_REGULAR )
             {
                 FillRegularChestLoot(chest, proto);
             }
-            else if( proto.chest_type == EnumChestType.BOSS )
+            else if( proto.chest_type == EnumChestType.CHEST_BOSS )
             {
                 FillBossChestLoot(chest, proto);
             }
-            else if( proto.chest_type == EnumChestType.DUNGEON_BOSS )
+            else if( proto.chest_type == EnumChestType.CHEST_DUNGEON_GUY )
             {
                 FillDungeonFinalChestLoot(chest, proto);
             }

@@ -23,6 +23,11 @@ namespace GoKitLiteEasing
 		}
 	}
 
+	public static class Cubic
+	{
+		public static float EaseOut(float t, float d) { t = t / d - 1f; return t * t * t + 1f; }
+	}
+
 	public static class Elastic
 	{
 		/// <summary>Out to the target and back, in dying swings: 0 at the start and the end.</summary>

@@ -32,8 +32,19 @@ namespace UnityEngine
 		readonly Dictionary<string, object> m_params = new Dictionary<string, object>();
 		readonly Dictionary<int, LayerState> m_layers = new Dictionary<int, LayerState>();
 
+		readonly List<string> m_layer_names = new List<string> { "Base Layer" };
+
 		public float speed { get; set; } = 1f;
 		public bool logWarnings { get; set; } = true;
+
+		// There is no controller asset: a layer named for the first time is added after the others.
+		public int GetLayerIndex(string layerName)
+		{
+			int idx = m_layer_names.IndexOf(layerName);
+			if(idx != -1) return idx;
+			m_layer_names.Add(layerName);
+			return m_layer_names.Count - 1;
+		}
 
 		LayerState Layer(int i)
 		{
