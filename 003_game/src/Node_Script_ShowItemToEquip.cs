@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using bhl;
 using game;
-using Skirmish;
 
 /// <summary>
 /// This node shows hint to equip item

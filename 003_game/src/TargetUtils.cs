@@ -8,7 +8,7 @@ namespace game
         /// <summary>
         /// Null when the type is NONE, unknown, or nothing matches.
         /// </summary>
-        public static GameObject Resolve(ConfTarget conf, GameObject src)
+        public static GameObject Resolve(ConfTarget conf, GameObject src = null)
         {
             if (conf.type == EnumTargetType.NONE)
             {

@@ -94,6 +94,11 @@ namespace game
             ForceLevel(level + n);
         }
 
+        public void ForceLevel(uint level_)
+        {
+            ForceLevel((int)level_);
+        }
+
         public void ForceLevel(int level_)
         {
             int top = level_;
