@@ -595,16 +595,16 @@ namespace game
 		/// Damage bonus (and multiplier) with a weapon of one category; the rest change nothing in
 		/// combat.
 		/// </summary>
-		DAMAGE_AXE = 60,
-		DAMAGE_AXE_INRPC = 61,
-		DAMAGE_KATAR = 62,
-		DAMAGE_KATAR_INRPC = 63,
-		DAMAGE_MACE = 64,
-		DAMAGE_MACE_INRPC = 65,
-		WALK_FRIENDLY = 66,
-		POSTPROCESS = 67,
-		ENERGY = 68,
-		FATIGUE = 69,
+		DAMAGE_AXE = 70,
+		DAMAGE_AXE_INRPC = 71,
+		DAMAGE_KATAR = 72,
+		DAMAGE_KATAR_INRPC = 73,
+		DAMAGE_MACE = 74,
+		DAMAGE_MACE_INRPC = 75,
+		WALK_FRIENDLY = 76,
+		POSTPROCESS = 77,
+		ENERGY = 78,
+		FATIGUE = 79,
 	}
 
 	/// <summary>
@@ -826,8 +826,8 @@ namespace game
 		DUMMY = 100,
 		/// <summary>
 		/// States the game code sets and tests: ACTIVE/READY/IGNORE drive the unit brains, AGGRO
-		/// to INERT are behaviour states their scripts switch on, INTERACTIVE to ACTIVATED belong
-		/// to chests, the rune stone states to rune stones.
+		/// to INERT are behaviour states their scripts switch on, ACTIVATED is a friend chest's,
+		/// the rune stone states are rune stones'.
 		/// </summary>
 		ACTIVE = 40,
 		READY = 41,
@@ -840,9 +840,6 @@ namespace game
 		EXECUTION = 48,
 		BREAK = 49,
 		INERT = 50,
-		INTERACTIVE = 51,
-		READY_TO_INTERACT = 52,
-		OPENING = 53,
 		ACTIVATED = 54,
 		RUNE_STONE_CHARGED = 55,
 		RUNE_STONE_SPENT = 56,

@@ -15,7 +15,7 @@ namespace game
 
         public uint level;
         public bool chest_coop;
-        public bool is_interactive { get { return ai.state == EnumScriptState.INTERACTIVE || ai.state == EnumScriptState.READY_TO_INTERACT; } }
+        public bool is_interactive { get { return ai.state == EnumScriptState.INTERACTIVE || ai.state == EnumScriptState.READT_TO_INTERACT; } }
         public bool is_discoverable = true;
         public Chest.OnInteract onInteract;
         public static readonly uint TOWN_CHEST_ID = Configs.ID("@chest/chest_town");

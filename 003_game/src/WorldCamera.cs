@@ -114,9 +114,9 @@ public class WorldCamera : MonoBehaviour {
     
     if (mode == EnumCameraTrackingMode.PLAYER) {
       CheckPlayerPosition();
-    } else if (mode == EnumCameraTrackingMode.PATH) {
+    } else if (mode == EnumCameraTrackingMode.PLAYER_ON_PATH) {
       if (G.self.IsInBattleMode()) {
-        mode = EnumCameraTrackingMode.PLAYER_ON_PATH;
+        mode = EnumCameraTrackingMode.PATH;
       } else {
         if (G.self.player == null) {
           return;
@@ -124,7 +124,7 @@ public class WorldCamera : MonoBehaviour {
         scroll_target = GetClosestPercent(G.self.player.transform.position);
         CheckScrolling();
       }
-    } else if (mode == EnumCameraTrackingMode.PLAYER_ON_PATH) {
+    } else if (mode == EnumCameraTrackingMode.PATH) {
       if (dragged) {
         ResetAutoMovement();
       } else {
