@@ -278,8 +278,8 @@ public class Character : Unit, IReleasable, IReusable
 				InventoryItem gem_item = InventoryItem.Make(51128752u, to_consume_gems);
 				inventory.ConsumeItem(gem_item);
 				uint to_consume_max_energy = (uint)(it.amount - to_consume_gems);
-				NStats.LogResource(EnumStock.GEMS, (int)-to_consume_gems);
-				NStats.LogResource(EnumStock.ENERGY_MAX_REFILL, (int)-to_consume_max_energy);
+				NStats.LogResource(EnumStock.GEMS_PAID, (int)-to_consume_gems);
+				NStats.LogResource(EnumStock.GEMS, (int)-to_consume_max_energy);
 			} else if (it.proto_id != 51128752u) {
 				NStats.LogResource(it.proto_id, -it.amount);
 			}
@@ -300,8 +300,8 @@ public class Character : Unit, IReleasable, IReusable
 	private void TrackAddedItem(uint proto_id, int amount) {
 		bool is_gem = proto_id == 51128752u;
 		if (is_gem) {
-			NStats.LogResource(EnumStock.GEMS, amount);
-			NStats.LogResource(EnumStock.ENERGY_MAX_REFILL, -amount);
+			NStats.LogResource(EnumStock.GEMS_PAID, amount);
+			NStats.LogResource(EnumStock.GEMS, -amount);
 			AddStockToItemsSnapshot(51128752u, amount);
 			AddStockToItemsSnapshot(9211505u, amount);
 		} else {
@@ -533,7 +533,7 @@ public class Character : Unit, IReleasable, IReusable
 
 	public void DrinkReviveBooster() {
 		ProtoBooster revive_booster_proto = G.conf.Get<ProtoBooster>("@booster/revive/level_1");
-		InventoryItem revive_booster = LootSpawn.CreateItem(revive_booster_proto.id, 1);
+		InventoryItem revive_booster = LootSpawn.CreateItem(revive_booster_proto.id, 1, 0);
 		Boosters boosters_cmp = equipment.EnsureComponent<Boosters>();
 		boosters_cmp.Drink(revive_booster, true);
 	}
@@ -898,7 +898,7 @@ public class Character : Unit, IReleasable, IReusable
 		List<DataInventoryInfo> inventories = new List<DataInventoryInfo>();
 		List<DataItem> saved_items = new List<DataItem>();
 		equipment.Save(ref saved_items, 0u);
-		inventory.Save(saved_items, inventories);
+		inventory.Save(saved_items, inventories, EnumItemList.INVENTORY);
 		for (int i = 0; i < saved_items.Count; ++i) {
 			DataItem it = saved_items[i];
 			if (GameExtensions.IsConf<T>(it.proto_id)) {
@@ -918,7 +918,7 @@ public class Character : Unit, IReleasable, IReusable
 		saved_inventories.Clear();
 
 		equipment.Save(ref items_snapshot, 0u);
-		inventory.Save(items_snapshot, saved_inventories);
+		inventory.Save(items_snapshot, saved_inventories, EnumItemList.INVENTORY);
 		abilities.Save(items_snapshot, 0u);
 
 		Migration.OnSaveItems(items_snapshot);

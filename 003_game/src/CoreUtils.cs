@@ -51,15 +51,15 @@ namespace game {
             
             if ( m.conf.type == EnumModifier.DAMAGE_AXE ||
                 m.conf.type == EnumModifier.DAMAGE_AXE_INRPC ) {
-                return WeaponCategoryMatch( EnumEquipmentCategory.AXE );
+                return WeaponCategoryMatch( EnumEquipmentCategory.WEAPON_AXE );
                 
             } else if ( m.conf.type == EnumModifier.DAMAGE_KATAR ||
                 m.conf.type == EnumModifier.DAMAGE_KATAR_INRPC ) {
-                return WeaponCategoryMatch( EnumEquipmentCategory.KATAR );
+                return WeaponCategoryMatch( EnumEquipmentCategory.WEAPON_SWORD );
                 
             } else if ( m.conf.type == EnumModifier.DAMAGE_MACE ||
                 m.conf.type == EnumModifier.DAMAGE_MACE_INRPC ) {
-                return WeaponCategoryMatch( EnumEquipmentCategory.MACE );
+                return WeaponCategoryMatch( EnumEquipmentCategory.WEAPON_MACE );
             }
             return true;
         }

@@ -319,7 +319,7 @@ namespace game
                 {
                     NStats.EventBegin("tutorial/end");
                     AmpStats.Event("/tutorial/end");
-                    NStats.LogResource(EnumStock.COIN, (int)inventory.GetTotalAmount((uint)EnumStock.COIN));
+                    NStats.LogResource(EnumStock.GOLD, (int)inventory.GetTotalAmount((uint)EnumStock.GOLD));
                     NStats.EventCommit();
                     G.self.pmemory.Add(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS"), 1);
                     Adjust.trackEvent(AdjustEvent.TUTORIAL_COMPLETE);

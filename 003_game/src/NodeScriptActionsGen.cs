@@ -193,9 +193,9 @@ result=unit.stat_effects.Apply(conf.effect,duration_time,inflictor,power,immunit
 if(result==StatusEffectResult.WAIT){duration_time-=Time.deltaTime;
 if(duration_time<=0f){return BHS.FAILURE;}
 return BHS.RUNNING;}
-if(result==StatusEffectResult.BLOCKED){if(conf.silent==0&&unit.is_interactive){unit.MakeHitFText(L.T("Blocked"),EnumFTextStyle.ABILITY);}
+if(result==StatusEffectResult.BLOCKED){if(conf.silent==0&&unit.is_interactive){unit.MakeHitFText(L.T("Blocked"),EnumFTextStyle.INFO);}
 return BHS.FAILURE;}
-if(result==StatusEffectResult.IMMUNE){if(conf.silent==0&&!IsImmunitySilent(conf.effect)){unit.MakeHitFText(L.T("Immune"),EnumFTextStyle.ABILITY);}
+if(result==StatusEffectResult.IMMUNE){if(conf.silent==0&&!IsImmunitySilent(conf.effect)){unit.MakeHitFText(L.T("Immune"),EnumFTextStyle.INFO);}
 return BHS.FAILURE;}
 if(result==StatusEffectResult.OK){return BHS.SUCCESS;}
 return BHS.FAILURE;}

@@ -133,6 +133,11 @@ namespace game
             get { return !is_dead && gameObject.activeInHierarchy; }
         }
 
+        public bool is_disabled
+        {
+            get { return ai.state == EnumScriptState.DISABLED; }
+        }
+
         /// <summary>
         /// Alive and present: the unit can be fought, talked to and waited for.
         /// </summary>
