@@ -479,6 +479,24 @@ namespace game
             Sound.Play(gameObject, transform.position, proto.sound_defeat);
         }
 
+        /// <summary>
+        /// Takes all the unit's hit points at once; nobody is credited with the kill.
+        /// </summary>
+        public DamageInfo Kill()
+        {
+            DamageInfo res = combat.Kill();
+            Die(null);
+            return res;
+        }
+
+        /// <summary>
+        /// Runs a standalone script (by strid) in the unit's brain beside its own.
+        /// </summary>
+        public bhl.BehaviorTreeNode InjectStandaloneScript(string strid, Brain.OnCompleteCb cb = null, GameObject inflictor = null)
+        {
+            return ai.Add(G.conf.Get<ConfStandaloneScript>(strid).nodes, false, cb, inflictor);
+        }
+
         public void PlayAttackSfx(GameObject src, ConfSound sound)
         {
             Sound.Play(src, transform.position, sound);
