@@ -76,10 +76,12 @@ namespace game
             on_change = null;
         }
 
+        /// <summary>
+        /// cb gets the new value after each later change.
+        /// </summary>
         public void SetOnChange(Action<float> cb)
         {
             on_change = cb;
-            Changed();
         }
 
         void Changed()

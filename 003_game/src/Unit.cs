@@ -245,7 +245,8 @@ namespace game
                 UI.ChangeParent(health_bar, UI.location_layer);
             }
 
-            ai.Init(proto.script);
+            if (!proto.script.IsEmpty())
+                ai.Init(proto.script);
             world_registered = true;
         }
 
@@ -894,7 +895,8 @@ namespace game
         public void RebootBrain()
         {
             ai.Stop();
-            ai.Init(proto.script);
+            if (!proto.script.IsEmpty())
+                ai.Init(proto.script);
         }
     }
 }
