@@ -410,7 +410,7 @@ namespace game
                 OnDamage(res);
 
             if (combat.HP == 0)
-                Die(hit.inflictor);
+                Die(hit.inflictor, res.weapon);
 
             return res;
         }
@@ -458,7 +458,7 @@ namespace game
         /// The unit's brain takes over from here (state DEAD: death animation, loot, experience,
         /// UnitDie); the killer is credited and nobody targets the unit any more.
         /// </summary>
-        void Die(GameObject killer)
+        void Die(GameObject killer, bool by_weapon = false)
         {
             if (ai.state == EnumScriptState.DEAD)
                 return;
@@ -474,7 +474,7 @@ namespace game
             {
                 kc.kills++;
                 kc.last_killed_unit_hp = combat.HP_MAX;
-                if (combat.last_hit_frame == Time.frameCount && kc.weapon_attacks > 0)
+                if (by_weapon)
                     kc.weapon_kills++;
             }
             Sound.Play(gameObject, transform.position, proto.sound_defeat);
