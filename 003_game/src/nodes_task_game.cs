@@ -155,7 +155,7 @@ namespace game
                 AmpStats.Event(conf.evt, null, 0.0f);
             }
 
-            if(conf.providers.IndexOf(EnumStatsProvider.FACEBOOK) >= 0)
+            if(conf.providers.IndexOf(EnumStatsProvider.FB) >= 0)
             {
                 FBStats.TrackEvent(conf.evt);
             }
@@ -650,7 +650,7 @@ namespace game
                 if(item.stock is ProtoPotion)
                 {
                     ProtoPotion potion_cand = item.stock as ProtoPotion;
-                    EquipmentSlot slot = eq.FindSlot(EnumEquipmentSlot.CONSUMABLE);
+                    EquipmentSlot slot = eq.FindSlot(EnumEquipmentSlot.potion);
                     if(slot == null || slot.Empty())
                     {
                         blk.Set(conf.out_var, i.ToString());
@@ -875,7 +875,7 @@ namespace game
             // Stores 0 when the consumable slot is missing or empty, so the variable is always
             // written.
             int out_didx = 0;
-            var slot = target.equipment.FindSlot(EnumEquipmentSlot.CONSUMABLE);
+            var slot = target.equipment.FindSlot(EnumEquipmentSlot.potion);
             if(slot != null && !slot.Empty())
             {
                 out_didx = slot.item.amount;
@@ -1189,7 +1189,7 @@ namespace game
                 player.xp.ForceLevel(conf.level);
             }
 
-            if(weapon_type == EnumWeaponType.Undefined)
+            if(weapon_type == EnumWeaponType.NONE)
             {
                 // Random.Range with ints excludes the upper bound, so this picks 1, 2 or 3 with
                 // equal chance.
@@ -1200,11 +1200,11 @@ namespace game
                 }
                 else if(rand_i == 2)
                 {
-                    weapon_type = EnumWeaponType.Archer;
+                    weapon_type = EnumWeaponType.RANGED;
                 }
                 else if(rand_i == 3)
                 {
-                    weapon_type = EnumWeaponType.Wizard;
+                    weapon_type = EnumWeaponType.MAGIC;
                 }
             }
 
@@ -1223,7 +1223,7 @@ namespace game
                     break;
                 }
                 
-                case EnumWeaponType.Archer:
+                case EnumWeaponType.RANGED:
                 {
                     if(conf.equip_superset_for_archer > 0)
                     {
@@ -1232,7 +1232,7 @@ namespace game
                     break;
                 }
 
-                case EnumWeaponType.Wizard:
+                case EnumWeaponType.MAGIC:
                 {
                     if(conf.equip_superset_for_wizard > 0)
                     {
