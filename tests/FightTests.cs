@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // A location entered from the start runs its fight by the game's own rules: the units' brains find
-// targets, walk up and hit, the goblins die and leave gold and experience, the hero picks the gold up
+// targets, walk up and hit, the goblins die and leave gold, swords and experience, the hero picks the loot up
 // and the location is won.
 public class FightTests
 {
@@ -44,17 +44,22 @@ public class FightTests
 		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
 		Assert.Equal(2u, hero.combat.kills);
 
-		// Each goblin gave 30 experience: 60 takes the hero past level 1 (50).
-		Assert.Equal(level + 1, hero.xp.level);
-		Assert.Equal(xp + 60 - 50, hero.xp.current);
+		// Each goblin gave 30 experience (a new hero needs 100 to leave level 1).
+		Assert.Equal(level, hero.xp.level);
+		Assert.Equal(xp + 60, hero.xp.current);
 
-		// Their gold lies on the ground until the hero picks it up.
-		GameWorld.Frames(120, () => G.self.loots.Count(l => l.is_interactive) >= 2);
+		// Their gold and swords lie on the ground until the hero picks them up.
+		uint swords = hero.inventory.GetTotalAmount(G.conf.ValidID("@item/weapon/sword_1"));
+		GameWorld.Frames(120, () => G.self.loots.Count(l => l.is_interactive) >= 4);
 		var drops = G.self.loots.Where(l => l.is_interactive).ToList();
-		Assert.True(drops.Count >= 2, "the goblins dropped no loot");
+		uint dropped_gold = 0;
+		foreach(var l in drops)
+			if(l.item.proto_id == (uint)EnumStock.GOLD)
+				dropped_gold += (uint)l.item.amount;
+		Assert.True(dropped_gold >= 20, "the goblins dropped too little gold: " + dropped_gold);
 		foreach(var l in drops)
 			Assert.True(Loot.Collect(l));
-		uint picked = hero.inventory.GetTotalAmount((uint)EnumStock.GOLD) - gold;
-		Assert.InRange(picked, 20u, 40u);
+		Assert.Equal(gold + dropped_gold, hero.inventory.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.Equal(swords + 2, hero.inventory.GetTotalAmount(G.conf.ValidID("@item/weapon/sword_1")));
 	}
 }
