@@ -42,6 +42,14 @@ namespace game
             MakeButton("ok_btn", OnOK);
         }
 
+        /// <summary>
+        /// A script of the game broke: the player is told so in a window that stays.
+        /// </summary>
+        public static void ShowFatalError()
+        {
+            UI.ShowError(L.T("Error"), L.T("Something went wrong. Please restart the game."), null, null, false);
+        }
+
         void OnOK(UnityEngine.GameObject wnd)
         {
             // The callback runs before the window closes.
