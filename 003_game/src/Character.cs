@@ -197,7 +197,7 @@ public class Character : Unit, IReleasable, IReusable
 		chest.Init(5, 35, 5, "@config/inventory_upgrade/chest");
 
 		market = ReuseComponent<Inventory>();
-		market.Init(21, 21, 0);
+		market.Init(21, 21, 0, null);
 
 		if (health_bar != null) {
 			health_bar.SetActive(false);
