@@ -335,7 +335,7 @@ namespace game
 
         public void SetCooldown(Ability ab, float total_time_mult = 1.0f, int force_ms = -1)
         {
-            ab.cooldown_total_ms = (uint)((float)ab.proto.cooldown * 0 * cooldown_reduction.Get() * (float)cooldown_multiplier);
+            ab.cooldown_total_ms = (uint)((float)ab.proto.cooldown * 1000 * cooldown_reduction.Get() * (float)cooldown_multiplier);
             // A cooldown of 0 becomes 1 ms.
             if (ab.cooldown_total_ms == 0)
             {
@@ -757,7 +757,7 @@ namespace game
                 {
                     if (value != -1.0f)
                     {
-                        ab.cooldown_ms = (uint)Mathf.Round(value * 0);
+                        ab.cooldown_ms = (uint)Mathf.Round(value * 1000);
                     }
                     else if (multiply != -1.0f)
                     {
