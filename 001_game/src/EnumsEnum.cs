@@ -101,6 +101,8 @@ namespace game
 		HURRICANE_AURA = 81,
 		SHADOW_SPEED = 82,
 		FEARBLAST = 83,
+		INVINCIBLE = 84,
+		TREASURE_ARENA_INVINCIBLE = 85,
 	}
 
 	public enum EnumAffixTitleType {
@@ -119,6 +121,8 @@ namespace game
 	public enum EnumAbilityStatus {
 		PREPARE = 0,
 		ACTION = 1,
+		READY = 2,
+		USED_UP = 3,
 	}
 
 	public enum EnumAbilityBaseValue {
@@ -190,6 +194,11 @@ namespace game
 		PATH = 2,
 		PLAYER_ON_PATH = 3,
 		HOLD = 4,
+		/// <summary>
+		/// The camera looks down on the hero, following the gamepad stick while it is held.
+		/// </summary>
+		PLAYER_TOP_DOWN = 5,
+		PLAYER_TOP_DOWN_GAMEPAD = 6,
 	}
 
 	public enum EnumChestType {
@@ -478,6 +487,7 @@ namespace game
 		RANGED = 1,
 		AOE = 2,
 		DOT = 3,
+		DIRECT = 4,
 	}
 
 	public enum EnumInventoryValue {
@@ -732,12 +742,29 @@ namespace game
 		EFFECT_RESIST_MULT = 44,
 		EVASION_BONUS = 50,
 		EVASION_MULT = 51,
+<<<<<<< HEAD
 		// Modifiers the upgrade rating leaves out.
 		None = NONE,
 		SOCKET_LEVEL = 60,
 		SOCKET_COUNT_GEM = 61,
 		SOCKET_COUNT_CHARM = 62,
 		SPELL_POWER = 63,
+=======
+		/// <summary>
+		/// Damage bonus (and multiplier) with a weapon of one category; the rest change nothing in
+		/// combat.
+		/// </summary>
+		DAMAGE_AXE = 70,
+		DAMAGE_AXE_INRPC = 71,
+		DAMAGE_KATAR = 72,
+		DAMAGE_KATAR_INRPC = 73,
+		DAMAGE_MACE = 74,
+		DAMAGE_MACE_INRPC = 75,
+		WALK_FRIENDLY = 76,
+		POSTPROCESS = 77,
+		ENERGY = 78,
+		FATIGUE = 79,
+>>>>>>> units
 	}
 
 	/// <summary>
@@ -747,6 +774,15 @@ namespace game
 		ALL = 1,
 		SPAWN = 2,
 		RESTRICT = 4,
+		/// <summary>
+		/// The game uses a nav tag as the index of a node tag (tile category): a unit may walk the
+		/// nodes whose tag bit is set in its nav_tags_bits.
+		/// </summary>
+		NORMAL = 0,
+		AI = 3,
+		OUT_OF_VIEW = 5,
+		GOTO_NONSPAWN_FLY = 6,
+		GOTO_NONSPAWN_BLOCK = 7,
 	}
 
 	public enum EnumNotificationType {
@@ -796,6 +832,19 @@ namespace game
 		/// GROUP_BAD.
 		/// </summary>
 		GROUP_BAD = 272,
+		/// <summary>
+		/// Names the game code uses for the sides: the hero's side (hero, allies, companions,
+		/// summons) and the enemies' side; UNKNOWN is a unit not yet given a side.
+		/// </summary>
+		HERO = 8,
+		ALLY = 32,
+		COMPANION = 32,
+		COMPANIONS = 32,
+		PLAYER_COMPANION = 32,
+		SUMMON = 32,
+		ENEMY = 16,
+		OPPONENT = 16,
+		UNKNOWN = 0,
 	}
 
 	public enum EnumPendingSource {
@@ -852,6 +901,7 @@ namespace game
 		UNIT_TAG = 28,
 		USER_INPUT_CAPPED_COLLIDE_MASSIVE_UNITS = 29,
 		PARENT_UNIT_STATUS_EFFECT_HEAD_BONE = 30,
+		FIXED_HUD_WIDGET = 17,
 	}
 
 	public enum EnumPotionCost {
@@ -934,10 +984,32 @@ namespace game
 		SPAWNED4 = 32,
 		OVERRIDE = 99,
 		DUMMY = 100,
+<<<<<<< HEAD
 		// States of chests.
 		INTERACTIVE = INTERACT,
 		READT_TO_INTERACT = 33,
 		OPENING = 34,
+=======
+		/// <summary>
+		/// States the game code sets and tests: ACTIVE/READY/IGNORE drive the unit brains, AGGRO
+		/// to INERT are behaviour states their scripts switch on, ACTIVATED is a friend chest's,
+		/// the rune stone states are rune stones'.
+		/// </summary>
+		ACTIVE = 40,
+		READY = 41,
+		IGNORE = 42,
+		FINISHED = 43,
+		NOT_READY = 44,
+		AGGRO = 45,
+		FLEE = 46,
+		DIVE = 47,
+		EXECUTION = 48,
+		BREAK = 49,
+		INERT = 50,
+		ACTIVATED = 54,
+		RUNE_STONE_CHARGED = 55,
+		RUNE_STONE_SPENT = 56,
+>>>>>>> units
 	}
 
 	public enum EnumSex {
@@ -1030,6 +1102,13 @@ namespace game
 		SLOW_APS = 20,
 		EYE_LESS = 21,
 		BITE_AGONY = 22,
+		FREEZE_AURA = 30,
+		NO_HEAL = 31,
+		PVE_SLOWED = 32,
+		PVE_STUNNED = 33,
+		PVP_FROZEN = 34,
+		PVP_SLOWED = 35,
+		PVP_STUNNED = 36,
 	}
 
 	public enum EnumStatusEffectKind {

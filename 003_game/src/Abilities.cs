@@ -335,7 +335,7 @@ namespace game
 
         public void SetCooldown(Ability ab, float total_time_mult = 1.0f, int force_ms = -1)
         {
-            ab.cooldown_total_ms = (uint)((float)ab.proto.cooldown * 0 * cooldown_reduction.Get() * (float)cooldown_multiplier);
+            ab.cooldown_total_ms = (uint)((float)ab.proto.cooldown * 1000 * cooldown_reduction.Get() * (float)cooldown_multiplier);
             // A cooldown of 0 becomes 1 ms.
             if (ab.cooldown_total_ms == 0)
             {
@@ -389,7 +389,7 @@ namespace game
             yield return null;
             var consumable = G.conf.Get<ProtoStock>(consumable_id);
             var itm = consumable as ProtoItem;
-            if (itm == null || itm.equipment_slot == EnumEquipmentSlot.NONE)
+            if (itm == null || itm.equipment_slot == EnumEquipmentSlot.none)
             {
                 yield break;
             }
@@ -661,7 +661,7 @@ namespace game
         {
             for (int i = 0; i < actives.Count; ++i)
             {
-                if (actives[i].proto.ability == EnumAbility.HEALING)
+                if (actives[i].proto.ability == EnumAbility.HEAL)
                 {
                     return true;
                 }
@@ -757,7 +757,7 @@ namespace game
                 {
                     if (value != -1.0f)
                     {
-                        ab.cooldown_ms = (uint)Mathf.Round(value * 0);
+                        ab.cooldown_ms = (uint)Mathf.Round(value * 1000);
                     }
                     else if (multiply != -1.0f)
                     {

@@ -314,12 +314,12 @@ namespace game
             {
                 var inventory = G.self.player.inventory;
                 // tutorial end
-                if ((long)G.self.pmemory.GetOr(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS"), (DynVal)0)
-                    == (long)(DynVal)0 && proto.id == G.conf.ValidID("@location/fields/01_farmlands/a_level_01"))
+                if ((double)G.self.pmemory.GetOr(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS"), (DynVal)0)
+                    == (double)(DynVal)0 && proto.id == G.conf.ValidID("@location/fields/01_farmlands/a_level_01"))
                 {
                     NStats.EventBegin("tutorial/end");
                     AmpStats.Event("/tutorial/end");
-                    NStats.LogResource(EnumStock.COIN, (int)inventory.GetTotalAmount((uint)EnumStock.COIN));
+                    NStats.LogResource(EnumStock.GOLD, (int)inventory.GetTotalAmount((uint)EnumStock.GOLD));
                     NStats.EventCommit();
                     G.self.pmemory.Add(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS"), 1);
                     Adjust.trackEvent(AdjustEvent.TUTORIAL_COMPLETE);

@@ -98,7 +98,7 @@ return BHS.RUNNING;}};
 public class Node_Script_EquipmentSlotSet:ScriptNode<Script_EquipmentSlotSet>{public Node_Script_EquipmentSlotSet():base(){}
 public override BHS execute(object agent){Unit self=agent.AsComponent<Unit>();
 Transform look_at=null;
-if(conf.look_at_slot!=EnumEquipmentSlot.NONE){EquipmentSlot look_at_slot=self.equipment.EnsureSlot(conf.look_at_slot);
+if(conf.look_at_slot!=EnumEquipmentSlot.none){EquipmentSlot look_at_slot=self.equipment.EnsureSlot(conf.look_at_slot);
 Error.Verify(look_at_slot.conf.bone.Length>0);
 look_at=self.transform.FindRecursive(look_at_slot.conf.bone);}
 EquipmentSlot slot=self.equipment.SetupSlot(conf.slot,conf.prefab);
@@ -169,7 +169,7 @@ float duration_time=-1f;
 /// <summary>
 /// For these effects an IMMUNE result shows no floating text, even when silent is 0.
 /// </summary>
-static readonly EnumStatusEffect[] silent_immunity={EnumStatusEffect.STUNNED,EnumStatusEffect.FREEZE_AURA,EnumStatusEffect.PVE_SLOWED,EnumStatusEffect.PVP_SLOWED,EnumStatusEffect.PVP_FROZEN,EnumStatusEffect.FREEZE,EnumStatusEffect.PVE_STUNNED,EnumStatusEffect.PVP_STUNNED,};
+static readonly EnumStatusEffect[] silent_immunity={EnumStatusEffect.STUN,EnumStatusEffect.FREEZE_AURA,EnumStatusEffect.PVE_SLOWED,EnumStatusEffect.PVP_SLOWED,EnumStatusEffect.PVP_FROZEN,EnumStatusEffect.FREEZE,EnumStatusEffect.PVE_STUNNED,EnumStatusEffect.PVP_STUNNED,};
 bool IsImmunitySilent(EnumStatusEffect e){for(int i=0;i<silent_immunity.Length;++i){if(silent_immunity[i]==e){return true;}}
 return false;}
 public Node_Script_StatusEffectApply():base(){}
@@ -193,9 +193,9 @@ result=unit.stat_effects.Apply(conf.effect,duration_time,inflictor,power,immunit
 if(result==StatusEffectResult.WAIT){duration_time-=Time.deltaTime;
 if(duration_time<=0f){return BHS.FAILURE;}
 return BHS.RUNNING;}
-if(result==StatusEffectResult.BLOCKED){if(conf.silent==0&&unit.is_interactive){unit.MakeHitFText(L.T("Blocked"),EnumFTextStyle.ABILITY);}
+if(result==StatusEffectResult.BLOCKED){if(conf.silent==0&&unit.is_interactive){unit.MakeHitFText(L.T("Blocked"),EnumFTextStyle.INFO);}
 return BHS.FAILURE;}
-if(result==StatusEffectResult.IMMUNE){if(conf.silent==0&&!IsImmunitySilent(conf.effect)){unit.MakeHitFText(L.T("Immune"),EnumFTextStyle.ABILITY);}
+if(result==StatusEffectResult.IMMUNE){if(conf.silent==0&&!IsImmunitySilent(conf.effect)){unit.MakeHitFText(L.T("Immune"),EnumFTextStyle.INFO);}
 return BHS.FAILURE;}
 if(result==StatusEffectResult.OK){return BHS.SUCCESS;}
 return BHS.FAILURE;}

@@ -15,9 +15,9 @@ namespace game {
             var agent_transform = agent.AsComponent<Transform>();
 
             Vector3 origin_pos = Vector3.zero;
-            // EnumTargetType._ means no position is set, and the agent's own position is used.
-            if( conf.pos.type != EnumTargetType._) {
-                PosUtils.Apply(conf.pos, agent_transform, out origin_pos);
+            // EnumTargetType.NONE means no position is set, and the agent's own position is used.
+            if( conf.pos.type != EnumPositionType.NONE) {
+                PosUtils.Apply(conf.pos, agent_transform, ref origin_pos);
             }
             else {
                 origin_pos = agent_transform.position;
