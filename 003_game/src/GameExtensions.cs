@@ -156,5 +156,36 @@ namespace game
             for (int i = 0; i < renderers.Length; ++i)
                 renderers[i].enabled = visible;
         }
+
+        // -- config lookup
+
+        /// <summary>
+        /// Adds the pool prefabs of every library listing res_id; with fallback_to_default, a
+        /// resource no library lists gets the default library's prefabs.
+        /// </summary>
+        public static void GetPrefabs(this ConfAssets conf, uint res_id, ref List<string> prefabs, bool fallback_to_default)
+        {
+            bool found = false;
+            for (int i = 0; i < conf.by_resource.Count; ++i)
+            {
+                ConfAssetLib lib = conf.by_resource[i];
+                if (!lib.resource.Contains(res_id))
+                    continue;
+                found = true;
+                AddPrefabs(conf, lib, prefabs);
+            }
+            if (!found && fallback_to_default)
+                AddPrefabs(conf, conf.by_default, prefabs);
+        }
+
+        static void AddPrefabs(ConfAssets conf, ConfAssetLib lib, List<string> prefabs)
+        {
+            for (int i = 0; i < lib.indices.Count; ++i)
+            {
+                string prefab = conf.pool[(int)lib.indices[i]];
+                if (!prefabs.Contains(prefab))
+                    prefabs.Add(prefab);
+            }
+        }
     }
 }

@@ -54,8 +54,8 @@ namespace game
             game_langs = new List<GameLanguage>();
             // The list order sets the order of next and previous switching, and the index checked
             // against the stored language count, so new languages must be appended.
-            game_langs.Add(new GameLanguage(GameLang.English, T("English"), "en-US", SystemLang.English, EnglishAlikePlurals));
-            game_langs.Add(new GameLanguage(GameLang.Russian, T("Russian"), "ru-RU", SystemLang.Russian, (uint n) =>
+            game_langs.Add(new GameLanguage(GameLang.en, T("English"), "en-US", SystemLang.English, EnglishAlikePlurals));
+            game_langs.Add(new GameLanguage(GameLang.ru, T("Russian"), "ru-RU", SystemLang.Russian, (uint n) =>
             {
                 // example 121
                 if (n % 10 == 1 && n % 100 != 11) {
@@ -73,7 +73,7 @@ namespace game
                 // examples 111, 127, 130
                 return 2;
             }));
-            game_langs.Add(new GameLanguage(GameLang.French, T("French"), "fr-FR", SystemLang.French, FrenchAlikePlurals));
+            game_langs.Add(new GameLanguage(GameLang.fr, T("French"), "fr-FR", SystemLang.French, FrenchAlikePlurals));
             language_switched = false;
         }
 
@@ -131,7 +131,7 @@ namespace game
                     return game_langs[i].id;
                 }
             }
-            return GameLang.English;
+            return GameLang.en;
         }
 
         public static void SwitchLanguage(GameLang lang)
@@ -158,7 +158,7 @@ namespace game
         private static bool CheckVersion(string language_str)
         {
             string dictVerFile = G.conf.GetDictVerPath(language_str);
-            using (var fs = FS.OpenFile(dictVerFile)) {
+            using (var fs = FS.OpenFile(dictVerFile, System.IO.FileMode.Open)) {
                 if (fs == null) {
                     return false;
                 }
@@ -246,7 +246,7 @@ namespace game
             if (from_resources) {
                 configs.Load(Configs.GetStream(file));
             } else {
-                using (var f = FS.OpenFile(file)) {
+                using (var f = FS.OpenFile(file, System.IO.FileMode.Open)) {
                     if (f == null || !configs.Load(f)) {
                         Log.Error("Failed to load dict from " + file);
                         return;
