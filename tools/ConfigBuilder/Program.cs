@@ -5,8 +5,10 @@
 //
 // Each JSON file is one config: its strid is "@<path>", its id Configs.ID(strid), and "$class" names
 // the conf class; the other keys set that class's fields (nested structs are objects, a field of a
-// base class such as ScriptBase takes an object with its own "$class", enums take names or numbers).
-// Fields not given keep the class's reset() defaults.
+// base class such as ScriptBase takes an object with its own "$class", enums take names or numbers,
+// and a config id may be given as its strid, e.g. "proto_id": "@unit/character").
+// Fields not given keep the class's reset() defaults. A file whose class is not in the build yet
+// (game.csproj's NotYetCompiling) is left out with a warning.
 //
 // usage: dotnet run --project tools/ConfigBuilder [-- --check]   (--check: fail if a bundle is stale)
 using System;
@@ -83,28 +85,66 @@ namespace ConfigBuilder
 				.Select(f => new { file = f, strid = "@" + Path.ChangeExtension(Path.GetRelativePath(dir, f), null).Replace('\\', '/') })
 				.OrderBy(x => x.strid, StringComparer.Ordinal).ToList();
 
-			var mem = new MemoryStream();
-			var w = new MsgPackDataWriter(mem);
-			Verify(w.BeginArray(files.Count), "bundle");
+			var confs = new List<KeyValuePair<string, IMetaStruct>>();
 			foreach(var f in files)
 			{
-				IMetaStruct conf;
 				using(JsonDocument doc = JsonDocument.Parse(File.ReadAllText(f.file), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
-					conf = (IMetaStruct)Make(doc.RootElement, null, f.file);
-				uint id = Hash.CRC28(f.strid.Substring(1) + ".conf.js");
-				SetField(conf, "id", id);
-				SetField(conf, "strid", f.strid);
+				{
+					string missing = MissingClass(doc.RootElement);
+					if(missing != null)
+						Console.Error.WriteLine("left out (class " + missing + " not in the build yet): " + f.file);
+					else
+						confs.Add(new KeyValuePair<string, IMetaStruct>(f.strid, (IMetaStruct)Make(doc.RootElement, null, f.file)));
+				}
+			}
 
-				Verify(w.BeginArray(5), f.file);
-				Verify(w.WriteI32(FMT_REGULAR), f.file);
-				Verify(w.WriteU32(id), f.file);
-				Verify(w.WriteU32(Hash.CRC28(f.strid)), f.file);
-				Verify(w.WriteI32((int)conf.CLASS_ID()), f.file);
-				Verify(conf.write(w), f.file);
-				Verify(w.EndArray(), f.file);
+			var mem = new MemoryStream();
+			var w = new MsgPackDataWriter(mem);
+			Verify(w.BeginArray(confs.Count), "bundle");
+			foreach(var kv in confs)
+			{
+				string strid = kv.Key;
+				IMetaStruct conf = kv.Value;
+				uint id = Hash.CRC28(strid.Substring(1) + ".conf.js");
+				SetField(conf, "id", id);
+				SetField(conf, "strid", strid);
+
+				Verify(w.BeginArray(5), strid);
+				Verify(w.WriteI32(FMT_REGULAR), strid);
+				Verify(w.WriteU32(id), strid);
+				Verify(w.WriteU32(Hash.CRC28(strid)), strid);
+				Verify(w.WriteI32((int)conf.CLASS_ID()), strid);
+				Verify(conf.write(w), strid);
+				Verify(w.EndArray(), strid);
 			}
 			Verify(w.EndArray(), "bundle");
 			return mem.ToArray();
+		}
+
+		// The first "$class" anywhere in the file that the build lacks.
+		static string MissingClass(JsonElement e)
+		{
+			if(e.ValueKind == JsonValueKind.Array)
+			{
+				foreach(JsonElement x in e.EnumerateArray())
+				{
+					string m = MissingClass(x);
+					if(m != null)
+						return m;
+				}
+			}
+			else if(e.ValueKind == JsonValueKind.Object)
+			{
+				foreach(JsonProperty p in e.EnumerateObject())
+				{
+					if(p.Name == "$class" && p.Value.ValueKind == JsonValueKind.String && !s_classes.ContainsKey(p.Value.GetString()))
+						return p.Value.GetString();
+					string m = MissingClass(p.Value);
+					if(m != null)
+						return m;
+				}
+			}
+			return null;
 		}
 
 		static void SetField(object o, string name, object v)
@@ -158,6 +198,9 @@ namespace ConfigBuilder
 					return e.GetString();
 				if(t.IsEnum)
 					return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
+				// A config's strid stands for its id.
+				if(t == typeof(uint) && e.ValueKind == JsonValueKind.String && e.GetString().StartsWith("@"))
+					return Hash.CRC28(e.GetString().Substring(1) + ".conf.js");
 				if(t.IsPrimitive)
 				{
 					if(e.ValueKind == JsonValueKind.True || e.ValueKind == JsonValueKind.False)
