@@ -284,13 +284,13 @@ namespace game
         {
             if (remote_meta.required_client_ver > Settings.VERSION_CODE)
             {
-                WarnState(EnumConfigExtensionState.REQUIRES_FRESHER_CLIENT);
+                WarnState(EnumConfigExtensionState.NEWER_CLIENT_REQUIRED);
                 CfgLog("New ext bundle requires newer client, should NOT download it");
                 return false;
             }
             if (remote_meta.max_client_ver < Settings.VERSION_CODE)
             {
-                WarnState(EnumConfigExtensionState.ALREADY_OBSOLETE);
+                WarnState(EnumConfigExtensionState.REMOTE_EXTENSION_OBSOLETE);
                 CfgLog("New ext bundle is obsolete, is for version " + remote_meta.max_client_ver + ", current: " + Settings.VERSION_CODE);
                 return false;
             }
@@ -353,7 +353,7 @@ namespace game
 
             if (!GameExtensions.isSuccess(www))
             {
-                WarnState(EnumConfigExtensionState.FAILED_TO_DOWNLOAD_META);
+                WarnState(EnumConfigExtensionState.META_GET_FAILED);
                 CfgError("Failed to get meta info from server");
                 yield break;
             }
@@ -362,7 +362,7 @@ namespace game
             ConfExternalConfigBundleInfo remote_meta = ParseExtBundleMeta(Configs.GetStream(www.bytes));
             if (remote_meta == null)
             {
-                WarnState(EnumConfigExtensionState.GOT_BAD_META);
+                WarnState(EnumConfigExtensionState.META_PARSE_FAILED);
                 CfgError("Failed to parse remote meta. This is super-wrong!");
                 yield break;
             }
@@ -384,7 +384,7 @@ namespace game
 
             if (!GameExtensions.isSuccess(www))
             {
-                WarnState(EnumConfigExtensionState.FAILED_TO_DOWNLOAD_BUNDLE);
+                WarnState(EnumConfigExtensionState.DOWNLOAD_FAILED);
                 CfgError("Failed to get bundle info from server");
                 yield break;
             }
@@ -413,7 +413,7 @@ namespace game
             // Load bundle into configs
             if (!FS.FileExists(EXT_BUNDLE_PATH))
             {
-                WarnState(EnumConfigExtensionState.EXTERNAL_BUNDLE_GONE);
+                WarnState(EnumConfigExtensionState.BUNDLE_FILE_MISSING);
                 CfgLog("External bundle doesn't exist, no configs to load");
                 if (OnExtensionLoaded != null)
                     OnExtensionLoaded(false);
@@ -429,7 +429,7 @@ namespace game
             // remote check failed or was skipped.
             if (local_meta.max_client_ver < Settings.VERSION_CODE)
             {
-                WarnState(EnumConfigExtensionState.BUNDLE_IS_OBSOLETE);
+                WarnState(EnumConfigExtensionState.LOCAL_EXTENSION_OBSOLETE);
                 CfgLog("Local ext bundle is too old, discarding it");
                 if (OnExtensionLoaded != null)
                     OnExtensionLoaded(false);
@@ -444,7 +444,7 @@ namespace game
 
             if (ext_bundle_bytes == null)
             {
-                WarnState(EnumConfigExtensionState.FAILED_TO_READ_BUNDLE);
+                WarnState(EnumConfigExtensionState.LOCAL_EXTENSION_FAILED_TO_READ);
                 CfgLog("Failed to read remote bundle bytes! Discarding extension");
                 if (OnExtensionLoaded != null)
                     OnExtensionLoaded(false);
@@ -459,7 +459,7 @@ namespace game
             ext_bundle_bytes = null;
             if (!res)
             {
-                WarnState(EnumConfigExtensionState.FAILED_TO_LOAD_CONFIG);
+                WarnState(EnumConfigExtensionState.LOCAL_EXTENSION_FAILED_TO_PARSE);
                 CfgLog("Failed to load configs from remote bundle! Discarding extension");
                 extension = null;
                 extension_checksum = 0;

@@ -309,7 +309,7 @@ namespace game
             w.player.reg_time = (uint)time_stamp;
             w.player.login_time = (uint)time_stamp;
             w.player.lang = (uint)L.language;
-            w.player.platform = GetPlatform();
+            w.player.platform = (uint)GetPlatform();
             UserSettings defaults = new UserSettings();
             defaults.SetBool((uint)EnumUserSetting.ENABLE_SOUNDS, true);
             defaults.SetBool((uint)EnumUserSetting.ENABLE_MUSIC, true);
@@ -336,7 +336,7 @@ namespace game
                 {
                     create = new RPC_CREATE_PLAYER();
                     create.req.client_version = Settings.VERSION;
-                    create.req.platform = GetPlatform();
+                    create.req.platform = (uint)GetPlatform();
                     create.req.lang = (uint)L.language;
                     yield return StartCoroutine(rpc.Call(create));
                     if (create.isSuccess())
@@ -437,15 +437,15 @@ namespace game
             rpc.ignore_requests = true;
         }
 
-        public static uint GetPlatform()
+        public static EnumPlatform GetPlatform()
         {
             if (Platform.IsAmazon())
-                return (uint)EnumPlatform.AMAZON;
+                return EnumPlatform.AMAZON;
             if (Platform.IsGoogle())
-                return (uint)EnumPlatform.ANDROID;
+                return EnumPlatform.ANDROID;
             if (Platform.IsiOS())
-                return (uint)EnumPlatform.IOS;
-            return (uint)EnumPlatform.NONE;
+                return EnumPlatform.IOS;
+            return EnumPlatform.NONE;
         }
 
         // -- the player's data
@@ -489,7 +489,6 @@ namespace game
             Billing.Load(w.client_billing);
             FriendsList.Load(w.friend_ids);
             Loot.LoadDroppedGems(w.dropped_gems);
-            SpecialOffers.LoadData(w.promos);
             PvpArena.Load(w.player);
             WorldNavigator.last_dungeon = w.player.last_dungeon;
             GAStats.LoadSessionData(w.player);
@@ -553,7 +552,8 @@ namespace game
 
             FriendHelper.LoadCompanions(w.collections.companions, items, w.collections.boosters);
             FriendCharacter.OldFashionedLoad(w);
-            SpecialOffers.AutoRegisterAll();
+            // The offers' scripts start with the saved promos.
+            SpecialOffers.LoadData(w.promos);
         }
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace game
             dp.last_dungeon = WorldNavigator.last_dungeon;
             dp.last_session_stamp = GAStats.last_session_stamp;
             dp.total_sessions = GAStats.total_sessions;
-            dp.platform = GetPlatform();
+            dp.platform = (uint)GetPlatform();
             dp.ext_bundle_state = conf.GetExtensionSummary();
             dp.gplay_id = socnet != null ? socnet.game_service_id : string.Empty;
             dp.utc_delta = (int)Math.Round((DateTime.Now - DateTime.UtcNow).TotalSeconds);
@@ -1440,7 +1440,7 @@ namespace game
         {
             var create = new RPC_CREATE_PLAYER();
             create.req.client_version = Settings.VERSION;
-            create.req.platform = GetPlatform();
+            create.req.platform = (uint)GetPlatform();
             create.req.lang = (uint)L.language;
             yield return StartCoroutine(rpc.Call(create));
             if (!create.isSuccess())

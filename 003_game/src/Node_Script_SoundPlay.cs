@@ -15,10 +15,10 @@ public override bhl.BHS execute(object agent) {
             }
             // Scripted sounds are positional events only. Clip sounds are also tied to the agent
             // object.
-            if (conf.source == EnumClipSource.SCRIPTED) {
+            if (conf.source == EnumClipSource.GLOB) {
                 Sound.Event(conf.sound, pos);
             }
-            else if (conf.source == EnumClipSource.CLIP) {
+            else if (conf.source == EnumClipSource.SELF) {
                 Sound.Play(agent as GameObject, pos, conf.sound);
             }
             return bhl.BHS.SUCCESS;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
 using bhl;
-using ion;
 
 namespace game {
 
@@ -191,6 +190,13 @@ public static class Sound
 
     public static AudioClip FindEventClip(string clip_name) {
         return events.Find(clip_name);
+    }
+
+    /// <summary>
+    /// True when the sound names a clip to play.
+    /// </summary>
+    public static bool HasClip(this ConfSound sound) {
+        return sound != null && sound.clip.Length > 0;
     }
 
     // Sometimes, attacking character or its target may override default attacker/target attack sounds.

@@ -10,11 +10,11 @@ namespace game
         public static GameObject ResolveSource(EnumClipSource source, object agent)
         {
             GameObject src_go = null;
-            if (source == EnumClipSource.GUI) // GUI
+            if (source == EnumClipSource.GLOB) // GUI
             {
                 src_go = null;
             }
-            else if (source == EnumClipSource.WORLD) // 3D
+            else if (source == EnumClipSource.SELF) // 3D
             {
                 src_go = agent as GameObject;
             }

@@ -71,14 +71,14 @@ public class WorldCamera : MonoBehaviour {
   
   public void Init() {
     path = null;
-    mode = EnumCameraTrackingMode.MANUAL;
+    mode = EnumCameraTrackingMode.NONE;
     scroll_time = 0f;
     curr_percent = 0f;
   }
   
   public void Detach() {
     path = null;
-    mode = EnumCameraTrackingMode.MANUAL;
+    mode = EnumCameraTrackingMode.NONE;
   }
   
   public bool Ready() {
@@ -114,9 +114,9 @@ public class WorldCamera : MonoBehaviour {
     
     if (mode == EnumCameraTrackingMode.PLAYER) {
       CheckPlayerPosition();
-    } else if (mode == EnumCameraTrackingMode.SELFAIM) {
+    } else if (mode == EnumCameraTrackingMode.PLAYER_ON_PATH) {
       if (G.self.IsInBattleMode()) {
-        mode = EnumCameraTrackingMode.BOTH;
+        mode = EnumCameraTrackingMode.PATH;
       } else {
         if (G.self.player == null) {
           return;
@@ -124,19 +124,19 @@ public class WorldCamera : MonoBehaviour {
         scroll_target = GetClosestPercent(G.self.player.transform.position);
         CheckScrolling();
       }
-    } else if (mode == EnumCameraTrackingMode.BOTH) {
+    } else if (mode == EnumCameraTrackingMode.PATH) {
       if (dragged) {
         ResetAutoMovement();
       } else {
         CheckScrolling();
         CheckInertia();
       }
-    } else if (mode == EnumCameraTrackingMode.SCRILL) {
+    } else if (mode == EnumCameraTrackingMode.HOLD) {
     }
   }
   
   Vector3 GetCurrentOrigCameraPosition() {
-    if (mode == EnumCameraTrackingMode.PLAYER || mode == EnumCameraTrackingMode.MANUAL) {
+    if (mode == EnumCameraTrackingMode.PLAYER || mode == EnumCameraTrackingMode.NONE) {
       return transform.position;
     } else {
       return PathPosition(curr_percent);
