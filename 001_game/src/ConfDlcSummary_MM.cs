@@ -20,6 +20,11 @@ namespace game
     public Int32 version;
     public UInt32 size;
     public List<string> roots = new List<string>();
+    /// <summary>
+    /// For a pack of scripts, the packs its scripts load (DlcTask downloads them too). This
+    /// version's bundle does not stream it, so it stays null.
+    /// </summary>
+    [NonSerialized] public DlcScript script;
 
     public static UInt32 STATIC_CLASS_ID = (UInt32)157918239;
 

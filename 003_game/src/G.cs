@@ -273,7 +273,8 @@ namespace game
             uint start_loc = is_new_player && !Settings.SKIP_TUTORIAL && conf.EntryExists(TUTORIAL_ID) ? TUTORIAL_ID : TOWN_ID;
             yield return StartCoroutine(GoToLocation(start_loc));
 
-            if (is_new_player)
+            // A new player's start is committed here unless the tutorial's script commits it.
+            if (is_new_player && !in_tutorial)
                 CommitNewPlayer();
             else
                 SaveLocal();
@@ -1009,16 +1010,11 @@ namespace game
             changing_location = true;
             ProtoLocation proto = conf.Get<ProtoLocation>(id);
 
-            bool first = curr_loc == null;
-            if (!first)
+            if (curr_loc != null)
             {
                 UI.CloseAll();
                 yield return StartCoroutine(UI.OpenWait<ChangeLevelWithInfoUI>());
                 LeaveLocation();
-            }
-            else
-            {
-                UI.Close<ConnectingScreen>();
             }
 
             load_info = new AssetsLoadInfo();
@@ -1265,7 +1261,10 @@ namespace game
         {
             if (wcamera == null || !wcamera.Ready())
                 return;
-            wcamera.Drag(-delta.x / Screen.width);
+            // The ground under the finger stays under it.
+            Vector3 cur = Input.mousePosition;
+            Vector3 prev = cur - new Vector3(delta.x, delta.y, 0f);
+            wcamera.Drag(wcamera.GetClosestScreenPercent(prev) - wcamera.GetClosestScreenPercent(cur));
             if (OnUserInteraction != null)
                 OnUserInteraction(new UserInteraction { type = UserInteractionType.SCROLL_CAM });
         }
