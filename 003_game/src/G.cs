@@ -496,7 +496,10 @@ namespace game
 
             List<DataItem> items = w.collections.items;
             ProtoUnit proto = Character.conf;
-            Assets.LoadSync(new string[] { proto.prefab });
+            List<string> hero_assets = new List<string> { proto.prefab };
+            if (proto.health_bar_prefab.Length > 0)
+                hero_assets.Add(proto.health_bar_prefab);
+            Assets.LoadSync(hero_assets);
             for (int i = 0; i < items.Count; ++i)
                 Assets.LoadSyncForResource(items[i].proto_id);
             player = Entity.Reuse<Character>(proto.prefab);
