@@ -93,7 +93,7 @@ public class StartTests
 
 		// The program starts again: the same player is back in the town, as he was saved.
 		string output = RunPlayer(dir, server_state, "frames 600\nscreen\n");
-		Assert.Contains("main_ui", output);
+		Assert.Contains("@location/town", output);
 		DataGame game = new DataGame();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, Settings.DATA_FILE, SystemInfo.deviceUniqueIdentifier));
 		Assert.Equal(id, game.world.player.id);

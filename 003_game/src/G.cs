@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own.
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -202,6 +202,8 @@ namespace game
         IEnumerator Boot()
         {
             yield return StartCoroutine(UI.OpenWait<LoadingUI>());
+            // The window starts on the next frame.
+            yield return null;
             SetLoadingMilestone(L.T("Connecting..."), 0.2f);
 
             rpc = new HttpRPC();
@@ -1063,9 +1065,7 @@ namespace game
             yield return StartCoroutine(UI.OpenWait<MainUI>());
             curr_loc.Enter();
             curr_loc.LogEnter();
-            if (IsInTown())
-                UI.Open<NPCIndicators>();
-            else
+            if (!IsInTown())
                 UI.Open<StartLevelUI>();
             if (from_arena)
                 ArenaUI.Show(true);
@@ -1474,9 +1474,18 @@ namespace game
                 yield return null;
         }
 
+        /// <summary>
+        /// A copy of a window's template beside it (same parent and local placement); the caller
+        /// fills and shows it.
+        /// </summary>
         public static GameObject CloneTpl(GameObject tpl)
         {
-            return UIWindowBase.CloneTpl(tpl);
+            GameObject o = UnityEngine.Object.Instantiate(tpl) as GameObject;
+            o.transform.parent = tpl.transform.parent;
+            o.transform.localPosition = tpl.transform.localPosition;
+            o.transform.localRotation = tpl.transform.localRotation;
+            o.transform.localScale = tpl.transform.localScale;
+            return o;
         }
 
         /// <summary>

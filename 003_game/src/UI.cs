@@ -206,6 +206,8 @@ public class UI
                 continue;
             if (type.IsGenericType)
                 continue;
+            if (!typeof(UIWindowBase).IsAssignableFrom(type))
+                continue;
             // Only concrete, non-generic classes that derive from UIWindow<Self> are registered; a
             // class passing itself as the type argument is what marks it as a window.
             if (!type.IsSubclassOf(basetype.MakeGenericType(type)))
