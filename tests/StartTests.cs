@@ -18,11 +18,12 @@ public class StartTests
 		return G.self != null && G.self.IsInTown() && UI.Find<MainUI>() != null && G.self.units.Contains(G.self.player);
 	}
 
+	// The gold in the hero's inventory (the month's daily rewards are saved as items too).
 	static uint GoldOf(DataWorld w)
 	{
 		uint gold = 0;
 		foreach(DataItem it in w.collections.items)
-			if(it.proto_id == (uint)EnumStock.GOLD)
+			if(it.proto_id == (uint)EnumStock.GOLD && it.list == (uint)EnumItemList.INVENTORY)
 				gold += it.amount;
 		return gold;
 	}
