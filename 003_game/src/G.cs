@@ -171,8 +171,6 @@ namespace game
             ai = gameObject.AddComponent<BaseAI>();
             astar = gameObject.AddComponent<AstarPath>();
             perf_stats = gameObject.AddComponent<PerfStats>();
-            wcamera = Camera.main.gameObject.AddComponentOnce<WorldCamera>();
-            wcamera.Init();
 
             Assets.Init();
             ConfDlcSummary dlc = conf.Find<ConfDlcSummary>("@config/dlc");
@@ -191,7 +189,6 @@ namespace game
             bhl.BHL_Bindings.Register(bhl.Interpreter.instance.globs);
 
             Sound.Init();
-            Combat.Init(wcamera);
         }
 
         void Start()
@@ -1042,7 +1039,10 @@ namespace game
             arena_num = 0;
             battle_mode = false;
             level_stats.Reset();
+            // Each location brings its camera rig.
+            wcamera = curr_loc.gameObject.GetChild("camera").GetComponent<WorldCamera>();
             wcamera.Init();
+            Combat.Init(wcamera);
             TileSystem ts = curr_loc.GetComponentInChildren<TileSystem>();
             if (ts != null)
             {
@@ -1108,10 +1108,11 @@ namespace game
             forced_user_interaction_trigger = null;
             user_input_req.active = false;
 
+            wcamera.Detach();
+            wcamera = null;
             Location.Deassemble(curr_loc);
             curr_loc = null;
             curr_loc_id = 0;
-            wcamera.Detach();
             Script.PoolClear();
             Assets.Unload(location_assets);
             location_assets.Clear();
