@@ -742,14 +742,12 @@ namespace game
 		EFFECT_RESIST_MULT = 44,
 		EVASION_BONUS = 50,
 		EVASION_MULT = 51,
-<<<<<<< HEAD
 		// Modifiers the upgrade rating leaves out.
 		None = NONE,
 		SOCKET_LEVEL = 60,
 		SOCKET_COUNT_GEM = 61,
 		SOCKET_COUNT_CHARM = 62,
 		SPELL_POWER = 63,
-=======
 		/// <summary>
 		/// Damage bonus (and multiplier) with a weapon of one category; the rest change nothing in
 		/// combat.
@@ -764,7 +762,6 @@ namespace game
 		POSTPROCESS = 77,
 		ENERGY = 78,
 		FATIGUE = 79,
->>>>>>> units
 	}
 
 	/// <summary>
@@ -984,12 +981,10 @@ namespace game
 		SPAWNED4 = 32,
 		OVERRIDE = 99,
 		DUMMY = 100,
-<<<<<<< HEAD
 		// States of chests.
 		INTERACTIVE = INTERACT,
 		READT_TO_INTERACT = 33,
 		OPENING = 34,
-=======
 		/// <summary>
 		/// States the game code sets and tests: ACTIVE/READY/IGNORE drive the unit brains, AGGRO
 		/// to INERT are behaviour states their scripts switch on, ACTIVATED is a friend chest's,
@@ -1009,7 +1004,6 @@ namespace game
 		ACTIVATED = 54,
 		RUNE_STONE_CHARGED = 55,
 		RUNE_STONE_SPENT = 56,
->>>>>>> units
 	}
 
 	public enum EnumSex {

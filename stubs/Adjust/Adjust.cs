@@ -1,9 +1,4 @@
-<<<<<<< HEAD
 // Stands in for the Adjust attribution SDK: the events the game tracks are kept in memory.
-=======
-// Stands in for the Adjust attribution SDK: the events the game tracks (by event token) are kept
-// in memory in the order they were sent.
->>>>>>> units
 using System.Collections.Generic;
 
 public static class Adjust

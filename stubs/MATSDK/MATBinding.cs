@@ -1,10 +1,5 @@
-<<<<<<< HEAD
 // Stands in for the MobileAppTracking (MAT) SDK binding: the events the game measures are kept
 // in memory.
-=======
-// Stands in for the Mobile App Tracking SDK (MATSDK): the events the game measures are kept in
-// memory in the order they were sent.
->>>>>>> units
 using System.Collections.Generic;
 
 namespace MATSDK
