@@ -140,15 +140,15 @@ public static class Migration {
 		// A category outside the three HUD slots leaves the list and id as they were, but the
 		// proto id is still remapped.
 		switch (cat) {
-			case EnumEquipmentCategory.HUD_SLOT_1:
+			case EnumEquipmentCategory.WEAPON_MELEE:
 				gem_data.list = (uint)EnumItemList.HUD_1;
 				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_1, uid);
 			break;
-			case EnumEquipmentCategory.HUD_SLOT_2:
+			case EnumEquipmentCategory.WEAPON_RANGED:
 				gem_data.list = (uint)EnumItemList.HUD_2;
 				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_2, uid);
 			break;
-			case EnumEquipmentCategory.HUD_SLOT_3:
+			case EnumEquipmentCategory.WEAPON_MAGIC:
 				gem_data.list = (uint)EnumItemList.HUD_3;
 				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_3, uid);
 			break;
