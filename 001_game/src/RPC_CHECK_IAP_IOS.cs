@@ -6,6 +6,10 @@ namespace game
     /// </summary>
     public class RPC_CHECK_IAP_IOS : IRpc
     {
+        /// <summary>
+        /// The response's error codes: OK when the store's receipt checked out.
+        /// </summary>
+        public static class Error { public const int OK = 0; }
         public IRpcError error;
         public RPC_REQ_CHECK_IAP_IOS req = new RPC_REQ_CHECK_IAP_IOS();
         public RPC_RSP_CHECK_IAP_IOS rsp = new RPC_RSP_CHECK_IAP_IOS();

@@ -1482,6 +1482,10 @@ public class RPC_REGISTER_IAP : IRpc {
 /// isSuccess is true, because isSuccess alone is also true while the call is still pending.
 /// </summary>
 public class RPC_CHECK_IAP_ANDROID : IRpc {
+    /// <summary>
+    /// The response's error codes: OK when the store's receipt checked out.
+    /// </summary>
+    public static class Error { public const int OK = 0; }
     public IRpcError error;
     public RPC_REQ_CHECK_IAP_ANDROID req = new RPC_REQ_CHECK_IAP_ANDROID();
     public RPC_RSP_CHECK_IAP_ANDROID rsp = new RPC_RSP_CHECK_IAP_ANDROID();
