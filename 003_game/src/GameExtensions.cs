@@ -175,25 +175,6 @@ namespace game
         // -- config lookup
 
         /// <summary>
-        /// A diamond pack's amount over the amount its title names: "100 diamonds" rewarding 150
-        /// gives 1.5 (an offer; the bank shows 150 and the title crossed out). 1 when the title
-        /// names no amount.
-        /// </summary>
-        public static float GetMultiplier(this ConfBillingItem bi)
-        {
-            if (bi.reward.Count == 0)
-                return 1f;
-            string title = bi.title;
-            int space = title.IndexOf(' ');
-            if (space < 0)
-                space = title.IndexOf('\u00A0');
-            float named;
-            if (space <= 0 || !float.TryParse(title.Substring(0, space).Replace("'", string.Empty).Replace("\"", string.Empty), out named) || named <= 0)
-                return 1f;
-            return bi.reward[0].amount / named;
-        }
-
-        /// <summary>
         /// Adds the pool prefabs of every library listing res_id; with fallback_to_default, a
         /// resource no library lists gets the default library's prefabs.
         /// </summary>
