@@ -75,6 +75,10 @@ public class StartTests
 			for(int i = 0; i < 900 && !InTown(); i++)
 				EngineLoop.Frame();
 			Assert.True(InTown(), "the start did not reach the town");
+			// The new player's world reaches the server.
+			for(int i = 0; i < 300 && G.REMOTE_STATE_VERSION == 0; i++)
+				EngineLoop.Frame();
+			Assert.NotEqual(0u, G.REMOTE_STATE_VERSION);
 			Assert.Single(host.state.players);
 			id = G.PLAYER_ID;
 			Assert.Equal(host.state.players[0].id, id);

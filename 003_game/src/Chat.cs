@@ -42,6 +42,7 @@ namespace game
         MsgPackDataReader reader;
 
         WebSocket ws = null;
+        System.Threading.Tasks.Task sending = System.Threading.Tasks.Task.CompletedTask;
         List<IMetaStruct> outgoing = new List<IMetaStruct>();
 
         struct WS_Data
@@ -112,7 +113,10 @@ namespace game
             ws.OnMessage += WS_OnMessage;
             ws.OnError += WS_OnError;
             ws.OnClose += WS_OnClose;
-            ws.ConnectAsync();
+            // The library's ...Async calls start their delegates with BeginInvoke, which .NET does not
+            // run: they run on workers here, sends one after another.
+            WebSocket w = ws;
+            System.Threading.Tasks.Task.Run(() => w.Connect());
         }
 
         /// <summary>
@@ -130,7 +134,8 @@ namespace game
             ws.OnMessage -= WS_OnMessage;
             ws.OnError -= WS_OnError;
             ws.OnClose -= WS_OnClose;
-            ws.CloseAsync();
+            WebSocket w = ws;
+            System.Threading.Tasks.Task.Run(() => w.Close());
         }
 
         void DispatchIncoming(IMetaStruct m)
@@ -273,7 +278,8 @@ namespace game
                 return false;
 
             var data = wstream.ToArray();
-            ws.SendAsync(data, completed);
+            WebSocket w = ws;
+            sending = sending.ContinueWith(t => { w.Send(data); if (completed != null) completed(true); });
             return true;
         }
 

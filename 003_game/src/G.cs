@@ -144,6 +144,8 @@ namespace game
         float save_local_stamp = -1f;
         const float SAVE_LOCAL_INTERVAL = 5f;
         bool saving_remote;
+        bool save_again;
+        bool save_again_force;
 
         // -- boot
 
@@ -692,8 +694,15 @@ namespace game
         /// </summary>
         public void TrySave(bool force)
         {
-            if (!Settings.USE_SERVER || player == null || banned || saving_remote || string.IsNullOrEmpty(RPC_TICKET))
+            if (!Settings.USE_SERVER || player == null || banned || string.IsNullOrEmpty(RPC_TICKET))
                 return;
+            // A save asked for while one is on its way follows it.
+            if (saving_remote)
+            {
+                save_again = true;
+                save_again_force |= force;
+                return;
+            }
             StartCoroutine(SaveRemote(force));
         }
 
@@ -707,17 +716,28 @@ namespace game
             p.req.prev_version = REMOTE_STATE_VERSION;
             yield return StartCoroutine(rpc.Call(p));
             saving_remote = false;
-            if (!p.isSuccess())
-                yield break;
+            if (p.isSuccess())
+                OnRemoteSaved(p);
+            if (save_again)
+            {
+                save_again = false;
+                bool again_force = save_again_force;
+                save_again_force = false;
+                TrySave(again_force);
+            }
+        }
+
+        void OnRemoteSaved(RPC_SAVE_WORLD p)
+        {
             if (p.rsp.error == EnumRpcError.BANNED)
             {
                 OnBanned();
-                yield break;
+                return;
             }
             if (p.rsp.error != EnumRpcError.SUCCESS)
             {
                 LogRemote("err:save world " + p.rsp.error);
-                yield break;
+                return;
             }
             REMOTE_STATE_VERSION = p.rsp.version;
             SaveLocal();

@@ -175,6 +175,14 @@ namespace game
         // -- config lookup
 
         /// <summary>
+        /// True when a read or write went through.
+        /// </summary>
+        public static bool isOK(this MetaIoError err)
+        {
+            return err == MetaIoError.OK;
+        }
+
+        /// <summary>
         /// Adds the pool prefabs of every library listing res_id; with fallback_to_default, a
         /// resource no library lists gets the default library's prefabs.
         /// </summary>

@@ -191,7 +191,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal static Component AddComponent(GameObject go, Type type, bool fill)
+		internal static Component AddComponent(GameObject go, Type type, bool fill, bool fill_fields = false)
 		{
 			if(type == null || !typeof(Component).IsAssignableFrom(type))
 				throw new ArgumentException("AddComponent asking for invalid type " + type);
@@ -212,7 +212,7 @@ namespace UnityEngine
 			MonoBehaviour b = c as MonoBehaviour;
 			if((object)b != null)
 				s_behaviours.Add(b);
-			if(fill && go.IsPlaceholder)
+			if(fill_fields && go.IsPlaceholder)
 				Placeholders.FillFields(c);
 			if(go.m_live && s_suspend == 0 && !c.m_destroyed)
 				c.OnLive();

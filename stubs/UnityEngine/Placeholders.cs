@@ -1,7 +1,8 @@
 // Stands in for the prefabs and scene objects the project lacks: a blank GameObject flagged as a
-// placeholder, built on demand. A child the code finds by name is made, a component it gets is added,
-// and the editor-set fields of a script added to one (public or [SerializeField] fields of
-// GameObject/Component types, and arrays or lists of them, left null) get new placeholder children.
+// placeholder, built on demand. A child the code finds by name is made, a component it gets is added
+// as the prefab would hold it, and the editor-set fields of such a script (public or [SerializeField]
+// fields of GameObject/Component types, and arrays or lists of them, left null) get new placeholder
+// children. A component the code adds itself (AddComponent) starts with its fields unset, as in Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,7 +27,11 @@ namespace UnityEngine
 			if(!typeof(Component).IsAssignableFrom(type)) return null;
 			type = Concrete(type);
 			if(type.IsAbstract || type.ContainsGenericParameters) return null;
-			return go.AddComponent(type);
+			// A prefab holds one script of a kind: an object holding a Unit holds no Character too.
+			foreach(Component c in go.m_components)
+				if(!c.m_destroyed && c.GetType().Assembly != typeof(GameObject).Assembly && type.IsSubclassOf(c.GetType()))
+					return null;
+			return EngineLoop.AddComponent(go, type, true, true);
 		}
 
 		// A blank prefab: not in the scene until instantiated.
