@@ -291,10 +291,17 @@ namespace game
                 loading.SetLoadingMilestone(caption, progress);
         }
 
+        /// <summary>
+        /// A new config extension replaced some configs: the offers, built from configs, are
+        /// registered again.
+        /// </summary>
         void OnExtensionLoaded(bool changed)
         {
-            if (changed)
-                Log.Info("Config extension changed: " + conf.GetExtensionSummary());
+            if (!changed)
+                return;
+            Log.Info("Config extension changed: " + conf.GetExtensionSummary());
+            if (player != null)
+                SpecialOffers.AutoRegisterAll(true);
         }
 
         /// <summary>
