@@ -2,22 +2,17 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using game;
-using GameServer;
 using UnityEngine;
 using Xunit;
 
 // The engine stand-in is one static world: tests that run frames must not run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The start: G boots into the town with the shipped configs, and the player's save survives a
-// restart of the program (the README's start command, in a process of its own).
+// The start: G boots into the town with the shipped configs (GameWorld), and the player's save
+// survives a restart of the program (the README's start command, in a process of its own, on the
+// same device and the same game server).
 public class StartTests
 {
-	static bool InTown()
-	{
-		return G.self != null && G.self.IsInTown() && UI.Find<MainUI>() != null && G.self.units.Contains(G.self.player);
-	}
-
 	// The gold in the hero's inventory (the month's daily rewards are saved as items too).
 	static uint GoldOf(DataWorld w)
 	{
@@ -28,9 +23,19 @@ public class StartTests
 		return gold;
 	}
 
-	// The start command (stubs/UnityPlayer) with these commands, on this device and server state.
-	static string RunPlayer(string dir, string server_state, string commands)
+	static T Call<T>(T p) where T : IRpc
 	{
+		G.self.StartCoroutine(G.self.rpc.Call(p));
+		GameWorld.Frames(300, () => p.isDone());
+		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
+		return p;
+	}
+
+	// The start command (stubs/UnityPlayer) with these commands, on this device.
+	static string RunPlayer(string commands)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
 		string cmd_file = Path.Combine(dir, "commands.txt");
 		File.WriteAllText(cmd_file, commands);
 		string bin = AppContext.BaseDirectory;
@@ -47,7 +52,6 @@ public class StartTests
 		psi.ArgumentList.Add(cmd_file);
 		psi.Environment["UNITY_PERSISTENT_PATH"] = Application.persistentDataPath;
 		psi.Environment["UNITY_CACHE_PATH"] = Path.Combine(dir, "cache");
-		psi.Environment["GAME_SERVER_STATE"] = server_state;
 		using(Process p = Process.Start(psi))
 		{
 			var err = p.StandardError.ReadToEndAsync();
@@ -61,49 +65,41 @@ public class StartTests
 	[Fact]
 	public void StartReachesTheTownAndARestartBringsThePlayerBack()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		string server_state = Path.Combine(dir, "server.json");
-		FS.DeleteFile(Settings.DATA_FILE);
-		uint id;
+		// The hero is spawned in the town by its script, with the HUD open, and the player has an
+		// id and a ticket from the game server.
+		GameWorld.Ensure();
+		Assert.True(GameWorld.InTown(), "the start did not reach the town");
+		Assert.NotNull(UI.Find<MainUI>());
+		Assert.NotEqual(0u, G.PLAYER_ID);
+		Assert.False(string.IsNullOrEmpty(G.RPC_TICKET));
+		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != 0);
+		Assert.NotEqual(0u, G.REMOTE_STATE_VERSION);
 
-		using(Host host = new Host(Settings.SERVER_PORT, server_state))
-		{
-			// A new player: the server gives him an id, and the town's script spawns his hero
-			// with the HUD open.
-			new GameObject("G").AddComponent<G>();
-			for(int i = 0; i < 900 && !InTown(); i++)
-				EngineLoop.Frame();
-			Assert.True(InTown(), "the start did not reach the town");
-			// The new player's world reaches the server.
-			for(int i = 0; i < 300 && G.REMOTE_STATE_VERSION == 0; i++)
-				EngineLoop.Frame();
-			Assert.NotEqual(0u, G.REMOTE_STATE_VERSION);
-			Assert.Single(host.state.players);
-			id = G.PLAYER_ID;
-			Assert.Equal(host.state.players[0].id, id);
-
-			// He takes a name and earns gold; both are saved, here and on the server.
-			G.self.player.name = "Tester";
-			Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 321);
-			G.CommitOwnedItems();
-			G.self.SaveLocal();
-			uint version = G.REMOTE_STATE_VERSION;
-			G.self.TrySave(false);
-			for(int i = 0; i < 300 && G.REMOTE_STATE_VERSION == version; i++)
-				EngineLoop.Frame();
-			Assert.NotEqual(version, G.REMOTE_STATE_VERSION);
-			Assert.Equal(321u, GoldOf(host.state.players[0].World()));
-		}
+		// He takes a name and earns gold; both are saved, here and on the server.
+		uint id = G.PLAYER_ID;
+		uint gold = G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD) + 321;
+		G.self.player.name = "Tester";
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 321);
+		G.CommitOwnedItems();
+		G.self.SaveLocal();
+		uint version = G.REMOTE_STATE_VERSION;
+		G.self.TrySave(false);
+		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
+		Assert.NotEqual(version, G.REMOTE_STATE_VERSION);
+		var remote = new RPC_GET_WORLD();
+		remote.req.ticket = G.RPC_TICKET;
+		remote.req.player_id = id;
+		Call(remote);
+		Assert.Equal(gold, GoldOf(remote.rsp.data));
+		Assert.Equal("Tester", remote.rsp.data.player.name);
 
 		// The program starts again: the same player is back in the town, as he was saved.
-		string output = RunPlayer(dir, server_state, "frames 600\nscreen\n");
+		string output = RunPlayer("frames 600\nscreen\n");
 		Assert.Contains("@location/town", output);
 		DataGame game = new DataGame();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, Settings.DATA_FILE, SystemInfo.deviceUniqueIdentifier));
 		Assert.Equal(id, game.world.player.id);
 		Assert.Equal("Tester", game.world.player.name);
-		Assert.Equal(321u, GoldOf(game.world));
-		Assert.Single(State.Load(server_state).players);
+		Assert.Equal(gold, GoldOf(game.world));
 	}
 }

@@ -1034,78 +1034,88 @@ namespace game
         /// </summary>
         public IEnumerator GoToLocation(uint id, uint level = 0, bool from_arena = false)
         {
-            if (changing_location)
+            // Not before the player is loaded (the start goes to the town itself), nor during another
+            // travel.
+            if (changing_location || player == null)
                 yield break;
             changing_location = true;
-            ProtoLocation proto = conf.Get<ProtoLocation>(id);
-
-            if (curr_loc != null)
+            // An error on the way ends the travel, and the next one can start.
+            try
             {
-                UI.CloseAll();
-                yield return StartCoroutine(UI.OpenWait<ChangeLevelWithInfoUI>());
-                LeaveLocation();
+                ProtoLocation proto = conf.Get<ProtoLocation>(id);
+
+                if (curr_loc != null)
+                {
+                    UI.CloseAll();
+                    yield return StartCoroutine(UI.OpenWait<ChangeLevelWithInfoUI>());
+                    LeaveLocation();
+                }
+
+                load_info = new AssetsLoadInfo();
+                location_assets.Clear();
+                AddLocationAssets(proto, location_assets);
+                int total = location_assets.Count;
+                yield return StartCoroutine(Assets.Load(this, delegate (Assets.LoadStatus st)
+                {
+                    AssetsLoadInfo info = load_info;
+                    info.progress = total > 0 ? (float)(st.idx + 1) / total : 1f;
+                    info.download_progress = st.download_progress;
+                    info.download_size = st.dlc_info != null && !st.dlc_cached ? st.dlc_info.size : 0;
+                    load_info = info;
+                }, location_assets, true));
+                load_info.progress = 1f;
+
+                curr_loc = Location.Assemble(proto, level);
+                curr_loc_id = id;
+                in_tutorial = id == TUTORIAL_ID;
+                arena_num = 0;
+                battle_mode = false;
+                level_stats.Reset();
+                // Each location brings its camera rig.
+                wcamera = curr_loc.gameObject.GetChild("camera").GetComponent<WorldCamera>();
+                wcamera.Init();
+                Combat.Init(wcamera);
+                TileSystem ts = curr_loc.GetComponentInChildren<TileSystem>();
+                if (ts != null)
+                {
+                    RotorzGraph.Init(astar, ts);
+                    grid_graph = astar.astarData.graphs[0] as GridGraph;
+                }
+                InitLootGenerators(id);
+                curr_loc.SetLighting(lighting);
+                player.boosters.OnGoToLocation();
+                if (IsInTown())
+                {
+                    player.combat.MaxHP();
+                    PromoEvents.RemoveRegionModifiers();
+                }
+                else
+                {
+                    PromoEvents.ApplyRegionModifiers();
+                }
+
+                yield return StartCoroutine(UI.OpenWait<MainUI>());
+                curr_loc.Enter();
+                curr_loc.LogEnter();
+                if (!IsInTown())
+                    UI.Open<StartLevelUI>();
+                if (from_arena)
+                    ArenaUI.Show(true);
+                if (BOT_RUNNING)
+                    Bot.StartLocation(PLAYER_ID, curr_loc.short_name);
+                PlayActualMusic();
+                MailboxUpdateShining();
+
+                UI.Close<ChangeLevelWithInfoUI>();
+                UI.Close<LoadingUI>();
+                DownloadBackgroundUI.ShowIfNeeded();
+                changing_location = false;
+                TrySaveLocal();
             }
-
-            load_info = new AssetsLoadInfo();
-            location_assets.Clear();
-            AddLocationAssets(proto, location_assets);
-            int total = location_assets.Count;
-            yield return StartCoroutine(Assets.Load(this, delegate (Assets.LoadStatus st)
+            finally
             {
-                AssetsLoadInfo info = load_info;
-                info.progress = total > 0 ? (float)(st.idx + 1) / total : 1f;
-                info.download_progress = st.download_progress;
-                info.download_size = st.dlc_info != null && !st.dlc_cached ? st.dlc_info.size : 0;
-                load_info = info;
-            }, location_assets, true));
-            load_info.progress = 1f;
-
-            curr_loc = Location.Assemble(proto, level);
-            curr_loc_id = id;
-            in_tutorial = id == TUTORIAL_ID;
-            arena_num = 0;
-            battle_mode = false;
-            level_stats.Reset();
-            // Each location brings its camera rig.
-            wcamera = curr_loc.gameObject.GetChild("camera").GetComponent<WorldCamera>();
-            wcamera.Init();
-            Combat.Init(wcamera);
-            TileSystem ts = curr_loc.GetComponentInChildren<TileSystem>();
-            if (ts != null)
-            {
-                RotorzGraph.Init(astar, ts);
-                grid_graph = astar.astarData.graphs[0] as GridGraph;
+                changing_location = false;
             }
-            InitLootGenerators(id);
-            curr_loc.SetLighting(lighting);
-            player.boosters.OnGoToLocation();
-            if (IsInTown())
-            {
-                player.combat.MaxHP();
-                PromoEvents.RemoveRegionModifiers();
-            }
-            else
-            {
-                PromoEvents.ApplyRegionModifiers();
-            }
-
-            yield return StartCoroutine(UI.OpenWait<MainUI>());
-            curr_loc.Enter();
-            curr_loc.LogEnter();
-            if (!IsInTown())
-                UI.Open<StartLevelUI>();
-            if (from_arena)
-                ArenaUI.Show(true);
-            if (BOT_RUNNING)
-                Bot.StartLocation(PLAYER_ID, curr_loc.short_name);
-            PlayActualMusic();
-            MailboxUpdateShining();
-
-            UI.Close<ChangeLevelWithInfoUI>();
-            UI.Close<LoadingUI>();
-            DownloadBackgroundUI.ShowIfNeeded();
-            changing_location = false;
-            TrySaveLocal();
         }
 
         void LeaveLocation()
