@@ -1,0 +1,227 @@
+using System.Collections;
+using System.Collections.Generic;
+using game;
+using UnityEngine;
+using Xunit;
+
+// The world and social jobs (map, dungeons, treasure search, daily rewards, mailbox, arena) in the
+// booted game (GameWorld), with the shipped configs and the game server's stand-in.
+public class WorldJobsTests
+{
+	public WorldJobsTests()
+	{
+		GameWorld.Ensure();
+		Assert.True(GameWorld.InTown(), "the game did not start in the town");
+	}
+
+	static void Frames(int max, System.Func<bool> done)
+	{
+		for(int i = 0; i < max && !done(); i++)
+			EngineLoop.Frame();
+		Assert.True(done(), "not reached in " + max + " frames");
+	}
+
+	static void Run(IEnumerator co)
+	{
+		bool finished = false;
+		G.self.StartCoroutine(Wrap(co, () => finished = true));
+		Frames(600, () => finished);
+	}
+
+	static IEnumerator Wrap(IEnumerator co, System.Action then)
+	{
+		yield return G.self.StartCoroutine(co);
+		then();
+	}
+
+	// The window open, past its Start.
+	static void Open<T>() where T : UIWindowBase
+	{
+		UI.Close<T>();
+		UI.Open<T>();
+		Frames(120, () => UI.Find<T>() != null);
+		for(int i = 0; i < 3; i++)
+			EngineLoop.Frame();
+	}
+
+	static uint Amount(uint stock)
+	{
+		return G.self.player.inventory.GetTotalAmount(stock);
+	}
+
+	static uint KEYSTONE = Configs.ID("@stock/keystones/fields");
+
+	// The farmlands dungeon with no progress.
+	static Dungeon Fresh()
+	{
+		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/farmlands"));
+		farm.Load(new DataDungeon { id = farm.proto.id });
+		return farm;
+	}
+
+	// Wins every level of the dungeon's current difficulty, taking the last level's reward.
+	static void PlayDifficulty(Dungeon d)
+	{
+		d.StartLevel();
+		while(true)
+		{
+			bool last = d.IsLastLevel();
+			if(last)
+				foreach(ItemAmount r in d.RollReward())
+					Economics.Reward(EnumEventContext.DUNGEON_PLAY, r.proto_id, r.amount);
+			d.CompleteLevel();
+			if(last)
+				return;
+		}
+	}
+
+	[Fact]
+	public void DungeonDifficultiesGiveStarsAndRewardsAndTheStarsOpenTheGate()
+	{
+		var farm = Fresh();
+		var woods = WorldNavigator.FindDungeon(Configs.ID("@dungeon/woods"));
+		RegionGate gate = WorldNavigator.FindGate(Configs.ID("@gate/forest"));
+		gate.Load(new DataGate { id = gate.proto.id });
+		Assert.True(WorldNavigator.CalculateCompletion().CanEnter(farm));
+		Assert.False(gate.IsAvailable());
+		uint gold = Amount((uint)EnumStock.GOLD);
+		uint keys = Amount(KEYSTONE);
+
+		PlayDifficulty(farm);
+		Assert.Equal(1, farm.difficults_done);
+		Assert.Equal(1, farm.difficulty);
+		Assert.True(Limits.Reached(farm.GetReplayLimit()));
+		Assert.True(gate.IsAvailable());
+		Assert.False(WorldNavigator.CalculateCompletion().CanOpenForFree(gate));
+
+		PlayDifficulty(farm);
+		PlayDifficulty(farm);
+		GameCompletionInfo done = WorldNavigator.CalculateCompletion();
+		Assert.Equal(3, done.stars_collected);
+		Assert.Equal(gold + 600, Amount((uint)EnumStock.GOLD));
+		Assert.Equal(keys + 3, Amount(KEYSTONE));
+		Assert.False(done.CanEnter(woods));
+
+		Assert.True(done.CanOpenForFree(gate));
+		Assert.True(gate.Unlock(false));
+		Assert.True(WorldNavigator.CalculateCompletion().CanEnter(woods));
+	}
+
+	[Fact]
+	public void TreasureSearchRoomIsPlayedForKeystonesAndItsRewardRoomCompletesTheDifficulty()
+	{
+		var farm = Fresh();
+		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
+		var data = new DataTreasureSearchDungeon();
+		data.reset();
+		data.id = ts.proto.id;
+		ts.Load(data);
+		Assert.False(WorldNavigator.CalculateCompletion().CanEnter(ts));
+		PlayDifficulty(farm);
+		Assert.True(WorldNavigator.CalculateCompletion().CanEnter(ts));
+
+		ConfStockPrice cost = ts.GetDifficultyConf().play_cost;
+		uint keys = Amount(KEYSTONE);
+		Assert.True(Economics.Spend(EnumEventContext.DUNGEON_PASS, cost.stock, cost.amount));
+		Assert.Equal(keys - cost.amount, Amount(KEYSTONE));
+
+		ts.PlayRewardRoom();
+		Assert.True(ts.IsInPlay() && ts.IsPlayingRewardRoom());
+		// The room's random stream replays from its seed.
+		float first = ts.Random();
+		ts.ResetRandomSeed();
+		Assert.Equal(first, ts.Random());
+
+		for(int i = ts.GetLevels().Count; i > 0; i--)
+			ts.CompleteLevel();
+		Assert.True(ts.IsDifficultyCompleted());
+		Assert.Equal(1u, ts.GetDifficultiesDone());
+		Assert.False(ts.IsDifficultyLocked(1));
+		Assert.True(ts.IsDifficultyUnlocked());
+	}
+
+	[Fact]
+	public void DailyRewardUnlocksADayAndItsSlotClaimsTheReward()
+	{
+		DailyRewards.Refresh();
+		DailyReward today = DailyRewards.Get(0);
+		Assert.True(today.IsUnlocked());
+		InventoryItem reward = today.CalcActualReward();
+		uint before = Amount(reward.proto_id);
+
+		Open<DailyRewardUI>();
+		GameObject slot = null;
+		foreach(IdRef r in UI.Find<DailyRewardUI>().GetComponentsInChildren<IdRef>())
+			if(r.id == 0 && r.gameObject.activeInHierarchy)
+				slot = r.gameObject;
+		slot.SendMessage("OnClick");
+		Frames(300, () => Amount(reward.proto_id) > before);
+
+		Assert.True(today.IsClaimed());
+		Assert.Equal(before + (uint)reward.amount, Amount(reward.proto_id));
+	}
+
+	[Fact]
+	public void MailboxNewsLetterGivesItsReward()
+	{
+		Wall.OnSynced(new List<DataWall>());
+		Assert.Equal(1, WallHelper.CountNewAndValid((uint)G.time_stamp));
+		uint gold = Amount((uint)EnumStock.GOLD);
+
+		Open<MailboxUI>();
+		MailRef row = null;
+		foreach(MailRef r in UI.Find<MailboxUI>().GetComponentsInChildren<MailRef>())
+			row = r;
+		row.gameObject.SendMessage("OnClick");
+		UI.Find<MailboxUI>().GetChild("letter_container/claim_btn").SendMessage("OnClick");
+		Frames(300, () => Amount((uint)EnumStock.GOLD) == gold + 500);
+
+		Assert.Equal(0, WallHelper.CountNewAndValid((uint)G.time_stamp));
+		// Read once: the news is not posted again.
+		Wall.OnSynced(new List<DataWall>());
+		Assert.Equal(0, WallHelper.CountNewAndValid((uint)G.time_stamp));
+	}
+
+	static T Call<T>(T p) where T : IRpc
+	{
+		Run(G.self.rpc.Call(p));
+		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
+		return p;
+	}
+
+	[Fact]
+	public void ArenaFightAgainstAnotherPlayerRaisesTheRating()
+	{
+		// Another player in the arena, with a companion.
+		var create = Call(new RPC_CREATE_PLAYER());
+		uint b = create.rsp.player_id;
+		var w = new DataWorld();
+		w.player.id = b;
+		w.player.name = "Defender";
+		w.player.level = 3;
+		w.collections.companions.Add(new DataCompanion { player_id = b, id = (uint)EnumCompanionKind.PVP_FRIEND, friend_id = 77, level = 3, name = "Ally", fb_id = "", vk_id = "" });
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = create.rsp.ext_id;
+		save.req.data = w;
+		Call(save);
+		var login = new RPC_PVP_ARENA_LOGIN();
+		login.req.ticket = create.rsp.ext_id;
+		login.req.companion_exists = 1;
+		login.req.companion_is_fresh = 1;
+		Call(login);
+
+		Run(PvpArena.LoginCoroutine());
+		Assert.True(PvpArena.logged_in);
+		uint rating = PvpArena.pvp_rating;
+		Run(PvpArena.RequestOpponents());
+		PvpArena.OpponentSpec o = PvpArena.GetOpponentAt(0);
+		Assert.Equal(b, o.player.player_id);
+
+		PvpArena.Fight(0);
+		Frames(600, () => PvpArena.IsOnArena());
+		PvpArena.EndFight(true);
+		Frames(600, () => UI.Find<ArenaResultScreen>() != null);
+		Run(PvpArena.LoginCoroutine());
+		Assert.Equal(rating + (uint)o.outcomes.win_outcome, (uint)PvpArena.pvp_rating);
+	}
+}
