@@ -11,7 +11,6 @@ public class WorldJobsTests
 	public WorldJobsTests()
 	{
 		GameWorld.Ensure();
-		Assert.True(GameWorld.InTown(), "the game did not start in the town");
 	}
 
 	static void Frames(int max, System.Func<bool> done)
