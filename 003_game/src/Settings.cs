@@ -14,8 +14,15 @@ namespace game {
         public static readonly bool USE_TIME_SYNC = true;
         public static readonly bool USE_LZ4_CONFIGS = true;
         
-        // The game server's and chat server's stand-ins (stubs/GameServer) listen on this port.
-        public static readonly int SERVER_PORT = 18766;
+        // The game server's and chat server's stand-ins (stubs/GameServer) listen on this port
+        // (GAME_SERVER_PORT names another, e.g. for test runs side by side).
+        public static readonly int SERVER_PORT = ServerPort(18766);
+
+        static int ServerPort(int def)
+        {
+            int port;
+            return int.TryParse(System.Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out port) ? port : def;
+        }
         public static readonly string RPC_GATEWAY = "http://127.0.0.1:" + SERVER_PORT + "/gateway";
         public static readonly string URL_LOG_ERR = "http://rpggp.example/rpggp/cerr.php";
         public static readonly string URL_STAT = "http://rpggp.example/rpggp/stat.php";
