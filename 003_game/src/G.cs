@@ -48,8 +48,8 @@ namespace game
         static readonly VarName IAP_COUNT = new VarName("IAP_COUNT");
 
         // The prefabs G and the systems it starts instantiate before any window or location
-        // loads its own.
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring" };
+        // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -185,7 +185,14 @@ namespace game
             Assets.LoadSync(CORE_PREFABS);
 
             UI.Init(gameObject);
+            // The windows opened as already loaded (UI.OpenLoaded): their prefabs stay loaded from
+            // the start.
             Assets.LoadSync(UI.GetPrefabDeps<ConnectingScreen>());
+            Assets.LoadSync(UI.GetPrefabDeps<CountersUI>());
+            Assets.LoadSync(UI.GetPrefabDeps<RegularItemInfoUI>());
+            Assets.LoadSync(UI.GetPrefabDeps<AbilityItemInfoUI>());
+            Assets.LoadSync(UI.GetPrefabDeps<BoosterItemInfoUI>());
+            Assets.LoadSync(UI.GetPrefabDeps<BoosterIconInfoUI>());
 
             Script.RegisterAll();
             bhl.BHL_Bindings.Register(bhl.Interpreter.instance.globs);
