@@ -50,7 +50,7 @@ namespace game
         /// </summary>
         private void InitSet(Inventory ab_set)
         {
-            ab_set.Init(SET_SIZE, SET_SIZE);
+            ab_set.Init(SET_SIZE, SET_SIZE, 0, null);
             ab_set.OnChange += Refresh;
         }
 
@@ -463,7 +463,7 @@ namespace game
             var eq = this.EnsureComponent<Equipment>();
             if (ab.is_consumable)
             {
-                if (!eq.ConsumeItem(ab.proto.consumes))
+                if (!eq.ConsumeItem(ab.proto.consumes, 1))
                 {
                     return false;
                 }

@@ -113,7 +113,7 @@ namespace game
             int priority = GetPriority(EnumSocialNetwork.FB);
             // Relative to FB, so repeated calls never drift: with FB at 2, VK is 3 for RU and 1
             // otherwise.
-            if (L.language == EnumLanguage.RU) {
+            if (L.language == EnumLanguage.ru) {
                 SetPriority(EnumSocialNetwork.VK, priority + 1);
             }
             else {
