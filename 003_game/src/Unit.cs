@@ -180,46 +180,44 @@ namespace game
             col_capsule.enabled = true;
             sel_capsule.enabled = true;
 
+            // Every component is taken first, so whatever a purge or init below sets off finds
+            // them all in place.
             ai = ReuseComponent<AI>();
-            ai.Reset();
             memory = ReuseComponent<Memory>();
-            memory.Init(ai.brain.memory);
-
+            combat = ReuseComponent<CombatUnit>();
             modifiers = ReuseComponent<Modifiers>();
-            modifiers.Purge();
             stat_effects = ReuseComponent<StatusEffects>();
+            actions = ReuseComponent<ScriptActions>();
+            loot = ReuseComponent<LootItems>();
+            inventory = ReuseComponent<Inventory>();
+            equipment = ReuseComponent<Equipment>();
+            abilities = ReuseComponent<Abilities>();
+            boosters = ReuseComponent<Boosters>();
+            booster_icons = ReuseComponent<BoosterIconManager>();
+            seeker = ReuseComponent<ReusableSeeker>();
+            nav_guo = ReuseComponent<NavGridOccupation>();
+
+            ai.Reset();
+            memory.Init(ai.brain.memory);
+            combat.Purge();
+            modifiers.Purge();
             stat_effects.Purge();
             stat_effects.SetTweaks(proto.status_effect_tweaks);
-
-            actions = ReuseComponent<ScriptActions>();
             actions.Init(proto.actions);
-            loot = ReuseComponent<LootItems>();
             loot.Purge();
-
-            inventory = ReuseComponent<Inventory>();
             inventory.Purge();
             inventory.Init((int)proto.inventory_capacity, 18, 3, this is Character ? "@config/inventory_upgrade/player" : null);
-
-            equipment = ReuseComponent<Equipment>();
             equipment.Purge();
             for (int i = 0; i < proto.equipment_slots.Count; ++i)
                 equipment.AddSlot(proto.equipment_slots[i]);
-
-            abilities = ReuseComponent<Abilities>();
             abilities.Purge();
-            boosters = ReuseComponent<Boosters>();
             boosters.Purge();
-            booster_icons = ReuseComponent<BoosterIconManager>();
             booster_icons.Purge();
 
-            combat = ReuseComponent<CombatUnit>();
-            combat.Purge();
             combat.Init(proto.level, proto.max_health, CalcCombatRadius());
             combat.move_speed_base = proto.move_speed_per_sec;
 
-            seeker = ReuseComponent<ReusableSeeker>();
             seeker.Purge();
-            nav_guo = ReuseComponent<NavGridOccupation>();
             nav_guo.Purge();
             nav_guo.auto_update = proto.update_guo == 1;
             nav_guo.bounds_coeff = proto.bounds_coeff_guo;
