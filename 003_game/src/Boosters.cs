@@ -267,15 +267,6 @@ public class Boosters : EntityComponent, IReleasable, IReusable {
         NotifyDrink(item);
     }
 
-    /// <summary>
-    /// Drink as an OnDrink listener: another hero's drink (the equipment window's copy) is
-    /// drunk here too.
-    /// </summary>
-    public void Drink(InventoryItem item)
-    {
-        Drink(item, false);
-    }
-
     void NotifyChange()
     {
         if (OnChange != null) {

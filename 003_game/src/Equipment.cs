@@ -679,7 +679,7 @@ namespace game {
 			}
 		}
 
-		public bool ConsumeItem(uint proto_id, uint amount) {
+		public bool ConsumeItem(uint proto_id, uint amount = 1) {
 			EquipmentSlot es = FindItemSlot(proto_id);
 			if(es == null) {
 				return false;

@@ -85,5 +85,27 @@ namespace game
             pos.y += dy;
             go.transform.position = cam.ScreenToWorldPoint(pos);
         }
-}
+
+        /// <summary>
+        /// A modifier as the item windows list it: "+5 Defense", "+10% Attack" (multipliers are
+        /// fractions shown as percents).
+        /// </summary>
+        public static string GetDescription(this ConfModifier mod)
+        {
+            string type = mod.type.ToString();
+            bool percent = type.Contains("MULT");
+            float v = percent ? mod.value * 100f : mod.value;
+            float shown = Mathf.Round(Mathf.Abs(v) * 10f) / 10f;
+            return string.Format(percent ? "{0}{1}% {2}" : "{0}{1} {2}", v < 0f ? "-" : "+", shown, L.T(ModifierStatName(type)));
+        }
+
+        /// <summary>
+        /// The stat a modifier changes, from its name: ATTACK_BONUS_MELEE gives "Attack melee".
+        /// </summary>
+        static string ModifierStatName(string type)
+        {
+            string name = type.Replace("_BONUS", "").Replace("_MULT", "").Replace("_LOCAL", "").Replace("_INRPC", "").Replace('_', ' ').ToLowerInvariant();
+            return name.Length > 0 ? char.ToUpperInvariant(name[0]) + name.Substring(1) : name;
+        }
+    }
 }

@@ -174,7 +174,7 @@ namespace game {
     public void Init(
         int init_total_slots,
         int max_slots,
-        int slots_per_upgrade,
+        int slots_per_upgrade = 0,
         string upgrade_conf_strid = null) {
       TOTAL_SLOTS = init_total_slots;
       if(upgrade_conf_strid != null) {

@@ -25,7 +25,7 @@ public static class LootSpawn
         return CreateItem(proto_id, amount, loot_level, level);
     }
 
-    public static InventoryItem CreateItem(uint proto_id, uint amount, uint loot_level, uint level = 0)
+    public static InventoryItem CreateItem(uint proto_id, uint amount, uint loot_level = 0, uint level = 0)
     {
         InventoryItem item = InventoryItem.Make(proto_id, amount);
         item.loot_level = (int) loot_level;
