@@ -228,6 +228,23 @@ namespace game
                                                                     | 1, index));
         }
 
+        /// <summary>
+        /// How a reward collected from a window reaches the bag: an EXTRACTION is the jeweller's
+        /// bonus popup flying to the bag, its item already collected with the job's other
+        /// rewards (SUPERB), so it is a fake drop (opts bit 4).
+        /// </summary>
+        public enum Kind
+        {
+            NORMAL = 0,
+            SUPERB = 0,
+            EXTRACTION = 4,
+        }
+
+        public static void DropCollectFromUI(Vector3 pos, InventoryItem item, Inventory inventory, Kind kind)
+        {
+            DropCollectFromUI(pos, item, inventory, (int)kind);
+        }
+
         public static void DropCollectFromUI(Vector3 pos, InventoryItem item, Inventory inventory, int opts = 0,
                                              GameObject override_ui_target = null)
         {
