@@ -1,0 +1,151 @@
+using System.Collections.Generic;
+using System.Linq;
+using game;
+using Xunit;
+
+// The item jobs on the booted game (GameWorld) with the shipped configs: a chest's loot rolled from
+// its proto, a weapon equipped from the bag, buying at the trader's price with and without the gold,
+// and the blacksmith's timed upgrade that takes its ingredients and makes the upgraded item.
+public class ItemJobsTests
+{
+	static uint Id(string strid)
+	{
+		return G.conf.ValidID(strid);
+	}
+
+	static int SlotOf(Inventory inv, uint proto_id)
+	{
+		for(int i = 0; i < inv.TOTAL_SLOTS; i++)
+			if(inv.GetSlot(i).proto_id == proto_id)
+				return i;
+		return -1;
+	}
+
+	static InventoryItem Spawn(string strid, uint loot_level)
+	{
+		return LootSpawn.CreateItem(Id(strid), 1, loot_level);
+	}
+
+	[Fact]
+	public void AChestProtoRollsOneGearPieceAndGoldAtItsLevel()
+	{
+		GameWorld.Ensure();
+		for(int n = 0; n < 20; n++)
+		{
+			InventoryItem box = InventoryItem.Make(Id("@item/lockbox/common_1"), 1);
+			box.loot_level = 4;
+			List<InventoryItem> rewards = LockboxRewards.GenerateRewards(ref box);
+			Assert.Equal(2, rewards.Count);
+
+			InventoryItem gear = rewards.Single(r => r.proto is ProtoEquipment);
+			Assert.Equal(4, (int)gear.loot_level);
+			if(gear.proto is ProtoWeapon)
+			{
+				ConfWeaponBaseDamage d = ((ProtoWeapon)gear.proto).base_damage;
+				Assert.InRange((int)gear.extra_value_1, (int)d.min[0], (int)d.min[1]);
+				Assert.InRange((int)gear.extra_value_2, (int)d.max[0], (int)d.max[1]);
+			}
+			else
+			{
+				ProtoArmor armor = Assert.IsType<ProtoArmor>(gear.proto);
+				Assert.InRange((int)gear.extra_value_1, (int)armor.base_armor[0], (int)armor.base_armor[1]);
+			}
+
+			InventoryItem gold = rewards.Single(r => r.proto_id == (uint)EnumStock.GOLD);
+			Assert.InRange(gold.amount, 50, 100);
+		}
+	}
+
+	[Fact]
+	public void EquippingFromTheBagMovesTheWeaponIntoItsSlot()
+	{
+		GameWorld.Ensure();
+		Character p = G.self.player;
+		InventoryItem sword = Spawn("@item/weapon/sword_2", 5);
+		Assert.True(p.inventory.AddItem(sword).IsEmpty());
+		int idx = SlotOf(p.inventory, sword.proto_id);
+		Assert.True(idx >= 0);
+
+		p.equipment.EquipFromInventory(idx);
+
+		InventoryItem held = p.equipment.FindSlot(EnumEquipmentSlot.right_hand).item;
+		Assert.Equal(sword.proto_id, held.proto_id);
+		Assert.Equal((int)sword.extra_value_1, (int)held.extra_value_1);
+		Assert.Equal(sword.proto_id, p.equipment.GetWeaponItem().proto_id);
+		Assert.Equal(-1, SlotOf(p.inventory, sword.proto_id));
+	}
+
+	[Fact]
+	public void BuyingSpendsTheGoldAndAddsTheItemButNotWithoutEnoughGold()
+	{
+		GameWorld.Ensure();
+		Inventory inv = G.self.player.inventory;
+		ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters.First(b => G.conf.Find<ProtoPotion>(b.item.proto_id) != null);
+		uint potion = offer.item.proto_id;
+
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, offer.price + 10);
+		uint gold = inv.GetTotalAmount((uint)EnumStock.GOLD);
+		uint potions = inv.GetTotalAmount(potion);
+
+		Assert.True(Economics.Exchange(InventoryItem.Make(potion, 1), InventoryItem.Make((uint)EnumStock.GOLD, offer.price)));
+		Assert.Equal(gold - offer.price, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
+
+		// Down to one coin short of the price: the purchase is refused and nothing changes.
+		uint left = inv.GetTotalAmount((uint)EnumStock.GOLD);
+		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, left - (offer.price - 1), true));
+		Assert.False(Economics.Exchange(InventoryItem.Make(potion, 1), InventoryItem.Make((uint)EnumStock.GOLD, offer.price)));
+		Assert.Equal(offer.price - 1, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
+	}
+
+	[Fact]
+	public void TheBlacksmithTakesTheIngredientsAndMakesTheUpgradedItemOnTime()
+	{
+		GameWorld.Ensure();
+		Character p = G.self.player;
+		Inventory inv = p.inventory;
+		InventoryItem sword = Spawn("@item/weapon/sword_1", 2);
+		uint helmet = Id("@item/armor/helmet_1");
+		Assert.True(inv.AddItem(sword).IsEmpty());
+		for(int n = 0; n < 2; n++)
+			Assert.True(inv.AddItem(Spawn("@item/armor/helmet_1", 2)).IsEmpty());
+
+		ProtoCraft recipe = CraftRecipes.GetAll(EnumItemList.EQUIP_RECIPES, p)
+			.First(r => InventoryItem.Load(r.source).IsCompatible(sword));
+		Assert.Equal((uint)sword.level + 1, recipe.product.level);
+
+		// The source and the two helmets leave the bag for the craft.
+		var ingreds = Enumerable.Repeat(new CraftIngredient(), recipe.items.Count).ToList();
+		CraftProduction.ResetIngredients(recipe, ingreds);
+		for(int n = 0; n < 2; n++)
+		{
+			int i = SlotOf(inv, helmet);
+			InventoryItem h = inv.GetSlot(i);
+			Assert.True(inv.ConsumeItem(i, h));
+			Assert.True(CraftProduction.AddToIngredients(recipe, ingreds, -1, h));
+		}
+		Assert.True(CraftProduction.ValidateSpecialIngredients(recipe, ingreds));
+		int s = SlotOf(inv, sword.proto_id);
+		Assert.True(inv.ConsumeItem(s, inv.GetSlot(s)));
+		Assert.True(Economics.Spend(EnumEventContext.START_CRAFT, EnumStock.GOLD, recipe.cost));
+
+		CraftJob job = p.craft_prod.NewJob(recipe);
+		Assert.NotNull(job);
+		Assert.Equal(-1, SlotOf(inv, helmet));
+		Assert.Equal(-1, SlotOf(inv, sword.proto_id));
+		Assert.False(job.ready);
+
+		GameWorld.Frames(30 * (int)recipe.time / 2, () => job.ready);
+		Assert.False(job.ready);
+		GameWorld.Frames(30 * (int)recipe.time + 30, () => job.ready);
+		Assert.True(job.ready);
+
+		p.craft_prod.RemoveJob(job);
+		Assert.True(inv.AddItem(job.product).IsEmpty());
+		InventoryItem upgraded = inv.GetSlot(SlotOf(inv, sword.proto_id));
+		Assert.Equal((int)sword.level + 1, (int)upgraded.level);
+		Assert.Equal((int)sword.extra_value_1, (int)upgraded.extra_value_1);
+		Assert.True(Weapon.Make(upgraded).GetAvgDamage() > Weapon.Make(sword).GetAvgDamage());
+	}
+}
