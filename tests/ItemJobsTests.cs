@@ -13,10 +13,11 @@ public class ItemJobsTests
 		return G.conf.ValidID(strid);
 	}
 
-	static int SlotOf(Inventory inv, uint proto_id)
+	// The bag slot holding this very item (same proto, rolls and level), or -1.
+	static int SlotOf(Inventory inv, InventoryItem item)
 	{
 		for(int i = 0; i < inv.TOTAL_SLOTS; i++)
-			if(inv.GetSlot(i).proto_id == proto_id)
+			if(inv.GetSlot(i).IsValid() && inv.GetSlot(i).IsCompatible(item))
 				return i;
 		return -1;
 	}
@@ -63,7 +64,7 @@ public class ItemJobsTests
 		Character p = G.self.player;
 		InventoryItem sword = Spawn("@item/weapon/sword_2", 5);
 		Assert.True(p.inventory.AddItem(sword).IsEmpty());
-		int idx = SlotOf(p.inventory, sword.proto_id);
+		int idx = SlotOf(p.inventory, sword);
 		Assert.True(idx >= 0);
 
 		p.equipment.EquipFromInventory(idx);
@@ -72,7 +73,7 @@ public class ItemJobsTests
 		Assert.Equal(sword.proto_id, held.proto_id);
 		Assert.Equal((int)sword.extra_value_1, (int)held.extra_value_1);
 		Assert.Equal(sword.proto_id, p.equipment.GetWeaponItem().proto_id);
-		Assert.Equal(-1, SlotOf(p.inventory, sword.proto_id));
+		Assert.Equal(-1, SlotOf(p.inventory, sword));
 	}
 
 	[Fact]
@@ -92,8 +93,8 @@ public class ItemJobsTests
 		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
 
 		// Down to one coin short of the price: the purchase is refused and nothing changes.
-		uint left = inv.GetTotalAmount((uint)EnumStock.GOLD);
-		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, left - (offer.price - 1), true));
+		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, inv.GetTotalAmount((uint)EnumStock.GOLD), true));
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, offer.price - 1);
 		Assert.False(Economics.Exchange(InventoryItem.Make(potion, 1), InventoryItem.Make((uint)EnumStock.GOLD, offer.price)));
 		Assert.Equal(offer.price - 1, inv.GetTotalAmount((uint)EnumStock.GOLD));
 		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
@@ -110,30 +111,31 @@ public class ItemJobsTests
 		Assert.True(inv.AddItem(sword).IsEmpty());
 		for(int n = 0; n < 2; n++)
 			Assert.True(inv.AddItem(Spawn("@item/armor/helmet_1", 2)).IsEmpty());
+		uint helmets = inv.GetTotalAmount(helmet);
 
 		ProtoCraft recipe = CraftRecipes.GetAll(EnumItemList.EQUIP_RECIPES, p)
 			.First(r => InventoryItem.Load(r.source).IsCompatible(sword));
 		Assert.Equal((uint)sword.level + 1, recipe.product.level);
 
-		// The source and the two helmets leave the bag for the craft.
+		// The source and two helmets leave the bag for the craft.
 		var ingreds = Enumerable.Repeat(new CraftIngredient(), recipe.items.Count).ToList();
 		CraftProduction.ResetIngredients(recipe, ingreds);
 		for(int n = 0; n < 2; n++)
 		{
-			int i = SlotOf(inv, helmet);
+			int i = inv.FindItemIdx(helmet).i;
 			InventoryItem h = inv.GetSlot(i);
 			Assert.True(inv.ConsumeItem(i, h));
 			Assert.True(CraftProduction.AddToIngredients(recipe, ingreds, -1, h));
 		}
 		Assert.True(CraftProduction.ValidateSpecialIngredients(recipe, ingreds));
-		int s = SlotOf(inv, sword.proto_id);
+		int s = SlotOf(inv, sword);
 		Assert.True(inv.ConsumeItem(s, inv.GetSlot(s)));
 		Assert.True(Economics.Spend(EnumEventContext.START_CRAFT, EnumStock.GOLD, recipe.cost));
 
 		CraftJob job = p.craft_prod.NewJob(recipe);
 		Assert.NotNull(job);
-		Assert.Equal(-1, SlotOf(inv, helmet));
-		Assert.Equal(-1, SlotOf(inv, sword.proto_id));
+		Assert.Equal(helmets - 2, inv.GetTotalAmount(helmet));
+		Assert.Equal(-1, SlotOf(inv, sword));
 		Assert.False(job.ready);
 
 		GameWorld.Frames(30 * (int)recipe.time / 2, () => job.ready);
@@ -143,9 +145,10 @@ public class ItemJobsTests
 
 		p.craft_prod.RemoveJob(job);
 		Assert.True(inv.AddItem(job.product).IsEmpty());
-		InventoryItem upgraded = inv.GetSlot(SlotOf(inv, sword.proto_id));
-		Assert.Equal((int)sword.level + 1, (int)upgraded.level);
-		Assert.Equal((int)sword.extra_value_1, (int)upgraded.extra_value_1);
-		Assert.True(Weapon.Make(upgraded).GetAvgDamage() > Weapon.Make(sword).GetAvgDamage());
+		InventoryItem upgraded = sword;
+		upgraded.level = sword.level + 1;
+		int u = SlotOf(inv, upgraded);
+		Assert.True(u >= 0);
+		Assert.True(Weapon.Make(inv.GetSlot(u)).GetAvgDamage() > Weapon.Make(sword).GetAvgDamage());
 	}
 }

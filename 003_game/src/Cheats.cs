@@ -91,7 +91,7 @@ namespace game
                 // actor equipment list.
                 InventoryItem ii = LootSpawn.Spawn(proto, 1, (uint)G.self.player.xp.level);
                 DataItem item = ii.ToData();
-                item.list = (uint)EnumEquipListID.ActorEquipment;
+                item.list = (uint)EnumItemList.EQUIP;
                 items.Add(item);
             }
 

@@ -156,6 +156,8 @@ namespace game
             conf = new ExtensibleConfigs();
             conf.OnExtensionLoaded = OnExtensionLoaded;
             conf.LoadAll();
+            // Rewards rolled from now on turn gold weapons and mana stones into gold and mana.
+            CostCalc.SubscribeForRewards();
 
             Platform.Init(Settings.IS_AMAZON_BUILD);
             if (!L.TrySwitchToNewlyAddedLanguage())
