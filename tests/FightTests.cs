@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // A location entered from the start runs its fight by the game's own rules: the units' brains find
-// targets, walk up and hit, the goblins die and leave gold, swords and experience, the hero picks the loot up
-// and the location is won.
+// targets, walk up and hit, the goblins die and leave gold, swords and experience, the location is
+// won and the hero picks the loot up.
 public class FightTests
 {
 	static bool Over()
@@ -33,14 +33,25 @@ public class FightTests
 
 		// Both sides close in and trade blows until one side is gone.
 		bool walked = false, hurt = false;
+		// Each pile of gold that falls, counted once.
+		var gold_drops = new System.Collections.Generic.Dictionary<Loot, uint>();
+		System.Func<bool> count_gold = () => {
+			foreach(var l in G.self.loots)
+				if(l.is_interactive && l.item.proto_id == (uint)EnumStock.GOLD && !gold_drops.ContainsKey(l))
+					gold_drops[l] = (uint)l.item.amount;
+			return false;
+		};
 		GameWorld.Frames(3000, () => {
 			walked |= (goblins[0].transform.position - start).sqrMagnitude > 0.25f;
 			hurt |= hero.combat.HP < hero.combat.HP_MAX;
+			count_gold();
 			return Over();
 		});
 		Assert.True(walked, "the goblins did not walk up to the hero");
 		Assert.True(hurt, "the goblins did not hit the hero");
-		Assert.NotNull(UI.Find<VictoryUI>());
+		Assert.True(UI.Find<VictoryUI>() != null, "no victory: defeat " + (UI.Find<DefeatUI>() != null) + ", hero's hit points " + hero.combat.HP);
+		// The last one fades away (UnitDie) and leaves the world.
+		GameWorld.Frames(60, () => count_gold() || !G.self.units.Any(u => u.ntag == 1));
 		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
 		Assert.Equal(2u, hero.combat.kills);
 
@@ -48,18 +59,24 @@ public class FightTests
 		Assert.Equal(level, hero.xp.level);
 		Assert.Equal(xp + 60, hero.xp.current);
 
-		// Their gold and swords lie on the ground until the hero picks them up.
-		uint swords = hero.inventory.GetTotalAmount(G.conf.ValidID("@item/weapon/sword_1"));
-		GameWorld.Frames(120, () => G.self.loots.Count(l => l.is_interactive) >= 4);
+		// Their gold is picked up by itself once the location is won; their swords lie on the ground
+		// until the hero picks them up.
+		uint sword = G.conf.ValidID("@item/weapon/sword_1");
+		uint swords = hero.inventory.GetTotalAmount(sword);
+		GameWorld.Frames(30, count_gold);
+		uint dropped_gold = (uint)gold_drops.Values.Sum(a => (long)a);
+		GameWorld.Frames(300, () => !G.self.loots.Any(l => l.is_interactive && l.item.proto_id == (uint)EnumStock.GOLD)
+			&& G.self.loots.Count(l => l.is_interactive && l.item.proto_id == sword) == 2);
+		uint got_gold = hero.inventory.GetTotalAmount((uint)EnumStock.GOLD) - gold;
+		Assert.Equal(dropped_gold, got_gold);
+		Assert.True(got_gold >= 20, "the goblins dropped too little gold: " + got_gold);
 		var drops = G.self.loots.Where(l => l.is_interactive).ToList();
-		uint dropped_gold = 0;
+		Assert.Equal(2, drops.Count);
 		foreach(var l in drops)
-			if(l.item.proto_id == (uint)EnumStock.GOLD)
-				dropped_gold += (uint)l.item.amount;
-		Assert.True(dropped_gold >= 20, "the goblins dropped too little gold: " + dropped_gold);
-		foreach(var l in drops)
+		{
+			Assert.Equal(sword, l.item.proto_id);
 			Assert.True(Loot.Collect(l));
-		Assert.Equal(gold + dropped_gold, hero.inventory.GetTotalAmount((uint)EnumStock.GOLD));
-		Assert.Equal(swords + 2, hero.inventory.GetTotalAmount(G.conf.ValidID("@item/weapon/sword_1")));
+		}
+		Assert.Equal(swords + 2, hero.inventory.GetTotalAmount(sword));
 	}
 }

@@ -23,16 +23,35 @@ static class GameWorld
 	{
 		if(host == null)
 		{
+			// GAME_TEST_LOG=<file> sends the game's log there (the test runner keeps none).
+			string log = System.Environment.GetEnvironmentVariable("GAME_TEST_LOG");
+			if(!string.IsNullOrEmpty(log))
+			{
+				var w = new StreamWriter(log) { AutoFlush = true };
+				System.Console.SetOut(w);
+				System.Console.SetError(w);
+			}
 			string dir = Path.Combine(Path.GetTempPath(), "units_" + System.Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			host = new Host(Settings.SERVER_PORT, Path.Combine(dir, "server.json"));
+			// The port may still be held for a moment by another test run on this machine.
+			for(int attempt = 0; host == null; attempt++)
+			{
+				try
+				{
+					host = new Host(Settings.SERVER_PORT, Path.Combine(dir, "server.json"));
+				}
+				catch(System.Net.HttpListenerException) when(attempt < 60)
+				{
+					System.Threading.Thread.Sleep(500);
+				}
+			}
 		}
 		if(G.self == null)
 		{
 			FS.DeleteFile(Settings.DATA_FILE);
 			new GameObject("G").AddComponent<G>();
 		}
-		if(!InTown() && G.self.curr_loc_id != G.TOWN_ID)
+		else if(!InTown() && G.self.curr_loc_id != G.TOWN_ID)
 			G.self.TryGoToLocation(G.TOWN_ID);
 		Frames(900, InTown);
 	}

@@ -3,12 +3,13 @@ using game;
 using Xunit;
 
 // What a unit proto drops: its loot list rolled by the game's reward generator (amounts within the
-// configured range, each entry at its chance).
+// configured range, each entry at its chance), as the booted game rolls it.
 public class LootTests
 {
 	[Fact]
 	public void AUnitProtoDropsItsConfiguredLoot()
 	{
+		GameWorld.Ensure();
 		var proto = new ProtoUnit();
 		proto.reset();
 		proto.level = 3;

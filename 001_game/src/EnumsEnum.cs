@@ -776,9 +776,9 @@ namespace game
 		RESTRICT = 4,
 		/// <summary>
 		/// The game uses a nav tag as the index of a node tag (tile category): a unit may walk the
-		/// nodes whose tag bit is set in its nav_tags_bits.
+		/// nodes whose tag bit is set in its nav_tags_bits. ALL is the ground everyone walks,
+		/// SPAWN the monsters' spawn areas (units walk both by default).
 		/// </summary>
-		NORMAL = 0,
 		AI = 3,
 		OUT_OF_VIEW = 5,
 		GOTO_NONSPAWN_FLY = 6,

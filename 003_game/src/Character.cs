@@ -544,6 +544,9 @@ public class Character : Unit, IReleasable, IReusable
 
 	public void Update() {
 		base.Update();
+		// Not yet (or no longer) a unit in the world.
+		if (proto == null)
+			return;
 		UpdateTargetVFX();
 		UpdateGamepadAxes();
 	}

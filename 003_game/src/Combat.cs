@@ -455,7 +455,7 @@ namespace game
 			// walkable. Each retry steps sideways around the target by the cosine-rule angle.
 			while ((screen_check && !origin_on_screen && !IsOnScreen(attack_pos.FromXY() + cc.center, screen_size))
 				|| ((conflicting_unit = FindConflictingAttackPositionUnit(a, attack_pos, t, out conflicting_attack_pos)) != null
-					|| !PosUtils.IsTraversablePosition(attack_pos.FromXY(), EnumNavTag.NORMAL.ToBit())))
+					|| !PosUtils.IsTraversablePosition(attack_pos.FromXY(), EnumNavTag.ALL.ToBit())))
 			{
 				// After max_attempts rotations this direction gives up, so the caller can try the
 				// other side or a wider ring.

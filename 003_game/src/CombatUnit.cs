@@ -311,6 +311,7 @@ namespace game
 		/// </summary>
 		public void Purge()
 		{
+			character = null;
 			party = EnumParty.NONE;
 			orig_radius = 0f;
 			radius = 0f;

@@ -64,7 +64,7 @@ namespace game
 
         /// <summary>
         /// Like New, but takes the object from the pool when one of this prefab is free and holds
-        /// no other kind of EntityRoot; its T component is kept.
+        /// no other kind of EntityRoot; its T component is kept, and purged when reusable.
         /// </summary>
         public static T Reuse<T>(string prefab = "") where T : EntityRoot
         {
@@ -74,6 +74,9 @@ namespace game
             T c = go.GetComponent<T>();
             if (c == null)
                 c = go.AddComponent<T>();
+            var r = c as IReusable;
+            if (r != null)
+                r.Purge();
             return c;
         }
 

@@ -145,6 +145,15 @@ namespace game
 
 				obj.SetActive(obj.name == active_style);
 			}
+			// A prefab built without its style children (a stand-in) gets the style looked up by name.
+			if (label == null)
+			{
+				Transform tfm = transform.Find(active_style);
+				if (tfm != null)
+				{
+					label = tfm.GetComponent<UILabel>();
+				}
+			}
 			return label;
 		}
 

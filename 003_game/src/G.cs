@@ -191,6 +191,8 @@ namespace game
             bhl.BHL_Bindings.Register(bhl.Interpreter.instance.globs);
 
             Sound.Init();
+            // Rewards and loot pass through the gold and mana conversions from the start.
+            CostCalc.SubscribeForRewards();
         }
 
         void Start()

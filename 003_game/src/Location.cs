@@ -313,9 +313,10 @@ namespace game
             else
             {
                 var inventory = G.self.player.inventory;
-                // tutorial end
+                // tutorial end (the tutorial's locations are named, not looked up: a bundle
+                // may ship without them)
                 if ((double)G.self.pmemory.GetOr(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS"), (DynVal)0)
-                    == (double)(DynVal)0 && proto.id == G.conf.ValidID("@location/fields/01_farmlands/a_level_01"))
+                    == (double)(DynVal)0 && proto.strid == "@location/fields/01_farmlands/a_level_01")
                 {
                     NStats.EventBegin("tutorial/end");
                     AmpStats.Event("/tutorial/end");
@@ -325,7 +326,7 @@ namespace game
                     Adjust.trackEvent(AdjustEvent.TUTORIAL_COMPLETE);
                     MATSDK.MATBinding.MeasureEvent("TutorialComplete");
                 }
-                else if (proto.id == G.conf.ValidID("@location/fields/00_tutorial/start"))
+                else if (proto.strid == "@location/fields/00_tutorial/start")
                 {
                     NStats.Event("tutorial/begin", 1u);
                     AmpStats.Event("/tutorial/begin");

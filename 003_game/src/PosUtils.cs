@@ -450,7 +450,7 @@ namespace game
             return nearest.node.position;
         }
 
-        public static Vector3 CapNavPosition(Vector3 pos, EnumNavTag nav_tag = EnumNavTag.NORMAL)
+        public static Vector3 CapNavPosition(Vector3 pos, EnumNavTag nav_tag = EnumNavTag.ALL)
         {
             return CapNavPosition(pos, 0.BitSet((int)nav_tag, true));
         }

@@ -149,15 +149,15 @@ namespace game
             }
         }
 
-        public void Init(ProtoUnit _proto)
+        /// <summary>
+        /// The unit's own state back to a fresh one (its components are purged by Init).
+        /// </summary>
+        public virtual void Purge()
         {
-            proto = _proto;
-
             is_dead = false;
-            is_boss = proto.is_boss > 0;
+            is_boss = false;
             ntag = 0;
             spawn_arena = null;
-            mass = proto.mass;
             hit_count = 0;
             interrupt_stamp = 0;
             non_target_stack = 0;
@@ -170,6 +170,14 @@ namespace game
             tqueue.Clear();
             nav_path.Release();
             ResetIsStuck();
+        }
+
+        public void Init(ProtoUnit _proto)
+        {
+            proto = _proto;
+            Purge();
+            is_boss = proto.is_boss > 0;
+            mass = proto.mass;
 
             anim = EnsureComponent<Animator>();
             controller = EnsureComponent<CharacterController>();
@@ -226,7 +234,7 @@ namespace game
             for (int i = 0; i < proto.nav_tags.Count; ++i)
                 nav_tags_bits = nav_tags_bits.BitSet((int)proto.nav_tags[i], true);
             if (nav_tags_bits == 0)
-                nav_tags_bits = nav_tags_bits.BitSet((int)EnumNavTag.NORMAL, true);
+                nav_tags_bits = nav_tags_bits.BitSet((int)EnumNavTag.ALL, true);
             seeker.traversableTags.tagsSet = nav_tags_bits;
 
             ResetFlags();

@@ -40,6 +40,9 @@ namespace Pathfinding
         {
             if (p.error || p.vectorPath.Count == 0)
                 return;
+            // A path inside one node still goes from the start point to the end point.
+            if (p.vectorPath.Count < 2 && !addPoints)
+                p.vectorPath.Add(p.vectorPath[0]);
             var start = Point(p.startNode, p.originalStartPoint, exactStartPoint);
             var end = Point(p.endNode, p.originalEndPoint, exactEndPoint);
             if (addPoints)

@@ -1,6 +1,7 @@
 // Stands in for Rotorz Tile System (Rotorz.Tile): the tile map the level designer paints, which
 // the game turns into its navigation grid. The levels' painted maps are not here, so a tile system
-// is an open field: RowCount x ColumnCount cells, each painted with the default brush (category 0).
+// is an open field: RowCount x ColumnCount cells, each painted with the default brush, category 1
+// (the game's nav tag ALL, the ground every unit walks; untiled cells are tag 0, unwalkable).
 using UnityEngine;
 
 namespace Rotorz.Tile
@@ -23,7 +24,7 @@ namespace Rotorz.Tile
         public int ColumnCount = 64;
         public Vector3 CellSize = new Vector3(1f, 1f, 1f);
 
-        static readonly Brush default_brush = new Brush();
+        static readonly Brush default_brush = new Brush { category = 1 };
         TileData[,] tiles;
 
         public TileData GetTileOrNull(int row, int column)
