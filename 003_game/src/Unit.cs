@@ -149,15 +149,15 @@ namespace game
             }
         }
 
-        public void Init(ProtoUnit _proto)
+        /// <summary>
+        /// The unit's own state back to a fresh one (its components are purged by Init).
+        /// </summary>
+        public virtual void Purge()
         {
-            proto = _proto;
-
             is_dead = false;
-            is_boss = proto.is_boss > 0;
+            is_boss = false;
             ntag = 0;
             spawn_arena = null;
-            mass = proto.mass;
             hit_count = 0;
             interrupt_stamp = 0;
             non_target_stack = 0;
@@ -170,6 +170,14 @@ namespace game
             tqueue.Clear();
             nav_path.Release();
             ResetIsStuck();
+        }
+
+        public void Init(ProtoUnit _proto)
+        {
+            proto = _proto;
+            Purge();
+            is_boss = proto.is_boss > 0;
+            mass = proto.mass;
 
             anim = EnsureComponent<Animator>();
             controller = EnsureComponent<CharacterController>();
@@ -180,46 +188,44 @@ namespace game
             col_capsule.enabled = true;
             sel_capsule.enabled = true;
 
+            // Every component is taken first, so whatever a purge or init below sets off finds
+            // them all in place.
             ai = ReuseComponent<AI>();
-            ai.Reset();
             memory = ReuseComponent<Memory>();
-            memory.Init(ai.brain.memory);
-
+            combat = ReuseComponent<CombatUnit>();
             modifiers = ReuseComponent<Modifiers>();
-            modifiers.Purge();
             stat_effects = ReuseComponent<StatusEffects>();
+            actions = ReuseComponent<ScriptActions>();
+            loot = ReuseComponent<LootItems>();
+            inventory = ReuseComponent<Inventory>();
+            equipment = ReuseComponent<Equipment>();
+            abilities = ReuseComponent<Abilities>();
+            boosters = ReuseComponent<Boosters>();
+            booster_icons = ReuseComponent<BoosterIconManager>();
+            seeker = ReuseComponent<ReusableSeeker>();
+            nav_guo = ReuseComponent<NavGridOccupation>();
+
+            ai.Reset();
+            memory.Init(ai.brain.memory);
+            combat.Purge();
+            modifiers.Purge();
             stat_effects.Purge();
             stat_effects.SetTweaks(proto.status_effect_tweaks);
-
-            actions = ReuseComponent<ScriptActions>();
             actions.Init(proto.actions);
-            loot = ReuseComponent<LootItems>();
             loot.Purge();
-
-            inventory = ReuseComponent<Inventory>();
             inventory.Purge();
             inventory.Init((int)proto.inventory_capacity, 18, 3, this is Character ? "@config/inventory_upgrade/player" : null);
-
-            equipment = ReuseComponent<Equipment>();
             equipment.Purge();
             for (int i = 0; i < proto.equipment_slots.Count; ++i)
                 equipment.AddSlot(proto.equipment_slots[i]);
-
-            abilities = ReuseComponent<Abilities>();
             abilities.Purge();
-            boosters = ReuseComponent<Boosters>();
             boosters.Purge();
-            booster_icons = ReuseComponent<BoosterIconManager>();
             booster_icons.Purge();
 
-            combat = ReuseComponent<CombatUnit>();
-            combat.Purge();
             combat.Init(proto.level, proto.max_health, CalcCombatRadius());
             combat.move_speed_base = proto.move_speed_per_sec;
 
-            seeker = ReuseComponent<ReusableSeeker>();
             seeker.Purge();
-            nav_guo = ReuseComponent<NavGridOccupation>();
             nav_guo.Purge();
             nav_guo.auto_update = proto.update_guo == 1;
             nav_guo.bounds_coeff = proto.bounds_coeff_guo;
@@ -228,7 +234,7 @@ namespace game
             for (int i = 0; i < proto.nav_tags.Count; ++i)
                 nav_tags_bits = nav_tags_bits.BitSet((int)proto.nav_tags[i], true);
             if (nav_tags_bits == 0)
-                nav_tags_bits = nav_tags_bits.BitSet((int)EnumNavTag.NORMAL, true);
+                nav_tags_bits = nav_tags_bits.BitSet((int)EnumNavTag.ALL, true);
             seeker.traversableTags.tagsSet = nav_tags_bits;
 
             ResetFlags();
