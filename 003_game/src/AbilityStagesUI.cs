@@ -46,7 +46,7 @@ public class AbilityStagesUI : UIWindow<DungeonInfoUI>
             var wnd = GetChild("ability" + (i + 1));
 
             var gem = gems[i];
-            var item = LootSpawn.CreateItem(gem.id, 1);
+            var item = LootSpawn.CreateItem(gem.id, 1, 0);
 
             var abl_cfg = gem.levels[0].ability.AsConf<ProtoAbility>();
             var t = FText.SelectChildLabel(wnd.GetChild("floating_text").transform, Loot.ChooseFtextStyle(item.stock));

@@ -244,11 +244,6 @@ public class Boosters : EntityComponent, IReleasable, IReusable {
     /// A repeat drink of the same proto stacks onto the existing entry and restarts its persistent
     /// script instead of taking a new slot.
     /// </summary>
-    public void Drink(InventoryItem item)
-    {
-        Drink(item, false);
-    }
-
     public void Drink(InventoryItem item, bool force_drink)
     {
         var booster_proto = item.proto as ProtoBooster;

@@ -5,6 +5,28 @@ namespace game
     public static class ProtoAbilityExtensions
     {
         /// <summary>
+        /// Line i of the ability's special description with the numbers that differ from the same
+        /// line of src coloured ("[color]12[-]"); unchanged when every number is the same.
+        /// </summary>
+        public static string SpecialDescComparedTo(this ProtoAbility o, ProtoAbility src, int i, string color)
+        {
+            var old_numbers = new System.Collections.Generic.List<string>();
+            if (src != null && src.special_desc.Count > i)
+            {
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(src.special_desc[i].text, NUMBER))
+                    old_numbers.Add(m.Value);
+            }
+            int n = 0;
+            return System.Text.RegularExpressions.Regex.Replace(o.special_desc[i].text, NUMBER, m => {
+                string old = n < old_numbers.Count ? old_numbers[n] : null;
+                ++n;
+                return old == m.Value ? m.Value : "[" + color + "]" + m.Value + "[-]";
+            });
+        }
+
+        const string NUMBER = @"\d+(\.\d+)?";
+
+        /// <summary>
         /// An ability counts as primary only when it has a primary script and no background script;
         /// one that has both is not primary.
         /// </summary>
