@@ -244,6 +244,11 @@ public class Boosters : EntityComponent, IReleasable, IReusable {
     /// A repeat drink of the same proto stacks onto the existing entry and restarts its persistent
     /// script instead of taking a new slot.
     /// </summary>
+    public void Drink(InventoryItem item)
+    {
+        Drink(item, false);
+    }
+
     public void Drink(InventoryItem item, bool force_drink)
     {
         var booster_proto = item.proto as ProtoBooster;
@@ -260,15 +265,6 @@ public class Boosters : EntityComponent, IReleasable, IReusable {
         AddBooster(item);
         EquipmentScript(booster_proto.equip_script);
         NotifyDrink(item);
-    }
-
-    /// <summary>
-    /// Drink as an OnDrink listener: another hero's drink (the equipment window's copy) is
-    /// drunk here too.
-    /// </summary>
-    public void Drink(InventoryItem item)
-    {
-        Drink(item, false);
     }
 
     void NotifyChange()
