@@ -1,0 +1,133 @@
+using game;
+using UnityEngine;
+using Xunit;
+
+// The screens' jobs, driven through the windows' own handlers in the booted game (GameWorld).
+public class ScreenTests
+{
+	static T Open<T>() where T : UIWindowBase
+	{
+		UI.Close<T>();
+		UI.Open<T>();
+		GameWorld.Frames(120, () => UI.Find<T>() != null);
+		T w = UI.Find<T>();
+		Assert.NotNull(w);
+		// Start and the first Update run on the next frames.
+		GameWorld.Frames(3, () => false);
+		return w;
+	}
+
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	static void DoubleClick(GameObject go)
+	{
+		UIEventListener.Get(go).onDoubleClick(go);
+	}
+
+	static uint Count(uint proto_id)
+	{
+		return G.self.player.inventory.GetTotalAmount(proto_id);
+	}
+
+	static void SetGold(uint gold)
+	{
+		Inventory inv = G.self.player.inventory;
+		uint have = inv.GetTotalAmount((uint)EnumStock.GOLD);
+		if (have > 0)
+			inv.ConsumeItem((uint)EnumStock.GOLD, have);
+		if (gold > 0)
+			Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, gold);
+		Assert.Equal(gold, inv.GetTotalAmount((uint)EnumStock.GOLD));
+	}
+
+	static void Give(string strid)
+	{
+		Economics.Reward(EnumEventContext.DEBUG_ADD, G.conf.Get<ConfBase>(strid).id, 1);
+	}
+
+	[Fact]
+	public void TheShopSellsForGoldAndRefusesWithoutEnough()
+	{
+		GameWorld.Ensure();
+		UI.CloseAll();
+		ShopUI shop = Open<ShopUI>();
+		ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters[0];
+		uint proto_id = offer.item.proto_id;
+		// The boosters tab is the first: its first offer's button.
+		GameObject btn = shop.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item1/buy_gem_btn");
+
+		SetGold(offer.price + 5);
+		uint before = Count(proto_id);
+		Click(btn);
+		Assert.Equal(5u, Count((uint)EnumStock.GOLD));
+		Assert.Equal(before + 1, Count(proto_id));
+
+		// Without the price the booster stays in the shop and the gold window offers more gold.
+		Click(btn);
+		Assert.Equal(5u, Count((uint)EnumStock.GOLD));
+		Assert.Equal(before + 1, Count(proto_id));
+		GameWorld.Frames(60, () => UI.Find<GoldBuyUI>() != null);
+		Assert.NotNull(UI.Find<GoldBuyUI>());
+		UI.CloseAll();
+	}
+
+	[Fact]
+	public void EquippingFromTheBagMovesTheItemIntoItsSlot()
+	{
+		GameWorld.Ensure();
+		UI.CloseAll();
+		ProtoItem helmet = G.conf.Get<ProtoItem>("@item/armor/helmet_1");
+		Equipment eq = G.self.player.equipment;
+		EquipmentSlot slot = eq.FindSlot(helmet.equipment_slot);
+		if (!slot.Empty())
+			eq.UnequipToInventory(slot.item);
+		Give("@item/armor/helmet_1");
+		uint in_bag = Count(helmet.id);
+
+		EquipmentUI ui = Open<EquipmentUI>();
+		Inventory.Index idx = ui.ev.inv_view.inv.FindItemIdx(helmet.id);
+		Assert.True(idx.valid);
+		DoubleClick(ui.ev.inv_view.slots[idx.i]);
+		// The window edits a copy of the hero and writes it back on its next frame.
+		GameWorld.Frames(3, () => false);
+
+		Assert.Equal(helmet.id, eq.FindSlot(helmet.equipment_slot).item.proto_id);
+		Assert.Equal(in_bag - 1, Count(helmet.id));
+		UI.CloseAll();
+	}
+
+	[Fact]
+	public void OpeningAChestFromTheBagGivesOneOfItsRewards()
+	{
+		GameWorld.Ensure();
+		UI.CloseAll();
+		ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
+		Give("@item/lockbox/common_1");
+		Inventory inv = G.self.player.inventory;
+		Inventory.Index idx = inv.FindItemIdx(chest.id);
+		Assert.True(idx.valid);
+		InventoryItem box = inv.GetSlot(idx.i);
+		var rewards = new System.Collections.Generic.List<InventoryItem>(LockboxRewards.Get(ref box));
+		inv.SetItem(idx, box);
+		Assert.NotEmpty(rewards);
+		uint boxes = Count(chest.id);
+		int busy = inv.CountBusySlots();
+
+		UI.Open<LockboxUI>(w => { w.inventory = inv; w.inventory_index = idx.i; });
+		GameWorld.Frames(120, () => UI.Find<LockboxUI>() != null);
+		GameWorld.Frames(3, () => false);
+		LockboxUI ui = UI.Find<LockboxUI>();
+		Click(ui.GetChild("open_btn"));
+
+		Assert.Equal(boxes - 1, Count(chest.id));
+		int got = 0;
+		foreach (InventoryItem r in rewards)
+			if (Count(r.proto_id) > 0)
+				got++;
+		Assert.True(got >= 1);
+		UI.CloseAll();
+	}
+}
