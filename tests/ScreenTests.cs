@@ -52,7 +52,6 @@ public class ScreenTests
 	public void TheShopSellsForGoldAndRefusesWithoutEnough()
 	{
 		GameWorld.Ensure();
-		UI.CloseAll();
 		ShopUI shop = Open<ShopUI>();
 		ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters[0];
 		uint proto_id = offer.item.proto_id;
@@ -71,14 +70,14 @@ public class ScreenTests
 		Assert.Equal(before + 1, Count(proto_id));
 		GameWorld.Frames(60, () => UI.Find<GoldBuyUI>() != null);
 		Assert.NotNull(UI.Find<GoldBuyUI>());
-		UI.CloseAll();
+		UI.Close<GoldBuyUI>();
+		UI.Close<ShopUI>();
 	}
 
 	[Fact]
 	public void EquippingFromTheBagMovesTheItemIntoItsSlot()
 	{
 		GameWorld.Ensure();
-		UI.CloseAll();
 		ProtoItem helmet = G.conf.Get<ProtoItem>("@item/armor/helmet_1");
 		Equipment eq = G.self.player.equipment;
 		EquipmentSlot slot = eq.FindSlot(helmet.equipment_slot);
@@ -96,14 +95,13 @@ public class ScreenTests
 
 		Assert.Equal(helmet.id, eq.FindSlot(helmet.equipment_slot).item.proto_id);
 		Assert.Equal(in_bag - 1, Count(helmet.id));
-		UI.CloseAll();
+		UI.Close<EquipmentUI>();
 	}
 
 	[Fact]
 	public void OpeningAChestFromTheBagGivesOneOfItsRewards()
 	{
 		GameWorld.Ensure();
-		UI.CloseAll();
 		ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
 		Give("@item/lockbox/common_1");
 		Inventory inv = G.self.player.inventory;
@@ -128,6 +126,6 @@ public class ScreenTests
 			if (Count(r.proto_id) > 0)
 				got++;
 		Assert.True(got >= 1);
-		UI.CloseAll();
+		UI.Close<LockboxUI>();
 	}
 }
