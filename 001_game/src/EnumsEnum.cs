@@ -310,17 +310,20 @@ namespace game
 		SWORD = WEAPON_MELEE,
 		weapon1 = WEAPON_MELEE,
 		abilityMelee = WEAPON_MELEE,
+		HUD_SLOT_1 = WEAPON_MELEE,
 		ATTACK_SPELL = WEAPON_MELEE,
 		BOW = WEAPON_RANGED,
 		bow = WEAPON_RANGED,
 		bows = WEAPON_RANGED,
 		weapon2 = WEAPON_RANGED,
 		abilityBow = WEAPON_RANGED,
+		HUD_SLOT_2 = WEAPON_RANGED,
 		DEF_SPELL = WEAPON_RANGED,
 		STAFF = WEAPON_MAGIC,
 		wand = WEAPON_MAGIC,
 		weapon3 = WEAPON_MAGIC,
 		abilitySpell = WEAPON_MAGIC,
+		HUD_SLOT_3 = WEAPON_MAGIC,
 		WILD_SPELL = WEAPON_MAGIC,
 		Ability = NONE,
 		BuffSilverlust = 19,
@@ -773,9 +776,9 @@ namespace game
 		RESTRICT = 4,
 		/// <summary>
 		/// The game uses a nav tag as the index of a node tag (tile category): a unit may walk the
-		/// nodes whose tag bit is set in its nav_tags_bits.
+		/// nodes whose tag bit is set in its nav_tags_bits. ALL is the ground everyone walks,
+		/// SPAWN the monsters' spawn areas (units walk both by default).
 		/// </summary>
-		NORMAL = 0,
 		AI = 3,
 		OUT_OF_VIEW = 5,
 		GOTO_NONSPAWN_FLY = 6,
