@@ -9,6 +9,14 @@ public class UISprite : UIWidget
 
 	[SerializeField] float mFillAmount = 1f;
 
+	public UISprite()
+	{
+		// A sprite of a prefab the project lacks draws from a blank atlas, as a sprite made in
+		// the editor has its atlas.
+		if (gameObject.IsPlaceholder)
+			atlas = Resources.Load<UIAtlas>("placeholder_Atlas");
+	}
+
 	public float fillAmount
 	{
 		get { return mFillAmount; }
