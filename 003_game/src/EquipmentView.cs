@@ -132,6 +132,10 @@ namespace game
 				info_btn = root.MakeButton(prefix + "/info_btn", OnInfo);
 				GetChild("back/window_bgr_stats").SetActive(false);
 				GetChild("front/stats").SetActive(false);
+				// The stat popups open from their info buttons.
+				GetChild("front/level_info").SetActive(false);
+				GetChild("front/attack_info").SetActive(false);
+				GetChild("front/damage_info").SetActive(false);
 				ebp = new EmbededBoosterPanel(root.GetChild("booster_list"), eq_source);
 			}
 

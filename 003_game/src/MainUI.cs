@@ -32,6 +32,7 @@ namespace game {
 			MakeButton("btn_map", OnMap);
 			MakeButton("btn_pause", OnPause);
 			MakeButton("btn_debug", OnDebug);
+			HandleLanguageChange();
 			bool in_town = G.self.IsInTown();
 			GetChild("btn_map").SetActive(in_town);
 			GetChild("btn_pause").SetActive(!in_town);
@@ -46,6 +47,17 @@ namespace game {
 			ShowFriend(FriendCharacter.Exists(), false);
 
 			OnPlayerSpawned();
+		}
+
+		public override void HandleLanguageChange() {
+			ChildText("btn_bag/txt_bag", L.T("Inventory"));
+			ChildText("btn_mail/txt_mail", L.T("Mail"));
+			ChildText("btn_offers/txt_offers", L.T("Offers"));
+			ChildText("btn_chat/txt_chat", L.T("Chat"));
+			ChildText("btn_friends/txt_friends", L.T("Friends"));
+			ChildText("btn_map/txt_map", L.T("Map"));
+			ChildText("btn_pause/txt_pause", L.T("Pause"));
+			ChildText("btn_debug/txt_debug", L.T("Debug"));
 		}
 
 		/// <summary>
