@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
@@ -5,10 +6,10 @@ using Xunit;
 // The screens' jobs, driven through the windows' own handlers in the booted game (GameWorld).
 public class ScreenTests
 {
-	static T Open<T>() where T : UIWindowBase
+	static T Open<T>(UI.UIWindowInitializer<T> init = null) where T : UIWindowBase
 	{
 		UI.Close<T>();
-		UI.Open<T>();
+		UI.Open<T>(init);
 		GameWorld.Frames(120, () => UI.Find<T>() != null);
 		T w = UI.Find<T>();
 		Assert.NotNull(w);
@@ -52,80 +53,97 @@ public class ScreenTests
 	public void TheShopSellsForGoldAndRefusesWithoutEnough()
 	{
 		GameWorld.Ensure();
-		ShopUI shop = Open<ShopUI>();
-		ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters[0];
-		uint proto_id = offer.item.proto_id;
-		// The boosters tab is the first: its first offer's button.
-		GameObject btn = shop.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item1/buy_gem_btn");
+		try
+		{
+			ShopUI shop = Open<ShopUI>();
+			ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters[0];
+			uint proto_id = offer.item.proto_id;
+			// The boosters tab is the first: its first row (after the hidden template), first offer.
+			GameObject btn = shop.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item1/buy_gem_btn");
 
-		SetGold(offer.price + 5);
-		uint before = Count(proto_id);
-		Click(btn);
-		Assert.Equal(5u, Count((uint)EnumStock.GOLD));
-		Assert.Equal(before + 1, Count(proto_id));
+			SetGold(offer.price + 5);
+			uint before = Count(proto_id);
+			Click(btn);
+			Assert.Equal(5u, Count((uint)EnumStock.GOLD));
+			Assert.Equal(before + 1, Count(proto_id));
 
-		// Without the price the booster stays in the shop and the gold window offers more gold.
-		Click(btn);
-		Assert.Equal(5u, Count((uint)EnumStock.GOLD));
-		Assert.Equal(before + 1, Count(proto_id));
-		GameWorld.Frames(60, () => UI.Find<GoldBuyUI>() != null);
-		Assert.NotNull(UI.Find<GoldBuyUI>());
-		UI.Close<GoldBuyUI>();
-		UI.Close<ShopUI>();
+			// Without the price the booster stays in the shop and the gold window offers more gold.
+			Click(btn);
+			Assert.Equal(5u, Count((uint)EnumStock.GOLD));
+			Assert.Equal(before + 1, Count(proto_id));
+			GameWorld.Frames(60, () => UI.Find<GoldBuyUI>() != null);
+			Assert.NotNull(UI.Find<GoldBuyUI>());
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<ShopUI>();
+		}
 	}
 
 	[Fact]
 	public void EquippingFromTheBagMovesTheItemIntoItsSlot()
 	{
 		GameWorld.Ensure();
-		ProtoItem helmet = G.conf.Get<ProtoItem>("@item/armor/helmet_1");
-		Equipment eq = G.self.player.equipment;
-		EquipmentSlot slot = eq.FindSlot(helmet.equipment_slot);
-		if (!slot.Empty())
-			eq.UnequipToInventory(slot.item);
-		Give("@item/armor/helmet_1");
-		uint in_bag = Count(helmet.id);
+		try
+		{
+			ProtoItem helmet = G.conf.Get<ProtoItem>("@item/armor/helmet_1");
+			Equipment eq = G.self.player.equipment;
+			EquipmentSlot slot = eq.FindSlot(helmet.equipment_slot);
+			if (!slot.Empty())
+				eq.UnequipToInventory(slot.item);
+			Give("@item/armor/helmet_1");
+			uint in_bag = Count(helmet.id);
 
-		EquipmentUI ui = Open<EquipmentUI>();
-		Inventory.Index idx = ui.ev.inv_view.inv.FindItemIdx(helmet.id);
-		Assert.True(idx.valid);
-		DoubleClick(ui.ev.inv_view.slots[idx.i]);
-		// The window edits a copy of the hero and writes it back on its next frame.
-		GameWorld.Frames(3, () => false);
+			EquipmentUI ui = Open<EquipmentUI>();
+			Inventory.Index idx = ui.ev.inv_view.inv.FindItemIdx(helmet.id);
+			Assert.True(idx.valid);
+			DoubleClick(ui.ev.inv_view.slots[idx.i]);
+			// The window edits a copy of the hero and writes it back on its next frame.
+			GameWorld.Frames(3, () => false);
 
-		Assert.Equal(helmet.id, eq.FindSlot(helmet.equipment_slot).item.proto_id);
-		Assert.Equal(in_bag - 1, Count(helmet.id));
-		UI.Close<EquipmentUI>();
+			Assert.Equal(helmet.id, eq.FindSlot(helmet.equipment_slot).item.proto_id);
+			Assert.Equal(in_bag - 1, Count(helmet.id));
+		}
+		finally
+		{
+			UI.Close<EquipmentUI>();
+		}
 	}
 
 	[Fact]
 	public void OpeningAChestFromTheBagGivesOneOfItsRewards()
 	{
 		GameWorld.Ensure();
-		ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
-		Give("@item/lockbox/common_1");
-		Inventory inv = G.self.player.inventory;
-		Inventory.Index idx = inv.FindItemIdx(chest.id);
-		Assert.True(idx.valid);
-		InventoryItem box = inv.GetSlot(idx.i);
-		var rewards = new System.Collections.Generic.List<InventoryItem>(LockboxRewards.Get(ref box));
-		inv.SetItem(idx, box);
-		Assert.NotEmpty(rewards);
-		uint boxes = Count(chest.id);
-		int busy = inv.CountBusySlots();
+		try
+		{
+			ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
+			Give("@item/lockbox/common_1");
+			Inventory inv = G.self.player.inventory;
+			Inventory.Index idx = inv.FindItemIdx(chest.id);
+			Assert.True(idx.valid);
+			InventoryItem box = inv.GetSlot(idx.i);
+			var rewards = new List<InventoryItem>(LockboxRewards.Get(ref box));
+			inv.SetItem(idx, box);
+			Assert.NotEmpty(rewards);
+			var before = new List<uint>();
+			foreach (InventoryItem r in rewards)
+				before.Add(Count(r.proto_id));
+			uint boxes = Count(chest.id);
 
-		UI.Open<LockboxUI>(w => { w.inventory = inv; w.inventory_index = idx.i; });
-		GameWorld.Frames(120, () => UI.Find<LockboxUI>() != null);
-		GameWorld.Frames(3, () => false);
-		LockboxUI ui = UI.Find<LockboxUI>();
-		Click(ui.GetChild("open_btn"));
+			LockboxUI ui = Open<LockboxUI>(w => { w.inventory = inv; w.inventory_index = idx.i; });
+			Click(ui.GetChild("open_btn"));
 
-		Assert.Equal(boxes - 1, Count(chest.id));
-		int got = 0;
-		foreach (InventoryItem r in rewards)
-			if (Count(r.proto_id) > 0)
-				got++;
-		Assert.True(got >= 1);
-		UI.Close<LockboxUI>();
+			Assert.Equal(boxes - 1, Count(chest.id));
+			int got = 0;
+			for (int i = 0; i < rewards.Count; ++i)
+				if (Count(rewards[i].proto_id) > before[i])
+					got++;
+			Assert.Equal(1, got);
+		}
+		finally
+		{
+			UI.Close<LockboxUI>();
+		}
 	}
 }

@@ -158,7 +158,15 @@ namespace UnityEngine
 		}
 
 		public int childCount { get { return m_children.Count; } }
-		public Transform GetChild(int index) { return m_children[index]; }
+		// On a placeholder a child asked for by an index past the last one is made (a button's
+		// label, say, which a prefab holds as its first child).
+		public Transform GetChild(int index)
+		{
+			if(index >= m_children.Count && index >= 0 && (object)m_go != null && m_go.IsPlaceholder)
+				for(int i = m_children.Count; i <= index; i++)
+					Placeholders.MakePath(this, "child" + i);
+			return m_children[index];
+		}
 
 		// A child by name or a path of names ("a/b/c"), inactive ones included. On a placeholder
 		// a missing child is made.
