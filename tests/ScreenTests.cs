@@ -146,4 +146,68 @@ public class ScreenTests
 			UI.Close<LockboxUI>();
 		}
 	}
+
+	static int SlotOf(Inventory inv, uint proto_id, int level = -1)
+	{
+		for (int i = 0; i < inv.TOTAL_SLOTS; i++)
+		{
+			InventoryItem it = inv.GetSlot(i);
+			if (it.proto_id == proto_id && (level < 0 || (int)it.level == level))
+				return i;
+		}
+		return -1;
+	}
+
+	[Fact]
+	public void TheBlacksmithTakesTheIngredientsAndMakesTheUpgradedItem()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			Inventory inv = p.inventory;
+			uint sword_id = G.conf.ValidID("@item/weapon/sword_1");
+			uint helmet_id = G.conf.ValidID("@item/armor/helmet_1");
+			InventoryItem sword = LootSpawn.CreateItem(sword_id, 1, 2);
+			Assert.True(inv.AddItem(sword).IsEmpty());
+			for (int n = 0; n < 2; n++)
+				Assert.True(inv.AddItem(LootSpawn.CreateItem(helmet_id, 1, 2)).IsEmpty());
+			uint helmets = Count(helmet_id);
+			uint swords = Count(sword_id);
+			SetGold(100000);
+			int jobs = p.craft_prod.jobs.Count;
+
+			// The blacksmith's window, as the town opens it; the sword is picked for the upgrade and
+			// two helmets go in as its ingredients, each by a double tap in the bag.
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			Inventory bag = ui.ev.inv_view.inv;
+			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, sword_id, (int)sword.level)]);
+			for (int n = 0; n < 2; n++)
+				DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, helmet_id)]);
+			uint cost = uint.Parse(ui.GetChild("craft_list/upgrade/txt_gold").GetComponent<UILabel>().text);
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			GameWorld.Frames(3, () => false);
+
+			Assert.Equal(jobs + 1, p.craft_prod.jobs.Count);
+			CraftJob job = p.craft_prod.jobs[jobs];
+			Assert.Equal(helmets - 2, Count(helmet_id));
+			Assert.Equal(swords - 1, Count(sword_id));
+			Assert.Equal(100000 - cost, Count((uint)EnumStock.GOLD));
+
+			// Done on time, the upgraded sword is taken from its job slot.
+			GameWorld.Frames(30 * 600, () => job.ready);
+			Assert.True(job.ready);
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(jobs, p.craft_prod.jobs.Count);
+			InventoryItem weapon = p.equipment.FindSlot(EnumEquipmentSlot.right_hand).item;
+			bool equipped = weapon.proto_id == sword_id && weapon.level == sword.level + 1;
+			Assert.True(equipped || SlotOf(inv, sword_id, (int)sword.level + 1) >= 0);
+		}
+		finally
+		{
+			UI.Close<CraftUI>();
+		}
+	}
 }

@@ -116,7 +116,9 @@ namespace game {
 					slot.GetChild("selection").SetActive(true);
 					slot.GetChild("icon").collider.enabled = true;
 					boost_btn.SetActive(false);
-					root.GetChild("slot_" + (i + 1) + "_take_btn").SetActive(true);
+					GameObject take_btn = root.GetChild("slot_" + (i + 1) + "_take_btn");
+					take_btn.AddComponentOnce<IdRef>().id = job.id;
+					take_btn.SetActive(true);
 				}
 				return;
 			}
