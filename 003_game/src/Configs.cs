@@ -284,7 +284,8 @@ namespace game
 				return;
 			}
 			ConfEntry ce = Find(c.id);
-			if (ce == null || ce.conf == null)
+			// A regular entry was read with the bundle and can't be read again.
+			if (ce == null || ce.conf == null || ce.format == FMT_REGULAR)
 			{
 				return;
 			}
@@ -300,7 +301,7 @@ namespace game
 				return;
 			}
 			ConfEntry ce = Find(c.id);
-			if (ce == null || ce.conf == null)
+			if (ce == null || ce.conf == null || ce.format == FMT_REGULAR)
 			{
 				return;
 			}

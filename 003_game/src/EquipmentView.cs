@@ -531,6 +531,11 @@ namespace game
 
 		public void Destruct()
 		{
+			// The edited copy goes back to the pool: it must not write back into the hero later.
+			player.inventory.OnChange -= OnInventoryChange;
+			player.inventory.OnChange -= SyncBack;
+			player.equipment.OnChange -= OnEquipmentChange;
+			player.equipment.OnChange -= SyncBack;
 			// The drink forwarding is only wired up when the view edits a separate copy of the
 			// hero. When player is eq_source itself, there is nothing to unhook.
 			if(player != eq_source)

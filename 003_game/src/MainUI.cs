@@ -112,6 +112,9 @@ namespace game {
 		}
 
 		void Update() {
+			// Closed this frame (released, destroyed at its end).
+			if (abilities == null)
+				return;
 			for (int i = 0; i < slots.Count; ++i) {
 				Ability ab = abilities.At(slots[i].GetIndex());
 				if (ab != null)

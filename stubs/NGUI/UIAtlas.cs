@@ -8,6 +8,13 @@ public class UIAtlas : MonoBehaviour
 	public Material spriteMaterial;
 	public List<UISpriteData> spriteList = new List<UISpriteData>();
 
+	public UIAtlas()
+	{
+		// An atlas the project lacks holds one blank sprite, as a made one holds its sprites.
+		if (gameObject.IsPlaceholder)
+			spriteList.Add(new UISpriteData { name = "blank", width = 2, height = 2 });
+	}
+
 	public Texture texture { get { return spriteMaterial != null ? spriteMaterial.mainTexture : null; } }
 
 	public UISpriteData GetSprite(string name)

@@ -2,7 +2,8 @@
 // placeholder, built on demand. A child the code finds by name is made, a component it gets is added
 // as the prefab would hold it, and the editor-set fields of such a script (public or [SerializeField]
 // fields of GameObject/Component types, and arrays or lists of them, left null) get new placeholder
-// children. A component the code adds itself (AddComponent) starts with its fields unset, as in Unity.
+// children; a field typed as one of the game's own scripts stays unset. A component the code adds
+// itself (AddComponent) starts with its fields unset, as in Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -94,6 +95,13 @@ namespace UnityEngine
 			return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t);
 		}
 
+		// An object or an engine (or UI library) component: what an editor-set field holds. A field
+		// of one of the game's own scripts (a slot's hero, say) is left to the code that sets it.
+		static bool IsEditorRef(Type t)
+		{
+			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly);
+		}
+
 		internal static void FillFields(Component c)
 		{
 			Type type = c.GetType();
@@ -106,6 +114,8 @@ namespace UnityEngine
 					{
 						if(!Cloner.IsSerialized(f) || f.GetValue(c) != null) continue;
 						Type ft = f.FieldType;
+						if(!IsEditorRef(ft) && !(ft.IsArray && IsEditorRef(ft.GetElementType())) && !(ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsEditorRef(ft.GetGenericArguments()[0])))
+							continue;
 						if(IsRef(ft))
 							f.SetValue(c, MakeRef(c, f.Name, ft));
 						else if(ft.IsArray && IsRef(ft.GetElementType()))
