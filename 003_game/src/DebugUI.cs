@@ -80,6 +80,8 @@ void Start() {
   gameObject.GetComponent<UIPanel>().depth = 1100;
   tpl = GetChild("end_level_btn");
   wtpl = tpl.GetComponent<UIWidget>();
+  GameIsTestReleaseButtons();
+  GameIsDevButtons();
   tpl.SetActive(false);
 
 }
