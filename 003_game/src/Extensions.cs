@@ -81,16 +81,23 @@ namespace game
         }
 
         /// <summary>
-        /// The first descendant named name, searched depth-first, or null.
+        /// The first descendant named name, searched depth-first, or else the direct child Find
+        /// gives (null, or the child a placeholder prefab makes on lookup).
         /// </summary>
         public static Transform FindRecursive(this Transform t, string name)
+        {
+            Transform c = FindDescendant(t, name);
+            return c != null ? c : t.Find(name);
+        }
+
+        static Transform FindDescendant(Transform t, string name)
         {
             for (int i = 0; i < t.childCount; ++i)
             {
                 Transform c = t.GetChild(i);
                 if (c.name == name)
                     return c;
-                c = c.FindRecursive(name);
+                c = FindDescendant(c, name);
                 if (c != null)
                     return c;
             }

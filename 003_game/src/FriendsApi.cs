@@ -67,6 +67,8 @@ namespace game
                 // The local player is merged after the server list, so its own entry replaces any
                 // copy the server returned.
                 FriendInfo me = FriendInfo.Make(G.self.player);
+                // The player heads his own party (the tavern lists the party from_game, with him).
+                me.from_game = true;
                 Merge(res, me);
                 CompleteFriendsReq(cb, res, errors);
             }

@@ -43,7 +43,7 @@ namespace game {
 			health_counter = GetChild("health_counter").GetComponent<UILabel>();
 			health_counter.gameObject.SetActive(DebugUI.show_hp);
 
-			friend = GetChild("friend");
+			friend = MakeButton("friend", OnFriend);
 			ShowFriend(FriendCharacter.Exists(), false);
 
 			OnPlayerSpawned();
@@ -153,6 +153,12 @@ namespace game {
 		/// </summary>
 		public void OnFriendTimerTick(float value) {
 			friend.GetChild("timer").GetComponent<UISprite>().fillAmount = Mathf.Clamp01(value);
+		}
+
+		// The hired friend's portrait calls him to the hero's side.
+		void OnFriend(GameObject btn) {
+			if (FriendCharacter.Exists() && !FriendCharacter.IsSummoned())
+				FriendCharacter.Summon();
 		}
 
 		void OnBag(GameObject btn) {

@@ -73,7 +73,20 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return s_up.Contains(KeyCode.Mouse0 + button); }
 
 		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
-		// The player has no keyboard text entry.
-		public static string inputString { get { return ""; } }
+		// The characters of the keys gone down this frame (letters lower case, digits, space, enter, backspace).
+		public static string inputString
+		{
+			get
+			{
+				string s = "";
+				foreach(KeyCode k in s_down)
+					if(k >= KeyCode.A && k <= KeyCode.Z) s += (char)('a' + (k - KeyCode.A));
+					else if(k >= KeyCode.Alpha0 && k <= KeyCode.Alpha9) s += (char)('0' + (k - KeyCode.Alpha0));
+					else if(k == KeyCode.Space) s += ' ';
+					else if(k == KeyCode.Return) s += '\n';
+					else if(k == KeyCode.Backspace) s += '\b';
+				return s;
+			}
+		}
 	}
 }
