@@ -19,6 +19,18 @@ public class SocialJobsTests
 		Assert.True(done(), "not reached in " + max + " frames");
 	}
 
+	// The chat's socket answers in real time: frames paced by the clock, up to 10 s.
+	static void Wait(System.Func<bool> done)
+	{
+		var clock = System.Diagnostics.Stopwatch.StartNew();
+		while(!done() && clock.ElapsedMilliseconds < 10000)
+		{
+			EngineLoop.Frame();
+			System.Threading.Thread.Sleep(2);
+		}
+		Assert.True(done(), "not reached in 10 s");
+	}
+
 	static void Run(IEnumerator co)
 	{
 		bool finished = false;
@@ -107,5 +119,76 @@ public class SocialJobsTests
 		Click(UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
 		Assert.False(FriendsList.IsFriend(friend_id));
 		UI.Close<FriendsUI>();
+	}
+
+	static T Call<T>(T p) where T : IRpc
+	{
+		Run(G.self.rpc.Call(p));
+		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
+		return p;
+	}
+
+	[Fact]
+	public void AChatMessageSentFromTheChatWindowReachesAnotherPlayerInTheRoomAndHisReplyShows()
+	{
+		// Another player's chat client in the global room.
+		uint bob = Call(new RPC_CREATE_PLAYER()).rsp.player_id;
+		var room = new NetChatRoomId().InitGlobal(L.SystemLocaleId());
+		var other = new Chat();
+		var heard = new System.Collections.Generic.List<NetChatMsg>();
+		var privates = new System.Collections.Generic.List<NetChatMsg>();
+		bool in_room = false;
+		other.Init(Settings.CHAT_WS);
+		other.OnEvent += ev => {
+			if(ev.Type() == ChatEvent.Connected)
+				other.Login(bob, "Bob");
+			else if(ev.Type() == ChatEvent.LoginOk)
+				other.Enter(room);
+			else if(ev.Type() == ChatEvent.NewPrivateNotification)
+				other.CheckPrivates(true);
+		};
+		other.OnRoomEnter += (rid, hist) => in_room = true;
+		other.OnMessage += (rid, m) => heard.Add(m);
+		other.OnPrivates += items => privates.AddRange(items);
+		G.self.StartCoroutine(other.Run());
+		try
+		{
+			UI.Close<ChatUI>();
+			UI.Open<ChatUI>();
+			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
+			GameWorld.Frames(3, () => false);
+			ChatUI ui = UI.Find<ChatUI>();
+			UIInput input = ui.GetChild("chat_panel/txt_text").GetComponent<UIInput>();
+
+			// Typed words the filter knows are masked before they leave.
+			input.value = "hello shit";
+			input.Submit();
+			Wait(() => heard.Count > 0);
+			Assert.Equal("hello ****", heard[0].msg);
+			Assert.Equal((uint)G.PLAYER_ID, heard[0].pid);
+			Assert.Equal("", input.value);
+
+			other.Say(room, "hi there");
+			const string MSG = "chat_panel/scroll_view/grid/message";
+			Wait(() => Rows(ui, MSG).Any(r => r.GetText("txt_message") == "hi there"));
+			GameObject reply = Rows(ui, MSG).First(r => r.GetText("txt_message") == "hi there");
+			Assert.Equal("Bob", reply.GetText("txt_name"));
+
+			// From his message's menu: a private chat with him, whose messages wait for him.
+			Click(reply.GetChild("personal_chat_btn"));
+			Click(ui.GetChild("chat_panel/menu/grid").transform.GetChild(0).gameObject);
+			Wait(() => G.self.chat_client.is_in_room);
+			GameWorld.Frames(2, () => false);
+			Assert.Equal("Bob", ui.gameObject.GetText("chat_panel/txt_title"));
+			input.value = "psst";
+			input.Submit();
+			Wait(() => privates.Count > 0);
+			Assert.Equal("psst", privates[0].msg);
+		}
+		finally
+		{
+			other.Stop();
+			UI.Close<ChatUI>();
+		}
 	}
 }
