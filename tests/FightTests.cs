@@ -22,6 +22,7 @@ public class FightTests
 		uint gold = hero.inventory.GetTotalAmount((uint)EnumStock.GOLD);
 		int level = hero.xp.level;
 		uint xp = hero.xp.current;
+		uint kills = hero.combat.kills;
 
 		uint camp = G.conf.ValidID("@location/arena/first");
 		G.self.TryGoToLocation(camp);
@@ -53,7 +54,7 @@ public class FightTests
 		// The last one fades away (UnitDie) and leaves the world.
 		GameWorld.Frames(60, () => count_gold() || !G.self.units.Any(u => u.ntag == 1));
 		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
-		Assert.Equal(2u, hero.combat.kills);
+		Assert.Equal(kills + 2, hero.combat.kills);
 
 		// Each goblin gave 30 experience (a new hero needs 100 to leave level 1).
 		Assert.Equal(level, hero.xp.level);

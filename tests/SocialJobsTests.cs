@@ -68,18 +68,14 @@ public class SocialJobsTests
 		return Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).gameObject).Where(g => g.activeSelf && g.name != "string").ToArray();
 	}
 
-	static void Dump(Transform t, string ind)
-	{
-		System.Console.WriteLine(ind + t.name + (t.gameObject.activeSelf ? "" : " (off)") + (t.GetComponent<UILabel>() != null ? " \"" + t.GetComponent<UILabel>().text + "\"" : ""));
-		for(int i = 0; i < t.childCount; i++)
-			Dump(t.GetChild(i), ind + "  ");
-	}
-
 	[Fact]
 	public void AFriendIsListedInTheTavernHiredAsCompanionForGoldAndSummoned()
 	{
+		// The hero with one friend.
+		foreach(uint id in FriendsList.All.ToList())
+			FriendsList.Remove(id);
 		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
-		uint friend_id = FriendsList.All.Last();
+		uint friend_id = FriendsList.All.Single();
 
 		UI.Close<FriendsUI>();
 		FriendsUI.Show(false);
@@ -190,5 +186,62 @@ public class SocialJobsTests
 			other.Stop();
 			UI.Close<ChatUI>();
 		}
+	}
+
+	// Another player in the arena whose saved world holds an arena companion.
+	static uint Defender()
+	{
+		var create = Call(new RPC_CREATE_PLAYER());
+		uint id = create.rsp.player_id;
+		var w = new DataWorld();
+		w.player.id = id;
+		w.player.name = "Defender";
+		w.player.level = 1;
+		w.collections.companions.Add(new DataCompanion { player_id = id, id = (uint)EnumCompanionKind.PVP_FRIEND, friend_id = 77, level = 1, name = "Ally", fb_id = "", vk_id = "" });
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = create.rsp.ext_id;
+		save.req.data = w;
+		Call(save);
+		var login = new RPC_PVP_ARENA_LOGIN();
+		login.req.ticket = create.rsp.ext_id;
+		login.req.companion_exists = 1;
+		Call(login);
+		return id;
+	}
+
+	[Fact]
+	public void AnArenaAttackFromTheArenaWindowIsFoughtToItsResultWhichMovesTheRating()
+	{
+		Defender();
+		// A friend to enlist as teammate.
+		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
+		SetGold(100000);
+
+		UI.Close<ArenaUI>();
+		UI.Open<ArenaUI>();
+		Frames(120, () => UI.Find<ArenaUI>() != null);
+		ArenaUI ui = UI.Find<ArenaUI>();
+		GameObject card = ui.GetChild("battles_tab_root/battles_empty_tab/card1");
+		Frames(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
+		uint rating = PvpArena.pvp_rating;
+		Click(card.GetChild("hire_btn"));
+		Assert.True(PvpArena.Friend.IsHired());
+		Assert.Equal(100000 - uint.Parse(card.GetText("txt_gold_amount")), Gold());
+
+		GameObject item = ui.GetChild("battles_tab_root/battles_tab/item1");
+		Frames(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");
+		Click(item.GetChild("attack_btn"));
+		Frames(600, () => PvpArena.IsOnArena());
+		// The two sides fight it out.
+		Frames(6000, () => UI.Find<ArenaResultScreen>() != null);
+		GameWorld.Frames(3, () => false);
+		ArenaResultScreen result = UI.Find<ArenaResultScreen>();
+		bool won = result.gameObject.GetText("txt_title") == "Victory";
+		int outcome = int.Parse(result.gameObject.GetText(won ? "txt_trophy_plus" : "txt_trophy_minus"));
+
+		Click(result.GetChild("back_btn"));
+		Frames(900, GameWorld.InTown);
+		Run(PvpArena.LoginCoroutine());
+		Assert.Equal((long)rating + outcome, (long)(uint)PvpArena.pvp_rating);
 	}
 }

@@ -180,47 +180,4 @@ public class WorldJobsTests
 		Wall.OnSynced(new List<DataWall>());
 		Assert.Equal(0, WallHelper.CountNewAndValid((uint)G.time_stamp));
 	}
-
-	static T Call<T>(T p) where T : IRpc
-	{
-		Run(G.self.rpc.Call(p));
-		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
-		return p;
-	}
-
-	[Fact]
-	public void ArenaFightAgainstAnotherPlayerRaisesTheRating()
-	{
-		// Another player in the arena, with a companion.
-		var create = Call(new RPC_CREATE_PLAYER());
-		uint b = create.rsp.player_id;
-		var w = new DataWorld();
-		w.player.id = b;
-		w.player.name = "Defender";
-		w.player.level = 3;
-		w.collections.companions.Add(new DataCompanion { player_id = b, id = (uint)EnumCompanionKind.PVP_FRIEND, friend_id = 77, level = 3, name = "Ally", fb_id = "", vk_id = "" });
-		var save = new RPC_SAVE_WORLD();
-		save.req.ticket = create.rsp.ext_id;
-		save.req.data = w;
-		Call(save);
-		var login = new RPC_PVP_ARENA_LOGIN();
-		login.req.ticket = create.rsp.ext_id;
-		login.req.companion_exists = 1;
-		login.req.companion_is_fresh = 1;
-		Call(login);
-
-		Run(PvpArena.LoginCoroutine());
-		Assert.True(PvpArena.logged_in);
-		uint rating = PvpArena.pvp_rating;
-		Run(PvpArena.RequestOpponents());
-		PvpArena.OpponentSpec o = PvpArena.GetOpponentAt(0);
-		Assert.Equal(b, o.player.player_id);
-
-		PvpArena.Fight(0);
-		Frames(600, () => PvpArena.IsOnArena());
-		PvpArena.EndFight(true);
-		Frames(600, () => UI.Find<ArenaResultScreen>() != null);
-		Run(PvpArena.LoginCoroutine());
-		Assert.Equal(rating + (uint)o.outcomes.win_outcome, (uint)PvpArena.pvp_rating);
-	}
 }

@@ -203,7 +203,8 @@ namespace game
 				CombatUnit u2 = units[i];
 
 				Unit unit = u2.GetComponent<Unit>();
-				if (!unit.can_be_target)
+				// A hidden unit (a portrait dummy, a sleeping companion) is not in play.
+				if (!unit.can_be_target || !unit.gameObject.activeInHierarchy)
 				{
 					continue;
 				}

@@ -33,14 +33,14 @@ namespace GameServer
 		public const uint PVP_SEASON_SECONDS = 7 * 86400;
 		// Seasons start on this stamp and follow each other (a Monday, 00:00 UTC).
 		public const uint PVP_SEASON_EPOCH = 1388966400;
-		// The leagues by rising max_rating: id, max rating, season reward (a special message id,
-		// 0 for none). They follow the config's @config/pvp_arena leagues.
+		// The leagues by rising max_rating: id, max rating, season reward (a special message's
+		// Configs.ID, 0 for none). They follow the config's @config/pvp_arena leagues.
 		public static readonly uint[][] PVP_LEAGUES = {
-			new uint[] { 1, 1099, 0 },
-			new uint[] { 2, 1299, 0 },
-			new uint[] { 3, 1499, 0 },
-			new uint[] { 4, 1799, 0 },
-			new uint[] { 5, uint.MaxValue, 0 },
+			new uint[] { 1, 1099, 153438260 }, // @special_messages/pvp_league/bronze
+			new uint[] { 2, 1299, 217681652 }, // @special_messages/pvp_league/silver
+			new uint[] { 3, 1499, 139580570 }, // @special_messages/pvp_league/gold
+			new uint[] { 4, 1799, 226549139 }, // @special_messages/pvp_league/platinum
+			new uint[] { 5, uint.MaxValue, 209834200 }, // @special_messages/pvp_league/diamond
 		};
 		// The companion slots (DataCompanion.id) the arena reads from a saved world.
 		public static readonly uint PVP_COMPANION_SLOT = (uint)game.EnumCompanionKind.PVP_FRIEND;
