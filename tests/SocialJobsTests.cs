@@ -244,4 +244,88 @@ public class SocialJobsTests
 		Run(PvpArena.LoginCoroutine());
 		Assert.Equal((long)rating + outcome, (long)(uint)PvpArena.pvp_rating);
 	}
+
+	// The town entered anew (its script run).
+	static void ReturnToTown()
+	{
+		G.self.TryGoToLocation(G.TOWN_ID);
+		Frames(900, () => !GameWorld.InTown());
+		// Its script's last steps: the masters' indicators, then the achievement.
+		Frames(900, () => GameWorld.InTown() && UI.Find<NPCIndicators>() != null);
+		GameWorld.Frames(3, () => false);
+	}
+
+	static bool Unlocked(string achievement)
+	{
+		return G.self.pmemory.IsSet(new VarName("ACHIEVEMENT_UNLOCKED_" + achievement));
+	}
+
+	[Fact]
+	public void TheGameServiceConnectsFromTheOptionsAndOnlyThenTheTownVisitUnlocksItsAchievement()
+	{
+		// Not connected: a visit to the town unlocks nothing.
+		Assert.False(G.self.socnet.IsGameServiceConnected());
+		ReturnToTown();
+		Assert.False(Unlocked("visit_town"));
+
+		UI.Close<OptionsUI>();
+		UI.Open<OptionsUI>();
+		Frames(120, () => UI.Find<OptionsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		OptionsUI ui = UI.Find<OptionsUI>();
+		GameObject btn = ui.GetChild("social/google_btn");
+		Click(btn);
+		Wait(() => btn.GetText("txt_connect") == "Connected");
+		UI.Close<OptionsUI>();
+		Assert.True(G.self.socnet.IsGameServiceConnected());
+
+		// The service's id is the player's on the server now: another player's claim is refused.
+		var other = Call(new RPC_CREATE_PLAYER());
+		var claim = new RPC_SAVE_GPLUS();
+		claim.req.ticket = other.rsp.ext_id;
+		claim.req.gplus = G.self.socnet.game_service_id;
+		Call(claim);
+		Assert.Equal(1u, claim.rsp.error);
+		Assert.Equal((uint)G.PLAYER_ID, claim.rsp.old_player_id);
+
+		ReturnToTown();
+		Assert.True(Unlocked("visit_town"));
+	}
+
+	[Fact]
+	public void LoggedInToFacebookFromTheTavernTheHeroSeesHisFacebookFriendsWhoPlay()
+	{
+		// Maria, one of the Facebook user's friends, plays too.
+		var maria = Call(new RPC_CREATE_PLAYER());
+		var soc = new RPC_SAVE_SOC_ID();
+		soc.req.ticket = maria.rsp.ext_id;
+		soc.req.soc_id = "100000000000002";
+		soc.req.id_kind = (uint)EnumSocialNetwork.FB;
+		Call(soc);
+
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		Frames(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		FriendsUI ui = UI.Find<FriendsUI>();
+		Click(ui.GetChild("friends_btn"));
+		Click(ui.GetChild("party/friends_tab/connect_btn"));
+		const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
+		Frames(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
+		Assert.True(G.self.socnet.IsFBLoggedIn());
+		// Listed, no longer "retrieving", nor asking to connect.
+		GameWorld.Frames(3, () => false);
+		Assert.False(ui.GetChild("party/friends_tab/txt_description").activeSelf);
+		Assert.False(ui.GetChild("party/friends_tab/connect_btn").activeSelf);
+
+		// Her gear and price in the info window, from her row's menu.
+		GameObject row = Rows(ui, ROW).First(r => r.GetText("txt_name").EndsWith("(Maria)"));
+		Click(row);
+		Click(ui.GetChild("menu/grid").transform.GetChild(0).gameObject);
+		Frames(120, () => UI.Find<FriendInfoUI>() != null);
+		GameWorld.Frames(3, () => false);
+		Assert.Equal(row.GetText("txt_gold_amount"), UI.Find<FriendInfoUI>().gameObject.GetText("front/window/friend_panel/txt_gold"));
+		UI.Close<FriendInfoUI>();
+		UI.Close<FriendsUI>();
+	}
 }

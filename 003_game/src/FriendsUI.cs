@@ -882,6 +882,8 @@ public class FriendsUI : UIWindow<FriendsUI> {
     yield return G.self.StartCoroutine(FriendsAPI.RequestParty(OnParty));
     yield return G.self.StartCoroutine(FriendsAPI.RequestFriends(OnFriends));
     friend_request_in_progress = false;
+    // The lists came in while the request was still marked in progress.
+    RefreshState();
   }
 
   void InviteFriends(GameObject go = null) {
