@@ -381,7 +381,7 @@ public class Character : Unit, IReleasable, IReusable
 
 		// The saved language applies only if the user has not switched it in this session and the
 		// value is a defined enum member.
-		if (!L.IsLanguageSwitched() && Enum.IsDefined(typeof(EnumLanguage), data.lang)) {
+		if (!L.IsLanguageSwitched() && Enum.IsDefined(typeof(EnumLanguage), (int)data.lang)) {
 			L.SwitchLanguage((EnumLanguage)data.lang);
 		}
 

@@ -138,6 +138,8 @@ namespace game
         string curr_music = string.Empty;
         List<string> location_assets = new List<string>();
         DataWorld server_world;
+        // The world as the server last took it (the base of a diff save); null until then.
+        DataWorld remote_world;
         DataWorld loaded_world;
         PerfStats perf_stats;
 
@@ -162,7 +164,9 @@ namespace game
             CostCalc.SubscribeForRewards();
 
             Platform.Init(Settings.IS_AMAZON_BUILD);
-            if (!L.TrySwitchToNewlyAddedLanguage())
+            // A saved player's language comes with his data (Character.Load); a new player's is
+            // the system's.
+            if (!L.TrySwitchToNewlyAddedLanguage() && !FS.FileExists(Settings.DATA_FILE))
                 L.SwitchToSystemLanguage();
             FS.FilePutContents(Settings.LANG_COUNT_FILE, new byte[] { (byte)L.GetLangsCount() });
 
@@ -490,6 +494,7 @@ namespace game
         void LoadWorld(DataWorld w, bool is_new)
         {
             loaded_world = w;
+            remote_world = null;
             if (w.player.id != 0)
                 PLAYER_ID = w.player.id;
             w.player.id = PLAYER_ID;
@@ -722,18 +727,43 @@ namespace game
             StartCoroutine(SaveRemote(force));
         }
 
+        /// <summary>
+        /// A save after one the server took sends only what changed since (RPC_SAVE_WORLD_DIFF);
+        /// the first one, or a forced one, sends the whole world.
+        /// </summary>
         IEnumerator SaveRemote(bool force)
         {
             saving_remote = true;
-            var p = new RPC_SAVE_WORLD();
-            p.req.ticket = RPC_TICKET;
-            p.req.data = SaveWorld();
-            p.req.force = force ? 1u : 0u;
-            p.req.prev_version = REMOTE_STATE_VERSION;
-            yield return StartCoroutine(rpc.Call(p));
+            DataWorld w = SaveWorld();
+            EnumRpcError error = EnumRpcError.NONE;
+            uint version = 0;
+            bool sent;
+            if (!force && remote_world != null)
+            {
+                var p = new RPC_SAVE_WORLD_DIFF();
+                p.req.ticket = RPC_TICKET;
+                p.req.data.prev_version = REMOTE_STATE_VERSION;
+                w.getDiff(remote_world, ref p.req.data.world);
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
+            else
+            {
+                var p = new RPC_SAVE_WORLD();
+                p.req.ticket = RPC_TICKET;
+                p.req.data = w;
+                p.req.force = force ? 1u : 0u;
+                p.req.prev_version = REMOTE_STATE_VERSION;
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
             saving_remote = false;
-            if (p.isSuccess())
-                OnRemoteSaved(p);
+            if (sent)
+                OnRemoteSaved(error, version, w);
             if (save_again)
             {
                 save_again = false;
@@ -743,19 +773,20 @@ namespace game
             }
         }
 
-        void OnRemoteSaved(RPC_SAVE_WORLD p)
+        void OnRemoteSaved(EnumRpcError error, uint version, DataWorld w)
         {
-            if (p.rsp.error == EnumRpcError.BANNED)
+            if (error == EnumRpcError.BANNED)
             {
                 OnBanned();
                 return;
             }
-            if (p.rsp.error != EnumRpcError.SUCCESS)
+            if (error != EnumRpcError.SUCCESS)
             {
-                LogRemote("err:save world " + p.rsp.error);
+                LogRemote("err:save world " + error);
                 return;
             }
-            REMOTE_STATE_VERSION = p.rsp.version;
+            remote_world = w;
+            REMOTE_STATE_VERSION = version;
             SaveLocal();
             if (OnRemoteSaveComplete != null)
                 OnRemoteSaveComplete();

@@ -5,8 +5,6 @@ namespace game {
         public static readonly string VERSION = "1.37.13";
         public static readonly uint VERSION_CODE = 1003713;
         public static readonly string GAME_HTTP_ROOT = "";
-        public static readonly string HTTP_EXT_CONFIG_ROOT = "http://rpggp.example/rpggp/ext_config/";
-        public static readonly string DLC_HTTP_ROOT = "http://rpggpstatic.example/rpggp/dlc/";
         public static readonly bool USE_SERVER = true;
         public static readonly bool USE_SERVER_STATE = false;
         public static readonly bool USE_OBJ_POOL = true;
@@ -24,7 +22,11 @@ namespace game {
             return int.TryParse(System.Environment.GetEnvironmentVariable("GAME_SERVER_PORT"), out port) ? port : def;
         }
         public static readonly string RPC_GATEWAY = "http://127.0.0.1:" + SERVER_PORT + "/gateway";
-        public static readonly string URL_LOG_ERR = "http://rpggp.example/rpggp/cerr.php";
+        // The content server (config extension, dictionaries, DLC packs) and the error log: the
+        // game server's stand-in serves them too.
+        public static readonly string HTTP_EXT_CONFIG_ROOT = "http://127.0.0.1:" + SERVER_PORT + "/cdn/ext_config/";
+        public static readonly string DLC_HTTP_ROOT = "http://127.0.0.1:" + SERVER_PORT + "/cdn/dlc/";
+        public static readonly string URL_LOG_ERR = "http://127.0.0.1:" + SERVER_PORT + "/log/err";
         public static readonly string URL_STAT = "http://rpggp.example/rpggp/stat.php";
         public static readonly string URL_LOG_INFO = "http://rpggp.example/rpggp/log_info.php";
         public static readonly string URL_FUPLOAD = "/server/www/fupload.php";

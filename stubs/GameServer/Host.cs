@@ -1,6 +1,8 @@
 // Stands in for the game's servers on 127.0.0.1: one HTTP listener that answers the RPC gateway
-// (POST /gateway), the chat server (WebSocket /chat) and the time server (GET /: the current Unix
-// time, and the Date header). UnityPlayer starts it before the first scene.
+// (POST /gateway), the chat server (WebSocket /chat), the time server (GET /: the current Unix
+// time, and the Date header), the content server (GET /cdn/<path>: the files under cdn_root) and
+// the error log (POST /log/err: kept in the state's remote_log). UnityPlayer starts it before the
+// first scene.
 using System;
 using System.IO;
 using System.Net;
@@ -18,6 +20,8 @@ namespace GameServer
 		public readonly Rpc rpc;
 		public readonly ChatServer chat;
 		public readonly int port;
+		// The content server's files (ServerSettings.CdnRoot()).
+		public string cdn_root = ServerSettings.CdnRoot();
 
 		public string Gateway { get { return "http://127.0.0.1:" + port + "/gateway"; } }
 		public string ChatUrl { get { return "ws://127.0.0.1:" + port + "/chat"; } }
@@ -87,6 +91,18 @@ namespace GameServer
 					lock(state) answer = Encoding.ASCII.GetBytes(state.Now().ToString());
 					ctx.Response.ContentType = "text/plain";
 				}
+				else if(path.StartsWith("/cdn/") && ctx.Request.HttpMethod == "GET" && File.Exists(CdnFile(path)))
+					answer = File.ReadAllBytes(CdnFile(path));
+				else if(path == "/log/err" && ctx.Request.HttpMethod == "POST")
+				{
+					string body = await new StreamReader(ctx.Request.InputStream).ReadToEndAsync();
+					lock(state)
+					{
+						state.remote_log.Add(body);
+						state.Save();
+					}
+					answer = new byte[0];
+				}
 				else
 				{
 					ctx.Response.StatusCode = 404;
@@ -101,6 +117,14 @@ namespace GameServer
 				Console.WriteLine("game server stand-in: " + e.Message);
 				try { ctx.Response.Abort(); } catch(Exception) {}
 			}
+		}
+
+		// A file under cdn_root; none outside it.
+		string CdnFile(string path)
+		{
+			string root = Path.GetFullPath(cdn_root);
+			string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(path.Substring("/cdn/".Length))));
+			return file.StartsWith(root + Path.DirectorySeparatorChar) ? file : "";
 		}
 
 		public void Dispose()

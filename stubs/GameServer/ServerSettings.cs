@@ -11,12 +11,24 @@ namespace GameServer
 		public static string StateFile()
 		{
 			string env = Environment.GetEnvironmentVariable("GAME_SERVER_STATE");
-			if(!string.IsNullOrEmpty(env))
-				return env;
+			return !string.IsNullOrEmpty(env) ? env : Path.Combine(Root(), "run", "server", "state.json");
+		}
+
+		static string Root()
+		{
 			string dir = AppContext.BaseDirectory;
 			while(dir != null && !File.Exists(Path.Combine(dir, "game.csproj")))
 				dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
-			return Path.Combine(dir ?? Directory.GetCurrentDirectory(), "run", "server", "state.json");
+			return dir ?? Directory.GetCurrentDirectory();
+		}
+
+		// The content server's folder (config extension, dictionaries, DLC packs, as the client's
+		// HTTP_EXT_CONFIG_ROOT and DLC_HTTP_ROOT name them under /cdn/): GAME_CDN_ROOT, by default
+		// run/cdn at the project's root.
+		public static string CdnRoot()
+		{
+			string env = Environment.GetEnvironmentVariable("GAME_CDN_ROOT");
+			return !string.IsNullOrEmpty(env) ? env : Path.Combine(Root(), "run", "cdn");
 		}
 
 		// A player counts as online this long after his last request.

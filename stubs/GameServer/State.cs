@@ -88,6 +88,8 @@ namespace GameServer
 		public List<Player> players = new List<Player>();
 		// Receipts, orders and transactions of checked purchases: each is accepted once.
 		public List<string> used_receipts = new List<string>();
+		// The error reports clients posted (form-encoded: player_id, version, msg).
+		public List<string> remote_log = new List<string>();
 
 		[System.Text.Json.Serialization.JsonIgnore] public string file;
 		[System.Text.Json.Serialization.JsonIgnore] public Func<uint> clock = () => (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
