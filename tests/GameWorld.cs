@@ -6,7 +6,7 @@ using UnityEngine;
 // One booted game for the tests that play it: the server stand-in and G started once, in the town.
 static class GameWorld
 {
-	static Host host;
+	public static Host host;
 
 	public static bool InTown()
 	{

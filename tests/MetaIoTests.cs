@@ -65,7 +65,7 @@ public class MetaIoTests
 		Assert.Null(AutogenBundle.createById(1));
 	}
 
-	static void BundleEntry(MsgPackDataWriter w, ConfBase conf)
+	internal static void BundleEntry(MsgPackDataWriter w, ConfBase conf)
 	{
 		w.BeginArray(5);
 		w.WriteI32(Configs.FMT_REGULAR);

@@ -82,6 +82,13 @@ namespace game
         public void Start(uint loc_id, List<ConfDlcItem> new_download)
         {
             this.loc_id = loc_id;
+            // A new job: the windows follow it until it is taken.
+            busy = true;
+            error = null;
+            progress = 0f;
+            curr_downloads = new_download;
+            total_size = GameExtensions.GetTotalSize(new_download);
+            ++current_stamp;
             TrackEvent("start");
             G.self.StartCoroutine(_Start(G.self, new_download));
         }

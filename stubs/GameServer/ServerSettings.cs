@@ -24,11 +24,11 @@ namespace GameServer
 
 		// The content server's folder (config extension, dictionaries, DLC packs, as the client's
 		// HTTP_EXT_CONFIG_ROOT and DLC_HTTP_ROOT name them under /cdn/): GAME_CDN_ROOT, by default
-		// run/cdn at the project's root.
+		// stubs/GameServer/cdn.
 		public static string CdnRoot()
 		{
 			string env = Environment.GetEnvironmentVariable("GAME_CDN_ROOT");
-			return !string.IsNullOrEmpty(env) ? env : Path.Combine(Root(), "run", "cdn");
+			return !string.IsNullOrEmpty(env) ? env : Path.Combine(Root(), "stubs", "GameServer", "cdn");
 		}
 
 		// A player counts as online this long after his last request.

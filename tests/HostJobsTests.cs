@@ -1,0 +1,141 @@
+using System.IO;
+using game;
+using UnityEngine;
+using Xunit;
+
+// The host side's jobs in the booted game (GameWorld): content packs, config extension, scripts,
+// options, notifications, error reports and statistics, through the game's own handlers.
+public class HostJobsTests
+{
+	static T Window<T>() where T : UIWindowBase
+	{
+		GameWorld.Frames(120, () => UI.Find<T>() != null);
+		T w = UI.Find<T>();
+		Assert.NotNull(w);
+		// Start and the first Update run on the next frames.
+		GameWorld.Frames(3, () => false);
+		return w;
+	}
+
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	static string Text(UIWindowBase w, string path)
+	{
+		return w.gameObject.GetChild(path).GetComponent<UILabel>().text;
+	}
+
+	static byte[] Bundle(ConfBase conf)
+	{
+		var stream = new MemoryStream();
+		var w = new MsgPackDataWriter(stream);
+		w.BeginArray(1);
+		MetaIoTests.BundleEntry(w, conf);
+		w.EndArray();
+		return stream.ToArray();
+	}
+
+	static void PublishMeta(string dir, uint checksum, uint required_client_ver)
+	{
+		var meta = new ConfExternalConfigBundleInfo();
+		meta.checksum = checksum;
+		meta.required_client_ver = required_client_ver;
+		meta.max_client_ver = Settings.VERSION_CODE;
+		File.WriteAllBytes(Path.Combine(dir, "meta.bytes"), Bundle(meta));
+	}
+
+	[Fact]
+	public void TheContentServersConfigExtensionOverridesTheBundleAndItsTexts()
+	{
+		GameWorld.Ensure();
+		string cdn = Path.Combine(Path.GetTempPath(), "cdn_" + System.Guid.NewGuid().ToString("N"));
+		string dir = Path.Combine(cdn, "ext_config");
+		Directory.CreateDirectory(dir);
+		string shipped = GameWorld.host.cdn_root;
+		GameWorld.host.cdn_root = cdn;
+		System.Action<bool> on_loaded = G.conf.OnExtensionLoaded;
+		bool? changed = null;
+		G.conf.OnExtensionLoaded = c => { changed = c; on_loaded(c); };
+		try
+		{
+			// The extension gives the town other music, and its English dictionary another text.
+			var town = (ProtoLocation)G.conf.Get<ProtoLocation>(G.TOWN_ID).clone();
+			town.bg_music = "festival";
+			byte[] bundle = Bundle(town);
+			File.WriteAllBytes(Path.Combine(dir, "bundle.bytes"), bundle);
+			var dict = new ConfI18NDict();
+			dict.strid = "@i18n/en";
+			dict.msgs.Add(new ConfI18NMsg { msg = "Map", translation = "World map" });
+			File.WriteAllBytes(Path.Combine(dir, "dict.en.bytes"), Bundle(dict));
+			PublishMeta(dir, Hash.CRC28(bundle), 0);
+			G.conf.UpdateExtension();
+			GameWorld.Frames(100, () => changed != null);
+			Assert.True(changed);
+			Assert.Equal("festival", G.conf.Get<ProtoLocation>(G.TOWN_ID).bg_music);
+			Assert.Equal("World map", L.T("Map"));
+			Assert.Equal(Hash.CRC28(bundle) + "|0", G.conf.GetExtensionSummary());
+
+			// A newer one for newer clients only is not fetched: the one held stays.
+			File.WriteAllBytes(Path.Combine(dir, "bundle.bytes"), new byte[] { 1, 2, 3 });
+			PublishMeta(dir, 7, Settings.VERSION_CODE + 1);
+			changed = null;
+			G.conf.UpdateExtension();
+			GameWorld.Frames(100, () => changed != null);
+			Assert.False(changed);
+			Assert.Equal(EnumConfigExtensionState.NEWER_CLIENT_REQUIRED, G.conf.extension_state);
+			Assert.Equal("festival", G.conf.Get<ProtoLocation>(G.TOWN_ID).bg_music);
+		}
+		finally
+		{
+			G.conf.OnExtensionLoaded = on_loaded;
+			G.conf.extension = null;
+			GameWorld.host.cdn_root = shipped;
+			foreach (string f in new[] { "bundle.bytes", "meta.bytes", "dict.en.bytes", "dict.en.bytes_ver" })
+				FS.DeleteFile("ext_cfg/" + f);
+			// The shipped dictionary again.
+			L.SwitchLanguage(EnumLanguage.ru);
+			L.SwitchLanguage(EnumLanguage.en);
+		}
+	}
+
+	[Fact]
+	public void ALocationInAContentPackIsDownloadedBeforeItIsEntered()
+	{
+		GameWorld.Ensure();
+		Assets.CleanCache();
+		uint grove = Configs.ID("@location/fields/grove");
+		try
+		{
+			// Its pack is not here yet: the download window asks first.
+			G.self.TryGoToLocation(grove);
+			DownloadUI w = Window<DownloadUI>();
+			Assert.False(G.self.IsInLocation());
+			Assert.Contains("You need to download", Text(w, "txt_text"));
+			Click(w.gameObject.GetChild("download_btn"));
+			Assert.True(G.self.dlc_task.busy);
+			GameWorld.Frames(300, () => !G.self.dlc_task.busy);
+			Assert.Null(G.self.dlc_task.error);
+			Assert.Equal(1f, G.self.dlc_task.progress);
+			GameWorld.Frames(2, () => false);
+			Assert.Contains("Download complete", Text(w, "txt_text"));
+
+			// "Show me" takes the finished job; now the location is entered from its pack.
+			Click(w.gameObject.GetChild("download_btn"));
+			Assert.True(G.self.dlc_task.empty);
+			UI.CloseAll();
+			G.self.TryGoToLocation(grove);
+			GameWorld.Frames(600, () => G.self.curr_loc_id == grove && G.self.units.Contains(G.self.player));
+			Assert.Equal(grove, G.self.curr_loc_id);
+			Assert.Null(UI.Find<DownloadUI>());
+			Assert.Contains(Assets.brefs.Keys, d => d.dlc == "grove");
+		}
+		finally
+		{
+			GameWorld.Ensure();
+		}
+		// Back in the town the pack is let go.
+		Assert.DoesNotContain(Assets.brefs.Keys, d => d.dlc == "grove");
+	}
+}
