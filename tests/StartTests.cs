@@ -31,8 +31,14 @@ public class StartTests
 		return p;
 	}
 
-	// The start command (stubs/UnityPlayer) with these commands, on this device.
-	static string RunPlayer(string commands)
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	// The start command (stubs/UnityPlayer) with these commands, on this device or another one
+	// (its own files, its system's language).
+	static string RunPlayer(string commands, string device = null, string language = "English")
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
@@ -50,7 +56,8 @@ public class StartTests
 		psi.ArgumentList.Add(Path.Combine(bin, "tests.runtimeconfig.json"));
 		psi.ArgumentList.Add(Path.Combine(bin, "UnityPlayer.dll"));
 		psi.ArgumentList.Add(cmd_file);
-		psi.Environment["UNITY_PERSISTENT_PATH"] = Application.persistentDataPath;
+		psi.Environment["UNITY_PERSISTENT_PATH"] = device ?? Application.persistentDataPath;
+		psi.Environment["UNITY_SYSTEM_LANGUAGE"] = language;
 		psi.Environment["UNITY_CACHE_PATH"] = Path.Combine(dir, "cache");
 		using(Process p = Process.Start(psi))
 		{
@@ -75,11 +82,25 @@ public class StartTests
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != 0);
 		Assert.NotEqual(0u, G.REMOTE_STATE_VERSION);
 
-		// He takes a name and earns gold; both are saved, here and on the server.
+		// He takes a name and earns gold; in the options (the pause window's button) he turns the
+		// sounds off and picks French, and the HUD follows. All is saved, here and on the server,
+		// where a save after the first sends only what changed.
 		uint id = G.PLAYER_ID;
 		uint gold = G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD) + 321;
 		G.self.player.name = "Tester";
 		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 321);
+		UI.ShowOptions();
+		GameWorld.Frames(60, () => UI.Find<OptionsUI>() != null);
+		GameObject options = UI.Find<OptionsUI>().gameObject;
+		GameWorld.Frames(3, () => false);
+		Click(options.GetChild("options/sounds_switch/pin"));
+		GameWorld.Frames(30, () => !Sound.sounds_enabled);
+		Assert.False(Sound.sounds_enabled);
+		Click(options.GetChild("options/lang_left_btn"));
+		Assert.Equal(EnumLanguage.fr, L.language);
+		Assert.Equal("Langue", options.GetChild("options/txt_language").GetComponent<UILabel>().text);
+		Assert.Equal("Carte", UI.Find<MainUI>().gameObject.GetChild("btn_map/txt_map").GetComponent<UILabel>().text);
+		Click(options.GetChild("close_btn"));
 		G.CommitOwnedItems();
 		G.self.SaveLocal();
 		uint version = G.REMOTE_STATE_VERSION;
@@ -92,14 +113,83 @@ public class StartTests
 		Call(remote);
 		Assert.Equal(gold, GoldOf(remote.rsp.data));
 		Assert.Equal("Tester", remote.rsp.data.player.name);
+		Assert.Equal(G.self.SaveWorld().collections.items.Count, remote.rsp.data.collections.items.Count);
 
-		// The program starts again: the same player is back in the town, as he was saved.
-		string output = RunPlayer("frames 600\nscreen\n");
+		// The program starts again: the same player is back in the town, as he was saved, in
+		// French; Escape asks before he quits.
+		string output;
+		try
+		{
+			output = RunPlayer("frames 600\nscreen\nkey Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 5\nscreen\n");
+		}
+		finally
+		{
+			L.SwitchLanguage(EnumLanguage.en);
+			UI.HandleLanguageChange();
+			G.self.user_settings.SetBool((uint)EnumUserSetting.ENABLE_SOUNDS, true);
+			G.self.ApplySoundSettings();
+		}
 		Assert.Contains("@location/town", output);
+		Assert.Contains("\"Carte\"", output);
+		Assert.Contains("Do you really want to quit the game?", output);
+		Assert.Equal(3, output.Split("> screen").Length);
 		DataGame game = new DataGame();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, Settings.DATA_FILE, SystemInfo.deviceUniqueIdentifier));
 		Assert.Equal(id, game.world.player.id);
 		Assert.Equal("Tester", game.world.player.name);
 		Assert.Equal(gold, GoldOf(game.world));
+		var sounds = new UserSettings();
+		sounds.Load(game.world.settings);
+		Assert.False(sounds.GetBool((uint)EnumUserSetting.ENABLE_SOUNDS, 1));
+	}
+
+	static DataGame SavedOn(string device)
+	{
+		DataGame game = new DataGame();
+		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		string secret = File.ReadAllText(Path.Combine(device, "device_id")).Trim();
+		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, file, secret));
+		return game;
+	}
+
+	[Fact]
+	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
+	{
+		// A new player on a French device of his own: the game speaks his system's language, and
+		// the server has his start.
+		GameWorld.Ensure();
+		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+		Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+		DataGame game = SavedOn(device);
+		var restore = new RPC_RESTORE_WORLD();
+		restore.req.ticket = game.login.ext_id;
+		Call(restore);
+		Assert.Equal(EnumRpcError.SUCCESS, restore.rsp.error);
+		Assert.Equal(game.version, restore.rsp.version);
+
+		// He plays on another device, which saves a newer copy; a save from the first device's
+		// version is refused now, and its next start takes the newer copy.
+		RPC_SAVE_WORLD Save(string name)
+		{
+			var save = new RPC_SAVE_WORLD();
+			save.req.ticket = game.login.ext_id;
+			save.req.data = restore.rsp.data;
+			save.req.data.player.name = name;
+			save.req.prev_version = restore.rsp.version;
+			return Call(save);
+		}
+		RPC_SAVE_WORLD newer = Save("Elsewhere");
+		Assert.Equal(EnumRpcError.SUCCESS, newer.rsp.error);
+		Assert.Equal(EnumRpcError.VERSION_MISMATCH, Save("Stale").rsp.error);
+		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
+		Assert.Equal("Elsewhere", SavedOn(device).world.player.name);
+		Assert.Equal(newer.rsp.version, SavedOn(device).version);
+
+		// Banned on the server, he gets no further than the ban window.
+		lock (GameWorld.host.state)
+			GameWorld.host.state.ById(game.world.player.id).abuse_reporters.AddRange(new uint[] { 1, 2, 3 });
+		string banned = RunPlayer("frames 600\nscreen\n", device);
+		Assert.Contains("You are banned", banned);
+		Assert.DoesNotContain("@location/town", banned);
 	}
 }
