@@ -138,4 +138,59 @@ public class HostJobsTests
 		// Back in the town the pack is let go.
 		Assert.DoesNotContain(Assets.brefs.Keys, d => d.dlc == "grove");
 	}
+
+	static Script_BHL Call(string func)
+	{
+		var s = new Script_BHL();
+		s.reset();
+		s.func = Hash.CRC28(func);
+		return s;
+	}
+
+	[Fact]
+	public void BhlBindingsSetAndReadAConfigsFieldAndCallTheGamesFunctions()
+	{
+		// G registered the bindings: a script step's class with its fields, the game's functions
+		// and its nodes as functions.
+		GameWorld.Ensure();
+		bhl.Interpreter bhl_vm = bhl.Interpreter.instance;
+		var wait_class = (bhl.ClassBindSymbol)bhl_vm.globs.resolve("Script_Wait");
+		var sec = (bhl.FieldSymbol)wait_class.resolve("sec");
+		var wait = new bhl.DynVal();
+		wait_class.creator(ref wait);
+		sec.setter(ref wait, new bhl.DynVal(1.5));
+		var read = new bhl.DynVal();
+		sec.getter(wait, ref read);
+		Assert.Equal(1.5, read.num);
+		Assert.Equal(1.5f, (float)((Script_Wait)wait.obj).sec);
+
+		// A script calls Wait(ms 0, sec 0.5), sets a variable, then calls max(2, 7).
+		Unit hero = G.self.player;
+		var script = new ConfScript();
+		script.reset();
+		var seq = new Script_SEQ();
+		seq.reset();
+		var set = new Script_SetVar();
+		set.reset();
+		set.target.type = EnumTargetType.SELF;
+		set.name.s = "t_bhl";
+		set.value = 1;
+		seq.children.Add(Call("Wait"));
+		seq.children.Add(set);
+		seq.children.Add(Call("max"));
+		script.nodes.Add(seq);
+		bhl_vm.PushValue(new bhl.DynVal(2.0));
+		bhl_vm.PushValue(new bhl.DynVal(7.0));
+		bhl_vm.PushValue(new bhl.DynVal(0.0));
+		bhl_vm.PushValue(new bhl.DynVal(0.5));
+		hero.ai.Add(script);
+
+		// The wait takes half a second (15 frames) of its own.
+		var t_bhl = new VarName("t_bhl");
+		int frames = 0;
+		for (; frames < 60 && (float)hero.memory.GetOr(t_bhl, new DynVal(-1f)) < 0; frames++)
+			EngineLoop.Frame();
+		Assert.InRange(frames, 15, 17);
+		Assert.Equal(7.0, bhl_vm.PopValue().num);
+	}
 }
