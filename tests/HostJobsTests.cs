@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using game;
 using UnityEngine;
 using Xunit;
@@ -192,5 +193,76 @@ public class HostJobsTests
 			EngineLoop.Frame();
 		Assert.InRange(frames, 15, 17);
 		Assert.Equal(7.0, bhl_vm.PopValue().num);
+	}
+
+	[Fact]
+	public void PushIsRegisteredAndAJobsNoticeWaitsWhileThePlayerIsAway()
+	{
+		// The device's push token reached the server at the start.
+		GameWorld.Ensure();
+		Assert.NotEqual("", GameWorld.host.state.ById(G.PLAYER_ID).push_token);
+
+		// A blacksmith's job is under way when the player leaves: its notice is scheduled for the
+		// job's end, moved into the day's allowed hours (9 to 22).
+		Character p = G.self.player;
+		Economics.Reward(EnumEventContext.DEBUG_ADD, Configs.ID("@item/weapon/sword_1"), 1);
+		CraftJob job = p.craft_prod.NewJob(CraftRecipes.GetAll(EnumItemList.EQUIP_RECIPES, p).First());
+		var os = UM_NotificationController.instance;
+		try
+		{
+			System.DateTime before = System.DateTime.UtcNow;
+			G.self.gameObject.SendMessage("OnApplicationPause", true);
+			UM_LocalNotification notice = Assert.Single(os.scheduled);
+			Assert.Equal("Equipment upgrade complete!", notice.title);
+			// On the game's clock.
+			System.DateTime at = G.time_stamp.ToDate() + (notice.fire_time - before);
+			Assert.InRange(at.Hour, 9, 21);
+			Assert.True(at >= ((double)(job.start_stamp + job.duration)).ToDate().AddMinutes(-1));
+
+			// Back long before it: the notice goes, and the return counts as an organic one.
+			int organic = bitstats.Client.started.features.Count(f => f.name == "/return/organic");
+			G.self.gameObject.SendMessage("OnApplicationPause", false);
+			Assert.Empty(os.scheduled);
+			Assert.Equal(organic + 1, bitstats.Client.started.features.Count(f => f.name == "/return/organic"));
+		}
+		finally
+		{
+			p.craft_prod.RemoveJob(job);
+		}
+	}
+
+	[Fact]
+	public void StatisticsFollowTheSessionAndTheGemsLogGoesToTheServerWithTheSave()
+	{
+		// The start opened the analytics sessions and told them who plays, at which level.
+		GameWorld.Ensure();
+		Assert.True(Amplitude.Instance.in_session);
+		Assert.Equal((int)G.self.player.xp.level, bitstats.Client.started.player.level);
+
+		// Gems in and out and a master's upgrade are queued, and the next save to the server takes
+		// the queues along.
+		Inventory inv = G.self.player.inventory;
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GEMS, 5);
+		uint gems = inv.GetTotalGems();
+		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GEMS, 3));
+		GameTrack.Track(EnumGameTrack.POTION_MASTER_UPGRADE, 2);
+		var queued = new DataGoldLogState();
+		GoldLog.Save(ref queued);
+		DataGoldLog spent = queued.items.Last();
+		Assert.Equal(-3, spent.amount);
+		Assert.Equal(gems - 3, spent.balance);
+		uint version = G.REMOTE_STATE_VERSION;
+		G.self.TrySave(false);
+		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
+		GameWorld.Frames(300, () => { var q = new DataGoldLogState(); GoldLog.Save(ref q); return q.items.Count == 0; });
+		GameServer.Player me = GameWorld.host.state.ById(G.PLAYER_ID);
+		lock (GameWorld.host.state)
+		{
+			Assert.Contains(me.gold_log, l => l.id == spent.id && l.amount == -3 && l.balance == gems - 3);
+			Assert.Contains(me.game_track, t => t.context == (uint)EnumGameTrack.POTION_MASTER_UPGRADE && t.value == 2);
+		}
+		var track = new DataGameTrackState();
+		GameTrack.Save(ref track);
+		Assert.Empty(track.items);
 	}
 }

@@ -104,6 +104,7 @@ public class StartTests
 		G.CommitOwnedItems();
 		G.self.SaveLocal();
 		uint version = G.REMOTE_STATE_VERSION;
+		int items = G.self.SaveWorld().collections.items.Count;
 		G.self.TrySave(false);
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
 		Assert.NotEqual(version, G.REMOTE_STATE_VERSION);
@@ -113,7 +114,7 @@ public class StartTests
 		Call(remote);
 		Assert.Equal(gold, GoldOf(remote.rsp.data));
 		Assert.Equal("Tester", remote.rsp.data.player.name);
-		Assert.Equal(G.self.SaveWorld().collections.items.Count, remote.rsp.data.collections.items.Count);
+		Assert.Equal(items, remote.rsp.data.collections.items.Count);
 
 		// The program starts again: the same player is back in the town, as he was saved, in
 		// French; Escape asks before he quits.

@@ -278,7 +278,9 @@ namespace game
             LoadWorld(world, is_new_player);
 
             NStats.UpdatePlayerInfo(world.player);
+            NStats.TrackMemory();
             GAStats.TrackSession();
+            OnReturn();
             Push.Init();
             TapjoyOfferwall.TryInit();
             chat_client.Enable();
@@ -1414,19 +1416,31 @@ namespace game
                 UI.OnPause();
                 NStats.OnPause();
                 GAStats.OnPause();
+                // The jobs' notices are scheduled (their times kept in pmemory) before the save.
+                Notify.SetupAll(time_stamp);
                 if (player != null)
                 {
                     SaveLocal();
                     TrySave(false);
                 }
-                Notify.SetupAll(time_stamp);
             }
             else
             {
                 NStats.OnResume();
                 GAStats.OnResume();
+                OnReturn();
                 RequestPendings();
             }
+        }
+
+        /// <summary>
+        /// The player is back: the notices scheduled when he left are cancelled, and the return
+        /// is counted as one a notice brought or an organic one.
+        /// </summary>
+        void OnReturn()
+        {
+            Notify.CancelAll();
+            Notify.SendStats(time_stamp);
         }
 
         void OnApplicationQuit()

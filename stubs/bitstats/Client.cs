@@ -75,8 +75,12 @@ namespace bitstats
         public readonly List<Feature> features = new List<Feature>();
         public readonly List<Payment> payments = new List<Payment>();
 
+        // The client the app started last (the one that reports).
+        public static Client started { get; private set; }
+
         public void start(string log_path, string api_key)
         {
+            started = this;
             this.log_path = log_path;
             this.api_key = api_key;
             running = true;
