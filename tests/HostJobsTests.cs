@@ -107,8 +107,20 @@ public class HostJobsTests
 		GameWorld.Ensure();
 		Assets.CleanCache();
 		uint grove = Configs.ID("@location/fields/grove");
+		string shipped = GameWorld.host.cdn_root;
 		try
 		{
+			// Travelling straight there (as a restart does) while the content server lacks its
+			// pack: the player is told and is back in the town.
+			GameWorld.host.cdn_root = Path.GetTempPath();
+			G.self.StartCoroutine(G.self.GoToLocation(grove));
+			GameWorld.Frames(600, () => UI.Find<ErrorMessageUI>() != null && GameWorld.InTown());
+			Assert.True(GameWorld.InTown());
+			Assert.Equal("Unknown error. Please try again.", Text(Window<ErrorMessageUI>(), "txt_description"));
+			Assert.DoesNotContain(Assets.brefs.Keys, d => d.dlc == "grove");
+			UI.Close<ErrorMessageUI>();
+			GameWorld.host.cdn_root = shipped;
+
 			// Its pack is not here yet: the download window asks first.
 			G.self.TryGoToLocation(grove);
 			DownloadUI w = Window<DownloadUI>();
@@ -134,6 +146,7 @@ public class HostJobsTests
 		}
 		finally
 		{
+			GameWorld.host.cdn_root = shipped;
 			GameWorld.Ensure();
 		}
 		// Back in the town the pack is let go.
@@ -264,5 +277,84 @@ public class HostJobsTests
 		var track = new DataGameTrackState();
 		GameTrack.Save(ref track);
 		Assert.Empty(track.items);
+	}
+
+	[Fact]
+	public void TheRatingPromptSendsFiveStarsToTheStoreAndFewerToTheFeedbackMail()
+	{
+		// A script's step opens the prompt; three stars lead to the feedback form.
+		GameWorld.Ensure();
+		var script = new ConfScript();
+		script.reset();
+		var open = new Script_OpenRateGameUI();
+		open.reset();
+		script.nodes.Add(open);
+		G.self.ai.Add(script);
+		RateGameUI rate = Window<RateGameUI>();
+		Click(rate.gameObject.GetChild("rate/star_3"));
+		Click(rate.gameObject.GetChild("rate/rate_btn"));
+		ReportErrorUI report = Window<ReportErrorUI>();
+		Assert.Null(UI.Find<RateGameUI>());
+
+		// The player's words go to the support address by mail, with his id.
+		report.gameObject.GetChild("opinion/txt_area").GetComponent<UIInput>().value = "The boss is too strong";
+		System.IO.TextWriter log = System.Console.Out;
+		var opened = new StringWriter();
+		System.Console.SetOut(opened);
+		try
+		{
+			Click(report.gameObject.GetChild("opinion/send_btn"));
+		}
+		finally
+		{
+			System.Console.SetOut(log);
+		}
+		Assert.Contains("mailto:" + Settings.SUPPORT_EMAIL + "?subject=", opened.ToString());
+		Assert.Contains("The%20boss%20is%20too%20strong", opened.ToString());
+		Assert.Contains("Player%20ID%3A%20" + G.PLAYER_ID, opened.ToString());
+		Assert.True(report.gameObject.GetChild("thank").activeSelf);
+		UI.Close<ReportErrorUI>();
+
+		// Five stars: the store's page, and thanks.
+		UI.Open<RateGameUI>();
+		rate = Window<RateGameUI>();
+		Click(rate.gameObject.GetChild("rate/star_5"));
+		Click(rate.gameObject.GetChild("rate/rate_btn"));
+		Assert.True(rate.gameObject.GetChild("thank").activeSelf);
+		Assert.Null(UI.Find<ReportErrorUI>());
+		UI.Close<RateGameUI>();
+	}
+
+	[Fact]
+	public void ASaveFromAnOutdatedCopyIsRefusedAndReportedAndAForcedOneOverwrites()
+	{
+		// The player's other device saved in between.
+		GameWorld.Ensure();
+		var other = new RPC_SAVE_WORLD();
+		other.req.ticket = G.RPC_TICKET;
+		other.req.data = G.self.SaveWorld();
+		other.req.prev_version = G.REMOTE_STATE_VERSION;
+		Assert.Equal(EnumRpcError.SUCCESS, StartTests.Call(other).rsp.error);
+
+		// This one's save is refused, and the error goes to the error log.
+		uint version = G.REMOTE_STATE_VERSION;
+		System.Collections.Generic.List<string> log = GameWorld.host.state.remote_log;
+		int logged;
+		lock (GameWorld.host.state)
+			logged = log.Count;
+		G.self.TrySave(false);
+		GameWorld.Frames(300, () => { lock (GameWorld.host.state) return log.Count > logged; });
+		lock (GameWorld.host.state)
+		{
+			Assert.Equal(logged + 1, log.Count);
+			Assert.Contains("player_id=" + G.PLAYER_ID + "&", log[logged]);
+			Assert.Contains("VERSION_MISMATCH", log[logged]);
+		}
+		Assert.Equal(version, G.REMOTE_STATE_VERSION);
+
+		// A forced save overwrites the other copy.
+		G.self.TrySave(true);
+		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
+		Assert.Equal(other.rsp.version + 1, G.REMOTE_STATE_VERSION);
 	}
 }

@@ -23,7 +23,7 @@ public class StartTests
 		return gold;
 	}
 
-	static T Call<T>(T p) where T : IRpc
+	internal static T Call<T>(T p) where T : IRpc
 	{
 		G.self.StartCoroutine(G.self.rpc.Call(p));
 		GameWorld.Frames(300, () => p.isDone());

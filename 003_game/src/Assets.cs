@@ -408,6 +408,7 @@ public static class Assets
 				{
 					error = string.Format("No such asset {0} in resources", asset);
 					Log.Error("Asset load error: " + error);
+					ReportError(cb, error, i, dlc_info);
 					yield break;
 				}
 
@@ -453,6 +454,10 @@ public static class Assets
 						if(!string.IsNullOrEmpty(error))
 						{
 							Log.Error("Asset load error: " + error);
+							// This load no longer counts as pending (a later one would keep the mark).
+							if(loading.ContainsKey(asset))
+								UnmarkAssetLoading(asset);
+							ReportError(cb, error, i, dlc_info);
 							yield break;
 						}
 					}
@@ -467,6 +472,7 @@ public static class Assets
 					{
 						error = string.Format("No such asset {0} in bundle {1}", asset, dlc_info.dlc);
 						Log.Error("Asset load error: " + error);
+						ReportError(cb, error, i, dlc_info);
 						yield break;
 					}
 
@@ -487,6 +493,7 @@ public static class Assets
 					{
 						error = string.Format("Sync request without previous load to bundle {0}", dlc_info);
 						Log.Error("Asset load error: " + error);
+						ReportError(cb, error, i, dlc_info);
 						yield break;
 					}
 
@@ -494,6 +501,7 @@ public static class Assets
 					{
 						error = string.Format("No such asset {0} in bundle {1}", asset, dlc_info.dlc);
 						Log.Error("Asset load error: " + error);
+						ReportError(cb, error, i, dlc_info);
 						yield break;
 					}
 
@@ -510,6 +518,21 @@ public static class Assets
 
 		stopwatch.Stop();
 		Log.Info("      END " + assets.Count + " Time: " + (stopwatch.ElapsedMilliseconds / 1000.0));
+		if(cb != null)
+		{
+			cb(new LoadStatus(LoadStatus.DONE, null, assets.Count, 1f, null, false));
+		}
+	}
+
+	/// <summary>
+	/// A load stopped at asset idx: the caller learns why.
+	/// </summary>
+	private static void ReportError(LoadCb cb, string error, int idx, ConfDlcItem dlc_info)
+	{
+		if(cb != null)
+		{
+			cb(new LoadStatus(LoadStatus.ERROR, error, idx, 0f, dlc_info, false));
+		}
 	}
 
 	private static bool IsAsync(string asset, bool async)

@@ -1097,8 +1097,16 @@ namespace game
                 location_assets.Clear();
                 AddLocationAssets(proto, location_assets);
                 int total = location_assets.Count;
+                string load_error = null;
+                int loaded = 0;
                 yield return StartCoroutine(Assets.Load(this, delegate (Assets.LoadStatus st)
                 {
+                    if (st.status == Assets.LoadStatus.ERROR)
+                    {
+                        load_error = st.error;
+                        loaded = st.idx;
+                        return;
+                    }
                     AssetsLoadInfo info = load_info;
                     info.progress = total > 0 ? (float)(st.idx + 1) / total : 1f;
                     info.download_progress = st.download_progress;
@@ -1106,6 +1114,20 @@ namespace game
                     load_info = info;
                 }, location_assets, true));
                 load_info.progress = 1f;
+                if (load_error != null)
+                {
+                    // The location can't be entered (its content pack failed): what loaded is let
+                    // go, the player is told why and goes back to the town.
+                    Assets.Unload(location_assets.GetRange(0, loaded));
+                    location_assets.Clear();
+                    UI.Close<ChangeLevelWithInfoUI>();
+                    UI.Close<LoadingUI>();
+                    DLCErrorMessage.Show(load_error);
+                    changing_location = false;
+                    if (id != TOWN_ID)
+                        yield return StartCoroutine(GoToLocation(TOWN_ID));
+                    yield break;
+                }
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
