@@ -143,6 +143,21 @@ public class HostJobsTests
 			Assert.Equal(grove, G.self.curr_loc_id);
 			Assert.Null(UI.Find<DownloadUI>());
 			Assert.Contains(Assets.brefs.Keys, d => d.dlc == "grove");
+
+			// There the HUD's pause stops the game; its options keep it stopped; its town button
+			// brings the hero back.
+			Click(UI.Find<MainUI>().gameObject.GetChild("btn_pause"));
+			PauseUI pause = Window<PauseUI>();
+			Assert.Equal(0f, G.time_scale);
+			Click(pause.gameObject.GetChild("window/options_btn"));
+			Click(Window<OptionsUI>().gameObject.GetChild("close_btn"));
+			GameWorld.Frames(2, () => false);
+			Assert.Null(UI.Find<OptionsUI>());
+			Assert.Equal(0f, G.time_scale);
+			Click(pause.gameObject.GetChild("window/town_btn"));
+			GameWorld.Frames(600, GameWorld.InTown);
+			Assert.True(GameWorld.InTown());
+			Assert.Equal(1f, G.time_scale);
 		}
 		finally
 		{
