@@ -156,12 +156,23 @@ public class StartTests
 	[Fact]
 	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
 	{
-		// A new player on a French device of his own: the game speaks his system's language, and
-		// the server has his start.
+		// A new player on a French device of his own: the game speaks his system's language, keeps
+		// the server's time (a day ahead of the device's here), and the server has his start.
 		GameWorld.Ensure();
 		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
-		Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+		uint server_now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
+		Func<uint> clock = GameWorld.host.state.clock;
+		GameWorld.host.state.clock = () => server_now;
+		try
+		{
+			Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+		}
+		finally
+		{
+			GameWorld.host.state.clock = clock;
+		}
 		DataGame game = SavedOn(device);
+		Assert.InRange(game.world.player.reg_time, server_now, server_now + 60);
 		var restore = new RPC_RESTORE_WORLD();
 		restore.req.ticket = game.login.ext_id;
 		Call(restore);
