@@ -204,4 +204,36 @@ public class StartTests
 		Assert.Contains("You are banned", banned);
 		Assert.DoesNotContain("@location/town", banned);
 	}
+
+	[Fact]
+	public void ASaveOfAnEarlierVersionIsMigratedAtTheStart()
+	{
+		// A device keeps a level 12 hero's save from before the mana levels and the quivers'
+		// bonus: no mana level, a quiver without its bonus, none of the migrations' marks.
+		GameWorld.Ensure();
+		var create = new RPC_CREATE_PLAYER();
+		create.req.client_version = "1.20.0";
+		Call(create);
+		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(device);
+		File.WriteAllText(Path.Combine(device, "device_id"), "old-device");
+		DataGame old = new DataGame();
+		old.client_version = "1.20.0";
+		old.login.ext_id = create.rsp.ext_id;
+		old.world.player.id = create.rsp.player_id;
+		old.world.player.level = 12;
+		old.world.player.name = "Veteran";
+		uint quiver = Configs.ID("@item/offhand/quiver_1");
+		old.world.collections.items.Add(new DataItem { player_id = create.rsp.player_id, id = InventoryItem.Uid(EnumItemList.INVENTORY, 1), proto_id = quiver, list = (uint)EnumItemList.INVENTORY, amount = 1 });
+		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, file, "old-device"));
+
+		// It starts in the town with the mana level of his level and the quiver's bonus rolled.
+		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
+		DataWorld now = SavedOn(device).world;
+		Assert.Equal("Veteran", now.player.name);
+		Assert.Equal(2u, now.mana_limit_level.level);
+		DataItem q = Assert.Single(now.collections.items, it => it.proto_id == quiver);
+		Assert.InRange(q.extra_1, 2, 3);
+	}
 }
