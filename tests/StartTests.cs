@@ -38,7 +38,7 @@ public class StartTests
 
 	// The start command (stubs/UnityPlayer) with these commands, on this device or another one
 	// (its own files, its system's language).
-	static string RunPlayer(string commands, string device = null, string language = "English")
+	static string RunPlayer(string commands, string device = null, string language = "English", string own_server_state = null)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
@@ -58,6 +58,15 @@ public class StartTests
 		psi.ArgumentList.Add(cmd_file);
 		psi.Environment["UNITY_PERSISTENT_PATH"] = device ?? Application.persistentDataPath;
 		psi.Environment["UNITY_SYSTEM_LANGUAGE"] = language;
+		if(own_server_state != null)
+		{
+			// Its own game server, with this state.
+			var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			l.Start();
+			psi.Environment["GAME_SERVER_PORT"] = ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString();
+			l.Stop();
+			psi.Environment["GAME_SERVER_STATE"] = own_server_state;
+		}
 		psi.Environment["UNITY_CACHE_PATH"] = Path.Combine(dir, "cache");
 		using(Process p = Process.Start(psi))
 		{
@@ -235,5 +244,18 @@ public class StartTests
 		Assert.Equal(2u, now.mana_limit_level.level);
 		DataItem q = Assert.Single(now.collections.items, it => it.proto_id == quiver);
 		Assert.InRange(q.extra_1, 2, 3);
+	}
+
+	[Fact]
+	public void ANewerVersionOfTheGameIsOfferedAtTheStart()
+	{
+		// Someone already plays a newer version on this game server.
+		string dir = Path.Combine(Path.GetTempPath(), "server_" + Guid.NewGuid().ToString("N"));
+		var state = GameServer.State.Load(Path.Combine(dir, "state.json"));
+		state.players.Add(new GameServer.Player { id = 1, ticket = "t", client_version = "1.38.2" });
+		state.Save();
+		string output = RunPlayer("frames 600\nscreen\n", Path.Combine(dir, "device"), "English", state.file);
+		Assert.Contains("@location/town", output);
+		Assert.Contains("A new version of the game is available.", output);
 	}
 }

@@ -1,6 +1,7 @@
 // Stands in for the game server's handling of RPC_SAVE_WORLD_DIFF: applies a DataWorldDiff to the
-// saved DataWorld. Records of a list are matched by their key fields (id, arg, name, friend_id,
-// hired_id, proto_id); DataRemovedIds removes records of a class by id.
+// saved DataWorld. Records of a list are matched by their primary id (getPrimaryId, as the client's
+// diff compares them), else by their key fields (id, arg, name, friend_id, hired_id, proto_id);
+// DataRemovedIds removes records of a class by primary id.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,12 +35,11 @@ namespace GameServer
 				IList dst = (IList)t.GetValue(into);
 				Type elem = f.FieldType.GetGenericArguments()[0];
 				FieldInfo cid = elem.GetField("STATIC_CLASS_ID", BindingFlags.Public | BindingFlags.Static);
-				FieldInfo id = elem.GetField("id");
-				if(cid != null && id != null)
+				if(cid != null)
 				{
 					List<uint> removed = d.GetRemovedIds((uint)cid.GetValue(null));
 					for(int i = dst.Count - 1; i >= 0; --i)
-						if(removed.Contains(Convert.ToUInt32(id.GetValue(dst[i]))))
+						if(removed.Any(r => r.ToString() == Key(dst[i])))
 							dst.RemoveAt(i);
 				}
 				foreach(object x in (IList)f.GetValue(from))
@@ -54,6 +54,9 @@ namespace GameServer
 
 		static string Key(object x)
 		{
+			MethodInfo primary = x.GetType().GetMethod("getPrimaryId", Type.EmptyTypes);
+			if(primary != null)
+				return primary.Invoke(x, null).ToString();
 			return string.Join("|", keys.Select(k => x.GetType().GetField(k)).Where(f => f != null).Select(f => f.GetValue(x)));
 		}
 	}
