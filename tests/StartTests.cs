@@ -247,15 +247,18 @@ public class StartTests
 	}
 
 	[Fact]
-	public void ANewerVersionOfTheGameIsOfferedAtTheStart()
+	public void TheStartConnectsBehindASpinnerAndOffersANewerVersionOfTheGame()
 	{
 		// Someone already plays a newer version on this game server.
 		string dir = Path.Combine(Path.GetTempPath(), "server_" + Guid.NewGuid().ToString("N"));
 		var state = GameServer.State.Load(Path.Combine(dir, "state.json"));
 		state.players.Add(new GameServer.Player { id = 1, ticket = "t", client_version = "1.38.2" });
 		state.Save();
-		string output = RunPlayer("frames 600\nscreen\n", Path.Combine(dir, "device"), "English", state.file);
-		Assert.Contains("@location/town", output);
-		Assert.Contains("A new version of the game is available.", output);
+		string[] screens = RunPlayer("frames 4\nscreen\nframes 600\nscreen\n", Path.Combine(dir, "device"), "English", state.file).Split("> screen");
+		Assert.Equal(3, screens.Length);
+		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
+		Assert.DoesNotContain("connecting_screen", screens[2]);
+		Assert.Contains("@location/town", screens[2]);
+		Assert.Contains("A new version of the game is available.", screens[2]);
 	}
 }
