@@ -122,6 +122,7 @@ namespace game
         public List<BaseDungeon> dungeons = new List<BaseDungeon>();
         public List<RegionGate> gates = new List<RegionGate>();
 
+        public AttacksIntentionsManager attacks_intentions = new AttacksIntentionsManager();
         public LootGenerator unit_loot_generator = new LootGenerator();
         public LootGenerator chest_loot_generator = new LootGenerator();
         public LootGenerator chest_coop_loot_generator = new LootGenerator();
@@ -1143,6 +1144,7 @@ namespace game
             player.Sleep();
             VFX.DestroyAll();
             Projectile.DestroyAll();
+            attacks_intentions.Reset();
             Loot.DestroyAll();
             for (int i = 0; i < chests.Count; ++i)
                 Entity.Release(chests[i]);
@@ -1359,6 +1361,7 @@ namespace game
 
             Unit.UpdateAll();
             Combat.Update();
+            attacks_intentions.Update(Time.deltaTime);
             VFX.UpdateAll();
             Projectile.UpdateAll();
             Loot.UpdateAll();

@@ -852,6 +852,22 @@ namespace game
                 shadow.SetActive(show);
         }
 
+        /// <summary>
+        /// Replaces the health bar by one made from the prefab (none for an empty name).
+        /// </summary>
+        public void SetHealthBarPrefab(string prefab)
+        {
+            if (health_bar != null)
+            {
+                ReleaseGameObject(health_bar);
+                health_bar = null;
+            }
+            if (string.IsNullOrEmpty(prefab))
+                return;
+            health_bar = ReuseGameObject(prefab);
+            UI.ChangeParent(health_bar, UI.location_layer);
+        }
+
         public void SetLighting(bool on)
         {
             gameObject.MatSetProperty("_Lighting", on ? 1f : 0f);

@@ -27,6 +27,7 @@ namespace UnityEngine
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static bool inFixedTimeStep { get; internal set; }
 		public static int frameCount { get; private set; }
+		public static int captureFramerate { get; set; }
 		public static float timeScale
 		{
 			get { return s_time_scale; }
