@@ -5,7 +5,7 @@ namespace game
 {
     /// <summary>
     /// Renames the target character with the string in the agent's conf.var; the hero's new name is also
-    /// written to the player's memory, as the name window does.
+    /// written to the player's memory, as the name window does. Fails while the variable is unset.
     /// </summary>
     public class Node_Script_SetCharacterName : ScriptNode<Script_SetCharacterName>
     {
@@ -15,7 +15,10 @@ namespace game
             Character c = go != null ? go.GetComponent<Character>() : null;
             if (c == null)
                 return BHS.FAILURE;
-            c.name = agent.AsComponent<Memory>().Get(conf.var).s;
+            DynVal val;
+            if (!agent.AsComponent<Memory>().TryGet(conf.var, out val))
+                return BHS.FAILURE;
+            c.name = val.s;
             if (c == G.self.player)
                 G.self.PlayerName2Mem();
             return BHS.SUCCESS;
