@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using game;
 using UnityEngine;
 using Xunit;
@@ -38,7 +40,7 @@ public class StartTests
 
 	// The start command (stubs/UnityPlayer) with these commands, on this device or another one
 	// (its own files, its system's language).
-	static string RunPlayer(string commands, string device = null, string language = "English", string own_server_state = null)
+	static string RunPlayer(string commands, string device = null, string language = "English", int port = 0, string server_state = null)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
@@ -58,15 +60,11 @@ public class StartTests
 		psi.ArgumentList.Add(cmd_file);
 		psi.Environment["UNITY_PERSISTENT_PATH"] = device ?? Application.persistentDataPath;
 		psi.Environment["UNITY_SYSTEM_LANGUAGE"] = language;
-		if(own_server_state != null)
-		{
-			// Its own game server, with this state.
-			var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			l.Start();
-			psi.Environment["GAME_SERVER_PORT"] = ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString();
-			l.Stop();
-			psi.Environment["GAME_SERVER_STATE"] = own_server_state;
-		}
+		// The game server on another port: its own, with this state (or what listens there).
+		if(port != 0)
+			psi.Environment["GAME_SERVER_PORT"] = port.ToString();
+		if(server_state != null)
+			psi.Environment["GAME_SERVER_STATE"] = server_state;
 		psi.Environment["UNITY_CACHE_PATH"] = Path.Combine(dir, "cache");
 		using(Process p = Process.Start(psi))
 		{
@@ -151,6 +149,15 @@ public class StartTests
 		var sounds = new UserSettings();
 		sounds.Load(game.world.settings);
 		Assert.False(sounds.GetBool((uint)EnumUserSetting.ENABLE_SOUNDS, 1));
+	}
+
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
 	}
 
 	static DataGame SavedOn(string device)
@@ -254,11 +261,42 @@ public class StartTests
 		var state = GameServer.State.Load(Path.Combine(dir, "state.json"));
 		state.players.Add(new GameServer.Player { id = 1, ticket = "t", client_version = "1.38.2" });
 		state.Save();
-		string[] screens = RunPlayer("frames 4\nscreen\nframes 600\nscreen\n", Path.Combine(dir, "device"), "English", state.file).Split("> screen");
+		string[] screens = RunPlayer("frames 4\nscreen\nframes 600\nscreen\n", Path.Combine(dir, "device"), "English", FreePort(), state.file).Split("> screen");
 		Assert.Equal(3, screens.Length);
 		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
 		Assert.DoesNotContain("connecting_screen", screens[2]);
 		Assert.Contains("@location/town", screens[2]);
 		Assert.Contains("A new version of the game is available.", screens[2]);
+	}
+
+	[Fact]
+	public void WithoutTheGameServerTheStartAsksToRetry()
+	{
+		// What answers at the game server's address drops every connection.
+		var broken = new TcpListener(IPAddress.Loopback, 0);
+		broken.Start();
+		System.Threading.Tasks.Task.Run(() =>
+		{
+			try
+			{
+				while(true)
+					broken.AcceptSocket().Close();
+			}
+			catch(SocketException)
+			{
+			}
+		});
+		try
+		{
+			string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+			string output = RunPlayer("frames 300\nscreen\n", device, "English", ((IPEndPoint)broken.LocalEndpoint).Port);
+			Assert.Contains("Couldn't connect to server. Check network connection and try again.", output);
+			Assert.Contains("\"Retry\"", output);
+			Assert.DoesNotContain("@location/town", output);
+		}
+		finally
+		{
+			broken.Stop();
+		}
 	}
 }
