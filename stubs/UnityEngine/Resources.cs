@@ -1,6 +1,7 @@
 // Stands in for Unity's UnityEngine.Resources: loads from the main code's Resources/ folder
 // (Application.dataPath + "/Resources"): files as TextAsset (bytes and text). A prefab the project
-// lacks is a blank placeholder GameObject; another missing asset kind is a blank one of that kind.
+// lacks is a blank placeholder GameObject, set up by its description <path>.prefab.json if there is
+// one (PrefabFile); another missing asset kind is a blank one of that kind.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +47,9 @@ namespace UnityEngine
 			string file = FindFile(path);
 			if(file != null && type.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(name, File.ReadAllBytes(file));
+			string prefab = PrefabFile.Find(path);
+			if(prefab != null && (type == typeof(Object) || type == typeof(GameObject)))
+				return PrefabFile.Load(name, prefab);
 			return Placeholder(name, type);
 		}
 
