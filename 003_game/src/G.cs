@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar", "tutorial_arrow" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -793,13 +793,16 @@ namespace game
         }
 
         /// <summary>
-        /// The items the player holds now become the saved ones.
+        /// The items the player holds now become the saved ones; in a level the loot picked up
+        /// there stays new (lost unless the level is won or the hero revived) until the level
+        /// commits it.
         /// </summary>
         public static void CommitOwnedItems()
         {
             if (self == null || self.player == null)
                 return;
-            self.player.CommitAndSaveItems();
+            if (!self.IsInLocation())
+                self.player.CommitAndSaveItems();
             self.TrySaveLocal();
         }
 

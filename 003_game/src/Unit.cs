@@ -315,8 +315,9 @@ namespace game
             if (proto == null)
                 return;
 
-            // Any way the hit points reached zero (hits, damage over time, Kill) ends the same.
-            if (combat.HP == 0 && !is_dead && ai.state != EnumScriptState.DEAD)
+            // Any way the hit points reached zero (hits, damage over time, Kill) ends the same;
+            // a fallen unit being revived (the brain restores its health) is left to it.
+            if (combat.HP == 0 && !is_dead && ai.state != EnumScriptState.DEAD && ai.state != EnumScriptState.REVIVE)
                 Die(combat.last_hitter.ptr);
 
             if (move_requested)

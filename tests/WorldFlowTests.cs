@@ -1,0 +1,180 @@
+using System.Linq;
+using game;
+using UnityEngine;
+using Xunit;
+
+// Travel and play from the town through the windows' own buttons: the map, a dungeon's info
+// window, its levels walked by tapping the ground along the camera path to their arenas, victory,
+// the next level and the way home; defeat, revive and restart; leaving a level early.
+public class WorldFlowTests
+{
+	static uint GOLD = (uint)EnumStock.GOLD;
+	static uint KEYSTONE = Configs.ID("@stock/keystones/fields");
+
+	static uint Amount(uint stock)
+	{
+		return G.self.player.inventory.GetTotalAmount(stock);
+	}
+
+	static void Frames(int max, System.Func<bool> done)
+	{
+		GameWorld.Frames(max, done);
+		Assert.True(done(), "not reached in " + max + " frames");
+	}
+
+	static void Click(GameObject button)
+	{
+		Assert.True(button.activeInHierarchy, button.name + " is hidden");
+		button.SendMessage("OnClick");
+	}
+
+	static T Wait<T>() where T : UIWindowBase
+	{
+		Frames(300, () => UI.Find<T>() != null);
+		for (int i = 0; i < 3; i++)
+			EngineLoop.Frame();
+		return UI.Find<T>();
+	}
+
+	static void Enter(string location)
+	{
+		uint id = Configs.ID(location);
+		Frames(600, () => G.self.curr_loc_id == id && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
+	}
+
+	static Dungeon FreshFarmlands()
+	{
+		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/farmlands"));
+		farm.Load(new DataDungeon { id = farm.proto.id });
+		for (LimitId l = farm.GetReplayLimit(); Limits.Reached(l); l = farm.GetReplayLimit())
+			Limits.Reset(l);
+		return farm;
+	}
+
+	// The camera waits on its path while the hero is idle; the player taps the ground towards the
+	// destination marker at the path's end (the screen's edge while it is out of sight) until the
+	// hero reaches it and the arena's fight begins.
+	static void WalkToTheArena()
+	{
+		Frames(300, () => G.self.wcamera.Ready() && !G.self.IsInBattleMode());
+		Vector3 start = G.self.player.transform.position;
+		float percent = G.self.wcamera.curr_percent;
+		for (int i = 0; i < 10 && !G.self.IsInBattleMode(); i++)
+		{
+			Vector3 s = G.self.wcamera.camera.WorldToScreenPoint(G.self.wcamera.PercentToGround(1f));
+			EngineLoop.QueueTap(Mathf.Clamp(s.x, 40, Screen.width - 40), Mathf.Clamp(s.y, 40, Screen.height - 40));
+			GameWorld.Frames(120, G.self.IsInBattleMode);
+		}
+		Assert.True(G.self.IsInBattleMode(), "the hero did not reach the arena");
+		Assert.True((G.self.player.transform.position - start).magnitude > 8f);
+		Assert.True(G.self.wcamera.curr_percent > percent, "the camera did not follow the hero along its path");
+	}
+
+	static void Win()
+	{
+		Frames(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
+		Assert.Null(UI.Find<DefeatUI>());
+		Wait<VictoryUI>();
+		// The gold and the dungeon's reward fall at the hero's feet and are picked up by themselves.
+		Frames(600, () => !G.self.loots.Any(l => l.is_interactive && (l.item.proto_id == GOLD || l.item.proto_id == KEYSTONE)));
+		Frames(300, () => UI.Find<VictoryUI>().GetChild("end_level_btn").activeSelf);
+		Click(UI.Find<VictoryUI>().GetChild("end_level_btn"));
+		Wait<VictorySummaryUI>();
+	}
+
+	[Fact]
+	public void TheMapLeadsThroughTheFarmlandsLevelsToTheirRewardAndBackToTown()
+	{
+		GameWorld.Ensure();
+		Dungeon farm = FreshFarmlands();
+		uint gold = Amount(GOLD), keys = Amount(KEYSTONE);
+
+		Click(UI.Find<MainUI>().GetChild("btn_map"));
+		Click(Wait<MapUI>().GetChild("farmlands"));
+		Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
+		Enter("@location/fields/level_1");
+		Assert.Equal(0, farm.curr_level);
+		WalkToTheArena();
+		Win();
+		GameObject next = UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn");
+		Assert.Equal("Next level", next.GetChild("txt_next_level").GetComponent<UILabel>().text);
+		Click(next);
+
+		// The second level: two arenas, the chief of the goblins in the last one.
+		Enter("@location/fields/level_2");
+		Assert.Equal(1, farm.curr_level);
+		WalkToTheArena();
+		Frames(3000, () => !G.self.IsInBattleMode());
+		WalkToTheArena();
+		Assert.Equal("2/2", Wait<ArenasCounterUI>().GetChild("container/txt_counter").GetComponent<UILabel>().text);
+		Wait<BossHealthUI>();
+		Win();
+		Click(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+		Frames(600, GameWorld.InTown);
+
+		// The first star: the reward collected, the replay waits for its cooldown.
+		Assert.Equal(1, farm.difficults_done);
+		Assert.Equal(keys + 1, Amount(KEYSTONE));
+		Assert.True(Amount(GOLD) >= gold + 100);
+		Click(UI.Find<MainUI>().GetChild("btn_map"));
+		Click(Wait<MapUI>().GetChild("farmlands"));
+		DungeonInfoUI info = Wait<DungeonInfoUI>();
+		Assert.False(info.GetChild("window/btn_play").activeSelf);
+		Click(info.GetChild("window/btn_timer"));
+		Wait<DungeonCooldownUI>();
+		UI.CloseAll();
+	}
+
+	// In the arena, one goblin felled and its sword picked up.
+	static void TakeASword(uint sword)
+	{
+		WalkToTheArena();
+		Frames(60, () => G.self.units.Count(u => u.ntag == 1) == 2);
+		uint swords = Amount(sword);
+		G.self.units.First(u => u.ntag == 1).Kill();
+		Frames(120, () => G.self.loots.Any(l => l.is_interactive && l.item.proto_id == sword));
+		Assert.True(Loot.Collect(G.self.loots.First(l => l.is_interactive && l.item.proto_id == sword)));
+		Assert.Equal(swords + 1, Amount(sword));
+	}
+
+	[Fact]
+	public void AFallenHeroIsRevivedWithHisLootOrRestartsWithoutAndLeavingEarlyWarnsOfTheLoss()
+	{
+		GameWorld.Ensure();
+		Character hero = G.self.player;
+		string level = "@location/fields/level_1";
+		uint sword = Configs.ID("@item/weapon/sword_1");
+		uint swords = Amount(sword);
+		G.self.TryGoToLocation(Configs.ID(level));
+		Enter(level);
+		TakeASword(sword);
+
+		// Badly hurt: the pain screen; fallen: the sword drops, and the revive brings him back to
+		// fight on with it.
+		hero.combat.SetHP(hero.combat.HP_MAX / 4);
+		Frames(60, () => UI.Find<LowHealthUI>() != null);
+		hero.Kill();
+		Click(Wait<DefeatUI>().GetChild("window/revive_btn"));
+		Assert.Equal(swords, Amount(sword));
+		Frames(60, () => hero.ai.state == EnumScriptState.ACTIVE && hero.combat.HP > hero.combat.HP_MAX / 2);
+		Assert.Equal(swords + 1, Amount(sword));
+		Assert.Null(UI.Find<DefeatUI>());
+		Frames(60, () => UI.Find<LowHealthUI>() == null);
+
+		// Fallen again: the restart plays the level from its start, without the sword.
+		hero.Kill();
+		Click(Wait<DefeatUI>().GetChild("window/restart_btn"));
+		Frames(600, () => UI.Find<DefeatUI>() == null && G.self.curr_loc != null && hero.combat.HP == hero.combat.HP_MAX);
+		Enter(level);
+		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
+		Assert.Equal(swords, Amount(sword));
+
+		// The way home from the pause window warns that the loot of the level stays behind.
+		TakeASword(sword);
+		Click(UI.Find<MainUI>().GetChild("btn_pause"));
+		Click(Wait<PauseUI>().GetChild("window/town_btn"));
+		Click(Wait<ReturnToTownUI>().GetChild("return_btn"));
+		Frames(600, GameWorld.InTown);
+		Assert.Equal(swords, Amount(sword));
+	}
+}
