@@ -6,7 +6,7 @@ using Xunit;
 // The screens' jobs, driven through the windows' own handlers in the booted game (GameWorld).
 public class ScreenTests
 {
-	static T Open<T>(UI.UIWindowInitializer<T> init = null) where T : UIWindowBase
+	internal static T Open<T>(UI.UIWindowInitializer<T> init = null) where T : UIWindowBase
 	{
 		UI.Close<T>();
 		UI.Open<T>(init);
@@ -18,22 +18,22 @@ public class ScreenTests
 		return w;
 	}
 
-	static void Click(GameObject go)
+	internal static void Click(GameObject go)
 	{
 		UIEventListener.Get(go).onClick(go);
 	}
 
-	static void DoubleClick(GameObject go)
+	internal static void DoubleClick(GameObject go)
 	{
 		UIEventListener.Get(go).onDoubleClick(go);
 	}
 
-	static uint Count(uint proto_id)
+	internal static uint Count(uint proto_id)
 	{
 		return G.self.player.inventory.GetTotalAmount(proto_id);
 	}
 
-	static void SetGold(uint gold)
+	internal static void SetGold(uint gold)
 	{
 		Inventory inv = G.self.player.inventory;
 		uint have = inv.GetTotalAmount((uint)EnumStock.GOLD);
@@ -44,7 +44,7 @@ public class ScreenTests
 		Assert.Equal(gold, inv.GetTotalAmount((uint)EnumStock.GOLD));
 	}
 
-	static void Give(string strid)
+	internal static void Give(string strid)
 	{
 		Economics.Reward(EnumEventContext.DEBUG_ADD, G.conf.Get<ConfBase>(strid).id, 1);
 	}

@@ -192,6 +192,7 @@ public class Character : Unit, IReleasable, IReusable
 
 		mana_drain_prod = ReuseComponent<CraftProduction>();
 		mana_drain_prod.Init(EnumItemList.MANA, 3, EnumItemList.MANA_DRAIN_CRYSTAL);
+		mana_drain_prod.OnUpgrade = ManaLimit.IncreaseLevel;
 
 		chest = ReuseComponent<Inventory>();
 		chest.Init(5, 35, 5, "@config/inventory_upgrade/chest");

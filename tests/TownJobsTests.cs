@@ -1,0 +1,112 @@
+using game;
+using UnityEngine;
+using Xunit;
+using static ScreenTests;
+
+// The town masters' timed jobs (jeweller, mage, healer), driven through their windows' own handlers
+// in the booted game (GameWorld).
+public class TownJobsTests
+{
+	static void SetStock(EnumStock stock, uint amount)
+	{
+		Inventory inv = G.self.player.inventory;
+		uint have = inv.GetTotalAmount((uint)stock);
+		if (have > 0)
+			inv.ConsumeItem((uint)stock, have);
+		if (amount > 0)
+			Economics.Reward(EnumEventContext.DEBUG_ADD, stock, amount);
+	}
+
+	static int SlotOf(Inventory inv, uint proto_id)
+	{
+		return inv.FindItemIdx(proto_id).i;
+	}
+
+	[Fact]
+	public void TheJewellerDrainsAJewelIntoManaOnTime()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint jewel_id = G.conf.ValidID("@item/mana_jewel/jewel_1");
+			InventoryItem jewel = LootSpawn.CreateItem(jewel_id, 1, 1);
+			Assert.True(p.inventory.AddItem(jewel).IsEmpty());
+			uint jewels = Count(jewel_id);
+			SetStock(EnumStock.MANA, 0);
+			SetGold(10000);
+			uint xp = ManaLimit.current_xp;
+			int jobs = p.mana_drain_prod.jobs.Count;
+
+			// The jewel goes into the drain slot by a double tap in the bag, then Extract.
+			ManaDrainUI ui = Open<ManaDrainUI>();
+			DoubleClick(ui.inv_view.slots[SlotOf(ui.inv_view.inv, jewel_id)]);
+			uint cost = uint.Parse(ui.GetChild("txt_gold").GetComponent<UILabel>().text);
+			Click(ui.GetChild("drain_btn"));
+			GameWorld.Frames(60, () => p.mana_drain_prod.jobs.Count > jobs);
+
+			Assert.Equal(jobs + 1, p.mana_drain_prod.jobs.Count);
+			CraftJob job = p.mana_drain_prod.jobs[jobs];
+			Assert.Equal(jewels - 1, Count(jewel_id));
+			Assert.Equal(10000 - cost, Count((uint)EnumStock.GOLD));
+			Assert.False(job.ready);
+
+			// Done on time, the mana is taken from its job slot.
+			GameWorld.Frames(30 * (int)job.duration + 60, () => job.ready);
+			Assert.True(job.ready);
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(60, () => Count((uint)EnumStock.MANA) > 0);
+			Assert.Equal(jobs, p.mana_drain_prod.jobs.Count);
+			Assert.Equal(ManaJewel.Make(jewel).Mana, Count((uint)EnumStock.MANA));
+			Assert.Equal(xp + ManaJewel.Make(jewel).Mana, ManaLimit.current_xp);
+		}
+		finally
+		{
+			UI.Close<ManaDrainUI>();
+		}
+	}
+
+	[Fact]
+	public void TheJewellerLevelsUpOnceItsXpIsFullRaisingTheManaLimitButNotWithoutGold()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint level = ManaLimit.current_level;
+			Assert.True(level + 1 < ManaLimit.conf.upgrades.Count);
+			ConfManaUpgrade next = ManaLimit.conf.upgrades[(int)level + 1];
+			ManaLimit.AddManaXp(next.mana_xp);
+
+			ManaDrainUI ui = Open<ManaDrainUI>();
+			Click(ui.GetChild("levelup_btn"));
+			GameWorld.Frames(60, () => UI.Find<ManaUpgradeUI>() != null);
+			ManaUpgradeUI up = UI.Find<ManaUpgradeUI>();
+			Assert.NotNull(up);
+
+			// One coin short: nothing starts and the window stays.
+			SetGold(next.cost - 1);
+			up.gameObject.SendMessage("OnUpgrade", up.gameObject);
+			Assert.False(p.mana_drain_prod.is_upgrading);
+			Assert.Equal(next.cost - 1, Count((uint)EnumStock.GOLD));
+			UI.Close<GoldBuyUI>();
+
+			SetGold(next.cost);
+			up.gameObject.SendMessage("OnUpgrade", up.gameObject);
+			Assert.True(p.mana_drain_prod.is_upgrading);
+			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+
+			GameWorld.Frames(30 * (int)next.time + 60, () => !p.mana_drain_prod.is_upgrading);
+			Assert.False(p.mana_drain_prod.is_upgrading);
+			Assert.Equal(level + 1, ManaLimit.current_level);
+			Assert.Equal(next.mana_limit, ManaLimit.Get());
+		}
+		finally
+		{
+			UI.Close<ManaUpgradeUI>();
+			UI.Close<GoldBuyUI>();
+			UI.Close<ManaDrainUI>();
+		}
+	}
+}
