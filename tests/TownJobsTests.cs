@@ -68,6 +68,58 @@ public class TownJobsTests
 	}
 
 	[Fact]
+	public void TheHealerBrewsAPotionBoostedWithDiamondsButNotWithoutThem()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			PotionsUI ui = Open<PotionsUI>();
+			GameWorld.Frames(3, () => false);
+			// The first recipe row after the hidden template.
+			GameObject row = ui.GetChild("scroll_view/grid").transform.GetChild(1).gameObject;
+			ProtoRecipe recipe = (ProtoRecipe)row.GetComponent<ConfComponent>().conf;
+			uint potion = recipe.product.proto_id;
+			uint potions = Count(potion);
+			SetGold(recipe.cost + 3);
+			SetStock(EnumStock.GEMS, recipe.boost_cost - 1);
+			int jobs = p.potion_prod.jobs.Count;
+
+			Click(row.GetChild("recipe_btn"));
+			GameWorld.Frames(60, () => p.potion_prod.jobs.Count > jobs);
+			Assert.Equal(jobs + 1, p.potion_prod.jobs.Count);
+			Assert.Equal(3u, Count((uint)EnumStock.GOLD));
+			RecipeJob job = p.potion_prod.jobs[jobs];
+			GameWorld.Frames(3, () => false);
+			Assert.False(job.ready);
+
+			// One diamond short the boost is refused and the bank is offered.
+			GameObject boost = ui.GetChild("slot_" + (jobs + 1) + "_job_btn");
+			Click(boost);
+			Assert.False(job.ready);
+			Assert.Equal(recipe.boost_cost - 1, Count((uint)EnumStock.GEMS));
+			GameWorld.Frames(30, () => UI.Find<NoMoneyUI>() != null);
+			Assert.NotNull(UI.Find<NoMoneyUI>());
+			UI.Close<NoMoneyUI>();
+
+			SetStock(EnumStock.GEMS, recipe.boost_cost);
+			Click(boost);
+			Assert.True(job.ready);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(60, () => Count(potion) > potions);
+			Assert.Equal(jobs, p.potion_prod.jobs.Count);
+			Assert.Equal(potions + recipe.product.amount, Count(potion));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<PotionsUI>();
+		}
+	}
+
+	[Fact]
 	public void TheJewellerLevelsUpOnceItsXpIsFullRaisingTheManaLimitButNotWithoutGold()
 	{
 		GameWorld.Ensure();

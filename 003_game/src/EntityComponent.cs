@@ -36,6 +36,15 @@ namespace game
             return gameObject.EnsureComponent<T>();
         }
 
+        // What is handed out starts clean, as Entity.Reuse purges its root.
+        static T Purged<T>(T c) where T : Component
+        {
+            var r = c as IReusable;
+            if (r != null)
+                r.Purge();
+            return c;
+        }
+
         public T ReuseComponent<T>() where T : Component
         {
             object mark;
@@ -45,12 +54,12 @@ namespace game
                 if (!in_use.TryGetValue(all[i], out mark))
                 {
                     in_use.Add(all[i], null);
-                    return all[i];
+                    return Purged(all[i]);
                 }
             }
             T c = gameObject.AddComponent<T>();
             in_use.Add(c, null);
-            return c;
+            return Purged(c);
         }
 
         /// <summary>
