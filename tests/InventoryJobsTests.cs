@@ -1,0 +1,85 @@
+using game;
+using UnityEngine;
+using Xunit;
+using static ScreenTests;
+
+// The bag's jobs (boosters, storage, item actions, lockboxes) through the windows' own handlers in
+// the booted game (GameWorld).
+public class InventoryJobsTests
+{
+	static void SetStock(EnumStock stock, uint amount)
+	{
+		Inventory inv = G.self.player.inventory;
+		uint have = inv.GetTotalAmount((uint)stock);
+		if (have > 0)
+			inv.ConsumeItem((uint)stock, have);
+		if (amount > 0)
+			Economics.Reward(EnumEventContext.DEBUG_ADD, stock, amount);
+	}
+
+	[Fact]
+	public void BoostersStackWhenDrunkAndExpireInTownToBeRenewedForDiamondsOrDismissed()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			ProtoBooster proto = G.conf.Get<ProtoBooster>("@item/booster/evasion_1");
+			p.boosters.Clear();
+			Give("@item/booster/evasion_1");
+			Give("@item/booster/evasion_1");
+			uint in_bag = Count(proto.id);
+			float evasion = p.combat.evasion_bonus.Get();
+
+			// Drunk twice from the bag by a double tap: one booster, stacked, with extra time.
+			EquipmentUI ui = Open<EquipmentUI>();
+			for (int n = 0; n < 2; n++)
+			{
+				DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(proto.id).i]);
+				GameWorld.Frames(3, () => false);
+			}
+			UI.Close<EquipmentUI>();
+			Assert.Equal(in_bag - 2, Count(proto.id));
+			Booster b = Assert.Single(p.boosters.boosters);
+			Assert.Equal(2u, (uint)b.stack);
+			Assert.Equal((int)(proto.active_duration + proto.extra_duration) * 1000, (int)b.time_left_ms);
+			Assert.Equal(evasion + 10, p.combat.evasion_bonus.Get());
+
+			// Its day over in town, it expires and the renewal is offered: refused one diamond
+			// short, then bought.
+			b.SetStopTimestamp(G.time_stamp);
+			GameWorld.Frames(30, () => UI.Find<BoosterExpiredUI>() != null);
+			BoosterExpiredUI exp = UI.Find<BoosterExpiredUI>();
+			Assert.NotNull(exp);
+			GameWorld.Frames(3, () => false);
+			Assert.Empty(p.boosters.boosters);
+			uint cost = (uint)proto.price_gems * 2;
+			SetStock(EnumStock.GEMS, cost - 1);
+			Click(exp.GetChild("expived/buy_btn"));
+			Assert.Empty(p.boosters.boosters);
+			GameWorld.Frames(10, () => false);
+			Assert.NotNull(UI.Find<NoMoneyUI>());
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, cost);
+			Click(exp.GetChild("expived/buy_btn"));
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			b = Assert.Single(p.boosters.boosters);
+			Assert.Equal(2u, (uint)b.stack);
+			Assert.False(b.IsExpired());
+
+			// Dismissed, the effect is gone.
+			EffectDismissUI dis = Open<EffectDismissUI>(w => { w.booster = b; w.player = p; });
+			Click(dis.GetChild("dismiss_btn"));
+			GameWorld.Frames(3, () => false);
+			Assert.Empty(p.boosters.boosters);
+			Assert.Equal(evasion, p.combat.evasion_bonus.Get());
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<BoosterExpiredUI>();
+			UI.Close<EffectDismissUI>();
+			UI.Close<EquipmentUI>();
+		}
+	}
+}
