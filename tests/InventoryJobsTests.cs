@@ -18,6 +18,53 @@ public class InventoryJobsTests
 	}
 
 	[Fact]
+	public void TheStorageChestTakesAndGivesBackItemsAndExpandsForDiamondsButNotWithoutThem()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint helmet = G.conf.ValidID("@item/armor/helmet_1");
+			Give("@item/armor/helmet_1");
+			uint in_bag = Count(helmet), in_chest = p.chest.GetTotalAmount(helmet);
+
+			// A double tap moves an item from the bag into the chest, and one in the chest back.
+			StorageUI ui = Open<StorageUI>();
+			DoubleClick(ui.inv_view.slots[p.inventory.FindItemIdx(helmet).i]);
+			Assert.Equal(in_bag - 1, Count(helmet));
+			Assert.Equal(in_chest + 1, p.chest.GetTotalAmount(helmet));
+			DoubleClick(ui.chest_view.slots[p.chest.FindItemIdx(helmet).i]);
+			Assert.Equal(in_bag, Count(helmet));
+			Assert.Equal(in_chest, p.chest.GetTotalAmount(helmet));
+
+			// Expanding the chest: refused one diamond short, then bought.
+			uint price = p.chest.GetUpgradeCost();
+			int slots = p.chest.TOTAL_SLOTS;
+			SetStock(EnumStock.GEMS, price - 1);
+			Click(ui.GetChild("content/btn_storage_upgrade"));
+			ExpandInventoryUI exp = null;
+			GameWorld.Frames(30, () => (exp = UI.Find<ExpandInventoryUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			Click(exp.GetChild("upgrade_btn"));
+			Assert.Equal(slots, p.chest.TOTAL_SLOTS);
+			Assert.Equal(price - 1, Count((uint)EnumStock.GEMS));
+			GameWorld.Frames(10, () => false);
+			Assert.NotNull(UI.Find<NoMoneyUI>());
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, price);
+			Click(exp.GetChild("upgrade_btn"));
+			Assert.True(p.chest.TOTAL_SLOTS > slots);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<ExpandInventoryUI>();
+			UI.Close<StorageUI>();
+		}
+	}
+
+	[Fact]
 	public void BoostersStackWhenDrunkAndExpireInTownToBeRenewedForDiamondsOrDismissed()
 	{
 		GameWorld.Ensure();
