@@ -18,6 +18,24 @@ public class InventoryJobsTests
 	}
 
 	[Fact]
+	public void AGeneratedHeroIsGearedForItsClassWithOnePieceOfEachKind()
+	{
+		GameWorld.Ensure();
+		foreach (EnumWeaponType type in new[] { EnumWeaponType.MELEE, EnumWeaponType.ARCHER })
+		{
+			var gear = new System.Collections.Generic.List<InventoryItem>();
+			foreach (DataItem d in Stranger.MakeEquipment(3, type))
+				gear.Add(InventoryItem.Load(d));
+			EnumEquipmentCategory cls = type == EnumWeaponType.MELEE ? EnumEquipmentCategory.WEAPON_MELEE : EnumEquipmentCategory.WEAPON_RANGED;
+			Assert.Single(gear, i => i.proto is ProtoWeapon);
+			Assert.Contains(cls, gear.Find(i => i.proto is ProtoWeapon).proto.categories);
+			foreach (EnumEquipmentCategory kind in new[] { EnumEquipmentCategory.ARMOR_HELMET, EnumEquipmentCategory.ARMOR_BODY, EnumEquipmentCategory.ARMOR_BOOTS, EnumEquipmentCategory.RING, EnumEquipmentCategory.AMULET })
+				Assert.Single(gear, i => i.proto.categories.Contains(kind));
+			Assert.Equal(type == EnumWeaponType.ARCHER ? 1 : 0, gear.FindAll(i => i.proto is ProtoQuiver).Count);
+		}
+	}
+
+	[Fact]
 	public void TheStorageChestTakesAndGivesBackItemsAndExpandsForDiamondsButNotWithoutThem()
 	{
 		GameWorld.Ensure();
