@@ -17,6 +17,62 @@ public class ShopJobsTests
 	}
 
 	[Fact]
+	public void AShopChestPreviewedShowsWhatItsPurchaseGivesOneOfAndIsNotSoldWithoutTheGold()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Inventory inv = G.self.player.inventory;
+			// The chest tab with the full preview (A/B group 1).
+			G.self.pmemory.Set(ShopUI.var_AB_GROUP, 1);
+			ShopUI ui = Open<ShopUI>();
+			Click(ui.GetChild("market/tab2"));
+			GameObject row = ui.GetChild("market/scroll_view_lockbox/grid").transform.GetChild(1).gameObject;
+			GameObject buy = row.GetChild("item1/buy_btn");
+			uint price = uint.Parse(buy.GetChild("txt_price").GetComponent<UILabel>().text);
+			SetGold(price);
+
+			// The preview shows the chest's rewards and takes nothing.
+			Click(row.GetChild("item1/icon"));
+			LockboxUI box = null;
+			GameWorld.Frames(30, () => (box = UI.Find<LockboxUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			var rewards = new System.Collections.Generic.List<InventoryItem>();
+			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
+				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
+			Assert.NotEmpty(rewards);
+			Assert.Equal(price, Count((uint)EnumStock.GOLD));
+			UI.Close<LockboxUI>();
+
+			// One coin short it is not bought.
+			SetGold(price - 1);
+			Click(buy);
+			GameWorld.Frames(10, () => false);
+			Assert.Null(UI.Find<LockboxUI>());
+			Assert.Equal(price - 1, Count((uint)EnumStock.GOLD));
+			UI.Close<GoldBuyUI>();
+
+			// Bought, it opens at once and gives one of the rewards shown.
+			SetGold(price);
+			var before = rewards.ConvertAll(r => r.proto_id == (uint)EnumStock.GOLD ? 0 : Count(r.proto_id));
+			Click(buy);
+			GameWorld.Frames(60, () => UI.Find<LockboxUI>() != null);
+			GameWorld.Frames(30, () => false);
+			int got = 0;
+			for (int i = 0; i < rewards.Count; i++)
+				if (Count(rewards[i].proto_id) > before[i])
+					got++;
+			Assert.Equal(1, got);
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<LockboxUI>();
+			UI.Close<ShopUI>();
+		}
+	}
+
+	[Fact]
 	public void AnItemSoldByADoubleTapIsBoughtBackForItsPriceButNotWithoutIt()
 	{
 		GameWorld.Ensure();
