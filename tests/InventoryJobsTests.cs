@@ -2,21 +2,12 @@ using game;
 using UnityEngine;
 using Xunit;
 using static ScreenTests;
+using static TownJobsTests;
 
 // The bag's jobs (boosters, storage, item actions, lockboxes) through the windows' own handlers in
 // the booted game (GameWorld).
 public class InventoryJobsTests
 {
-	static void SetStock(EnumStock stock, uint amount)
-	{
-		Inventory inv = G.self.player.inventory;
-		uint have = inv.GetTotalAmount((uint)stock);
-		if (have > 0)
-			inv.ConsumeItem((uint)stock, have);
-		if (amount > 0)
-			Economics.Reward(EnumEventContext.DEBUG_ADD, stock, amount);
-	}
-
 	[Fact]
 	public void AGeneratedHeroIsGearedForItsClassWithOnePieceOfEachKind()
 	{

@@ -2,6 +2,7 @@ using game;
 using UnityEngine;
 using Xunit;
 using static ScreenTests;
+using static TownJobsTests;
 
 // The trader's jobs beyond buying (ScreenTests): selling, buying back and chests, through the
 // shop window's own handlers in the booted game (GameWorld).
@@ -67,6 +68,63 @@ public class ShopJobsTests
 		finally
 		{
 			UI.Close<GoldBuyUI>();
+			UI.Close<LockboxUI>();
+			UI.Close<ShopUI>();
+		}
+	}
+
+	[Fact]
+	public void TheBoosterChestIsSoldForManaOnceADayThenOnlyForcedForDiamonds()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters.Find(b => b.for_mana > 0);
+			var limit = (LimitId)offer.for_mana_limit;
+			uint elixir = G.conf.ValidID("@item/booster/evasion_1"), potion = G.conf.ValidID("@item/potion/heal_1");
+			uint elixirs = Count(elixir), potions = Count(potion);
+			Assert.False(Limits.Reached(limit));
+			uint mana = CostCalc.GetBuyBoostersChestForManaCost();
+			SetStock(EnumStock.MANA, mana);
+
+			// The first row of the boosters tab holds the chest third; bought for mana it opens whole.
+			ShopUI ui = Open<ShopUI>();
+			GameObject item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
+			Click(item.GetChild("buy_btn"));
+			GameWorld.Frames(60, () => Count(elixir) > elixirs && Count(potion) > potions);
+			Assert.Equal(0u, Count((uint)EnumStock.MANA));
+			Assert.Equal(elixirs + 1, Count(elixir));
+			Assert.Equal(potions + 1, Count(potion));
+			Assert.True(Limits.Reached(limit));
+			UI.Close<LockboxUI>();
+
+			// The day's one used, it is only offered for diamonds, in a window of its own: refused one
+			// short, then bought.
+			item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
+			Assert.False(item.GetChild("buy_btn").activeSelf);
+			Click(item.GetChild("buy_gem_btn"));
+			ForceBuyManaLockboxUI force = null;
+			GameWorld.Frames(30, () => (force = UI.Find<ForceBuyManaLockboxUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			SetStock(EnumStock.GEMS, offer.price - 1);
+			Click(force.GetChild("buy_btn"));
+			GameWorld.Frames(10, () => false);
+			Assert.NotNull(UI.Find<NoMoneyUI>());
+			Assert.Null(UI.Find<LockboxUI>());
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, offer.price);
+			SetGold(offer.price);
+			Click(force.GetChild("buy_btn"));
+			GameWorld.Frames(60, () => Count(elixir) > elixirs + 1);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			Assert.Equal(offer.price, Count((uint)EnumStock.GOLD));
+			Assert.Equal(elixirs + 2, Count(elixir));
+			Assert.Equal(potions + 2, Count(potion));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<ForceBuyManaLockboxUI>();
 			UI.Close<LockboxUI>();
 			UI.Close<ShopUI>();
 		}

@@ -7,7 +7,7 @@ using static ScreenTests;
 // in the booted game (GameWorld).
 public class TownJobsTests
 {
-	static void SetStock(EnumStock stock, uint amount)
+	internal static void SetStock(EnumStock stock, uint amount)
 	{
 		Inventory inv = G.self.player.inventory;
 		uint have = inv.GetTotalAmount((uint)stock);

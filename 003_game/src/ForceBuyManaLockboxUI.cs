@@ -88,6 +88,7 @@ namespace game
 				wnd.inventory = shop.inv_view.inv;
 				wnd.from_shop = true;
 				wnd.shop_price = shop_item.price;
+				wnd.shop_currency = EnumStock.GEMS;
 				wnd.auto_buy = true;
 				wnd.buy_all = true;
 			});

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace game {
 	/// <summary>
 	/// A chest: shows what it may hold (LockboxRewards) and opens it for one random item of those
-	/// (buy_all: all of them), paid with gold when bought in the shop (shop_price), or taking the
+	/// (buy_all: all of them), paid when bought in the shop (shop_price in shop_currency), or taking the
 	/// chest from the inventory slot or the daily reward it came from. An opened chest can be opened
 	/// once more for diamonds (CostCalc.GetLockboxReopenPrice). auto_buy opens it at once.
 	/// </summary>
@@ -17,6 +17,7 @@ namespace game {
 		public int daily_reward_index = -1;
 		public bool from_shop;
 		public uint shop_price;
+		public EnumStock shop_currency = EnumStock.GOLD;
 		public bool auto_buy;
 		public bool buy_all;
 		public string nstats_special_event;
@@ -74,7 +75,7 @@ namespace game {
 		/// </summary>
 		bool TakeLockbox() {
 			if (from_shop) {
-				if (shop_price > 0 && !Economics.Spend(EnumEventContext.OPEN_LOCKBOX, EnumStock.GOLD, shop_price))
+				if (shop_price > 0 && !Economics.Spend(EnumEventContext.OPEN_LOCKBOX, shop_currency, shop_price))
 					return false;
 				return true;
 			}
