@@ -68,6 +68,46 @@ public class TownJobsTests
 	}
 
 	[Fact]
+	public void ShortOfGoldTheExtractionOffersTheShortfallForDiamondsAndGoesOnOnceBought()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint jewel_id = G.conf.ValidID("@item/mana_jewel/jewel_1");
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(jewel_id, 1, 1)).IsEmpty());
+			SetStock(EnumStock.MANA, 0);
+			int jobs = p.mana_drain_prod.jobs.Count;
+			if (!p.mana_drain_prod.CanAddNewJob())
+				p.mana_drain_prod.UpgradeSlots();
+
+			ManaDrainUI ui = Open<ManaDrainUI>();
+			DoubleClick(ui.inv_view.slots[SlotOf(ui.inv_view.inv, jewel_id)]);
+			uint cost = uint.Parse(ui.GetChild("txt_gold").GetComponent<UILabel>().text);
+			SetGold(cost - 10);
+			uint gems = CostCalc.GetGemsToBuyGold(10);
+			SetStock(EnumStock.GEMS, gems);
+			Click(ui.GetChild("drain_btn"));
+			GoldBuyUI buy = null;
+			GameWorld.Frames(30, () => (buy = UI.Find<GoldBuyUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(jobs, p.mana_drain_prod.jobs.Count);
+			Assert.Equal("10", buy.GetChild("txt_amount").GetComponent<UILabel>().text);
+
+			Click(buy.GetChild("buy_btn"));
+			GameWorld.Frames(60, () => p.mana_drain_prod.jobs.Count > jobs);
+			Assert.Equal(jobs + 1, p.mana_drain_prod.jobs.Count);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<ManaDrainUI>();
+		}
+	}
+
+	[Fact]
 	public void TheHealerBrewsAPotionBoostedWithDiamondsButNotWithoutThem()
 	{
 		GameWorld.Ensure();
