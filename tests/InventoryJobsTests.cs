@@ -26,6 +26,62 @@ public class InventoryJobsTests
 		}
 	}
 
+	static ItemInfoUI Info(GameObject slot)
+	{
+		Click(slot);
+		ItemInfoUI info = null;
+		GameWorld.Frames(30, () => (info = UI.FindItemInfo()) != null);
+		GameWorld.Frames(3, () => false);
+		Assert.NotNull(info);
+		return info;
+	}
+
+	[Fact]
+	public void AnItemsInfoEquipsUnequipsAndDropsIt()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			ProtoItem boots = G.conf.Get<ProtoItem>("@item/armor/boots_1");
+			EquipmentSlot slot = p.equipment.FindSlot(boots.equipment_slot);
+			if (!slot.Empty())
+				p.equipment.UnequipToInventory(slot.item);
+			Give("@item/armor/boots_1");
+			uint in_bag = Count(boots.id);
+
+			// Tapped in the bag, its info equips it.
+			EquipmentUI ui = Open<EquipmentUI>();
+			ItemInfoUI info = Info(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(boots.id).i]);
+			Click(info.GetChildRecursive("btn_equip"));
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(boots.id, p.equipment.FindSlot(boots.equipment_slot).item.proto_id);
+			Assert.Equal(in_bag - 1, Count(boots.id));
+
+			// Tapped where it is worn, its info takes it off.
+			GameObject worn = ui.ev.eslots.Find(s => s.GetComponent<InventoryItemRef>() != null && s.GetComponent<InventoryItemRef>().item.proto_id == boots.id);
+			info = Info(worn);
+			Click(info.GetChildRecursive("btn_equip"));
+			GameWorld.Frames(3, () => false);
+			Assert.True(p.equipment.FindSlot(boots.equipment_slot).Empty());
+			Assert.Equal(in_bag, Count(boots.id));
+
+			// Dropped from the bag, it lies on the ground by the hero.
+			int loots = G.self.loots.Count;
+			info = Info(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(boots.id).i]);
+			Click(info.GetChildRecursive("btn_drop"));
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(in_bag - 1, Count(boots.id));
+			Assert.Contains(G.self.loots, l => l.item.proto_id == boots.id);
+			Assert.True(G.self.loots.Count > loots);
+		}
+		finally
+		{
+			UI.CloseItemInfo();
+			UI.Close<EquipmentUI>();
+		}
+	}
+
 	[Fact]
 	public void TheStorageChestTakesAndGivesBackItemsAndExpandsForDiamondsButNotWithoutThem()
 	{

@@ -64,6 +64,9 @@ namespace game
         public static GameObject GetChildRecursive(this GameObject go, string name)
         {
             GameObject child = go.FindChildRecursive(name);
+            // A blank placeholder prefab makes the child asked for (Find does).
+            if (child == null)
+                child = go.FindChild(name);
             if (child == null)
                 Error.Verify(false, "No child '{0}' under '{1}'", name, go.name);
             return child;
