@@ -83,6 +83,47 @@ public class InventoryJobsTests
 	}
 
 	[Fact]
+	public void AChestInTheBagOpensFromItsInfoForOneOfItsRewards()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
+			Give("@item/lockbox/common_1");
+			uint boxes = Count(chest.id);
+
+			EquipmentUI ui = Open<EquipmentUI>();
+			ItemInfoUI info = Info(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(chest.id).i]);
+			Click(info.GetChildRecursive("btn_equip"));
+			LockboxUI box = null;
+			GameWorld.Frames(30, () => (box = UI.Find<LockboxUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			var rewards = new System.Collections.Generic.List<InventoryItem>();
+			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
+				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
+			var before = rewards.ConvertAll(r => Count(r.proto_id));
+
+			Click(box.GetChild("open_btn"));
+			GameWorld.Frames(30, () => false);
+			UI.Close<LockboxUI>();
+			UI.Close<EquipmentUI>();
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(boxes - 1, Count(chest.id));
+			int got = 0;
+			for (int i = 0; i < rewards.Count; i++)
+				if (Count(rewards[i].proto_id) > before[i])
+					got++;
+			Assert.Equal(1, got);
+		}
+		finally
+		{
+			UI.Close<LockboxUI>();
+			UI.CloseItemInfo();
+			UI.Close<EquipmentUI>();
+		}
+	}
+
+	[Fact]
 	public void TheStorageChestTakesAndGivesBackItemsAndExpandsForDiamondsButNotWithoutThem()
 	{
 		GameWorld.Ensure();
