@@ -124,6 +124,42 @@ public class InventoryJobsTests
 	}
 
 	[Fact]
+	public void TheHeroIsRenamedFromHisEquipmentButNotToNothing()
+	{
+		GameWorld.Ensure();
+		string old = G.self.player.name;
+		try
+		{
+			EquipmentUI ui = Open<EquipmentUI>();
+			Click(ui.GetChild("front/window/txt_name"));
+			NameUI nw = null;
+			GameWorld.Frames(30, () => (nw = UI.Find<NameUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			UILabel typed = nw.GetChild("txt_name").GetComponent<UILabel>();
+			Assert.Equal(old, typed.text);
+
+			typed.text = "";
+			Click(nw.GetChild("ok_btn"));
+			Assert.Equal(old, G.self.player.name);
+			Assert.NotNull(UI.Find<NameUI>());
+
+			typed.text = "Bertrand";
+			Click(nw.GetChild("ok_btn"));
+			Assert.Equal("Bertrand", G.self.player.name);
+			Assert.Equal("Bertrand", (string)G.self.pmemory.Get(new VarName("PLAYER_NAME")));
+			GameWorld.Frames(3, () => false);
+			Assert.Null(UI.Find<NameUI>());
+		}
+		finally
+		{
+			G.self.player.name = old;
+			G.self.PlayerName2Mem();
+			UI.Close<NameUI>();
+			UI.Close<EquipmentUI>();
+		}
+	}
+
+	[Fact]
 	public void TheStorageChestTakesAndGivesBackItemsAndExpandsForDiamondsButNotWithoutThem()
 	{
 		GameWorld.Ensure();
