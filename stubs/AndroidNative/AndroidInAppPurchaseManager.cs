@@ -1,5 +1,6 @@
 // Stands in for Android Native's Google Play billing client: a store holding the products the game
-// registers (with no local prices, so the game shows its configured ones). Every purchase ends
+// registers (priced in the account's currency, USD, with no local prices, so the game shows its
+// configured ones). Every purchase ends
 // unpaid, as cancelled by the user, unless a test has approved it with ApprovePurchase.
 using System;
 using System.Collections.Generic;
@@ -109,7 +110,7 @@ public class AndroidInAppPurchaseManager
             }
             Inventory.Products.Clear();
             foreach (var sku in skus)
-                Inventory.Products.Add(new GoogleProductTemplate { SKU = sku });
+                Inventory.Products.Add(new GoogleProductTemplate { SKU = sku, PriceCurrencyCode = "USD" });
             Raise(ActionRetrieveProducsFinished, new BillingResult(BillingResponce.OK, "Inventory refresh done."));
         });
     }
@@ -129,7 +130,9 @@ public class AndroidInAppPurchaseManager
                 return;
             }
             p.orderId = "GPA.0000-0000-0000-" + (++orders).ToString("00000");
-            p.originalJson = "{\"orderId\":\"" + p.orderId + "\",\"productId\":\"" + sku + "\",\"purchaseState\":0}";
+            p.originalJson = "{\"orderId\":\"" + p.orderId + "\",\"productId\":\"" + sku + "\",\"purchaseState\":0,\"developerPayload\":\"" + payload + "\"}";
+            // The store signs the purchase data (a digest stands in for its key's signature).
+            p.signature = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(p.originalJson)));
             Inventory.Purchases.Add(p);
             Raise(ActionProductPurchased, new BillingResult(BillingResponce.OK, "Success", p));
         });
