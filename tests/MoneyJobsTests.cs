@@ -79,4 +79,75 @@ public class MoneyJobsTests
 		UI.Close<BillingSuccessUI>();
 		UI.Close<BillingGemsUI>();
 	}
+
+	static string Text(GameObject go, string child)
+	{
+		return go.GetChild(child).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void StarterPackSwitchedOnLeadsTheOffersAndIsBoughtWithEveryReward()
+	{
+		Frames(300, Billing.UserCurrencyIsValid);
+		Open<DebugUI>();
+		Labelled(UI.Find<DebugUI>(), "Starter Pack").SendMessage("OnClick");
+		Frames(120, () => UI.Find<StarterPackUI>() != null);
+		UI.Close<DebugUI>();
+		EngineLoop.Frame();
+		StarterPackUI w = UI.Find<StarterPackUI>();
+		Assert.Equal("Starter pack", Text(w.gameObject, "txt_window_title"));
+		GameObject buy = w.GetChild("btn_buy");
+		Assert.Equal("Buy $3", Text(buy, "txt_price"));
+
+		Inventory inv = G.self.player.inventory;
+		uint sword = Configs.ID("@item/weapon/sword_2");
+		uint gold = inv.GetTotalAmount((uint)EnumStock.GOLD), gems = Gems(), swords = inv.GetTotalAmount(sword);
+		buy.SendMessage("OnClick");
+		for(int i = 0; i < 60; i++)
+			EngineLoop.Frame();
+		Assert.Equal(gems, Gems());
+		AndroidInAppPurchaseManager.ApprovePurchase("starter_pack");
+		buy.SendMessage("OnClick");
+		Frames(300, () => UI.Find<BillingSuccessUI>() != null);
+		Assert.Equal(gems + 100, Gems());
+		Assert.Equal(gold + 5000, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.Equal(swords + 1, inv.GetTotalAmount(sword));
+		UI.Close<BillingSuccessUI>();
+		UI.Close<StarterPackUI>();
+
+		// The events window lists the active offers, highest priority first.
+		Open<SpecialOffersUI>();
+		var names = new List<string>();
+		foreach(UILabel l in UI.Find<SpecialOffersUI>().GetChild("scroll_view/grid").GetComponentsInChildren<UILabel>())
+			if(l.name == "txt_name" && l.gameObject.activeInHierarchy)
+				names.Add(l.text);
+		Assert.Equal(new[] { "Starter pack", "Blacksmith's bonus", "Daily reward" }, names);
+		UI.Close<SpecialOffersUI>();
+	}
+
+	[Fact]
+	public void PromoBonusIsFoundFromTheOffersAndDropsItsGoldAtTheBlacksmithForUpgradesOnly()
+	{
+		Open<SpecialOffersUI>();
+		SpecialOffersUI w = UI.Find<SpecialOffersUI>();
+		Labelled(w, "Blacksmith's bonus").SendMessage("OnClick");
+		EngineLoop.Frame();
+		Assert.Equal("100 Gold", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
+		w.GetChild("panels/starter_pack_panel/btn_find").SendMessage("OnClick");
+		Frames(30, () => UI.Find<SpecialOffersUI>() == null);
+
+		uint gold = (uint)EnumStock.GOLD, had = G.self.player.inventory.GetTotalAmount(gold);
+		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == gold && l.item.amount == 100);
+		PromoEvents.RollActivityReward(EnumTownActivity.POTION_BREW);
+		for(int i = 0; i < 30; i++)
+			EngineLoop.Frame();
+		Assert.False(dropped());
+		PromoEvents.RollActivityReward(EnumTownActivity.ITEM_UPGRADE);
+		Frames(30, dropped);
+		Transform smith = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.BLACKSMITH);
+		Assert.Equal("@unit/town/blacksmith", smith.GetComponent<Unit>().proto.strid);
+		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == gold).transform.position, smith.position) < 3f);
+		// It is picked up by itself.
+		Frames(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
+	}
 }

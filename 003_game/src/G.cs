@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar", "tutorial_arrow" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
