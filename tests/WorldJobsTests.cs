@@ -148,7 +148,17 @@ public class WorldJobsTests
 		InventoryItem reward = today.CalcActualReward();
 		uint before = Amount(reward.proto_id);
 
-		Open<DailyRewardUI>();
+		// Opened from the events window's daily reward offer.
+		Open<SpecialOffersUI>();
+		SpecialOffersUI offers = UI.Find<SpecialOffersUI>();
+		foreach(UILabel l in offers.GetChild("scroll_view/grid").GetComponentsInChildren<UILabel>())
+			if(l.text == "Daily reward")
+				l.transform.parent.gameObject.SendMessage("OnClick");
+		offers.GetChild("panels/daily_reward_panel/btn_claim").SendMessage("OnClick");
+		Frames(120, () => UI.Find<DailyRewardUI>() != null);
+		UI.Close<SpecialOffersUI>();
+		for(int i = 0; i < 3; i++)
+			EngineLoop.Frame();
 		GameObject slot = null;
 		foreach(IdRef r in UI.Find<DailyRewardUI>().GetComponentsInChildren<IdRef>())
 			if(r.id == 0 && r.gameObject.activeInHierarchy)
