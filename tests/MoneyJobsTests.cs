@@ -24,9 +24,16 @@ public class MoneyJobsTests
 	{
 		UI.Close<T>();
 		UI.Open<T>();
+		Shown<T>();
+	}
+
+	// The window open, past its Start.
+	static T Shown<T>() where T : UIWindowBase
+	{
 		Frames(120, () => UI.Find<T>() != null);
 		for(int i = 0; i < 3; i++)
 			EngineLoop.Frame();
+		return UI.Find<T>();
 	}
 
 	// The active object under the window whose label child reads text.
@@ -91,10 +98,8 @@ public class MoneyJobsTests
 		Frames(300, Billing.UserCurrencyIsValid);
 		Open<DebugUI>();
 		Labelled(UI.Find<DebugUI>(), "Starter Pack").SendMessage("OnClick");
-		Frames(120, () => UI.Find<StarterPackUI>() != null);
+		StarterPackUI w = Shown<StarterPackUI>();
 		UI.Close<DebugUI>();
-		EngineLoop.Frame();
-		StarterPackUI w = UI.Find<StarterPackUI>();
 		Assert.Equal("Starter pack", Text(w.gameObject, "txt_window_title"));
 		GameObject buy = w.GetChild("btn_buy");
 		Assert.Equal("Buy $3", Text(buy, "txt_price"));
@@ -150,4 +155,46 @@ public class MoneyJobsTests
 		// It is picked up by itself.
 		Frames(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
 	}
+
+	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
+	static uint Grant(uint source, uint type, uint proto_id, uint amount)
+	{
+		lock(GameWorld.Server.state)
+		{
+			Player me = GameWorld.Server.state.ByTicket(G.RPC_TICKET);
+			uint id = GameWorld.Server.state.next_id++;
+			me.pendings.Add(new DataPending { id = id, player_id = me.id, source = source, type = type, proto_id = proto_id, amount = amount, extra = "" });
+			return id;
+		}
+	}
+
+	static bool Received(uint id)
+	{
+		return Me().pendings.Find(p => p.id == id).is_received == 1;
+	}
+
+	[Fact]
+	public void OfferwallClosedFetchesTheOfferwallRewardWhichIsClaimedOnce()
+	{
+		Frames(300, () => TapjoyOfferwall.inited && Billing.UserCurrencyIsValid());
+		uint id = Grant(DataPending.SOURCE.TAPJOY, DataPending.TYPE.POPUP, (uint)EnumStock.GEMS, 30);
+		uint gems = Gems();
+		Open<BillingGemsUI>();
+		UI.Find<BillingGemsUI>().GetChild("window/get_free").SendMessage("OnClick");
+		TapjoyPendingsUI w = Shown<TapjoyPendingsUI>();
+		UI.Close<BillingGemsUI>();
+		w.GetChild("ok_btn").SendMessage("OnClick");
+		Frames(120, () => UI.Find<TapjoyPendingsUI>() == null);
+		Assert.Equal(gems + 30, Gems());
+		Assert.True(Received(id));
+
+		// Nothing is left to claim.
+		G.self.RequestPendings();
+		for(int i = 0; i < 60; i++)
+			EngineLoop.Frame();
+		Assert.Null(UI.Find<TapjoyPendingsUI>());
+		Assert.Equal(gems + 30, Gems());
+	}
 }
+
+

@@ -1,5 +1,6 @@
-// Stands in for the Tapjoy SDK (TapjoyUnity): the SDK connects at start, and the network has no
-// offerwall content: a placement's request succeeds with nothing to show.
+// Stands in for the Tapjoy SDK (TapjoyUnity): the SDK connects at start; a placement's request
+// loads the offerwall, and the user shown it closes it on the next frame without completing an
+// offer (currency earned on the wall reaches the game through its server, as pendings).
 using System;
 
 namespace TapjoyUnity
@@ -30,6 +31,7 @@ namespace TapjoyUnity
         public static event OnContentDismissHandler OnContentDismiss;
 
         public string name { get; private set; }
+        bool ready;
 
         TJPlacement(string name)
         {
@@ -50,24 +52,37 @@ namespace TapjoyUnity
                         OnRequestFailure(this, "Tapjoy is not connected");
                     return;
                 }
-                // No fill: the request succeeds, no content becomes ready.
                 if (OnRequestSuccess != null)
                     OnRequestSuccess(this);
+                ready = true;
+                if (OnContentReady != null)
+                    OnContentReady(this);
             });
         }
 
         public bool IsContentAvailable()
         {
-            return false;
+            return ready;
         }
 
         public bool IsContentReady()
         {
-            return false;
+            return ready;
         }
 
         public void ShowContent()
         {
+            if (!ready)
+                return;
+            ready = false;
+            NativeBridge.Answer(delegate {
+                if (OnContentShow != null)
+                    OnContentShow(this);
+                NativeBridge.Answer(delegate {
+                    if (OnContentDismiss != null)
+                        OnContentDismiss(this);
+                });
+            });
         }
     }
 }
