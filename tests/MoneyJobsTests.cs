@@ -11,6 +11,12 @@ public class MoneyJobsTests
 	public MoneyJobsTests()
 	{
 		GameWorld.Ensure();
+		// Windows an earlier test left open (the popups share the resource dialogs' prefab).
+		UI.Close<BillingSuccessUI>();
+		while(UI.Find("gold_need_window") != null)
+			UI.Close(UI.Find("gold_need_window"));
+		// Gold an earlier test dropped reaches the bag first.
+		GameWorld.Frames(600, () => !G.self.loots.Exists(l => l.item.proto_id == (uint)EnumStock.GOLD));
 	}
 
 	static void Frames(int max, System.Func<bool> done)
@@ -137,12 +143,12 @@ public class MoneyJobsTests
 		SpecialOffersUI w = UI.Find<SpecialOffersUI>();
 		Labelled(w, "Blacksmith's bonus").SendMessage("OnClick");
 		EngineLoop.Frame();
-		Assert.Equal("100 Gold", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
+		Assert.Equal("100 Mana", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
 		w.GetChild("panels/starter_pack_panel/btn_find").SendMessage("OnClick");
 		Frames(30, () => UI.Find<SpecialOffersUI>() == null);
 
-		uint gold = (uint)EnumStock.GOLD, had = G.self.player.inventory.GetTotalAmount(gold);
-		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == gold && l.item.amount == 100);
+		uint mana = (uint)EnumStock.MANA, had = G.self.player.inventory.GetTotalAmount(mana);
+		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == mana && l.item.amount == 100);
 		PromoEvents.RollActivityReward(EnumTownActivity.POTION_BREW);
 		for(int i = 0; i < 30; i++)
 			EngineLoop.Frame();
@@ -151,9 +157,9 @@ public class MoneyJobsTests
 		Frames(30, dropped);
 		Transform smith = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.BLACKSMITH);
 		Assert.Equal("@unit/town/blacksmith", smith.GetComponent<Unit>().proto.strid);
-		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == gold).transform.position, smith.position) < 3f);
+		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == mana).transform.position, smith.position) < 3f);
 		// It is picked up by itself.
-		Frames(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
+		Frames(300, () => G.self.player.inventory.GetTotalAmount(mana) == had + 100);
 	}
 
 	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
@@ -195,6 +201,113 @@ public class MoneyJobsTests
 		Assert.Null(UI.Find<TapjoyPendingsUI>());
 		Assert.Equal(gems + 30, Gems());
 	}
+
+	[Fact]
+	public void ServerPendingsArePoppedUpOrAppliedAtOnceEachOnlyOnce()
+	{
+		uint sp = Configs.ID("@script/offer/starter_pack");
+		SpecialOffers.SetActive(sp, false);
+		Inventory inv = G.self.player.inventory;
+		uint gold = inv.GetTotalAmount((uint)EnumStock.GOLD);
+		int letters = WallHelper.CountNewAndValid((uint)G.time_stamp);
+		uint gift = Grant(DataPending.SOURCE.INSIDER, DataPending.TYPE.POPUP, (uint)EnumStock.GOLD, 250);
+		uint offer = Grant(DataPending.SOURCE.INSIDER, DataPending.TYPE.SPECIAL, sp, 0);
+		uint season = Grant(DataPending.SOURCE.GAME, DataPending.TYPE.MESSAGE, Configs.ID("@special_messages/pvp_season"), 0);
+		G.self.RequestPendings();
+
+		// The gift waits in its popup until claimed.
+		PendingsUI w = Shown<PendingsUI>();
+		Assert.Equal("250", Text(w.gameObject, "txt_amount"));
+		Assert.Equal(gold, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		w.GetChild("get_btn").SendMessage("OnClick");
+		// Then the offer is switched on and the season's reward is posted to the mailbox.
+		Frames(300, () => Received(season));
+		Frames(30, () => WallHelper.CountNewAndValid((uint)G.time_stamp) > letters);
+		Assert.Equal(gold + 250, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.True(Received(gift) && Received(offer));
+		Assert.True(SpecialOffers.IsActive(sp));
+		Assert.Equal(letters + 1, WallHelper.CountNewAndValid((uint)G.time_stamp));
+
+		// The season's letter hands out its diamonds.
+		uint gems = Gems();
+		Open<MailboxUI>();
+		MailboxUI mail = UI.Find<MailboxUI>();
+		Labelled(mail, "Arena season is over").SendMessage("OnClick");
+		mail.GetChild("letter_container/claim_btn").SendMessage("OnClick");
+		Frames(300, () => Gems() == gems + 10);
+		UI.Close<MailboxUI>();
+
+		G.self.RequestPendings();
+		for(int i = 0; i < 60; i++)
+			EngineLoop.Frame();
+		Assert.Null(UI.Find<PendingsUI>());
+		Assert.Equal(gold + 250, inv.GetTotalAmount((uint)EnumStock.GOLD));
+		Assert.Equal(letters, WallHelper.CountNewAndValid((uint)G.time_stamp));
+	}
+
+	T Call<T>(T p) where T : IRpc
+	{
+		G.self.StartCoroutine(G.self.rpc.Call(p));
+		Frames(300, () => p.isDone());
+		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
+		return p;
+	}
+
+	[Fact]
+	public void AFriendInviteComesByTheMailboxAndAcceptingItAnswersTheSender()
+	{
+		var other = Call(new RPC_CREATE_PLAYER()).rsp;
+		var invite = new RPC_SYNC_WALL();
+		invite.req.ticket = other.ext_id;
+		var letter = new DataWall();
+		letter.reset();
+		letter.type = EnumWallType.INVITE;
+		letter.recipient_id = G.PLAYER_ID;
+		letter.payload.AddRange(new[] { "Rowan", "7", "900", "40", "12" });
+		invite.req.outgoing.Add(letter);
+		Call(invite);
+
+		bool synced = false;
+		G.self.StartCoroutine(Then(G.self.SyncWall(), () => synced = true));
+		Frames(300, () => synced);
+		Open<MailboxUI>();
+		MailboxUI w = UI.Find<MailboxUI>();
+		Labelled(w, "Friend request!").SendMessage("OnClick");
+		Assert.Equal("Rowan", Text(w.gameObject, "invite_container/scroll_view/grid/letter/txt_name"));
+		w.GetChild("invite_container/claim_btn").SendMessage("OnClick");
+		Assert.True(FriendsList.IsFriend(other.player_id));
+		Frames(300, () => Wall.outgoing.Count == 0);
+		UI.Close<MailboxUI>();
+
+		var answer = new RPC_SYNC_WALL();
+		answer.req.ticket = other.ext_id;
+		var got = Call(answer).rsp.incoming;
+		Assert.Contains(got, l => l.type == EnumWallType.INVITE_RSP && l.player_id == G.PLAYER_ID);
+	}
+
+	static System.Collections.IEnumerator Then(System.Collections.IEnumerator co, System.Action then)
+	{
+		yield return G.self.StartCoroutine(co);
+		then();
+	}
+
+	[Fact]
+	public void RewardedVideoWithoutFillPlaysNothingAndACreditedViewGivesItsDiamondsOnce()
+	{
+		uint gems = Gems();
+		Assert.False(G.self.adcolony.IsVideoReady());
+		G.self.adcolony.PlayVideo();
+		for(int i = 0; i < 30; i++)
+			EngineLoop.Frame();
+		Assert.Null(UI.Find<AdColonyRewardUI>());
+
+		// The network's answer for a view it credits (and one it does not).
+		AdColony.OnV4VCResult(false, "diamonds", 5);
+		AdColony.OnV4VCResult(true, "diamonds", 5);
+		AdColonyRewardUI w = Shown<AdColonyRewardUI>();
+		Assert.Equal(gems, Gems());
+		w.GetChild("ok_btn").SendMessage("OnClick");
+		Frames(30, () => UI.Find<AdColonyRewardUI>() == null);
+		Assert.Equal(gems + 5, Gems());
+	}
 }
-
-
