@@ -109,7 +109,10 @@ namespace game
                 G.BOT_RUNNING = true;
             }
             else if (IsBotRunning())
+            {
                 G.self.player.ai.RemoveByID(script.nodes.GetHashCode());
+                G.BOT_RUNNING = false;
+            }
         }
 
         /// <summary>

@@ -64,6 +64,9 @@ namespace game
         public static GameObject GetChildRecursive(this GameObject go, string name)
         {
             GameObject child = go.FindChildRecursive(name);
+            // Not among the descendants: a direct child by that name (which a blank prefab makes).
+            if (child == null)
+                child = go.FindChild(name);
             if (child == null)
                 Error.Verify(false, "No child '{0}' under '{1}'", name, go.name);
             return child;

@@ -1076,6 +1076,7 @@ namespace game
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
+                bool was_tutorial = in_tutorial;
                 in_tutorial = id == TUTORIAL_ID;
                 arena_num = 0;
                 battle_mode = false;
@@ -1111,7 +1112,15 @@ namespace game
                 if (from_arena)
                     ArenaUI.Show(true);
                 if (BOT_RUNNING)
+                {
+                    // Leaving a location reboots the hero's brain: the bot goes on in the new one.
+                    Cheats.SetBotRunning(true);
+                    if (was_tutorial && !in_tutorial)
+                        Bot.EndTutorial(PLAYER_ID);
+                    if (in_tutorial)
+                        Bot.StartTutorial(PLAYER_ID);
                     Bot.StartLocation(PLAYER_ID, curr_loc.short_name);
+                }
                 PlayActualMusic();
                 MailboxUpdateShining();
 

@@ -44,7 +44,8 @@ namespace game {
         public static readonly bool USE_ASSETS_FROM_EDITOR = false;
 
         public static readonly string BOT_SCRIPT = "@script/bot_ai_v2";
-        public static readonly bool BOT_AUTOSTART = false;
+        // GAME_BOT=1 starts the QA bot (BOT_SCRIPT) with the game.
+        public static readonly bool BOT_AUTOSTART = System.Environment.GetEnvironmentVariable("GAME_BOT") == "1";
         public static readonly bool BOT_TEST_MODE = false;
         public static readonly bool RUN_IN_BACKGROUND = false;
         public static readonly bool ADJUST_SANDBOX = false;
@@ -69,7 +70,7 @@ namespace game {
         public static readonly string GA_TRACKING_ID_DEV = "<ga-tracking-id-dev>";
         public static readonly string GA_TRACKING_ID_AMAZON = "<ga-tracking-id-amazon>";
         public static readonly string UNITY_CRASH_REPORT_ID = "<unity-crash-report-id>";
-        public static readonly string BOT_LOG_DIR = "/Users/user/dev/rpg/teamcity//server/var/bot";
+        public static readonly string BOT_LOG_DIR = "run/bot";
 
         public static readonly string EDITOR_BILLING_CURRENCIES_LIST = "RUB,CAD,USD,EUR";
 

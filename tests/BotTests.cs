@@ -1,0 +1,52 @@
+using System.IO;
+using System.Linq;
+using game;
+using UnityEngine;
+using Xunit;
+
+// The QA bot (Settings.BOT_SCRIPT, run by the hero while G.BOT_RUNNING): it puts on what is better
+// through the inventory window, goes on in each location entered (logged to Settings.BOT_LOG_DIR),
+// and picks up the loot left there.
+public class BotTests
+{
+	[Fact]
+	public void TheBotEquipsFromTheBagAndPicksUpTheLoot()
+	{
+		GameWorld.Ensure();
+		Character hero = G.self.player;
+		ProtoItem helmet = G.conf.Get<ProtoItem>("@item/armor/helmet_1");
+		EquipmentSlot slot = hero.equipment.FindSlot(helmet.equipment_slot);
+		if(slot.Empty())
+			Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(helmet.id, 1, 1)).IsEmpty());
+		else
+			hero.equipment.UnequipToInventory(slot.item);
+		uint sword = G.conf.ValidID("@item/weapon/sword_1");
+		System.Func<uint> swords_owned = () => hero.inventory.GetTotalAmount(sword) + (hero.equipment.GetWeaponItem().proto_id == sword ? 1u : 0u);
+		uint swords = swords_owned();
+		string log = Path.Combine(Settings.BOT_LOG_DIR, "stat.log");
+		long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+		try
+		{
+			Cheats.SetBotRunning(true);
+			Assert.True(G.BOT_RUNNING && Cheats.IsBotRunning());
+			GameWorld.Frames(300, () => !hero.equipment.FindSlot(helmet.equipment_slot).Empty());
+			Assert.Equal(helmet.id, hero.equipment.FindSlot(helmet.equipment_slot).item.proto_id);
+
+			// In the goblin camp the hero fights; the swords left after the victory are the bot's.
+			uint camp = G.conf.ValidID("@location/arena/first");
+			G.self.TryGoToLocation(camp);
+			GameWorld.Frames(3600, () => UI.Find<VictoryUI>() != null && !G.self.loots.Any(l => l.is_interactive));
+			System.Console.WriteLine("DUMP " + DebugUI.AIDumpToStr(hero.ai.brain, hero.gameObject, false));
+			Assert.NotNull(UI.Find<VictoryUI>());
+			Assert.DoesNotContain(G.self.loots, l => l.is_interactive);
+			Assert.Equal(swords + 2, swords_owned());
+			Assert.Contains("start location " + G.self.curr_loc.short_name, File.ReadAllText(log).Substring((int)logged));
+		}
+		finally
+		{
+			Cheats.SetBotRunning(false);
+			UI.CloseAll();
+		}
+		Assert.False(G.BOT_RUNNING || Cheats.IsBotRunning());
+	}
+}
