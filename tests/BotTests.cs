@@ -36,7 +36,6 @@ public class BotTests
 			uint camp = G.conf.ValidID("@location/arena/first");
 			G.self.TryGoToLocation(camp);
 			GameWorld.Frames(3600, () => UI.Find<VictoryUI>() != null && !G.self.loots.Any(l => l.is_interactive));
-			System.Console.WriteLine("DUMP " + DebugUI.AIDumpToStr(hero.ai.brain, hero.gameObject, false));
 			Assert.NotNull(UI.Find<VictoryUI>());
 			Assert.DoesNotContain(G.self.loots, l => l.is_interactive);
 			Assert.Equal(swords + 2, swords_owned());

@@ -1,0 +1,71 @@
+using System.Linq;
+using game;
+using UnityEngine;
+using Xunit;
+
+// The developer panel, opened from the HUD: the game runs slowed down while it is open, and its
+// buttons do their cheats through their own handlers.
+public class DebugPanelTests
+{
+	static void Press(DebugUI panel, string label)
+	{
+		UILabel caption = panel.GetComponentsInChildren<UILabel>(true).First(l => l.text == label);
+		GameObject btn = caption.transform.parent.gameObject;
+		UIEventListener.Get(btn).onClick(btn);
+	}
+
+	static uint Gold()
+	{
+		return G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD);
+	}
+
+	[Fact]
+	public void TheDebugPanelAddsGoldAndClonesThePlayerAsAFriend()
+	{
+		GameWorld.Ensure();
+		MainUI hud = UI.Find<MainUI>();
+		GameObject debug_btn = hud.GetChild("btn_debug");
+		try
+		{
+			UIEventListener.Get(debug_btn).onClick(debug_btn);
+			GameWorld.Frames(60, () => UI.Find<DebugUI>() != null);
+			DebugUI panel = UI.Find<DebugUI>();
+			Assert.NotNull(panel);
+			GameWorld.Frames(2, () => false);
+			Assert.Equal(0.05f, G.time_scale);
+
+			uint gold = Gold();
+			Press(panel, "+10000 Gold");
+			Assert.Equal(gold + 10000, Gold());
+			// Taking gold away takes no more than there is.
+			G.self.player.inventory.ConsumeItem((uint)EnumStock.GOLD, Gold() - 350);
+			Press(panel, "-1000 Gold");
+			Assert.Equal(0u, Gold());
+
+			// The player is copied to a new player on the server, who becomes his friend.
+			int friends = FriendsList.Count;
+			Press(panel, "Make friend like me");
+			GameWorld.Frames(300, () => FriendsList.Count > friends);
+			Assert.Equal(friends + 1, FriendsList.Count);
+			uint clone = FriendsList.All.Last();
+			Assert.NotEqual(G.PLAYER_ID, clone);
+			var remote = new RPC_GET_WORLD();
+			remote.req.ticket = G.RPC_TICKET;
+			remote.req.player_id = clone;
+			G.self.StartCoroutine(G.self.rpc.Call(remote));
+			GameWorld.Frames(300, () => remote.isDone());
+			Assert.True(remote.isSuccess());
+			Assert.Equal(G.self.player.xp.level, (int)remote.rsp.data.player.level);
+
+			// The toggle closes it, and the game runs at full speed again.
+			UIEventListener.Get(debug_btn).onClick(debug_btn);
+			GameWorld.Frames(30, () => UI.Find<DebugUI>() == null);
+			Assert.Null(UI.Find<DebugUI>());
+			Assert.Equal(1f, G.time_scale);
+		}
+		finally
+		{
+			UI.Close<DebugUI>();
+		}
+	}
+}
