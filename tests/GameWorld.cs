@@ -50,9 +50,16 @@ static class GameWorld
 		{
 			FS.DeleteFile(Settings.DATA_FILE);
 			new GameObject("G").AddComponent<G>();
+			// A new player starts in the tutorial (TutorialTests plays it).
+			Frames(900, () => InTown() || G.self.in_tutorial && G.self.units.Contains(G.self.player));
 		}
-		else if(!InTown() && G.self.curr_loc_id != G.TOWN_ID)
+		if(!InTown() && G.self.curr_loc_id != G.TOWN_ID)
+		{
+			// Left for the town, the new player committed as the tutorial's script does.
+			if(G.self.in_tutorial)
+				G.CommitNewPlayer();
 			G.self.TryGoToLocation(G.TOWN_ID);
+		}
 		Frames(900, InTown);
 	}
 }

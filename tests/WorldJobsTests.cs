@@ -53,7 +53,7 @@ public class WorldJobsTests
 	// The farmlands dungeon with no progress.
 	static Dungeon Fresh()
 	{
-		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/farmlands"));
+		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@location/fields/01_farmlands"));
 		farm.Load(new DataDungeon { id = farm.proto.id });
 		return farm;
 	}

@@ -64,7 +64,7 @@ namespace game
         public static GameObject GetChildRecursive(this GameObject go, string name)
         {
             GameObject child = go.FindChildRecursive(name);
-            // Not among the descendants: a direct child by that name (which a blank prefab makes).
+            // A blank placeholder prefab makes the child asked for (Find does).
             if (child == null)
                 child = go.FindChild(name);
             if (child == null)
