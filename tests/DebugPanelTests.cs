@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using game;
 using UnityEngine;
@@ -20,11 +21,12 @@ public class DebugPanelTests
 	}
 
 	[Fact]
-	public void TheDebugPanelAddsGoldAndClonesThePlayerAsAFriend()
+	public void TheDebugPanelAddsGoldDropsItemsAndClonesThePlayerAsAFriend()
 	{
 		GameWorld.Ensure();
 		MainUI hud = UI.Find<MainUI>();
 		GameObject debug_btn = hud.GetChild("btn_debug");
+		UI.Close<DebugUI>();
 		try
 		{
 			UIEventListener.Get(debug_btn).onClick(debug_btn);
@@ -41,6 +43,14 @@ public class DebugPanelTests
 			G.self.player.inventory.ConsumeItem((uint)EnumStock.GOLD, Gold() - 350);
 			Press(panel, "-1000 Gold");
 			Assert.Equal(0u, Gold());
+
+			// The items of @config/debug fall around the hero.
+			var lying = new HashSet<Loot>(G.self.loots);
+			Press(panel, "Drop dbg stuff");
+			GameWorld.Frames(600, () => G.self.loots.Count >= lying.Count + 3);
+			var dropped = G.self.loots.Where(l => !lying.Contains(l)).Select(l => l.item.proto_id).ToList();
+			Assert.Equal(G.conf.Get<ConfDebug>("@config/debug").give_items, dropped);
+			Loot.DestroyAll();
 
 			// The player is copied to a new player on the server, who becomes his friend.
 			int friends = FriendsList.Count;

@@ -1346,6 +1346,8 @@ namespace game
             if (user_input_req.active)
             {
                 user_input_req.Answer(pos);
+                // A step of the tutorial's funnel (counted there only).
+                NStats.TutorialEvent("user_input");
                 return;
             }
             if (OnUserInteraction != null)

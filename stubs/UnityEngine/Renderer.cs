@@ -8,7 +8,8 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		bool m_enabled = true;
-		Material[] m_materials = new Material[] { new Material((Shader)null) };
+		// A new renderer draws with the default material (the standard shader).
+		Material[] m_materials = new Material[] { new Material(Shader.Find("Standard")) };
 
 		public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
 		public int sortingLayerID { get; set; }
