@@ -40,6 +40,12 @@ public class BotTests
 			Assert.DoesNotContain(G.self.loots, l => l.is_interactive);
 			Assert.Equal(swords + 2, swords_owned());
 			Assert.Contains("start location " + G.self.curr_loc.short_name, File.ReadAllText(log).Substring((int)logged));
+
+			// An error met while it plays goes to its error log, after what was logged before it.
+			Log.Info("bot test: before");
+			Log.Error("bot test: failure");
+			string errors = File.ReadAllText(Path.Combine(Settings.BOT_LOG_DIR, "error.log"));
+			Assert.Matches("bot test: before\nbot test: failure\n$", errors);
 		}
 		finally
 		{

@@ -176,6 +176,7 @@ namespace game
             ai = gameObject.AddComponent<BaseAI>();
             astar = gameObject.AddComponent<AstarPath>();
             perf_stats = gameObject.AddComponent<PerfStats>();
+            Application.logMessageReceived += OnLog;
 
             Assets.Init();
             ConfDlcSummary dlc = conf.Find<ConfDlcSummary>("@config/dlc");
@@ -1465,6 +1466,27 @@ namespace game
         }
 
         // -- the bot and debugging
+
+        // What was logged lately, written with each error the bot meets (Bot.AddError).
+        readonly StringBuilder log_history = new StringBuilder();
+        bool logging_error;
+
+        void OnLog(string msg, string stack, LogType type)
+        {
+            if (!BOT_RUNNING || logging_error)
+                return;
+            lock (log_history)
+            {
+                log_history.Append(msg).Append('\n');
+                if (log_history.Length > 4000)
+                    log_history.Remove(0, log_history.Length - 2000);
+                if (type != LogType.Error && type != LogType.Exception)
+                    return;
+                logging_error = true;
+                Bot.AddError(log_history.ToString(), stack);
+                logging_error = false;
+            }
+        }
 
         /// <summary>
         /// The test bot starts a new game: this player's data is dropped and the game starts as a

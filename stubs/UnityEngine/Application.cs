@@ -14,6 +14,17 @@ namespace UnityEngine
 		static string s_cache;
 		internal static bool s_quit;
 
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+		// Every message logged through Debug, on the thread that logged it.
+		public static event LogCallback logMessageReceived;
+
+		internal static void Report(string condition, string stack, LogType type)
+		{
+			LogCallback cb = logMessageReceived;
+			if(cb != null)
+				cb(condition, stack, type);
+		}
+
 		// The project's root: the folder above the program that holds game.csproj.
 		internal static string root
 		{

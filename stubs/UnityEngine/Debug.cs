@@ -1,24 +1,32 @@
-// Stands in for Unity's UnityEngine.Debug: the log goes to standard output.
+// Stands in for Unity's UnityEngine.Debug: the log goes to standard output and to
+// Application.logMessageReceived.
 using System;
 
 namespace UnityEngine
 {
+	public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+
 	public static class Debug
 	{
 
-		static void Write(string kind, object message)
+		static void Write(string kind, object message, LogType type)
 		{
 			string text = message == null ? "Null" : message.ToString();
 			lock(typeof(Debug))
 				Console.Out.WriteLine(kind == null ? text : kind + ": " + text);
+			Exception e = message as Exception;
+			if(e != null)
+				Application.Report(e.GetType().Name + ": " + e.Message, e.StackTrace ?? "", type);
+			else
+				Application.Report(text, type == LogType.Log ? "" : Environment.StackTrace, type);
 		}
 
-		public static void Log(object message) { Write(null, message); }
-		public static void Log(object message, Object context) { Write(null, message); }
-		public static void LogWarning(object message) { Write("Warning", message); }
-		public static void LogError(object message) { Write("Error", message); }
-		public static void LogError(object message, Object context) { Write("Error", message); }
-		public static void LogException(Exception exception) { Write("Exception", exception); }
+		public static void Log(object message) { Write(null, message, LogType.Log); }
+		public static void Log(object message, Object context) { Write(null, message, LogType.Log); }
+		public static void LogWarning(object message) { Write("Warning", message, LogType.Warning); }
+		public static void LogError(object message) { Write("Error", message, LogType.Error); }
+		public static void LogError(object message, Object context) { Write("Error", message, LogType.Error); }
+		public static void LogException(Exception exception) { Write("Exception", exception, LogType.Exception); }
 
 
 		// Lines are drawn in the editor's scene view only; the player draws nothing.
