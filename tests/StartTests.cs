@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using game;
 using UnityEngine;
 using Xunit;
@@ -23,7 +25,7 @@ public class StartTests
 		return gold;
 	}
 
-	static T Call<T>(T p) where T : IRpc
+	internal static T Call<T>(T p) where T : IRpc
 	{
 		G.self.StartCoroutine(G.self.rpc.Call(p));
 		GameWorld.Frames(300, () => p.isDone());
@@ -31,8 +33,14 @@ public class StartTests
 		return p;
 	}
 
-	// The start command (stubs/UnityPlayer) with these commands, on this device.
-	static string RunPlayer(string commands)
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	// The start command (stubs/UnityPlayer) with these commands, on this device or another one
+	// (its own files, its system's language).
+	static string RunPlayer(string commands, string device = null, string language = "English", int port = 0, string server_state = null)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
@@ -50,7 +58,13 @@ public class StartTests
 		psi.ArgumentList.Add(Path.Combine(bin, "tests.runtimeconfig.json"));
 		psi.ArgumentList.Add(Path.Combine(bin, "UnityPlayer.dll"));
 		psi.ArgumentList.Add(cmd_file);
-		psi.Environment["UNITY_PERSISTENT_PATH"] = Application.persistentDataPath;
+		psi.Environment["UNITY_PERSISTENT_PATH"] = device ?? Application.persistentDataPath;
+		psi.Environment["UNITY_SYSTEM_LANGUAGE"] = language;
+		// The game server on another port: its own, with this state (or what listens there).
+		if(port != 0)
+			psi.Environment["GAME_SERVER_PORT"] = port.ToString();
+		if(server_state != null)
+			psi.Environment["GAME_SERVER_STATE"] = server_state;
 		psi.Environment["UNITY_CACHE_PATH"] = Path.Combine(dir, "cache");
 		using(Process p = Process.Start(psi))
 		{
@@ -75,14 +89,29 @@ public class StartTests
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != 0);
 		Assert.NotEqual(0u, G.REMOTE_STATE_VERSION);
 
-		// He takes a name and earns gold; both are saved, here and on the server.
+		// He takes a name and earns gold; in the options (the pause window's button) he turns the
+		// sounds off and picks French, and the HUD follows. All is saved, here and on the server,
+		// where a save after the first sends only what changed.
 		uint id = G.PLAYER_ID;
 		uint gold = G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD) + 321;
 		G.self.player.name = "Tester";
 		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 321);
+		UI.ShowOptions();
+		GameWorld.Frames(60, () => UI.Find<OptionsUI>() != null);
+		GameObject options = UI.Find<OptionsUI>().gameObject;
+		GameWorld.Frames(3, () => false);
+		Click(options.GetChild("options/sounds_switch/pin"));
+		GameWorld.Frames(30, () => !Sound.sounds_enabled);
+		Assert.False(Sound.sounds_enabled);
+		Click(options.GetChild("options/lang_left_btn"));
+		Assert.Equal(EnumLanguage.fr, L.language);
+		Assert.Equal("Langue", options.GetChild("options/txt_language").GetComponent<UILabel>().text);
+		Assert.Equal("Carte", UI.Find<MainUI>().gameObject.GetChild("btn_map/txt_map").GetComponent<UILabel>().text);
+		Click(options.GetChild("close_btn"));
 		G.CommitOwnedItems();
 		G.self.SaveLocal();
 		uint version = G.REMOTE_STATE_VERSION;
+		int items = G.self.SaveWorld().collections.items.Count;
 		G.self.TrySave(false);
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
 		Assert.NotEqual(version, G.REMOTE_STATE_VERSION);
@@ -92,14 +121,182 @@ public class StartTests
 		Call(remote);
 		Assert.Equal(gold, GoldOf(remote.rsp.data));
 		Assert.Equal("Tester", remote.rsp.data.player.name);
+		Assert.Equal(items, remote.rsp.data.collections.items.Count);
 
-		// The program starts again: the same player is back in the town, as he was saved.
-		string output = RunPlayer("frames 600\nscreen\n");
+		// The program starts again: the same player is back in the town, as he was saved, in
+		// French; Escape asks before he quits.
+		string output;
+		try
+		{
+			output = RunPlayer("frames 600\nscreen\nkey Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 5\nscreen\n");
+		}
+		finally
+		{
+			L.SwitchLanguage(EnumLanguage.en);
+			UI.HandleLanguageChange();
+			G.self.user_settings.SetBool((uint)EnumUserSetting.ENABLE_SOUNDS, true);
+			G.self.ApplySoundSettings();
+		}
 		Assert.Contains("@location/town", output);
+		Assert.Contains("\"Carte\"", output);
+		Assert.Contains("Do you really want to quit the game?", output);
+		Assert.Equal(3, output.Split("> screen").Length);
 		DataGame game = new DataGame();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, Settings.DATA_FILE, SystemInfo.deviceUniqueIdentifier));
 		Assert.Equal(id, game.world.player.id);
 		Assert.Equal("Tester", game.world.player.name);
 		Assert.Equal(gold, GoldOf(game.world));
+		var sounds = new UserSettings();
+		sounds.Load(game.world.settings);
+		Assert.False(sounds.GetBool((uint)EnumUserSetting.ENABLE_SOUNDS, 1));
+	}
+
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	static DataGame SavedOn(string device)
+	{
+		DataGame game = new DataGame();
+		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		string secret = File.ReadAllText(Path.Combine(device, "device_id")).Trim();
+		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, file, secret));
+		return game;
+	}
+
+	[Fact]
+	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
+	{
+		// A new player on a French device of his own: the game speaks his system's language, keeps
+		// the server's time (a day ahead of the device's here), and the server has his start.
+		GameWorld.Ensure();
+		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+		uint server_now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
+		Func<uint> clock = GameWorld.host.state.clock;
+		GameWorld.host.state.clock = () => server_now;
+		try
+		{
+			Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+		}
+		finally
+		{
+			GameWorld.host.state.clock = clock;
+		}
+		DataGame game = SavedOn(device);
+		Assert.InRange(game.world.player.reg_time, server_now, server_now + 60);
+		var restore = new RPC_RESTORE_WORLD();
+		restore.req.ticket = game.login.ext_id;
+		Call(restore);
+		Assert.Equal(EnumRpcError.SUCCESS, restore.rsp.error);
+		Assert.Equal(game.version, restore.rsp.version);
+
+		// He plays on another device, which saves a newer copy; a save from the first device's
+		// version is refused now, and its next start takes the newer copy.
+		RPC_SAVE_WORLD Save(string name)
+		{
+			var save = new RPC_SAVE_WORLD();
+			save.req.ticket = game.login.ext_id;
+			save.req.data = restore.rsp.data;
+			save.req.data.player.name = name;
+			save.req.prev_version = restore.rsp.version;
+			return Call(save);
+		}
+		RPC_SAVE_WORLD newer = Save("Elsewhere");
+		Assert.Equal(EnumRpcError.SUCCESS, newer.rsp.error);
+		Assert.Equal(EnumRpcError.VERSION_MISMATCH, Save("Stale").rsp.error);
+		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
+		Assert.Equal("Elsewhere", SavedOn(device).world.player.name);
+		Assert.Equal(newer.rsp.version, SavedOn(device).version);
+
+		// Banned on the server, he gets no further than the ban window.
+		lock (GameWorld.host.state)
+			GameWorld.host.state.ById(game.world.player.id).abuse_reporters.AddRange(new uint[] { 1, 2, 3 });
+		string banned = RunPlayer("frames 600\nscreen\n", device);
+		Assert.Contains("You are banned", banned);
+		Assert.DoesNotContain("@location/town", banned);
+	}
+
+	[Fact]
+	public void ASaveOfAnEarlierVersionIsMigratedAtTheStart()
+	{
+		// A device keeps a level 12 hero's save from before the mana levels and the quivers'
+		// bonus: no mana level, a quiver without its bonus, none of the migrations' marks.
+		GameWorld.Ensure();
+		var create = new RPC_CREATE_PLAYER();
+		create.req.client_version = "1.20.0";
+		Call(create);
+		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(device);
+		File.WriteAllText(Path.Combine(device, "device_id"), "old-device");
+		DataGame old = new DataGame();
+		old.client_version = "1.20.0";
+		old.login.ext_id = create.rsp.ext_id;
+		old.world.player.id = create.rsp.player_id;
+		old.world.player.level = 12;
+		old.world.player.name = "Veteran";
+		uint quiver = Configs.ID("@item/offhand/quiver_1");
+		old.world.collections.items.Add(new DataItem { player_id = create.rsp.player_id, id = InventoryItem.Uid(EnumItemList.INVENTORY, 1), proto_id = quiver, list = (uint)EnumItemList.INVENTORY, amount = 1 });
+		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, file, "old-device"));
+
+		// It starts in the town with the mana level of his level and the quiver's bonus rolled.
+		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
+		DataWorld now = SavedOn(device).world;
+		Assert.Equal("Veteran", now.player.name);
+		Assert.Equal(2u, now.mana_limit_level.level);
+		DataItem q = Assert.Single(now.collections.items, it => it.proto_id == quiver);
+		Assert.InRange(q.extra_1, 2, 3);
+	}
+
+	[Fact]
+	public void TheStartConnectsBehindASpinnerAndOffersANewerVersionOfTheGame()
+	{
+		// Someone already plays a newer version on this game server.
+		string dir = Path.Combine(Path.GetTempPath(), "server_" + Guid.NewGuid().ToString("N"));
+		var state = GameServer.State.Load(Path.Combine(dir, "state.json"));
+		state.players.Add(new GameServer.Player { id = 1, ticket = "t", client_version = "1.38.2" });
+		state.Save();
+		string[] screens = RunPlayer("frames 4\nscreen\nframes 600\nscreen\n", Path.Combine(dir, "device"), "English", FreePort(), state.file).Split("> screen");
+		Assert.Equal(3, screens.Length);
+		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
+		Assert.DoesNotContain("connecting_screen", screens[2]);
+		Assert.Contains("@location/town", screens[2]);
+		Assert.Contains("A new version of the game is available.", screens[2]);
+	}
+
+	[Fact]
+	public void WithoutTheGameServerTheStartAsksToRetry()
+	{
+		// What answers at the game server's address drops every connection.
+		var broken = new TcpListener(IPAddress.Loopback, 0);
+		broken.Start();
+		System.Threading.Tasks.Task.Run(() =>
+		{
+			try
+			{
+				while(true)
+					broken.AcceptSocket().Close();
+			}
+			catch(SocketException)
+			{
+			}
+		});
+		try
+		{
+			string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
+			string output = RunPlayer("frames 300\nscreen\n", device, "English", ((IPEndPoint)broken.LocalEndpoint).Port);
+			Assert.Contains("Couldn't connect to server. Check network connection and try again.", output);
+			Assert.Contains("\"Retry\"", output);
+			Assert.DoesNotContain("@location/town", output);
+		}
+		finally
+		{
+			broken.Stop();
+		}
 	}
 }

@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar", "tutorial_arrow" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -122,6 +122,7 @@ namespace game
         public List<BaseDungeon> dungeons = new List<BaseDungeon>();
         public List<RegionGate> gates = new List<RegionGate>();
 
+        public AttacksIntentionsManager attacks_intentions = new AttacksIntentionsManager();
         public LootGenerator unit_loot_generator = new LootGenerator();
         public LootGenerator chest_loot_generator = new LootGenerator();
         public LootGenerator chest_coop_loot_generator = new LootGenerator();
@@ -138,6 +139,8 @@ namespace game
         string curr_music = string.Empty;
         List<string> location_assets = new List<string>();
         DataWorld server_world;
+        // The world as the server last took it (the base of a diff save); null until then.
+        DataWorld remote_world;
         DataWorld loaded_world;
         PerfStats perf_stats;
 
@@ -162,7 +165,9 @@ namespace game
             CostCalc.SubscribeForRewards();
 
             Platform.Init(Settings.IS_AMAZON_BUILD);
-            if (!L.TrySwitchToNewlyAddedLanguage())
+            // A saved player's language comes with his data (Character.Load); a new player's is
+            // the system's.
+            if (!L.TrySwitchToNewlyAddedLanguage() && !FS.FileExists(Settings.DATA_FILE))
                 L.SwitchToSystemLanguage();
             FS.FilePutContents(Settings.LANG_COUNT_FILE, new byte[] { (byte)L.GetLangsCount() });
 
@@ -175,6 +180,7 @@ namespace game
             ai = gameObject.AddComponent<BaseAI>();
             astar = gameObject.AddComponent<AstarPath>();
             perf_stats = gameObject.AddComponent<PerfStats>();
+            Application.logMessageReceived += OnLog;
 
             Assets.Init();
             ConfDlcSummary dlc = conf.Find<ConfDlcSummary>("@config/dlc");
@@ -274,7 +280,9 @@ namespace game
             LoadWorld(world, is_new_player);
 
             NStats.UpdatePlayerInfo(world.player);
+            NStats.TrackMemory();
             GAStats.TrackSession();
+            OnReturn();
             Push.Init();
             TapjoyOfferwall.TryInit();
             chat_client.Enable();
@@ -490,6 +498,7 @@ namespace game
         void LoadWorld(DataWorld w, bool is_new)
         {
             loaded_world = w;
+            remote_world = null;
             if (w.player.id != 0)
                 PLAYER_ID = w.player.id;
             w.player.id = PLAYER_ID;
@@ -722,18 +731,43 @@ namespace game
             StartCoroutine(SaveRemote(force));
         }
 
+        /// <summary>
+        /// A save after one the server took sends only what changed since (RPC_SAVE_WORLD_DIFF);
+        /// the first one, or a forced one, sends the whole world.
+        /// </summary>
         IEnumerator SaveRemote(bool force)
         {
             saving_remote = true;
-            var p = new RPC_SAVE_WORLD();
-            p.req.ticket = RPC_TICKET;
-            p.req.data = SaveWorld();
-            p.req.force = force ? 1u : 0u;
-            p.req.prev_version = REMOTE_STATE_VERSION;
-            yield return StartCoroutine(rpc.Call(p));
+            DataWorld w = SaveWorld();
+            EnumRpcError error = EnumRpcError.NONE;
+            uint version = 0;
+            bool sent;
+            if (!force && remote_world != null)
+            {
+                var p = new RPC_SAVE_WORLD_DIFF();
+                p.req.ticket = RPC_TICKET;
+                p.req.data.prev_version = REMOTE_STATE_VERSION;
+                w.getDiff(remote_world, ref p.req.data.world);
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
+            else
+            {
+                var p = new RPC_SAVE_WORLD();
+                p.req.ticket = RPC_TICKET;
+                p.req.data = w;
+                p.req.force = force ? 1u : 0u;
+                p.req.prev_version = REMOTE_STATE_VERSION;
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
             saving_remote = false;
-            if (p.isSuccess())
-                OnRemoteSaved(p);
+            if (sent)
+                OnRemoteSaved(error, version, w);
             if (save_again)
             {
                 save_again = false;
@@ -743,19 +777,20 @@ namespace game
             }
         }
 
-        void OnRemoteSaved(RPC_SAVE_WORLD p)
+        void OnRemoteSaved(EnumRpcError error, uint version, DataWorld w)
         {
-            if (p.rsp.error == EnumRpcError.BANNED)
+            if (error == EnumRpcError.BANNED)
             {
                 OnBanned();
                 return;
             }
-            if (p.rsp.error != EnumRpcError.SUCCESS)
+            if (error != EnumRpcError.SUCCESS)
             {
-                LogRemote("err:save world " + p.rsp.error);
+                LogRemote("err:save world " + error);
                 return;
             }
-            REMOTE_STATE_VERSION = p.rsp.version;
+            remote_world = w;
+            REMOTE_STATE_VERSION = version;
             SaveLocal();
             if (OnRemoteSaveComplete != null)
                 OnRemoteSaveComplete();
@@ -793,13 +828,16 @@ namespace game
         }
 
         /// <summary>
-        /// The items the player holds now become the saved ones.
+        /// The items the player holds now become the saved ones; in a level the loot picked up
+        /// there stays new (lost unless the level is won or the hero revived) until the level
+        /// commits it.
         /// </summary>
         public static void CommitOwnedItems()
         {
             if (self == null || self.player == null)
                 return;
-            self.player.CommitAndSaveItems();
+            if (!self.IsInLocation())
+                self.player.CommitAndSaveItems();
             self.TrySaveLocal();
         }
 
@@ -1064,8 +1102,16 @@ namespace game
                 location_assets.Clear();
                 AddLocationAssets(proto, location_assets);
                 int total = location_assets.Count;
+                string load_error = null;
+                int loaded = 0;
                 yield return StartCoroutine(Assets.Load(this, delegate (Assets.LoadStatus st)
                 {
+                    if (st.status == Assets.LoadStatus.ERROR)
+                    {
+                        load_error = st.error;
+                        loaded = st.idx;
+                        return;
+                    }
                     AssetsLoadInfo info = load_info;
                     info.progress = total > 0 ? (float)(st.idx + 1) / total : 1f;
                     info.download_progress = st.download_progress;
@@ -1073,9 +1119,24 @@ namespace game
                     load_info = info;
                 }, location_assets, true));
                 load_info.progress = 1f;
+                if (load_error != null)
+                {
+                    // The location can't be entered (its content pack failed): what loaded is let
+                    // go, the player is told why and goes back to the town.
+                    Assets.Unload(location_assets.GetRange(0, loaded));
+                    location_assets.Clear();
+                    UI.Close<ChangeLevelWithInfoUI>();
+                    UI.Close<LoadingUI>();
+                    DLCErrorMessage.Show(load_error);
+                    changing_location = false;
+                    if (id != TOWN_ID)
+                        yield return StartCoroutine(GoToLocation(TOWN_ID));
+                    yield break;
+                }
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
+                bool was_tutorial = in_tutorial;
                 in_tutorial = id == TUTORIAL_ID;
                 arena_num = 0;
                 battle_mode = false;
@@ -1111,7 +1172,15 @@ namespace game
                 if (from_arena)
                     ArenaUI.Show(true);
                 if (BOT_RUNNING)
+                {
+                    // Leaving a location reboots the hero's brain: the bot goes on in the new one.
+                    Cheats.SetBotRunning(true);
+                    if (was_tutorial && !in_tutorial)
+                        Bot.EndTutorial(PLAYER_ID);
+                    if (in_tutorial)
+                        Bot.StartTutorial(PLAYER_ID);
                     Bot.StartLocation(PLAYER_ID, curr_loc.short_name);
+                }
                 PlayActualMusic();
                 MailboxUpdateShining();
 
@@ -1143,6 +1212,7 @@ namespace game
             player.Sleep();
             VFX.DestroyAll();
             Projectile.DestroyAll();
+            attacks_intentions.Reset();
             Loot.DestroyAll();
             for (int i = 0; i < chests.Count; ++i)
                 Entity.Release(chests[i]);
@@ -1337,6 +1407,8 @@ namespace game
             if (user_input_req.active)
             {
                 user_input_req.Answer(pos);
+                // A step of the tutorial's funnel (counted there only).
+                NStats.TutorialEvent("user_input");
                 return;
             }
             if (OnUserInteraction != null)
@@ -1359,6 +1431,7 @@ namespace game
 
             Unit.UpdateAll();
             Combat.Update();
+            attacks_intentions.Update(Time.deltaTime);
             VFX.UpdateAll();
             Projectile.UpdateAll();
             Loot.UpdateAll();
@@ -1383,19 +1456,31 @@ namespace game
                 UI.OnPause();
                 NStats.OnPause();
                 GAStats.OnPause();
+                // The jobs' notices are scheduled (their times kept in pmemory) before the save.
+                Notify.SetupAll(time_stamp);
                 if (player != null)
                 {
                     SaveLocal();
                     TrySave(false);
                 }
-                Notify.SetupAll(time_stamp);
             }
             else
             {
                 NStats.OnResume();
                 GAStats.OnResume();
+                OnReturn();
                 RequestPendings();
             }
+        }
+
+        /// <summary>
+        /// The player is back: the notices scheduled when he left are cancelled, and the return
+        /// is counted as one a notice brought or an organic one.
+        /// </summary>
+        void OnReturn()
+        {
+            Notify.CancelAll();
+            Notify.SendStats(time_stamp);
         }
 
         void OnApplicationQuit()
@@ -1451,6 +1536,27 @@ namespace game
         }
 
         // -- the bot and debugging
+
+        // What was logged lately, written with each error the bot meets (Bot.AddError).
+        readonly StringBuilder log_history = new StringBuilder();
+        bool logging_error;
+
+        void OnLog(string msg, string stack, LogType type)
+        {
+            if (!BOT_RUNNING || logging_error)
+                return;
+            lock (log_history)
+            {
+                log_history.Append(msg).Append('\n');
+                if (log_history.Length > 4000)
+                    log_history.Remove(0, log_history.Length - 2000);
+                if (type != LogType.Error && type != LogType.Exception)
+                    return;
+                logging_error = true;
+                Bot.AddError(log_history.ToString(), stack);
+                logging_error = false;
+            }
+        }
 
         /// <summary>
         /// The test bot starts a new game: this player's data is dropped and the game starts as a
