@@ -4,7 +4,7 @@ using game;
 using UnityEngine;
 using Xunit;
 
-// The social jobs from the player's side (friends, chat, arena) in the booted game (GameWorld),
+// The social jobs from the player's side (friends, chat, arena, game service) in the booted game (GameWorld),
 // through the windows' own handlers against the server stand-ins.
 public class SocialJobsTests
 {
