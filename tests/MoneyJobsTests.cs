@@ -66,8 +66,14 @@ public class MoneyJobsTests
 	public void BankPurchaseRegistersWithTheServerAndCreditsDiamondsOnlyWhenPaid()
 	{
 		Frames(300, Billing.UserCurrencyIsValid);
-		Open<BillingGemsUI>();
-		GameObject pack = Labelled(UI.Find<BillingGemsUI>(), "20 diamonds");
+		// Short of diamonds: the packs are offered, and More opens the bank.
+		Assert.False(Economics.Spend(EnumEventContext.BUY_STOCK, EnumStock.GEMS, Gems() + 7));
+		NoMoneyUI lack = Shown<NoMoneyUI>();
+		Assert.StartsWith("You need 7 more diamonds", Text(lack.gameObject, "txt_description"));
+		Assert.Equal("240 diamonds", Text(lack.gameObject, "item2/txt_item_name"));
+		Labelled(lack, "More").SendMessage("OnClick");
+		GameObject pack = Labelled(Shown<BillingGemsUI>(), "20 diamonds");
+		Assert.Null(UI.Find<NoMoneyUI>());
 		Assert.Equal("$1", pack.GetChild("txt_item_price").GetComponent<UILabel>().text);
 		uint gems = Gems();
 		int registered = Me().iap_payloads.Count;
