@@ -315,8 +315,9 @@ namespace game
             if (proto == null)
                 return;
 
-            // Any way the hit points reached zero (hits, damage over time, Kill) ends the same.
-            if (combat.HP == 0 && !is_dead && ai.state != EnumScriptState.DEAD)
+            // Any way the hit points reached zero (hits, damage over time, Kill) ends the same;
+            // a fallen unit being revived (the brain restores its health) is left to it.
+            if (combat.HP == 0 && !is_dead && ai.state != EnumScriptState.DEAD && ai.state != EnumScriptState.REVIVE)
                 Die(combat.last_hitter.ptr);
 
             if (move_requested)
@@ -850,6 +851,22 @@ namespace game
             GameObject shadow = gameObject.FindChild("shadow");
             if (shadow != null)
                 shadow.SetActive(show);
+        }
+
+        /// <summary>
+        /// Replaces the health bar by one made from the prefab (none for an empty name).
+        /// </summary>
+        public void SetHealthBarPrefab(string prefab)
+        {
+            if (health_bar != null)
+            {
+                ReleaseGameObject(health_bar);
+                health_bar = null;
+            }
+            if (string.IsNullOrEmpty(prefab))
+                return;
+            health_bar = ReuseGameObject(prefab);
+            UI.ChangeParent(health_bar, UI.location_layer);
         }
 
         public void SetLighting(bool on)
