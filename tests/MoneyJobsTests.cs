@@ -129,6 +129,7 @@ public class MoneyJobsTests
 		Assert.Equal(gems + 100, Gems());
 		Assert.Equal(gold + 5000, inv.GetTotalAmount((uint)EnumStock.GOLD));
 		Assert.Equal(swords + 1, inv.GetTotalAmount(sword));
+		inv.ConsumeItem(sword, 1);
 		UI.Close<BillingSuccessUI>();
 		UI.Close<StarterPackUI>();
 
@@ -138,34 +139,34 @@ public class MoneyJobsTests
 		foreach(UILabel l in UI.Find<SpecialOffersUI>().GetChild("scroll_view/grid").GetComponentsInChildren<UILabel>())
 			if(l.name == "txt_name" && l.gameObject.activeInHierarchy)
 				names.Add(l.text);
-		Assert.Equal(new[] { "Starter pack", "Blacksmith's bonus", "Daily reward" }, names);
+		Assert.Equal(new[] { "Starter pack", "White mage's bonus", "Daily reward" }, names);
 		UI.Close<SpecialOffersUI>();
 	}
 
 	[Fact]
-	public void PromoBonusIsFoundFromTheOffersAndDropsItsGoldAtTheBlacksmithForUpgradesOnly()
+	public void PromoBonusIsFoundFromTheOffersAndDropsItsGoldAtTheWhiteMageForAbilityUpgradesOnly()
 	{
 		Open<SpecialOffersUI>();
 		SpecialOffersUI w = UI.Find<SpecialOffersUI>();
-		Labelled(w, "Blacksmith's bonus").SendMessage("OnClick");
+		Labelled(w, "White mage's bonus").SendMessage("OnClick");
 		EngineLoop.Frame();
-		Assert.Equal("100 Mana", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
+		Assert.Equal("100 Gold", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
 		w.GetChild("panels/starter_pack_panel/btn_find").SendMessage("OnClick");
 		Frames(30, () => UI.Find<SpecialOffersUI>() == null);
 
-		uint mana = (uint)EnumStock.MANA, had = G.self.player.inventory.GetTotalAmount(mana);
-		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == mana && l.item.amount == 100);
+		uint gold = (uint)EnumStock.GOLD, had = G.self.player.inventory.GetTotalAmount(gold);
+		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == gold && l.item.amount == 100);
 		PromoEvents.RollActivityReward(EnumTownActivity.POTION_BREW);
 		for(int i = 0; i < 30; i++)
 			EngineLoop.Frame();
 		Assert.False(dropped());
-		PromoEvents.RollActivityReward(EnumTownActivity.ITEM_UPGRADE);
+		PromoEvents.RollActivityReward(EnumTownActivity.ABILITY_UPGRADE);
 		Frames(30, dropped);
-		Transform smith = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.BLACKSMITH);
-		Assert.Equal("@unit/town/blacksmith", smith.GetComponent<Unit>().proto.strid);
-		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == mana).transform.position, smith.position) < 3f);
+		Transform mage = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.ELIXIRIST);
+		Assert.Equal("@unit/town/white_mage", mage.GetComponent<Unit>().proto.strid);
+		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == gold).transform.position, mage.position) < 3f);
 		// It is picked up by itself.
-		Frames(300, () => G.self.player.inventory.GetTotalAmount(mana) == had + 100);
+		Frames(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
 	}
 
 	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
@@ -289,6 +290,7 @@ public class MoneyJobsTests
 		answer.req.ticket = other.ext_id;
 		var got = Call(answer).rsp.incoming;
 		Assert.Contains(got, l => l.type == EnumWallType.INVITE_RSP && l.player_id == G.PLAYER_ID);
+		FriendsList.Remove(other.player_id);
 	}
 
 	static System.Collections.IEnumerator Then(System.Collections.IEnumerator co, System.Action then)
