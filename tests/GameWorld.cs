@@ -8,9 +8,6 @@ static class GameWorld
 {
 	public static Host host;
 
-	// The game server's stand-in the booted game talks to (its state: what the server side grants).
-	public static Host Server { get { return host; } }
-
 	public static bool InTown()
 	{
 		return G.self != null && G.self.IsInTown() && G.self.units.Contains(G.self.player);

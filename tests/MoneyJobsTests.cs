@@ -58,8 +58,8 @@ public class MoneyJobsTests
 
 	static Player Me()
 	{
-		lock(GameWorld.Server.state)
-			return GameWorld.Server.state.ByTicket(G.RPC_TICKET);
+		lock(GameWorld.host.state)
+			return GameWorld.host.state.ByTicket(G.RPC_TICKET);
 	}
 
 	[Fact]
@@ -172,10 +172,10 @@ public class MoneyJobsTests
 	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
 	static uint Grant(uint source, uint type, uint proto_id, uint amount)
 	{
-		lock(GameWorld.Server.state)
+		lock(GameWorld.host.state)
 		{
-			Player me = GameWorld.Server.state.ByTicket(G.RPC_TICKET);
-			uint id = GameWorld.Server.state.next_id++;
+			Player me = GameWorld.host.state.ByTicket(G.RPC_TICKET);
+			uint id = GameWorld.host.state.next_id++;
 			me.pendings.Add(new DataPending { id = id, player_id = me.id, source = source, type = type, proto_id = proto_id, amount = amount, extra = "" });
 			return id;
 		}

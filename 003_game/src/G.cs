@@ -278,6 +278,8 @@ namespace game
                 world = (DataWorld)typeof(G).GetMethod(Settings.INITIAL_DATA_METHOD, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(this, null);
             server_world = null;
             LoadWorld(world, is_new_player);
+            // The price table again, now for this player (his A/B test group).
+            Billing.RefreshTable();
 
             NStats.UpdatePlayerInfo(world.player);
             NStats.TrackMemory();
