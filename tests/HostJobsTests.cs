@@ -128,6 +128,15 @@ public class HostJobsTests
 			Assert.Contains("You need to download", Text(w, "txt_text"));
 			Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.busy);
+
+			// Hidden, it goes on behind a small indicator, which brings the window back.
+			Click(w.gameObject.GetChild("hide_btn"));
+			DownloadBackgroundUI indicator = Window<DownloadBackgroundUI>();
+			Assert.Null(UI.Find<DownloadUI>());
+			Assert.Equal("Download Complete", Text(indicator, "txt_dialog"));
+			Click(indicator.gameObject);
+			w = Window<DownloadUI>();
+			Assert.Null(UI.Find<DownloadBackgroundUI>());
 			GameWorld.Frames(300, () => !G.self.dlc_task.busy);
 			Assert.Null(G.self.dlc_task.error);
 			Assert.Equal(1f, G.self.dlc_task.progress);
