@@ -100,6 +100,7 @@ public class StartTests
 		GameWorld.Frames(60, () => UI.Find<OptionsUI>() != null);
 		GameObject options = UI.Find<OptionsUI>().gameObject;
 		GameWorld.Frames(3, () => false);
+		Assert.Equal("Your ID: " + id, options.GetChild("options/txt_id").GetComponent<UILabel>().text);
 		Click(options.GetChild("options/sounds_switch/pin"));
 		GameWorld.Frames(30, () => !Sound.sounds_enabled);
 		Assert.False(Sound.sounds_enabled);
