@@ -382,4 +382,38 @@ public class HostJobsTests
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
 		Assert.Equal(other.rsp.version + 1, G.REMOTE_STATE_VERSION);
 	}
+
+	[Fact]
+	public void ScriptsPreloadAPackAndLoadAssetsUnderTheirTarget()
+	{
+		// A script fetches the grove's pack ahead (on the local network), then loads an effect
+		// onto the hero for as long as it runs.
+		GameWorld.Ensure();
+		Assets.CleanCache();
+		ConfDlcItem grove = Assets.FindDLCInfo("grove");
+		Unit hero = G.self.player;
+		var script = new ConfScript();
+		script.reset();
+		var seq = new Script_SEQ();
+		seq.reset();
+		var preload = new Script_AsyncPreloadDLCs();
+		preload.reset();
+		preload.dlcs.Add("dlc/grove/level");
+		var load = new Script_AsyncLoadAssets();
+		load.reset();
+		load.assets.Add("effects/selection_ring");
+		load.target.type = EnumTargetType.PLAYER;
+		var wait = new Script_Wait();
+		wait.reset();
+		wait.sec = 1;
+		seq.children.Add(preload);
+		seq.children.Add(load);
+		seq.children.Add(wait);
+		script.nodes.Add(seq);
+		int rings = hero.GetComponentsInChildren<Transform>().Count(t => t.name == "selection_ring");
+		hero.ai.Add(script);
+		GameWorld.Frames(3, () => false);
+		Assert.True(Assets.IsCached(grove));
+		Assert.Equal(rings + 1, hero.GetComponentsInChildren<Transform>().Count(t => t.name == "selection_ring"));
+	}
 }
