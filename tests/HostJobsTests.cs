@@ -414,6 +414,8 @@ public class HostJobsTests
 		hero.ai.Add(script);
 		GameWorld.Frames(3, () => false);
 		Assert.True(Assets.IsCached(grove));
-		Assert.Equal(rings + 1, hero.GetComponentsInChildren<Transform>().Count(t => t.name == "selection_ring"));
+		Transform[] loaded = hero.GetComponentsInChildren<Transform>().Where(t => t.name == "selection_ring").ToArray();
+		Assert.Equal(rings + 1, loaded.Length);
+		Object.Destroy(loaded[loaded.Length - 1].gameObject);
 	}
 }
