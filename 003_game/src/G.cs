@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar", "tutorial_arrow" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -180,6 +180,7 @@ namespace game
             ai = gameObject.AddComponent<BaseAI>();
             astar = gameObject.AddComponent<AstarPath>();
             perf_stats = gameObject.AddComponent<PerfStats>();
+            Application.logMessageReceived += OnLog;
 
             Assets.Init();
             ConfDlcSummary dlc = conf.Find<ConfDlcSummary>("@config/dlc");
@@ -827,13 +828,16 @@ namespace game
         }
 
         /// <summary>
-        /// The items the player holds now become the saved ones.
+        /// The items the player holds now become the saved ones; in a level the loot picked up
+        /// there stays new (lost unless the level is won or the hero revived) until the level
+        /// commits it.
         /// </summary>
         public static void CommitOwnedItems()
         {
             if (self == null || self.player == null)
                 return;
-            self.player.CommitAndSaveItems();
+            if (!self.IsInLocation())
+                self.player.CommitAndSaveItems();
             self.TrySaveLocal();
         }
 
@@ -1132,6 +1136,7 @@ namespace game
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
+                bool was_tutorial = in_tutorial;
                 in_tutorial = id == TUTORIAL_ID;
                 arena_num = 0;
                 battle_mode = false;
@@ -1167,7 +1172,15 @@ namespace game
                 if (from_arena)
                     ArenaUI.Show(true);
                 if (BOT_RUNNING)
+                {
+                    // Leaving a location reboots the hero's brain: the bot goes on in the new one.
+                    Cheats.SetBotRunning(true);
+                    if (was_tutorial && !in_tutorial)
+                        Bot.EndTutorial(PLAYER_ID);
+                    if (in_tutorial)
+                        Bot.StartTutorial(PLAYER_ID);
                     Bot.StartLocation(PLAYER_ID, curr_loc.short_name);
+                }
                 PlayActualMusic();
                 MailboxUpdateShining();
 
@@ -1394,6 +1407,8 @@ namespace game
             if (user_input_req.active)
             {
                 user_input_req.Answer(pos);
+                // A step of the tutorial's funnel (counted there only).
+                NStats.TutorialEvent("user_input");
                 return;
             }
             if (OnUserInteraction != null)
@@ -1521,6 +1536,27 @@ namespace game
         }
 
         // -- the bot and debugging
+
+        // What was logged lately, written with each error the bot meets (Bot.AddError).
+        readonly StringBuilder log_history = new StringBuilder();
+        bool logging_error;
+
+        void OnLog(string msg, string stack, LogType type)
+        {
+            if (!BOT_RUNNING || logging_error)
+                return;
+            lock (log_history)
+            {
+                log_history.Append(msg).Append('\n');
+                if (log_history.Length > 4000)
+                    log_history.Remove(0, log_history.Length - 2000);
+                if (type != LogType.Error && type != LogType.Exception)
+                    return;
+                logging_error = true;
+                Bot.AddError(log_history.ToString(), stack);
+                logging_error = false;
+            }
+        }
 
         /// <summary>
         /// The test bot starts a new game: this player's data is dropped and the game starts as a
