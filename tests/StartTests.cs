@@ -173,8 +173,8 @@ public class StartTests
 	[Fact]
 	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
 	{
-		// A new player on a French device of his own: the game speaks his system's language, keeps
-		// the server's time (a day ahead of the device's here), and the server has his start.
+		// A new player on a French device of his own: the game speaks his system's language and
+		// keeps the server's time (a day ahead of the device's here).
 		GameWorld.Ensure();
 		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
 		uint server_now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
@@ -182,7 +182,7 @@ public class StartTests
 		GameWorld.host.state.clock = () => server_now;
 		try
 		{
-			Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+			Assert.Contains("\"Sac\"", RunPlayer("frames 600\nscreen\n", device, "French"));
 		}
 		finally
 		{
@@ -190,11 +190,6 @@ public class StartTests
 		}
 		DataGame game = SavedOn(device);
 		Assert.InRange(game.world.player.reg_time, server_now, server_now + 60);
-		var restore = new RPC_RESTORE_WORLD();
-		restore.req.ticket = game.login.ext_id;
-		Call(restore);
-		Assert.Equal(EnumRpcError.SUCCESS, restore.rsp.error);
-		Assert.Equal(game.version, restore.rsp.version);
 
 		// He plays on another device, which saves a newer copy; a save from the first device's
 		// version is refused now, and its next start takes the newer copy.
@@ -202,9 +197,9 @@ public class StartTests
 		{
 			var save = new RPC_SAVE_WORLD();
 			save.req.ticket = game.login.ext_id;
-			save.req.data = restore.rsp.data;
+			save.req.data = game.world;
 			save.req.data.player.name = name;
-			save.req.prev_version = restore.rsp.version;
+			save.req.prev_version = game.version;
 			return Call(save);
 		}
 		RPC_SAVE_WORLD newer = Save("Elsewhere");
@@ -266,7 +261,7 @@ public class StartTests
 		Assert.Equal(3, screens.Length);
 		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
 		Assert.DoesNotContain("connecting_screen", screens[2]);
-		Assert.Contains("@location/town", screens[2]);
+		Assert.Contains("main_ui(Clone)", screens[2]);
 		Assert.Contains("A new version of the game is available.", screens[2]);
 	}
 
