@@ -161,10 +161,18 @@ public class StartTests
 		return port;
 	}
 
+	// The save file of another device, as the game's files name it (from this device's folder,
+	// which must be there for the way up from it).
+	static string SaveFileOn(string device)
+	{
+		Directory.CreateDirectory(Application.persistentDataPath);
+		return Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+	}
+
 	static DataGame SavedOn(string device)
 	{
 		DataGame game = new DataGame();
-		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		string file = SaveFileOn(device);
 		string secret = File.ReadAllText(Path.Combine(device, "device_id")).Trim();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, file, secret));
 		return game;
@@ -237,8 +245,7 @@ public class StartTests
 		old.world.player.name = "Veteran";
 		uint quiver = Configs.ID("@item/offhand/quiver_1");
 		old.world.collections.items.Add(new DataItem { player_id = create.rsp.player_id, id = InventoryItem.Uid(EnumItemList.INVENTORY, 1), proto_id = quiver, list = (uint)EnumItemList.INVENTORY, amount = 1 });
-		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
-		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, file, "old-device"));
+		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, SaveFileOn(device), "old-device"));
 
 		// It starts in the town with the mana level of his level and the quiver's bonus rolled.
 		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
