@@ -128,6 +128,15 @@ public class HostJobsTests
 			Assert.Contains("You need to download", Text(w, "txt_text"));
 			Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.busy);
+
+			// Hidden, it goes on behind a small indicator, which brings the window back.
+			Click(w.gameObject.GetChild("hide_btn"));
+			DownloadBackgroundUI indicator = Window<DownloadBackgroundUI>();
+			Assert.Null(UI.Find<DownloadUI>());
+			Assert.Equal("Download Complete", Text(indicator, "txt_dialog"));
+			Click(indicator.gameObject);
+			w = Window<DownloadUI>();
+			Assert.Null(UI.Find<DownloadBackgroundUI>());
 			GameWorld.Frames(300, () => !G.self.dlc_task.busy);
 			Assert.Null(G.self.dlc_task.error);
 			Assert.Equal(1f, G.self.dlc_task.progress);
@@ -265,6 +274,7 @@ public class HostJobsTests
 		// The start opened the analytics sessions and told them who plays, at which level.
 		GameWorld.Ensure();
 		Assert.True(Amplitude.Instance.in_session);
+		Assert.True(FB.app_activations > 0);
 		Assert.Equal((int)G.self.player.xp.level, bitstats.Client.started.player.level);
 
 		// Gems in and out and a master's upgrade are queued, and the next save to the server takes
@@ -371,5 +381,41 @@ public class HostJobsTests
 		G.self.TrySave(true);
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
 		Assert.Equal(other.rsp.version + 1, G.REMOTE_STATE_VERSION);
+	}
+
+	[Fact]
+	public void ScriptsPreloadAPackAndLoadAssetsUnderTheirTarget()
+	{
+		// A script fetches the grove's pack ahead (on the local network), then loads an effect
+		// onto the hero for as long as it runs.
+		GameWorld.Ensure();
+		Assets.CleanCache();
+		ConfDlcItem grove = Assets.FindDLCInfo("grove");
+		Unit hero = G.self.player;
+		var script = new ConfScript();
+		script.reset();
+		var seq = new Script_SEQ();
+		seq.reset();
+		var preload = new Script_AsyncPreloadDLCs();
+		preload.reset();
+		preload.dlcs.Add("dlc/grove/level");
+		var load = new Script_AsyncLoadAssets();
+		load.reset();
+		load.assets.Add("effects/selection_ring");
+		load.target.type = EnumTargetType.PLAYER;
+		var wait = new Script_Wait();
+		wait.reset();
+		wait.sec = 1;
+		seq.children.Add(preload);
+		seq.children.Add(load);
+		seq.children.Add(wait);
+		script.nodes.Add(seq);
+		int rings = hero.GetComponentsInChildren<Transform>().Count(t => t.name == "selection_ring");
+		hero.ai.Add(script);
+		GameWorld.Frames(3, () => false);
+		Assert.True(Assets.IsCached(grove));
+		Transform[] loaded = hero.GetComponentsInChildren<Transform>().Where(t => t.name == "selection_ring").ToArray();
+		Assert.Equal(rings + 1, loaded.Length);
+		Object.Destroy(loaded[loaded.Length - 1].gameObject);
 	}
 }

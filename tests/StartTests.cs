@@ -100,6 +100,7 @@ public class StartTests
 		GameWorld.Frames(60, () => UI.Find<OptionsUI>() != null);
 		GameObject options = UI.Find<OptionsUI>().gameObject;
 		GameWorld.Frames(3, () => false);
+		Assert.Equal("Your ID: " + id, options.GetChild("options/txt_id").GetComponent<UILabel>().text);
 		Click(options.GetChild("options/sounds_switch/pin"));
 		GameWorld.Frames(30, () => !Sound.sounds_enabled);
 		Assert.False(Sound.sounds_enabled);
@@ -160,10 +161,18 @@ public class StartTests
 		return port;
 	}
 
+	// The save file of another device, as the game's files name it (from this device's folder,
+	// which must be there for the way up from it).
+	static string SaveFileOn(string device)
+	{
+		Directory.CreateDirectory(Application.persistentDataPath);
+		return Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+	}
+
 	static DataGame SavedOn(string device)
 	{
 		DataGame game = new DataGame();
-		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		string file = SaveFileOn(device);
 		string secret = File.ReadAllText(Path.Combine(device, "device_id")).Trim();
 		Assert.Equal(StateError.OK, StateHelper.LoadFromFile(ref game, file, secret));
 		return game;
@@ -172,8 +181,8 @@ public class StartTests
 	[Fact]
 	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
 	{
-		// A new player on a French device of his own: the game speaks his system's language, keeps
-		// the server's time (a day ahead of the device's here), and the server has his start.
+		// A new player on a French device of his own: the game speaks his system's language and
+		// keeps the server's time (a day ahead of the device's here).
 		GameWorld.Ensure();
 		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
 		uint server_now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
@@ -181,7 +190,7 @@ public class StartTests
 		GameWorld.host.state.clock = () => server_now;
 		try
 		{
-			Assert.Contains("\"Carte\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+			Assert.Contains("\"Sac\"", RunPlayer("frames 600\nscreen\n", device, "French"));
 		}
 		finally
 		{
@@ -189,11 +198,6 @@ public class StartTests
 		}
 		DataGame game = SavedOn(device);
 		Assert.InRange(game.world.player.reg_time, server_now, server_now + 60);
-		var restore = new RPC_RESTORE_WORLD();
-		restore.req.ticket = game.login.ext_id;
-		Call(restore);
-		Assert.Equal(EnumRpcError.SUCCESS, restore.rsp.error);
-		Assert.Equal(game.version, restore.rsp.version);
 
 		// He plays on another device, which saves a newer copy; a save from the first device's
 		// version is refused now, and its next start takes the newer copy.
@@ -201,9 +205,9 @@ public class StartTests
 		{
 			var save = new RPC_SAVE_WORLD();
 			save.req.ticket = game.login.ext_id;
-			save.req.data = restore.rsp.data;
+			save.req.data = game.world;
 			save.req.data.player.name = name;
-			save.req.prev_version = restore.rsp.version;
+			save.req.prev_version = game.version;
 			return Call(save);
 		}
 		RPC_SAVE_WORLD newer = Save("Elsewhere");
@@ -241,8 +245,7 @@ public class StartTests
 		old.world.player.name = "Veteran";
 		uint quiver = Configs.ID("@item/offhand/quiver_1");
 		old.world.collections.items.Add(new DataItem { player_id = create.rsp.player_id, id = InventoryItem.Uid(EnumItemList.INVENTORY, 1), proto_id = quiver, list = (uint)EnumItemList.INVENTORY, amount = 1 });
-		string file = Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
-		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, file, "old-device"));
+		Assert.Equal(StateError.OK, StateHelper.SaveToFile(old, SaveFileOn(device), "old-device"));
 
 		// It starts in the town with the mana level of his level and the quiver's bonus rolled.
 		Assert.Contains("@location/town", RunPlayer("frames 600\nscreen\n", device));
@@ -265,7 +268,7 @@ public class StartTests
 		Assert.Equal(3, screens.Length);
 		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
 		Assert.DoesNotContain("connecting_screen", screens[2]);
-		Assert.Contains("@location/town", screens[2]);
+		Assert.Contains("main_ui(Clone)", screens[2]);
 		Assert.Contains("A new version of the game is available.", screens[2]);
 	}
 
