@@ -6,7 +6,10 @@ using UnityEngine;
 // One booted game for the tests that play it: the server stand-in and G started once, in the town.
 static class GameWorld
 {
-	static Host host;
+	public static Host host;
+
+	// The game server's stand-in the booted game talks to (its state: what the server side grants).
+	public static Host Server { get { return host; } }
 
 	public static bool InTown()
 	{

@@ -49,7 +49,7 @@ namespace game
 
         // The prefabs G and the systems it starts instantiate before any window or location
         // loads its own ("health_bar": ProtoUnit's default health bar, of any unit without its own).
-        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar" };
+        static readonly string[] CORE_PREFABS = { "ui_root", "event_sounds", "temp_audio", "player_name", "effects/selection_ring", "health_bar", "tutorial_arrow" };
 
         // -- time: the server's clock (seconds since the epoch), advanced by the real time since
         // the last sync
@@ -139,6 +139,8 @@ namespace game
         string curr_music = string.Empty;
         List<string> location_assets = new List<string>();
         DataWorld server_world;
+        // The world as the server last took it (the base of a diff save); null until then.
+        DataWorld remote_world;
         DataWorld loaded_world;
         PerfStats perf_stats;
 
@@ -163,7 +165,9 @@ namespace game
             CostCalc.SubscribeForRewards();
 
             Platform.Init(Settings.IS_AMAZON_BUILD);
-            if (!L.TrySwitchToNewlyAddedLanguage())
+            // A saved player's language comes with his data (Character.Load); a new player's is
+            // the system's.
+            if (!L.TrySwitchToNewlyAddedLanguage() && !FS.FileExists(Settings.DATA_FILE))
                 L.SwitchToSystemLanguage();
             FS.FilePutContents(Settings.LANG_COUNT_FILE, new byte[] { (byte)L.GetLangsCount() });
 
@@ -276,7 +280,9 @@ namespace game
             LoadWorld(world, is_new_player);
 
             NStats.UpdatePlayerInfo(world.player);
+            NStats.TrackMemory();
             GAStats.TrackSession();
+            OnReturn();
             Push.Init();
             TapjoyOfferwall.TryInit();
             chat_client.Enable();
@@ -492,6 +498,7 @@ namespace game
         void LoadWorld(DataWorld w, bool is_new)
         {
             loaded_world = w;
+            remote_world = null;
             if (w.player.id != 0)
                 PLAYER_ID = w.player.id;
             w.player.id = PLAYER_ID;
@@ -724,18 +731,43 @@ namespace game
             StartCoroutine(SaveRemote(force));
         }
 
+        /// <summary>
+        /// A save after one the server took sends only what changed since (RPC_SAVE_WORLD_DIFF);
+        /// the first one, or a forced one, sends the whole world.
+        /// </summary>
         IEnumerator SaveRemote(bool force)
         {
             saving_remote = true;
-            var p = new RPC_SAVE_WORLD();
-            p.req.ticket = RPC_TICKET;
-            p.req.data = SaveWorld();
-            p.req.force = force ? 1u : 0u;
-            p.req.prev_version = REMOTE_STATE_VERSION;
-            yield return StartCoroutine(rpc.Call(p));
+            DataWorld w = SaveWorld();
+            EnumRpcError error = EnumRpcError.NONE;
+            uint version = 0;
+            bool sent;
+            if (!force && remote_world != null)
+            {
+                var p = new RPC_SAVE_WORLD_DIFF();
+                p.req.ticket = RPC_TICKET;
+                p.req.data.prev_version = REMOTE_STATE_VERSION;
+                w.getDiff(remote_world, ref p.req.data.world);
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
+            else
+            {
+                var p = new RPC_SAVE_WORLD();
+                p.req.ticket = RPC_TICKET;
+                p.req.data = w;
+                p.req.force = force ? 1u : 0u;
+                p.req.prev_version = REMOTE_STATE_VERSION;
+                yield return StartCoroutine(rpc.Call(p));
+                sent = p.isSuccess();
+                error = p.rsp.error;
+                version = p.rsp.version;
+            }
             saving_remote = false;
-            if (p.isSuccess())
-                OnRemoteSaved(p);
+            if (sent)
+                OnRemoteSaved(error, version, w);
             if (save_again)
             {
                 save_again = false;
@@ -745,19 +777,20 @@ namespace game
             }
         }
 
-        void OnRemoteSaved(RPC_SAVE_WORLD p)
+        void OnRemoteSaved(EnumRpcError error, uint version, DataWorld w)
         {
-            if (p.rsp.error == EnumRpcError.BANNED)
+            if (error == EnumRpcError.BANNED)
             {
                 OnBanned();
                 return;
             }
-            if (p.rsp.error != EnumRpcError.SUCCESS)
+            if (error != EnumRpcError.SUCCESS)
             {
-                LogRemote("err:save world " + p.rsp.error);
+                LogRemote("err:save world " + error);
                 return;
             }
-            REMOTE_STATE_VERSION = p.rsp.version;
+            remote_world = w;
+            REMOTE_STATE_VERSION = version;
             SaveLocal();
             if (OnRemoteSaveComplete != null)
                 OnRemoteSaveComplete();
@@ -795,13 +828,16 @@ namespace game
         }
 
         /// <summary>
-        /// The items the player holds now become the saved ones.
+        /// The items the player holds now become the saved ones; in a level the loot picked up
+        /// there stays new (lost unless the level is won or the hero revived) until the level
+        /// commits it.
         /// </summary>
         public static void CommitOwnedItems()
         {
             if (self == null || self.player == null)
                 return;
-            self.player.CommitAndSaveItems();
+            if (!self.IsInLocation())
+                self.player.CommitAndSaveItems();
             self.TrySaveLocal();
         }
 
@@ -1066,8 +1102,16 @@ namespace game
                 location_assets.Clear();
                 AddLocationAssets(proto, location_assets);
                 int total = location_assets.Count;
+                string load_error = null;
+                int loaded = 0;
                 yield return StartCoroutine(Assets.Load(this, delegate (Assets.LoadStatus st)
                 {
+                    if (st.status == Assets.LoadStatus.ERROR)
+                    {
+                        load_error = st.error;
+                        loaded = st.idx;
+                        return;
+                    }
                     AssetsLoadInfo info = load_info;
                     info.progress = total > 0 ? (float)(st.idx + 1) / total : 1f;
                     info.download_progress = st.download_progress;
@@ -1075,6 +1119,20 @@ namespace game
                     load_info = info;
                 }, location_assets, true));
                 load_info.progress = 1f;
+                if (load_error != null)
+                {
+                    // The location can't be entered (its content pack failed): what loaded is let
+                    // go, the player is told why and goes back to the town.
+                    Assets.Unload(location_assets.GetRange(0, loaded));
+                    location_assets.Clear();
+                    UI.Close<ChangeLevelWithInfoUI>();
+                    UI.Close<LoadingUI>();
+                    DLCErrorMessage.Show(load_error);
+                    changing_location = false;
+                    if (id != TOWN_ID)
+                        yield return StartCoroutine(GoToLocation(TOWN_ID));
+                    yield break;
+                }
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
@@ -1398,19 +1456,31 @@ namespace game
                 UI.OnPause();
                 NStats.OnPause();
                 GAStats.OnPause();
+                // The jobs' notices are scheduled (their times kept in pmemory) before the save.
+                Notify.SetupAll(time_stamp);
                 if (player != null)
                 {
                     SaveLocal();
                     TrySave(false);
                 }
-                Notify.SetupAll(time_stamp);
             }
             else
             {
                 NStats.OnResume();
                 GAStats.OnResume();
+                OnReturn();
                 RequestPendings();
             }
+        }
+
+        /// <summary>
+        /// The player is back: the notices scheduled when he left are cancelled, and the return
+        /// is counted as one a notice brought or an organic one.
+        /// </summary>
+        void OnReturn()
+        {
+            Notify.CancelAll();
+            Notify.SendStats(time_stamp);
         }
 
         void OnApplicationQuit()

@@ -1,0 +1,179 @@
+using game;
+using UnityEngine;
+using Xunit;
+using static ScreenTests;
+using static TownJobsTests;
+
+// The trader's jobs beyond buying (ScreenTests): selling, buying back and chests, through the
+// shop window's own handlers in the booted game (GameWorld).
+public class ShopJobsTests
+{
+	static ChoiceUI Choice()
+	{
+		ChoiceUI c = null;
+		GameWorld.Frames(30, () => (c = UI.Find<ChoiceUI>()) != null);
+		GameWorld.Frames(3, () => false);
+		Assert.NotNull(c);
+		return c;
+	}
+
+	[Fact]
+	public void AShopChestPreviewedShowsWhatItsPurchaseGivesOneOfAndIsNotSoldWithoutTheGold()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Inventory inv = G.self.player.inventory;
+			// The chest tab with the full preview (A/B group 1).
+			G.self.pmemory.Set(ShopUI.var_AB_GROUP, 1);
+			ShopUI ui = Open<ShopUI>();
+			Click(ui.GetChild("market/tab2"));
+			GameObject row = ui.GetChild("market/scroll_view_lockbox/grid").transform.GetChild(1).gameObject;
+			GameObject buy = row.GetChild("item1/buy_btn");
+			uint price = uint.Parse(buy.GetChild("txt_price").GetComponent<UILabel>().text);
+			SetGold(price);
+
+			// The preview shows the chest's rewards and takes nothing.
+			Click(row.GetChild("item1/icon"));
+			LockboxUI box = null;
+			GameWorld.Frames(30, () => (box = UI.Find<LockboxUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			var rewards = new System.Collections.Generic.List<InventoryItem>();
+			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
+				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
+			Assert.NotEmpty(rewards);
+			Assert.Equal(price, Count((uint)EnumStock.GOLD));
+			UI.Close<LockboxUI>();
+
+			// One coin short it is not bought.
+			SetGold(price - 1);
+			Click(buy);
+			GameWorld.Frames(10, () => false);
+			Assert.Null(UI.Find<LockboxUI>());
+			Assert.Equal(price - 1, Count((uint)EnumStock.GOLD));
+			UI.Close<GoldBuyUI>();
+
+			// Bought, it opens at once and gives one of the rewards shown.
+			SetGold(price);
+			var before = rewards.ConvertAll(r => r.proto_id == (uint)EnumStock.GOLD ? 0 : Count(r.proto_id));
+			Click(buy);
+			GameWorld.Frames(60, () => UI.Find<LockboxUI>() != null);
+			GameWorld.Frames(30, () => false);
+			int got = 0;
+			for (int i = 0; i < rewards.Count; i++)
+				if (Count(rewards[i].proto_id) > before[i])
+					got++;
+			Assert.Equal(1, got);
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<LockboxUI>();
+			UI.Close<ShopUI>();
+		}
+	}
+
+	[Fact]
+	public void TheBoosterChestIsSoldForManaOnceADayThenOnlyForcedForDiamonds()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters.Find(b => b.for_mana > 0);
+			var limit = (LimitId)offer.for_mana_limit;
+			uint elixir = G.conf.ValidID("@item/booster/evasion_1"), potion = G.conf.ValidID("@item/potion/heal_1");
+			uint elixirs = Count(elixir), potions = Count(potion);
+			Assert.False(Limits.Reached(limit));
+			uint mana = CostCalc.GetBuyBoostersChestForManaCost();
+			SetStock(EnumStock.MANA, mana);
+
+			// The first row of the boosters tab holds the chest third; bought for mana it opens whole.
+			ShopUI ui = Open<ShopUI>();
+			GameObject item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
+			Click(item.GetChild("buy_btn"));
+			GameWorld.Frames(60, () => Count(elixir) > elixirs && Count(potion) > potions);
+			Assert.Equal(0u, Count((uint)EnumStock.MANA));
+			Assert.Equal(elixirs + 1, Count(elixir));
+			Assert.Equal(potions + 1, Count(potion));
+			Assert.True(Limits.Reached(limit));
+			UI.Close<LockboxUI>();
+
+			// The day's one used, it is only offered for diamonds, in a window of its own: refused one
+			// short, then bought.
+			item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
+			Assert.False(item.GetChild("buy_btn").activeSelf);
+			Click(item.GetChild("buy_gem_btn"));
+			ForceBuyManaLockboxUI force = null;
+			GameWorld.Frames(30, () => (force = UI.Find<ForceBuyManaLockboxUI>()) != null);
+			GameWorld.Frames(3, () => false);
+			SetStock(EnumStock.GEMS, offer.price - 1);
+			Click(force.GetChild("buy_btn"));
+			GameWorld.Frames(10, () => false);
+			Assert.NotNull(UI.Find<NoMoneyUI>());
+			Assert.Null(UI.Find<LockboxUI>());
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, offer.price);
+			SetGold(offer.price);
+			Click(force.GetChild("buy_btn"));
+			GameWorld.Frames(60, () => Count(elixir) > elixirs + 1);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			Assert.Equal(offer.price, Count((uint)EnumStock.GOLD));
+			Assert.Equal(elixirs + 2, Count(elixir));
+			Assert.Equal(potions + 2, Count(potion));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<ForceBuyManaLockboxUI>();
+			UI.Close<LockboxUI>();
+			UI.Close<ShopUI>();
+		}
+	}
+
+	[Fact]
+	public void AnItemSoldByADoubleTapIsBoughtBackForItsPriceButNotWithoutIt()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint helmet = G.conf.ValidID("@item/armor/helmet_1");
+			Give("@item/armor/helmet_1");
+			uint in_bag = Count(helmet);
+			InventoryItem item = p.inventory.GetSlot(p.inventory.FindItemIdx(helmet).i);
+			uint price = CostCalc.GetSellPrice(item);
+			Assert.True(price > 0);
+			SetGold(0);
+
+			ShopUI ui = Open<ShopUI>();
+			DoubleClick(ui.inv_view.slots[p.inventory.FindItemIdx(helmet).i]);
+			GameWorld.Frames(60, () => Count((uint)EnumStock.GOLD) > 0);
+			Assert.Equal(in_bag - 1, Count(helmet));
+			Assert.Equal(price, Count((uint)EnumStock.GOLD));
+			Inventory.Index sold = p.market.FindItemIdx(helmet);
+			Assert.True(sold.valid);
+
+			// Bought back from the sold list after a confirmation; one coin short it stays there.
+			GameWorld.Frames(3, () => false);
+			GameObject slot = ui.market_view.slots[sold.i];
+			SetGold(price - 1);
+			DoubleClick(slot);
+			Click(Choice().GetChild("resume_btn"));
+			Assert.Equal(in_bag - 1, Count(helmet));
+			Assert.True(p.market.FindItemIdx(helmet).valid);
+			UI.Close<GoldBuyUI>();
+
+			SetGold(price);
+			DoubleClick(slot);
+			Click(Choice().GetChild("resume_btn"));
+			Assert.Equal(in_bag, Count(helmet));
+			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<ChoiceUI>();
+			UI.Close<ShopUI>();
+		}
+	}
+}

@@ -1,0 +1,331 @@
+using System.Collections;
+using System.Linq;
+using game;
+using UnityEngine;
+using Xunit;
+
+// The social jobs from the player's side (friends, chat, arena, game service) in the booted game (GameWorld),
+// through the windows' own handlers against the server stand-ins.
+public class SocialJobsTests
+{
+	public SocialJobsTests()
+	{
+		GameWorld.Ensure();
+	}
+
+	static void Frames(int max, System.Func<bool> done)
+	{
+		GameWorld.Frames(max, done);
+		Assert.True(done(), "not reached in " + max + " frames");
+	}
+
+	// The chat's socket answers in real time: frames paced by the clock, up to 10 s.
+	static void Wait(System.Func<bool> done)
+	{
+		var clock = System.Diagnostics.Stopwatch.StartNew();
+		while(!done() && clock.ElapsedMilliseconds < 10000)
+		{
+			EngineLoop.Frame();
+			System.Threading.Thread.Sleep(2);
+		}
+		Assert.True(done(), "not reached in 10 s");
+	}
+
+	static void Run(IEnumerator co)
+	{
+		bool finished = false;
+		G.self.StartCoroutine(Wrap(co, () => finished = true));
+		Frames(600, () => finished);
+	}
+
+	static IEnumerator Wrap(IEnumerator co, System.Action then)
+	{
+		yield return G.self.StartCoroutine(co);
+		then();
+	}
+
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	static uint Gold()
+	{
+		return G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD);
+	}
+
+	static void SetGold(uint gold)
+	{
+		if(Gold() > 0)
+			G.self.player.inventory.ConsumeItem((uint)EnumStock.GOLD, Gold());
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, gold);
+	}
+
+	// The active copies of a window's template (the template itself hidden).
+	static GameObject[] Rows(UIWindowBase w, string tpl)
+	{
+		Transform parent = w.GetChild(tpl).transform.parent;
+		return Enumerable.Range(0, parent.childCount).Select(i => parent.GetChild(i).gameObject).Where(g => g.activeSelf && g.name != "string").ToArray();
+	}
+
+	[Fact]
+	public void AFriendIsListedInTheTavernHiredAsCompanionForGoldAndSummoned()
+	{
+		// The hero with one friend.
+		foreach(uint id in FriendsList.All.ToList())
+			FriendsList.Remove(id);
+		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
+		uint friend_id = FriendsList.All.Single();
+
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		const string ROW = "party/scroll_view_party/grid_item/string";
+		Frames(300, () => UI.Find<FriendsUI>() != null && Rows(UI.Find<FriendsUI>(), ROW).Length > 1);
+		FriendsUI ui = UI.Find<FriendsUI>();
+		// The hero's own row and his friend's, only the friend's for hire.
+		GameObject row = Rows(ui, ROW).Single(r => r.GetChild("hire_btn").activeSelf);
+		uint cost = uint.Parse(row.GetChild("txt_gold_amount").GetText());
+		Assert.True(cost > 0);
+
+		Click(row.GetChild("hire_btn"));
+		Frames(120, () => UI.Find<FriendCtlUI>() != null);
+		// His portrait is drawn from his gear.
+		Frames(60, () => UI.Find<FriendCtlUI>().GetChild("add_friend_container/tex").GetComponent<UITexture>().mainTexture != null);
+		GameObject send = UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send");
+		// Short of his price he is not hired.
+		SetGold(cost - 1);
+		Click(send);
+		Assert.False(FriendCharacter.IsHired(friend_id));
+		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 1);
+		Click(send);
+		Assert.True(FriendCharacter.IsHired(friend_id));
+		Assert.Equal(0u, Gold());
+
+		// Called from the HUD, he stands beside the hero.
+		Click(UI.Find<MainUI>().GetChild("friend"));
+		Assert.True(FriendCharacter.IsSummoned());
+		Assert.Contains(FriendCharacter.Get(), G.self.units);
+
+		// Kicked out of the party from his row's menu.
+		GameWorld.Frames(2, () => false);
+		Click(Rows(ui, ROW).Single(r => r.GetChild("hired_label").activeSelf));
+		Click(ui.GetChild("menu/grid").transform.GetChild(3).gameObject);
+		Frames(120, () => UI.Find<FriendCtlUI>() != null);
+		GameWorld.Frames(3, () => false);
+		Click(UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
+		Assert.False(FriendsList.IsFriend(friend_id));
+		UI.Close<FriendsUI>();
+	}
+
+	static T Call<T>(T p) where T : IRpc
+	{
+		Run(G.self.rpc.Call(p));
+		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
+		return p;
+	}
+
+	[Fact]
+	public void AChatMessageSentFromTheChatWindowReachesAnotherPlayerInTheRoomAndHisReplyShows()
+	{
+		// Another player's chat client in the global room.
+		uint bob = Call(new RPC_CREATE_PLAYER()).rsp.player_id;
+		var room = new NetChatRoomId().InitGlobal(L.SystemLocaleId());
+		var other = new Chat();
+		var heard = new System.Collections.Generic.List<NetChatMsg>();
+		var privates = new System.Collections.Generic.List<NetChatMsg>();
+		bool in_room = false;
+		other.Init(Settings.CHAT_WS);
+		other.OnEvent += ev => {
+			if(ev.Type() == ChatEvent.Connected)
+				other.Login(bob, "Bob");
+			else if(ev.Type() == ChatEvent.LoginOk)
+				other.Enter(room);
+			else if(ev.Type() == ChatEvent.NewPrivateNotification)
+				other.CheckPrivates(true);
+		};
+		other.OnRoomEnter += (rid, hist) => in_room = true;
+		other.OnMessage += (rid, m) => heard.Add(m);
+		other.OnPrivates += items => privates.AddRange(items);
+		G.self.StartCoroutine(other.Run());
+		try
+		{
+			UI.Close<ChatUI>();
+			UI.Open<ChatUI>();
+			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
+			GameWorld.Frames(3, () => false);
+			ChatUI ui = UI.Find<ChatUI>();
+			UIInput input = ui.GetChild("chat_panel/txt_text").GetComponent<UIInput>();
+
+			// Typed words the filter knows are masked before they leave.
+			input.value = "hello shit";
+			input.Submit();
+			Wait(() => heard.Count > 0);
+			Assert.Equal("hello ****", heard[0].msg);
+			Assert.Equal((uint)G.PLAYER_ID, heard[0].pid);
+			Assert.Equal("", input.value);
+
+			other.Say(room, "hi there");
+			const string MSG = "chat_panel/scroll_view/grid/message";
+			Wait(() => Rows(ui, MSG).Any(r => r.GetText("txt_message") == "hi there"));
+			GameObject reply = Rows(ui, MSG).First(r => r.GetText("txt_message") == "hi there");
+			Assert.Equal("Bob", reply.GetText("txt_name"));
+
+			// From his message's menu: a private chat with him, whose messages wait for him.
+			Click(reply.GetChild("personal_chat_btn"));
+			Click(ui.GetChild("chat_panel/menu/grid").transform.GetChild(0).gameObject);
+			Wait(() => G.self.chat_client.is_in_room);
+			GameWorld.Frames(2, () => false);
+			Assert.Equal("Bob", ui.gameObject.GetText("chat_panel/txt_title"));
+			input.value = "psst";
+			input.Submit();
+			Wait(() => privates.Count > 0);
+			Assert.Equal("psst", privates[0].msg);
+		}
+		finally
+		{
+			other.Stop();
+			UI.Close<ChatUI>();
+		}
+	}
+
+	// Another player in the arena whose saved world holds an arena companion.
+	static uint Defender()
+	{
+		var create = Call(new RPC_CREATE_PLAYER());
+		uint id = create.rsp.player_id;
+		var w = new DataWorld();
+		w.player.id = id;
+		w.player.name = "Defender";
+		w.player.level = 1;
+		w.collections.companions.Add(new DataCompanion { player_id = id, id = (uint)EnumCompanionKind.PVP_FRIEND, friend_id = 77, level = 1, name = "Ally", fb_id = "", vk_id = "" });
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = create.rsp.ext_id;
+		save.req.data = w;
+		Call(save);
+		var login = new RPC_PVP_ARENA_LOGIN();
+		login.req.ticket = create.rsp.ext_id;
+		login.req.companion_exists = 1;
+		Call(login);
+		return id;
+	}
+
+	[Fact]
+	public void AnArenaAttackFromTheArenaWindowIsFoughtToItsResultWhichMovesTheRating()
+	{
+		Defender();
+		// A friend to enlist as teammate.
+		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
+		SetGold(100000);
+
+		UI.Close<ArenaUI>();
+		UI.Open<ArenaUI>();
+		Frames(120, () => UI.Find<ArenaUI>() != null);
+		ArenaUI ui = UI.Find<ArenaUI>();
+		GameObject card = ui.GetChild("battles_tab_root/battles_empty_tab/card1");
+		Frames(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
+		uint rating = PvpArena.pvp_rating;
+		Click(card.GetChild("hire_btn"));
+		Assert.True(PvpArena.Friend.IsHired());
+		Assert.Equal(100000 - uint.Parse(card.GetText("txt_gold_amount")), Gold());
+
+		GameObject item = ui.GetChild("battles_tab_root/battles_tab/item1");
+		Frames(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");
+		Click(item.GetChild("attack_btn"));
+		Frames(600, () => PvpArena.IsOnArena());
+		// The two sides fight it out.
+		Frames(6000, () => UI.Find<ArenaResultScreen>() != null);
+		GameWorld.Frames(3, () => false);
+		ArenaResultScreen result = UI.Find<ArenaResultScreen>();
+		bool won = result.gameObject.GetText("txt_title") == "Victory";
+		int outcome = int.Parse(result.gameObject.GetText(won ? "txt_trophy_plus" : "txt_trophy_minus"));
+
+		Click(result.GetChild("back_btn"));
+		Frames(900, GameWorld.InTown);
+		Run(PvpArena.LoginCoroutine());
+		Assert.Equal((long)rating + outcome, (long)(uint)PvpArena.pvp_rating);
+	}
+
+	// The town entered anew (its script run).
+	static void ReturnToTown()
+	{
+		G.self.TryGoToLocation(G.TOWN_ID);
+		Frames(900, () => !GameWorld.InTown());
+		// Its script's last steps: the masters' indicators, then the achievement.
+		Frames(900, () => GameWorld.InTown() && UI.Find<NPCIndicators>() != null);
+		GameWorld.Frames(3, () => false);
+	}
+
+	static bool Unlocked(string achievement)
+	{
+		return G.self.pmemory.IsSet(new VarName("ACHIEVEMENT_UNLOCKED_" + achievement));
+	}
+
+	[Fact]
+	public void TheGameServiceConnectsFromTheOptionsAndOnlyThenTheTownVisitUnlocksItsAchievement()
+	{
+		// Not connected: a visit to the town unlocks nothing.
+		Assert.False(G.self.socnet.IsGameServiceConnected());
+		ReturnToTown();
+		Assert.False(Unlocked("visit_town"));
+
+		UI.Close<OptionsUI>();
+		UI.Open<OptionsUI>();
+		Frames(120, () => UI.Find<OptionsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		OptionsUI ui = UI.Find<OptionsUI>();
+		GameObject btn = ui.GetChild("social/google_btn");
+		Click(btn);
+		Wait(() => btn.GetText("txt_connect") == "Connected");
+		UI.Close<OptionsUI>();
+		Assert.True(G.self.socnet.IsGameServiceConnected());
+
+		// The service's id is the player's on the server now: another player's claim is refused.
+		var other = Call(new RPC_CREATE_PLAYER());
+		var claim = new RPC_SAVE_GPLUS();
+		claim.req.ticket = other.rsp.ext_id;
+		claim.req.gplus = G.self.socnet.game_service_id;
+		Call(claim);
+		Assert.Equal(1u, claim.rsp.error);
+		Assert.Equal((uint)G.PLAYER_ID, claim.rsp.old_player_id);
+
+		ReturnToTown();
+		Assert.True(Unlocked("visit_town"));
+	}
+
+	[Fact]
+	public void LoggedInToFacebookFromTheTavernTheHeroSeesHisFacebookFriendsWhoPlay()
+	{
+		// Maria, one of the Facebook user's friends, plays too.
+		var maria = Call(new RPC_CREATE_PLAYER());
+		var soc = new RPC_SAVE_SOC_ID();
+		soc.req.ticket = maria.rsp.ext_id;
+		soc.req.soc_id = "100000000000002";
+		soc.req.id_kind = (uint)EnumSocialNetwork.FB;
+		Call(soc);
+
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		Frames(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		FriendsUI ui = UI.Find<FriendsUI>();
+		Click(ui.GetChild("friends_btn"));
+		Click(ui.GetChild("party/friends_tab/connect_btn"));
+		const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
+		Frames(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
+		Assert.True(G.self.socnet.IsFBLoggedIn());
+		// Listed, no longer "retrieving", nor asking to connect.
+		GameWorld.Frames(3, () => false);
+		Assert.False(ui.GetChild("party/friends_tab/txt_description").activeSelf);
+		Assert.False(ui.GetChild("party/friends_tab/connect_btn").activeSelf);
+
+		// Her gear and price in the info window, from her row's menu.
+		GameObject row = Rows(ui, ROW).First(r => r.GetText("txt_name").EndsWith("(Maria)"));
+		Click(row);
+		Click(ui.GetChild("menu/grid").transform.GetChild(0).gameObject);
+		Frames(120, () => UI.Find<FriendInfoUI>() != null);
+		GameWorld.Frames(3, () => false);
+		Assert.Equal(row.GetText("txt_gold_amount"), UI.Find<FriendInfoUI>().gameObject.GetText("front/window/friend_panel/txt_gold"));
+		UI.Close<FriendInfoUI>();
+		UI.Close<FriendsUI>();
+	}
+}

@@ -1,0 +1,106 @@
+using game;
+using UnityEngine;
+using Xunit;
+
+// A new player's first session: the tutorial location, its script's requests and hints, the
+// hero's name, then the map's way on to the farmlands, whose first level opens the way to the town.
+public class TutorialTests
+{
+	static T Wait<T>(int frames = 600) where T : UIWindowBase
+	{
+		GameWorld.Frames(frames, () => UI.Find<T>() != null);
+		T w = UI.Find<T>();
+		Assert.True(w != null, typeof(T).Name + " did not open");
+		// Start runs on the next frame.
+		GameWorld.Frames(2, () => false);
+		return w;
+	}
+
+	static void Click(GameObject go)
+	{
+		UIEventListener.Get(go).onClick(go);
+	}
+
+	// Inside the tutorial the way out is only the farmlands: other ways show an error.
+	static void Refused(GameObject btn)
+	{
+		UI.Close<ErrorMessageUI>();
+		Click(btn);
+		Wait<ErrorMessageUI>();
+		UI.Close<ErrorMessageUI>();
+		Assert.True(G.self.in_tutorial);
+	}
+
+	[Fact]
+	public void ANewPlayerIsLedThroughTheTutorialToTheTown()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			// The game starts over as a new player (as the QA bot restarts it).
+			G.BotStartsNewGame();
+			GameWorld.Frames(900, () => G.self.in_tutorial && G.self.user_input_req.active);
+			Assert.True(G.self.in_tutorial, "a new player does not start in the tutorial");
+			Assert.Equal(G.TUTORIAL_ID, G.self.curr_loc_id);
+			Assert.True(G.self.user_input_req.active, "the tutorial asks for no tap");
+
+			// A tap starts the fight; the goblin is pointed at until it falls, then the bag's
+			// button is accented and the hero is named.
+			G.self.GroundPosTap(G.self.player.transform.position + Vector3.right);
+			GameWorld.Frames(900, () => UI.Find<HintAccent>() != null || UI.Find<NameUI>() != null);
+			Assert.NotNull(UI.Find<HintAccent>());
+			NameUI name_ui = Wait<NameUI>();
+			name_ui.GetChild("txt_name").GetComponent<UILabel>().text = "Ayla";
+			uint saved = G.REMOTE_STATE_VERSION;
+			Click(name_ui.GetChild("ok_btn"));
+			Assert.Equal("Ayla", G.self.player.name);
+
+			// The new player is saved on the server with his name.
+			GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != saved);
+			var remote = new RPC_GET_WORLD();
+			remote.req.ticket = G.RPC_TICKET;
+			remote.req.player_id = G.PLAYER_ID;
+			G.self.StartCoroutine(G.self.rpc.Call(remote));
+			GameWorld.Frames(300, () => remote.isDone());
+			Assert.True(remote.isSuccess());
+			Assert.Equal("Ayla", remote.rsp.data.player.name);
+
+			// Won; the map (with its tutorial overlay) is the way on, and only to the farmlands.
+			Click(Wait<VictoryUI>().GetChild("end_level_btn"));
+			VictorySummaryUI summary = Wait<VictorySummaryUI>();
+			Refused(summary.GetChild("window/return_to_town_btn"));
+			Click(summary.GetChild("window/next_level_btn"));
+			MapUI map = Wait<MapUI>();
+			Wait<MapTutorialUI>();
+			Refused(map.GetChild("gate_forest"));
+			Click(map.GetChild("farmlands"));
+			Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
+			GameWorld.Frames(900, () => !G.self.in_tutorial && G.self.units.Contains(G.self.player));
+			Assert.Equal(Configs.ID("@location/fields/01_farmlands/a_level_01"), G.self.curr_loc_id);
+			// The tutorial's end is counted once.
+			Assert.Equal(1.0, (double)G.self.pmemory.Get(new VarName("TUTORIAL_END_LOGGED_TO_NSTATS")));
+
+			// The hero is walked to the level's arena and wins it; the way to the town is open.
+			for(int i = 0; i < 20 && !G.self.IsInBattleMode(); i++)
+			{
+				GameWorld.Frames(60, () => G.self.wcamera.Ready());
+				G.self.GroundPosTap(G.self.wcamera.PercentToGround(1f));
+				GameWorld.Frames(120, G.self.IsInBattleMode);
+			}
+			VictoryUI victory = Wait<VictoryUI>(3000);
+			GameWorld.Frames(600, () => victory.GetChild("end_level_btn").activeSelf);
+			Click(victory.GetChild("end_level_btn"));
+			Click(Wait<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+			GameWorld.Frames(900, GameWorld.InTown);
+			Assert.True(GameWorld.InTown());
+			Assert.Equal("Ayla", G.self.player.name);
+		}
+		finally
+		{
+			// Stopped on the way: the windows left open close, and the world goes back to the town.
+			if(!GameWorld.InTown())
+				UI.CloseAll();
+			GameWorld.Ensure();
+		}
+	}
+}
