@@ -268,7 +268,8 @@ public class StartTests
 		Assert.Equal(3, screens.Length);
 		Assert.Contains("connecting_screen(Clone)/txt_loading \"Connecting...\"", screens[1]);
 		Assert.DoesNotContain("connecting_screen", screens[2]);
-		Assert.Contains("main_ui(Clone)", screens[2]);
+		// A new player starts in the tutorial.
+		Assert.Contains(Settings.TUTORIAL_LOCATION, screens[2]);
 		Assert.Contains("A new version of the game is available.", screens[2]);
 	}
 

@@ -44,7 +44,7 @@ public class WorldFlowTests
 
 	static Dungeon FreshFarmlands()
 	{
-		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/farmlands"));
+		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@location/fields/01_farmlands"));
 		farm.Load(new DataDungeon { id = farm.proto.id });
 		for (LimitId l = farm.GetReplayLimit(); Limits.Reached(l); l = farm.GetReplayLimit())
 			Limits.Reset(l);
@@ -92,7 +92,7 @@ public class WorldFlowTests
 		Click(UI.Find<MainUI>().GetChild("btn_map"));
 		Click(Wait<MapUI>().GetChild("farmlands"));
 		Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
-		Enter("@location/fields/level_1");
+		Enter("@location/fields/01_farmlands/a_level_01");
 		Assert.Equal(0, farm.curr_level);
 		WalkToTheArena();
 		Win();
@@ -142,7 +142,7 @@ public class WorldFlowTests
 	{
 		GameWorld.Ensure();
 		Character hero = G.self.player;
-		string level = "@location/fields/level_1";
+		string level = "@location/fields/01_farmlands/a_level_01";
 		uint sword = Configs.ID("@item/weapon/sword_1");
 		uint swords = Amount(sword);
 		G.self.TryGoToLocation(Configs.ID(level));
