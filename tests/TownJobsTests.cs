@@ -107,6 +107,88 @@ public class TownJobsTests
 		}
 	}
 
+	static T Wait<T>() where T : UIWindowBase
+	{
+		T w = null;
+		GameWorld.Frames(30, () => (w = UI.Find<T>()) != null);
+		GameWorld.Frames(3, () => false);
+		Assert.NotNull(w);
+		return w;
+	}
+
+	[Fact]
+	public void TheBlacksmithSellsTheMissingRatingAndASpeedUpAndASlotForDiamondsAndNotifiesTheJob()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint sword_id = G.conf.ValidID("@item/weapon/sword_1");
+			InventoryItem sword = LootSpawn.CreateItem(sword_id, 1, 2);
+			Assert.True(p.inventory.AddItem(sword).IsEmpty());
+			SetGold(100000);
+			int jobs = p.craft_prod.jobs.Count;
+
+			// No ingredients: the rating is offered for diamonds, refused one short, then bought.
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			Inventory bag = ui.ev.inv_view.inv;
+			for (int i = 0; i < bag.TOTAL_SLOTS; i++)
+				if (bag.GetSlot(i).IsCompatible(sword))
+				{
+					DoubleClick(ui.ev.inv_view.slots[i]);
+					break;
+				}
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			RatingBuyUI rating = Wait<RatingBuyUI>();
+			SetStock(EnumStock.GEMS, rating.price - 1);
+			Click(rating.GetChild("buy_btn"));
+			Assert.Equal(jobs, p.craft_prod.jobs.Count);
+			Wait<NoMoneyUI>();
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, rating.price);
+			Click(rating.GetChild("buy_btn"));
+			Assert.Equal(jobs + 1, p.craft_prod.jobs.Count);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			CraftJob job = p.craft_prod.jobs[jobs];
+			Assert.False(job.ready);
+
+			// The game going to the background schedules a notice for the job.
+			var notices = UM_NotificationController.instance.scheduled;
+			notices.Clear();
+			G.self.gameObject.SendMessage("OnApplicationPause", true);
+			Assert.Contains(notices, n => n.title == "Equipment upgrade complete!");
+
+			// Sped up for diamonds it is done at once.
+			GameWorld.Frames(3, () => false);
+			SetStock(EnumStock.GEMS, job.boost_cost);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_job_btn"));
+			Assert.True(job.ready);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			Assert.DoesNotContain(notices, n => n.title == "Equipment upgrade complete!");
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(jobs, p.craft_prod.jobs.Count);
+
+			// The next locked slot is bought for diamonds.
+			int slots = p.craft_prod.TOTAL_SLOTS;
+			Assert.True(slots < p.craft_prod.MAX_SLOTS);
+			Click(ui.GetChild("craft_list/slot_" + (slots + 1) + "_job_btn"));
+			SlotBuyUI slot = Wait<SlotBuyUI>();
+			SetStock(EnumStock.GEMS, slot.price);
+			Click(slot.GetChild("buy_btn"));
+			Assert.Equal(slots + 1, p.craft_prod.TOTAL_SLOTS);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<RatingBuyUI>();
+			UI.Close<SlotBuyUI>();
+			UI.Close<CraftUI>();
+		}
+	}
+
 	[Fact]
 	public void TheHealerBrewsAPotionBoostedWithDiamondsButNotWithoutThem()
 	{

@@ -135,7 +135,10 @@ namespace game {
 			GameObject slot = reward_slots[i];
 			slot.GetChild("selection").SetActive(true);
 			Vector3 pos = slot.transform.TestLocalTranslate(-40, 15, 0);
-			Loot.DropCollectFromUI(UI.GetGroundPosition(pos), rewards[i], inventory);
+			// Currencies go to the hero himself: a window's working copy of the bag (the equipment
+			// window's) hands back only its items.
+			Inventory to = Inventory.SkipSpecials(rewards[i].proto_id) ? inventory : G.self.player.inventory;
+			Loot.DropCollectFromUI(UI.GetGroundPosition(pos), rewards[i], to);
 		}
 
 		public override void OnRelease() {
