@@ -6,7 +6,7 @@ using static TownJobsTests;
 
 // The bag's jobs (boosters, storage, item actions, lockboxes) through the windows' own handlers in
 // the booted game (GameWorld).
-public class InventoryJobsTests
+public class InventoryJobsTests : KeepsTheBag
 {
 	[Fact]
 	public void AGeneratedHeroIsGearedForItsClassWithOnePieceOfEachKind()
@@ -95,9 +95,7 @@ public class InventoryJobsTests
 			EquipmentUI ui = Open<EquipmentUI>();
 			ItemInfoUI info = Info(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(chest.id).i]);
 			Click(info.GetChildRecursive("btn_equip"));
-			LockboxUI box = null;
-			GameWorld.Frames(30, () => (box = UI.Find<LockboxUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			LockboxUI box = Wait<LockboxUI>();
 			var rewards = new System.Collections.Generic.List<InventoryItem>();
 			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
 				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
@@ -132,9 +130,7 @@ public class InventoryJobsTests
 		{
 			EquipmentUI ui = Open<EquipmentUI>();
 			Click(ui.GetChild("front/window/txt_name"));
-			NameUI nw = null;
-			GameWorld.Frames(30, () => (nw = UI.Find<NameUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			NameUI nw = Wait<NameUI>();
 			UILabel typed = nw.GetChild("txt_name").GetComponent<UILabel>();
 			Assert.Equal(old, typed.text);
 
@@ -184,9 +180,7 @@ public class InventoryJobsTests
 			int slots = p.chest.TOTAL_SLOTS;
 			SetStock(EnumStock.GEMS, price - 1);
 			Click(ui.GetChild("content/btn_storage_upgrade"));
-			ExpandInventoryUI exp = null;
-			GameWorld.Frames(30, () => (exp = UI.Find<ExpandInventoryUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			ExpandInventoryUI exp = Wait<ExpandInventoryUI>();
 			Click(exp.GetChild("upgrade_btn"));
 			Assert.Equal(slots, p.chest.TOTAL_SLOTS);
 			Assert.Equal(price - 1, Count((uint)EnumStock.GEMS));
@@ -237,10 +231,7 @@ public class InventoryJobsTests
 			// Its day over in town, it expires and the renewal is offered: refused one diamond
 			// short, then bought.
 			b.SetStopTimestamp(G.time_stamp);
-			GameWorld.Frames(30, () => UI.Find<BoosterExpiredUI>() != null);
-			BoosterExpiredUI exp = UI.Find<BoosterExpiredUI>();
-			Assert.NotNull(exp);
-			GameWorld.Frames(3, () => false);
+			BoosterExpiredUI exp = Wait<BoosterExpiredUI>();
 			Assert.Empty(p.boosters.boosters);
 			uint cost = (uint)proto.price_gems * 2;
 			SetStock(EnumStock.GEMS, cost - 1);

@@ -6,7 +6,7 @@ using Xunit;
 // The item jobs on the booted game (GameWorld) with the shipped configs: a chest's loot rolled from
 // its proto, a weapon equipped from the bag, buying at the trader's price with and without the gold,
 // and the blacksmith's timed upgrade that takes its ingredients and makes the upgraded item.
-public class ItemJobsTests
+public class ItemJobsTests : KeepsTheBag
 {
 	static uint Id(string strid)
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The screens' jobs, driven through the windows' own handlers in the booted game (GameWorld).
-public class ScreenTests
+public class ScreenTests : KeepsTheBag
 {
 	internal static T Open<T>(UI.UIWindowInitializer<T> init = null) where T : UIWindowBase
 	{

@@ -6,17 +6,8 @@ using static TownJobsTests;
 
 // The trader's jobs beyond buying (ScreenTests): selling, buying back and chests, through the
 // shop window's own handlers in the booted game (GameWorld).
-public class ShopJobsTests
+public class ShopJobsTests : KeepsTheBag
 {
-	static ChoiceUI Choice()
-	{
-		ChoiceUI c = null;
-		GameWorld.Frames(30, () => (c = UI.Find<ChoiceUI>()) != null);
-		GameWorld.Frames(3, () => false);
-		Assert.NotNull(c);
-		return c;
-	}
-
 	[Fact]
 	public void AShopChestPreviewedShowsWhatItsPurchaseGivesOneOfAndIsNotSoldWithoutTheGold()
 	{
@@ -35,9 +26,7 @@ public class ShopJobsTests
 
 			// The preview shows the chest's rewards and takes nothing.
 			Click(row.GetChild("item1/icon"));
-			LockboxUI box = null;
-			GameWorld.Frames(30, () => (box = UI.Find<LockboxUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			LockboxUI box = Wait<LockboxUI>();
 			var rewards = new System.Collections.Generic.List<InventoryItem>();
 			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
 				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
@@ -103,9 +92,7 @@ public class ShopJobsTests
 			item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
 			Assert.False(item.GetChild("buy_btn").activeSelf);
 			Click(item.GetChild("buy_gem_btn"));
-			ForceBuyManaLockboxUI force = null;
-			GameWorld.Frames(30, () => (force = UI.Find<ForceBuyManaLockboxUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			ForceBuyManaLockboxUI force = Wait<ForceBuyManaLockboxUI>();
 			SetStock(EnumStock.GEMS, offer.price - 1);
 			Click(force.GetChild("buy_btn"));
 			GameWorld.Frames(10, () => false);
@@ -158,14 +145,14 @@ public class ShopJobsTests
 			GameObject slot = ui.market_view.slots[sold.i];
 			SetGold(price - 1);
 			DoubleClick(slot);
-			Click(Choice().GetChild("resume_btn"));
+			Click(Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag - 1, Count(helmet));
 			Assert.True(p.market.FindItemIdx(helmet).valid);
 			UI.Close<GoldBuyUI>();
 
 			SetGold(price);
 			DoubleClick(slot);
-			Click(Choice().GetChild("resume_btn"));
+			Click(Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag, Count(helmet));
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
 		}

@@ -5,7 +5,7 @@ using static ScreenTests;
 
 // The town masters' timed jobs (jeweller, mage, healer), driven through their windows' own handlers
 // in the booted game (GameWorld).
-public class TownJobsTests
+public class TownJobsTests : KeepsTheBag
 {
 	internal static void SetStock(EnumStock stock, uint amount)
 	{
@@ -88,9 +88,7 @@ public class TownJobsTests
 			uint gems = CostCalc.GetGemsToBuyGold(10);
 			SetStock(EnumStock.GEMS, gems);
 			Click(ui.GetChild("drain_btn"));
-			GoldBuyUI buy = null;
-			GameWorld.Frames(30, () => (buy = UI.Find<GoldBuyUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			GoldBuyUI buy = Wait<GoldBuyUI>();
 			Assert.Equal(jobs, p.mana_drain_prod.jobs.Count);
 			Assert.Equal("10", buy.GetChild("txt_amount").GetComponent<UILabel>().text);
 
@@ -99,6 +97,7 @@ public class TownJobsTests
 			Assert.Equal(jobs + 1, p.mana_drain_prod.jobs.Count);
 			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+			p.mana_drain_prod.RemoveJob(p.mana_drain_prod.jobs[jobs]);
 		}
 		finally
 		{
@@ -107,11 +106,12 @@ public class TownJobsTests
 		}
 	}
 
-	static T Wait<T>() where T : UIWindowBase
+	// The window of that kind once open and started (the last one opened, if two were asked for).
+	internal static T Wait<T>() where T : UIWindowBase
 	{
-		T w = null;
-		GameWorld.Frames(30, () => (w = UI.Find<T>()) != null);
+		GameWorld.Frames(30, () => UI.Find<T>() != null);
 		GameWorld.Frames(3, () => false);
+		T w = UI.Find<T>();
 		Assert.NotNull(w);
 		return w;
 	}
@@ -165,6 +165,7 @@ public class TownJobsTests
 			Assert.True(job.ready);
 			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
 			Assert.DoesNotContain(notices, n => n.title == "Equipment upgrade complete!");
+			G.self.gameObject.SendMessage("OnApplicationPause", false);
 			GameWorld.Frames(3, () => false);
 			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
 			GameWorld.Frames(3, () => false);
@@ -220,8 +221,7 @@ public class TownJobsTests
 			Click(boost);
 			Assert.False(job.ready);
 			Assert.Equal(recipe.boost_cost - 1, Count((uint)EnumStock.GEMS));
-			GameWorld.Frames(30, () => UI.Find<NoMoneyUI>() != null);
-			Assert.NotNull(UI.Find<NoMoneyUI>());
+			Wait<NoMoneyUI>();
 			UI.Close<NoMoneyUI>();
 
 			SetStock(EnumStock.GEMS, recipe.boost_cost);

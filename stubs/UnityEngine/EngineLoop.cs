@@ -48,9 +48,6 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			// What was destroyed between frames (input from the player, a test) is gone before
-			// this frame's updates, as if done in the frame before.
-			DestroyPass();
 			Time.BeginFrame(step);
 			WWW.WaitPending();
 			Input.BeginFrame();
