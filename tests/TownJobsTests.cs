@@ -5,7 +5,7 @@ using static ScreenTests;
 
 // The town masters' timed jobs (jeweller, mage, healer), driven through their windows' own handlers
 // in the booted game (GameWorld).
-public class TownJobsTests
+public class TownJobsTests : KeepsTheBag
 {
 	internal static void SetStock(EnumStock stock, uint amount)
 	{
@@ -88,9 +88,7 @@ public class TownJobsTests
 			uint gems = CostCalc.GetGemsToBuyGold(10);
 			SetStock(EnumStock.GEMS, gems);
 			Click(ui.GetChild("drain_btn"));
-			GoldBuyUI buy = null;
-			GameWorld.Frames(30, () => (buy = UI.Find<GoldBuyUI>()) != null);
-			GameWorld.Frames(3, () => false);
+			GoldBuyUI buy = Wait<GoldBuyUI>();
 			Assert.Equal(jobs, p.mana_drain_prod.jobs.Count);
 			Assert.Equal("10", buy.GetChild("txt_amount").GetComponent<UILabel>().text);
 
@@ -99,11 +97,96 @@ public class TownJobsTests
 			Assert.Equal(jobs + 1, p.mana_drain_prod.jobs.Count);
 			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+			p.mana_drain_prod.RemoveJob(p.mana_drain_prod.jobs[jobs]);
 		}
 		finally
 		{
 			UI.Close<GoldBuyUI>();
 			UI.Close<ManaDrainUI>();
+		}
+	}
+
+	// The window of that kind once open and started (the last one opened, if two were asked for).
+	internal static T Wait<T>() where T : UIWindowBase
+	{
+		GameWorld.Frames(30, () => UI.Find<T>() != null);
+		GameWorld.Frames(3, () => false);
+		T w = UI.Find<T>();
+		Assert.NotNull(w);
+		return w;
+	}
+
+	[Fact]
+	public void TheBlacksmithSellsTheMissingRatingAndASpeedUpAndASlotForDiamondsAndNotifiesTheJob()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint sword_id = G.conf.ValidID("@item/weapon/sword_1");
+			InventoryItem sword = LootSpawn.CreateItem(sword_id, 1, 2);
+			Assert.True(p.inventory.AddItem(sword).IsEmpty());
+			SetGold(100000);
+			int jobs = p.craft_prod.jobs.Count;
+
+			// No ingredients: the rating is offered for diamonds, refused one short, then bought.
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			Inventory bag = ui.ev.inv_view.inv;
+			for (int i = 0; i < bag.TOTAL_SLOTS; i++)
+				if (bag.GetSlot(i).IsCompatible(sword))
+				{
+					DoubleClick(ui.ev.inv_view.slots[i]);
+					break;
+				}
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			RatingBuyUI rating = Wait<RatingBuyUI>();
+			SetStock(EnumStock.GEMS, rating.price - 1);
+			Click(rating.GetChild("buy_btn"));
+			Assert.Equal(jobs, p.craft_prod.jobs.Count);
+			Wait<NoMoneyUI>();
+			UI.Close<NoMoneyUI>();
+			SetStock(EnumStock.GEMS, rating.price);
+			Click(rating.GetChild("buy_btn"));
+			Assert.Equal(jobs + 1, p.craft_prod.jobs.Count);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			CraftJob job = p.craft_prod.jobs[jobs];
+			Assert.False(job.ready);
+
+			// The game going to the background schedules a notice for the job.
+			var notices = UM_NotificationController.instance.scheduled;
+			notices.Clear();
+			G.self.gameObject.SendMessage("OnApplicationPause", true);
+			Assert.Contains(notices, n => n.title == "Equipment upgrade complete!");
+
+			// Sped up for diamonds it is done at once.
+			GameWorld.Frames(3, () => false);
+			SetStock(EnumStock.GEMS, job.boost_cost);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_job_btn"));
+			Assert.True(job.ready);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+			Assert.DoesNotContain(notices, n => n.title == "Equipment upgrade complete!");
+			G.self.gameObject.SendMessage("OnApplicationPause", false);
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(jobs, p.craft_prod.jobs.Count);
+
+			// The next locked slot is bought for diamonds.
+			int slots = p.craft_prod.TOTAL_SLOTS;
+			Assert.True(slots < p.craft_prod.MAX_SLOTS);
+			Click(ui.GetChild("craft_list/slot_" + (slots + 1) + "_job_btn"));
+			SlotBuyUI slot = Wait<SlotBuyUI>();
+			SetStock(EnumStock.GEMS, slot.price);
+			Click(slot.GetChild("buy_btn"));
+			Assert.Equal(slots + 1, p.craft_prod.TOTAL_SLOTS);
+			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
+		}
+		finally
+		{
+			UI.Close<NoMoneyUI>();
+			UI.Close<RatingBuyUI>();
+			UI.Close<SlotBuyUI>();
+			UI.Close<CraftUI>();
 		}
 	}
 
@@ -138,8 +221,7 @@ public class TownJobsTests
 			Click(boost);
 			Assert.False(job.ready);
 			Assert.Equal(recipe.boost_cost - 1, Count((uint)EnumStock.GEMS));
-			GameWorld.Frames(30, () => UI.Find<NoMoneyUI>() != null);
-			Assert.NotNull(UI.Find<NoMoneyUI>());
+			Wait<NoMoneyUI>();
 			UI.Close<NoMoneyUI>();
 
 			SetStock(EnumStock.GEMS, recipe.boost_cost);
