@@ -13,6 +13,14 @@ public class FightTests
 		return UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null;
 	}
 
+	static long TotalXp(XP x)
+	{
+		long total = x.current;
+		for (uint l = 1; l < x.level; l++)
+			total += (long)XP.FindLevelConfig(l).xp_delta;
+		return total;
+	}
+
 	[Fact]
 	public void TheGoblinCampIsFoughtToVictoryAndItsLootPickedUp()
 	{
@@ -20,8 +28,8 @@ public class FightTests
 		Assert.True(GameWorld.InTown(), "the start did not reach the town");
 		Character hero = G.self.player;
 		uint gold = hero.inventory.GetTotalAmount((uint)EnumStock.GOLD);
-		int level = hero.xp.level;
-		uint xp = hero.xp.current;
+		long xp = TotalXp(hero.xp);
+		uint kills = hero.combat.kills;
 
 		uint camp = G.conf.ValidID("@location/arena/first");
 		G.self.TryGoToLocation(camp);
@@ -53,11 +61,10 @@ public class FightTests
 		// The last one fades away (UnitDie) and leaves the world.
 		GameWorld.Frames(60, () => count_gold() || !G.self.units.Any(u => u.ntag == 1));
 		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
-		Assert.Equal(2u, hero.combat.kills);
+		Assert.Equal(kills + 2, hero.combat.kills);
 
-		// Each goblin gave 30 experience (a new hero needs 100 to leave level 1).
-		Assert.Equal(level, hero.xp.level);
-		Assert.Equal(xp + 60, hero.xp.current);
+		// Each goblin gave 30 experience (counted over the levels it may have raised).
+		Assert.Equal(xp + 60, TotalXp(hero.xp));
 
 		// Their gold is picked up by itself once the location is won; their swords lie on the ground
 		// until the hero picks them up.

@@ -89,7 +89,7 @@ public class WorldFlowTests
 		Dungeon farm = FreshFarmlands();
 		uint gold = Amount(GOLD), keys = Amount(KEYSTONE);
 
-		Click(UI.Find<MainUI>().GetChild("btn_map"));
+		Click(Wait<MainUI>().GetChild("btn_map"));
 		Click(Wait<MapUI>().GetChild("farmlands"));
 		Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
 		Enter("@location/fields/level_1");
@@ -116,13 +116,15 @@ public class WorldFlowTests
 		Assert.Equal(1, farm.difficults_done);
 		Assert.Equal(keys + 1, Amount(KEYSTONE));
 		Assert.True(Amount(GOLD) >= gold + 100);
-		Click(UI.Find<MainUI>().GetChild("btn_map"));
+		Click(Wait<MainUI>().GetChild("btn_map"));
 		Click(Wait<MapUI>().GetChild("farmlands"));
 		DungeonInfoUI info = Wait<DungeonInfoUI>();
 		Assert.False(info.GetChild("window/btn_play").activeSelf);
 		Click(info.GetChild("window/btn_timer"));
 		Wait<DungeonCooldownUI>();
-		UI.CloseAll();
+		UI.Close<DungeonCooldownUI>();
+		UI.Close<DungeonInfoUI>();
+		UI.Close<MapUI>();
 	}
 
 	// In the arena, one goblin felled and its sword picked up.
@@ -176,5 +178,53 @@ public class WorldFlowTests
 		Click(Wait<ReturnToTownUI>().GetChild("return_btn"));
 		Frames(600, GameWorld.InTown);
 		Assert.Equal(swords, Amount(sword));
+	}
+
+	[Fact]
+	public void TheTreasureSearchWindowSpendsAKeystoneOnARoomWhoseLevelIsThenWon()
+	{
+		GameWorld.Ensure();
+		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/farmlands"));
+		farm.Load(new DataDungeon { id = farm.proto.id, difficulty = 1, difficults_done = 1 });
+		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
+		var data = new DataTreasureSearchDungeon();
+		data.reset();
+		data.id = ts.proto.id;
+		ts.Load(data);
+		// (what other tests' plays leave for the window to show)
+		ts.ResetDifficultyUnlocked();
+		ts.ResetCompletedDifficulty();
+		Economics.Reward(EnumEventContext.DUNGEON_PLAY, KEYSTONE, 1);
+
+		Click(Wait<MainUI>().GetChild("btn_map"));
+		Click(Wait<MapUI>().GetChild("treasure_fields"));
+		TreasureSearchInfoUI info = Wait<TreasureSearchInfoUI>();
+		uint keys = Amount(KEYSTONE);
+		Click(info.GetChild("level_info/btn_play"));
+		Click(info.GetChild("select_room/rooms0").GetChild(1));
+		Assert.Equal(keys - 1, Amount(KEYSTONE));
+		Assert.True(ts.IsInPlay());
+		uint room = ts.GetCurrentRoomIndex();
+		Enter(G.conf.Get<ProtoLocation>(ts.GetLevels()[0]).strid);
+
+		for (int level = 0; ; level++)
+		{
+			// each arena of the level in turn
+			do
+			{
+				WalkToTheArena();
+				Frames(3000, () => !G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
+			}
+			while (UI.Find<VictoryUI>() == null && UI.Find<DefeatUI>() == null);
+			Win();
+			if (ts.IsLastLevel())
+				break;
+			Click(UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn"));
+			Enter(G.conf.Get<ProtoLocation>(ts.GetLevels()[level + 1]).strid);
+		}
+		Click(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+		Frames(600, GameWorld.InTown);
+		Assert.True(ts.IsLastRoomCompleted());
+		Assert.Equal(room, ts.GetLastCompletedRoomIndex());
 	}
 }
