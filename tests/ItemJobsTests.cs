@@ -135,7 +135,8 @@ public class ItemJobsTests
 		CraftJob job = p.craft_prod.NewJob(recipe);
 		Assert.NotNull(job);
 		Assert.Equal(helmets - 2, inv.GetTotalAmount(helmet));
-		Assert.Equal(-1, SlotOf(inv, sword));
+		// (another test's loot may hold a like sword elsewhere in the bag)
+		Assert.False(inv.GetSlot(s).IsValid());
 		Assert.False(job.ready);
 
 		GameWorld.Frames(30 * (int)recipe.time / 2, () => job.ready);
