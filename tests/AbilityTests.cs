@@ -1,0 +1,93 @@
+using System.Linq;
+using game;
+using UnityEngine;
+using Xunit;
+
+// Ability gems: put into the sword's set from the bag through the gem's info window, cast from the
+// HUD's slot in a fight, cooling down before the next cast; a second gem of the same group asks to
+// replace the first.
+public class AbilityTests
+{
+	static void Frames(int max, System.Func<bool> done)
+	{
+		GameWorld.Frames(max, done);
+		Assert.True(done(), "not reached in " + max + " frames");
+	}
+
+	static void Click(GameObject button)
+	{
+		Assert.True(button.activeInHierarchy, button.name + " is hidden");
+		button.SendMessage("OnClick");
+	}
+
+	static T Wait<T>() where T : UIWindowBase
+	{
+		Frames(300, () => UI.Find<T>() != null);
+		for (int i = 0; i < 3; i++)
+			EngineLoop.Frame();
+		return UI.Find<T>();
+	}
+
+	// The gem's slot in the open bag, tapped: its info window, whose button puts it to use.
+	static void UseFromTheBag(uint gem)
+	{
+		GameObject slot = Wait<EquipmentUI>().GetComponentsInChildren<InventoryItemRef>()
+			.First(r => r.item.proto_id == gem && r.gameObject.activeInHierarchy).gameObject;
+		Click(slot);
+		Click(Wait<AbilityItemInfoUI>().GetChild("body/equip_btn"));
+		Frames(60, () => UI.Find<AbilityItemInfoUI>() == null);
+	}
+
+	[Fact]
+	public void AGemFromTheBagIsCastFromTheHudAndCoolsDownAndALikeGemReplacesIt()
+	{
+		GameWorld.Ensure();
+		Character hero = G.self.player;
+		uint gem = Configs.ID("@item/gem/cleave_1");
+		uint cleave = Configs.ID("@ability/cleave");
+		// A sword in hand: the melee set is the hero's.
+		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(Configs.ID("@item/weapon/sword_1"), 1, 1)).IsEmpty());
+		hero.equipment.EquipFromInventory(hero.inventory.FindItemIdx(Configs.ID("@item/weapon/sword_1")).i);
+		hero.abilities.Clear();
+		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+		uint gems = hero.inventory.GetTotalAmount(gem);
+
+		Click(Wait<MainUI>().GetChild("btn_bag"));
+		UseFromTheBag(gem);
+		Assert.True(gems - 1 == hero.inventory.GetTotalAmount(gem), "DBG n=" + hero.inventory.GetTotalAmount(gem) + "/" + gems + " ab=" + (hero.abilities.Find(cleave) != null) + " cat=" + hero.abilities.current_category + " wcat=" + hero.equipment.GetWeaponCategory() + " err=" + (UI.Find<ErrorMessageUI>() != null) + " w=" + hero.equipment.GetWeaponItem().proto_id);
+		Ability ab = hero.abilities.Find(cleave);
+		Assert.NotNull(ab);
+		// A gem just put in starts on its cooldown.
+		Assert.True(ab.is_cooling);
+
+		// A second one of the same group: the replace window, which swaps them.
+		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+		UseFromTheBag(gem);
+		Click(Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
+		Assert.Equal(gems, hero.inventory.GetTotalAmount(gem));
+		Assert.Single(hero.abilities.valid_indices);
+		UI.Close<EquipmentUI>();
+
+		// In the camp: the HUD's slot casts it on the goblins around the hero.
+		uint camp = Configs.ID("@location/arena/first");
+		G.self.TryGoToLocation(camp);
+		Frames(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
+		ab = hero.abilities.Find(cleave);
+		GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single();
+		Assert.Equal(ab.index, hud_slot.GetIndex());
+		var goblins = G.self.units.Where(u => u.ntag == 1).ToList();
+		foreach (Unit g in goblins)
+			g.transform.position = hero.transform.position + new Vector3(1.5f, 0f, 0f);
+		Frames(900, () => !ab.is_cooling);
+		uint hp = goblins[0].combat.HP;
+		Click(hud_slot);
+		Frames(60, () => goblins[0].combat.HP < hp || !goblins[0].is_interactive);
+		Assert.True(ab.is_cooling);
+		Assert.True(ab.GetCooldownPercent() > 0f);
+		// Cooling: the slot does nothing until the cooldown has passed.
+		Assert.False(hero.abilities.Use(new ActionTarget { type = ActionType.ABILITY, ability = ab.proto, ability_idx = ab.index }, true));
+		Frames(30 * 9, () => !ab.is_cooling);
+		G.self.StartCoroutine(G.self.TryReturnToTown(true));
+		Frames(600, GameWorld.InTown);
+	}
+}
