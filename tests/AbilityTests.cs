@@ -31,11 +31,13 @@ public class AbilityTests
 	// The gem's slot in the open bag, tapped: its info window, whose button puts it to use.
 	static void UseFromTheBag(uint gem)
 	{
-		GameObject slot = Wait<EquipmentUI>().GetComponentsInChildren<InventoryItemRef>()
-			.First(r => r.item.proto_id == gem && r.gameObject.activeInHierarchy).gameObject;
+		EquipmentUI ui = Wait<EquipmentUI>();
+		GameObject slot = ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(gem).i];
 		Click(slot);
 		Click(Wait<AbilityItemInfoUI>().GetChild("body/equip_btn"));
 		Frames(60, () => UI.Find<AbilityItemInfoUI>() == null);
+		// The bag's edited copy is written back to the hero on the window's next update.
+		EngineLoop.Frame();
 	}
 
 	[Fact]
@@ -54,14 +56,16 @@ public class AbilityTests
 
 		Click(Wait<MainUI>().GetChild("btn_bag"));
 		UseFromTheBag(gem);
-		Assert.True(gems - 1 == hero.inventory.GetTotalAmount(gem), "DBG n=" + hero.inventory.GetTotalAmount(gem) + "/" + gems + " ab=" + (hero.abilities.Find(cleave) != null) + " cat=" + hero.abilities.current_category + " wcat=" + hero.equipment.GetWeaponCategory() + " err=" + (UI.Find<ErrorMessageUI>() != null) + " w=" + hero.equipment.GetWeaponItem().proto_id);
+		Assert.Equal(gems - 1, hero.inventory.GetTotalAmount(gem));
 		Ability ab = hero.abilities.Find(cleave);
 		Assert.NotNull(ab);
 		// A gem just put in starts on its cooldown.
 		Assert.True(ab.is_cooling);
 
 		// A second one of the same group: the replace window, which swaps them.
+		UI.Close<EquipmentUI>();
 		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+		Click(Wait<MainUI>().GetChild("btn_bag"));
 		UseFromTheBag(gem);
 		Click(Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
 		Assert.Equal(gems, hero.inventory.GetTotalAmount(gem));
@@ -69,20 +73,21 @@ public class AbilityTests
 		UI.Close<EquipmentUI>();
 
 		// In the camp: the HUD's slot casts it on the goblins around the hero.
+		// Its cooldown passes first: in the camp the goblins fight at once.
+		Frames(900, () => !hero.abilities.Find(cleave).is_cooling);
 		uint camp = Configs.ID("@location/arena/first");
 		G.self.TryGoToLocation(camp);
 		Frames(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
 		ab = hero.abilities.Find(cleave);
-		GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single();
-		Assert.Equal(ab.index, hud_slot.GetIndex());
+		GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single(s => s.GetIndex() == ab.index);
 		var goblins = G.self.units.Where(u => u.ntag == 1).ToList();
 		foreach (Unit g in goblins)
 			g.transform.position = hero.transform.position + new Vector3(1.5f, 0f, 0f);
-		Frames(900, () => !ab.is_cooling);
-		uint hp = goblins[0].combat.HP;
+		uint[] hp = goblins.Select(g => g.combat.HP).ToArray();
 		Click(hud_slot);
-		Frames(60, () => goblins[0].combat.HP < hp || !goblins[0].is_interactive);
-		Assert.True(ab.is_cooling);
+		Frames(90, () => ab.is_cooling);
+		// The swing hits both goblins around the hero.
+		Frames(30, () => goblins[0].combat.HP < hp[0] && goblins[1].combat.HP < hp[1]);
 		Assert.True(ab.GetCooldownPercent() > 0f);
 		// Cooling: the slot does nothing until the cooldown has passed.
 		Assert.False(hero.abilities.Use(new ActionTarget { type = ActionType.ABILITY, ability = ab.proto, ability_idx = ab.index }, true));

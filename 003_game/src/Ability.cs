@@ -37,7 +37,7 @@ namespace game
                 
         public float GetCooldownPercent()
         {
-            return 0f;
+            return is_cooling ? (float)cooldown_ms / cooldown_total_ms : 0f;
         }
         
 #endregion
