@@ -159,9 +159,9 @@ public class SocialJobsTests
 			// Typed words the filter knows are masked before they leave.
 			input.value = "hello shit";
 			input.Submit();
-			Wait(() => heard.Count > 0);
-			Assert.Equal("hello ****", heard[0].msg);
-			Assert.Equal((uint)G.PLAYER_ID, heard[0].pid);
+			// (The room may still hold what another test's players said.)
+			Wait(() => heard.Any(m => m.pid == (uint)G.PLAYER_ID));
+			Assert.Equal("hello ****", heard.Last(m => m.pid == (uint)G.PLAYER_ID).msg);
 			Assert.Equal("", input.value);
 
 			other.Say(room, "hi there");

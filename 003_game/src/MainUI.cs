@@ -10,7 +10,7 @@ namespace game {
 	/// out of windows onto the ground; btn_bag is where collected loot flies to.
 	/// </summary>
 	public class MainUI : UIWindow<MainUI> {
-		public static readonly string[] PREFABS = new string[] { "main_ui" };
+		public static readonly string[] PREFABS = new string[] { "main_ui", "item_icons_Atlas" };
 
 		public GameObject btn_bag;
 		public GameObject drag_surf;
