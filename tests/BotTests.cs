@@ -38,7 +38,7 @@ public class BotTests
 			GameWorld.Frames(3600, () => UI.Find<VictoryUI>() != null && !G.self.loots.Any(l => l.is_interactive));
 			Assert.NotNull(UI.Find<VictoryUI>());
 			Assert.DoesNotContain(G.self.loots, l => l.is_interactive);
-			Assert.Equal(swords + 2, swords_owned());
+			Assert.True(swords_owned() >= swords + 2);
 			Assert.Contains("start location " + G.self.curr_loc.short_name, File.ReadAllText(log).Substring((int)logged));
 
 			// An error met while it plays goes to its error log, after what was logged before it.

@@ -237,6 +237,7 @@ public class HostJobsTests
 	{
 		// The device's push token reached the server at the start.
 		GameWorld.Ensure();
+		GameWorld.Frames(60, () => GameWorld.host.state.ById(G.PLAYER_ID).push_token != "");
 		Assert.NotEqual("", GameWorld.host.state.ById(G.PLAYER_ID).push_token);
 
 		// A blacksmith's job is under way when the player leaves: its notice is scheduled for the
@@ -249,8 +250,8 @@ public class HostJobsTests
 		{
 			System.DateTime before = System.DateTime.UtcNow;
 			G.self.gameObject.SendMessage("OnApplicationPause", true);
-			UM_LocalNotification notice = Assert.Single(os.scheduled);
-			Assert.Equal("Equipment upgrade complete!", notice.title);
+			// (Other tests' jobs may have their own notices.)
+			UM_LocalNotification notice = Assert.Single(os.scheduled, n => n.title == "Equipment upgrade complete!");
 			// On the game's clock.
 			System.DateTime at = G.time_stamp.ToDate() + (notice.fire_time - before);
 			Assert.InRange(at.Hour, 9, 21);
