@@ -1585,9 +1585,10 @@ namespace game
             is_new_player = true;
             yield return StartCoroutine(StartSession());
             LoadWorld(MakeDefault(), true);
-            // The chat session is the new player's.
+            // The chat session and the device's push token are the new player's.
             chat_client.Disable();
             chat_client.Enable();
+            Push.Init();
             yield return StartCoroutine(GoToLocation(conf.EntryExists(TUTORIAL_ID) && !Settings.SKIP_TUTORIAL ? TUTORIAL_ID : TOWN_ID));
             CommitNewPlayer();
         }
