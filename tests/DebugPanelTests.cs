@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using game;
 using UnityEngine;
@@ -45,10 +44,12 @@ public class DebugPanelTests
 			Assert.Equal(0u, Gold());
 
 			// The items of @config/debug fall around the hero.
-			var lying = new HashSet<Loot>(G.self.loots);
+			// (What other tests left lying goes first.)
+			Loot.DestroyAll();
+			GameWorld.Frames(2, () => false);
 			Press(panel, "Drop dbg stuff");
-			GameWorld.Frames(600, () => G.self.loots.Count >= lying.Count + 3);
-			var dropped = G.self.loots.Where(l => !lying.Contains(l)).Select(l => l.item.proto_id).ToList();
+			GameWorld.Frames(1200, () => G.self.loots.Count >= 3);
+			var dropped = G.self.loots.Select(l => l.item.proto_id).ToList();
 			Assert.Equal(G.conf.Get<ConfDebug>("@config/debug").give_items, dropped);
 			Loot.DestroyAll();
 

@@ -87,7 +87,10 @@ public class TutorialTests
 				G.self.GroundPosTap(G.self.wcamera.PercentToGround(1f));
 				GameWorld.Frames(120, G.self.IsInBattleMode);
 			}
-			VictoryUI victory = Wait<VictoryUI>(3000);
+			GameWorld.Frames(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
+			Assert.True(UI.Find<DefeatUI>() == null, "the hero fell in the level");
+			Assert.True(G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null, "the hero never reached the level's arena");
+			VictoryUI victory = Wait<VictoryUI>();
 			GameWorld.Frames(600, () => victory.GetChild("end_level_btn").activeSelf);
 			Click(victory.GetChild("end_level_btn"));
 			Click(Wait<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
