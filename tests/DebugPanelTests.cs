@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using game;
 using UnityEngine;
@@ -44,13 +45,13 @@ public class DebugPanelTests
 			Assert.Equal(0u, Gold());
 
 			// The items of @config/debug fall around the hero.
-			// (What other tests left lying goes first.)
-			Loot.DestroyAll();
-			GameWorld.Frames(2, () => false);
+			// (Those the hero walks over go into his bag.)
+			List<uint> items = G.conf.Get<ConfDebug>("@config/debug").give_items;
+			System.Func<uint, uint> owned = id => G.self.player.inventory.GetTotalAmount(id) + (uint)G.self.loots.Count(l => l.item.proto_id == id);
+			var before = items.Select(owned).ToList();
 			Press(panel, "Drop dbg stuff");
-			GameWorld.Frames(1200, () => G.self.loots.Count >= 3);
-			var dropped = G.self.loots.Select(l => l.item.proto_id).ToList();
-			Assert.Equal(G.conf.Get<ConfDebug>("@config/debug").give_items, dropped);
+			GameWorld.Frames(1200, () => items.Select(owned).Zip(before, (n, b) => n - b).All(d => d >= 1));
+			Assert.Equal(before.Select(b => b + 1), items.Select(owned));
 			Loot.DestroyAll();
 
 			// The player is copied to a new player on the server, who becomes his friend.

@@ -61,5 +61,8 @@ static class GameWorld
 			G.self.TryGoToLocation(G.TOWN_ID);
 		}
 		Frames(900, InTown);
+		// What an earlier test left lying is gone (the hero would pick it up in the next).
+		if(G.self.loots.Count > 0)
+			Loot.DestroyAll();
 	}
 }
