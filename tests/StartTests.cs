@@ -165,8 +165,10 @@ public class StartTests
 	// which must be there for the way up from it).
 	static string SaveFileOn(string device)
 	{
-		Directory.CreateDirectory(Application.persistentDataPath);
-		return Path.GetRelativePath(Application.persistentDataPath, Path.Combine(device, Settings.DATA_FILE));
+		// The game names its save file relative to this device's folder (and its own folder
+		// again when it moves the file in place): enough "../" reach the root from either.
+		string up = string.Concat(System.Linq.Enumerable.Repeat("../", 64));
+		return up + Path.Combine(device, Settings.DATA_FILE).TrimStart('/');
 	}
 
 	static DataGame SavedOn(string device)
