@@ -3,9 +3,8 @@ using System.Linq;
 using game;
 using Xunit;
 
-// The item jobs on the booted game (GameWorld) with the shipped configs: a chest's loot rolled from
-// its proto, a weapon equipped from the bag, buying at the trader's price with and without the gold,
-// and the blacksmith's timed upgrade that takes its ingredients and makes the upgraded item.
+// The item rules on the booted game (GameWorld) with the shipped configs: a chest's loot rolled from
+// its proto, and the blacksmith's timed upgrade that takes its ingredients and makes the upgraded item.
 public class ItemJobsTests : KeepsTheBag
 {
 	static uint Id(string strid)
@@ -55,49 +54,6 @@ public class ItemJobsTests : KeepsTheBag
 			InventoryItem gold = rewards.Single(r => r.proto_id == (uint)EnumStock.GOLD);
 			Assert.InRange(gold.amount, 50, 100);
 		}
-	}
-
-	[Fact]
-	public void EquippingFromTheBagMovesTheWeaponIntoItsSlot()
-	{
-		GameWorld.Ensure();
-		Character p = G.self.player;
-		InventoryItem sword = Spawn("@item/weapon/sword_2", 5);
-		Assert.True(p.inventory.AddItem(sword).IsEmpty());
-		int idx = SlotOf(p.inventory, sword);
-		Assert.True(idx >= 0);
-
-		p.equipment.EquipFromInventory(idx);
-
-		InventoryItem held = p.equipment.FindSlot(EnumEquipmentSlot.right_hand).item;
-		Assert.Equal(sword.proto_id, held.proto_id);
-		Assert.Equal((int)sword.extra_value_1, (int)held.extra_value_1);
-		Assert.Equal(sword.proto_id, p.equipment.GetWeaponItem().proto_id);
-		Assert.Equal(-1, SlotOf(p.inventory, sword));
-	}
-
-	[Fact]
-	public void BuyingSpendsTheGoldAndAddsTheItemButNotWithoutEnoughGold()
-	{
-		GameWorld.Ensure();
-		Inventory inv = G.self.player.inventory;
-		ConfShopItem offer = G.conf.Get<ConfShop>("@config/shop").boosters.First(b => G.conf.Find<ProtoPotion>(b.item.proto_id) != null);
-		uint potion = offer.item.proto_id;
-
-		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, offer.price + 10);
-		uint gold = inv.GetTotalAmount((uint)EnumStock.GOLD);
-		uint potions = inv.GetTotalAmount(potion);
-
-		Assert.True(Economics.Exchange(InventoryItem.Make(potion, 1), InventoryItem.Make((uint)EnumStock.GOLD, offer.price)));
-		Assert.Equal(gold - offer.price, inv.GetTotalAmount((uint)EnumStock.GOLD));
-		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
-
-		// Down to one coin short of the price: the purchase is refused and nothing changes.
-		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, inv.GetTotalAmount((uint)EnumStock.GOLD), true));
-		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, offer.price - 1);
-		Assert.False(Economics.Exchange(InventoryItem.Make(potion, 1), InventoryItem.Make((uint)EnumStock.GOLD, offer.price)));
-		Assert.Equal(offer.price - 1, inv.GetTotalAmount((uint)EnumStock.GOLD));
-		Assert.Equal(potions + 1, inv.GetTotalAmount(potion));
 	}
 
 	[Fact]

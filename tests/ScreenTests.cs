@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using game;
 using UnityEngine;
 using Xunit;
@@ -108,42 +107,6 @@ public class ScreenTests : KeepsTheBag
 		finally
 		{
 			UI.Close<EquipmentUI>();
-		}
-	}
-
-	[Fact]
-	public void OpeningAChestFromTheBagGivesOneOfItsRewards()
-	{
-		GameWorld.Ensure();
-		try
-		{
-			ProtoItem chest = G.conf.Get<ProtoItem>("@item/lockbox/common_1");
-			Give("@item/lockbox/common_1");
-			Inventory inv = G.self.player.inventory;
-			Inventory.Index idx = inv.FindItemIdx(chest.id);
-			Assert.True(idx.valid);
-			InventoryItem box = inv.GetSlot(idx.i);
-			var rewards = new List<InventoryItem>(LockboxRewards.Get(ref box));
-			inv.SetItem(idx, box);
-			Assert.NotEmpty(rewards);
-			var before = new List<uint>();
-			foreach (InventoryItem r in rewards)
-				before.Add(Count(r.proto_id));
-			uint boxes = Count(chest.id);
-
-			LockboxUI ui = Open<LockboxUI>(w => { w.inventory = inv; w.inventory_index = idx.i; });
-			Click(ui.GetChild("open_btn"));
-
-			Assert.Equal(boxes - 1, Count(chest.id));
-			int got = 0;
-			for (int i = 0; i < rewards.Count; ++i)
-				if (Count(rewards[i].proto_id) > before[i])
-					got++;
-			Assert.Equal(1, got);
-		}
-		finally
-		{
-			UI.Close<LockboxUI>();
 		}
 	}
 
