@@ -1,0 +1,66 @@
+using game;
+using UnityEngine;
+using Xunit;
+using static ScreenTests;
+
+// The mage's timed job, driven through its window's own handlers in the booted game (GameWorld).
+public class MageJobsTests : KeepsTheBag
+{
+	[Fact]
+	public void TheMageUpgradesAGemATierForManaOnTimeButNotWithoutTheMana()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint gem_id = G.conf.ValidID("@item/gem/cleave_1");
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(gem_id, 1)).IsEmpty());
+			uint gems = Count(gem_id);
+			SetGold(500);
+			int jobs = p.ability_upgrade_prod.jobs.Count;
+			// With a free slot in the sword's set the collected gem is put to use there.
+			p.abilities.Clear();
+
+			// The gem goes in by a double tap in the mage's bag (the window MageShow opens).
+			AbilityUpgradeUI ui = Open<AbilityUpgradeUI>();
+			DoubleClick(ui.inv_view.slots[ui.inv_view.inv.FindItemIdx(gem_id).i]);
+			ProtoCraft recipe = ui.selected_upgrade;
+			Assert.Equal(1u, recipe.product.level);
+			Assert.True(recipe.rating_cost > 0);
+			GameObject upgrade = ui.GetChild("evolve/evolve_btn");
+
+			// One mana short: nothing starts and nothing is taken.
+			TownJobsTests.SetStock(EnumStock.MANA, recipe.rating_cost - 1);
+			Click(upgrade);
+			Assert.Equal(jobs, p.ability_upgrade_prod.jobs.Count);
+			Assert.Equal(gems, Count(gem_id));
+			UI.Close<ManaBuyUI>();
+
+			TownJobsTests.SetStock(EnumStock.MANA, recipe.rating_cost);
+			Click(upgrade);
+			Assert.Equal(jobs + 1, p.ability_upgrade_prod.jobs.Count);
+			CraftJob job = p.ability_upgrade_prod.jobs[jobs];
+			Assert.Equal(gems - 1, Count(gem_id));
+			Assert.Equal(0u, Count((uint)EnumStock.MANA));
+			Assert.Equal(500 - recipe.cost, Count((uint)EnumStock.GOLD));
+			Assert.False(job.ready);
+
+			// Done on time, the collected gem is the next tier.
+			GameWorld.Frames(30 * (int)job.duration + 60, () => job.ready);
+			Assert.True(job.ready);
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(60, () => p.abilities.GetAsItem(0, EnumEquipmentCategory.WEAPON_MELEE).IsValid());
+			Assert.Equal(jobs, p.ability_upgrade_prod.jobs.Count);
+			InventoryItem got = p.abilities.GetAsItem(0, EnumEquipmentCategory.WEAPON_MELEE);
+			Assert.Equal(gem_id, got.proto_id);
+			Assert.Equal(1, (int)got.level);
+		}
+		finally
+		{
+			UI.Close<ManaBuyUI>();
+			UI.Close<AbilityUpgradeUI>();
+			G.self.player.abilities.Clear();
+		}
+	}
+}
