@@ -1577,6 +1577,8 @@ namespace game
         IEnumerator NewGame()
         {
             UI.CloseAll();
+            // The closed windows (HUD counters) still update, with the hero, until their Destroy.
+            yield return null;
             if (curr_loc != null)
                 LeaveLocation();
             Entity.Release(player);

@@ -139,9 +139,9 @@ namespace game {
 			NStats.EventCommit();
 		}
 
+		// prod stays: the closed window's Update still runs until its deferred Destroy.
 		public void Destruct() {
 			wnd = null;
-			prod = null;
 			player = null;
 		}
 	}
