@@ -188,8 +188,8 @@ public class SocialJobsTests
 		}
 	}
 
-	// Another player in the arena whose saved world holds an arena companion.
-	static uint Defender()
+	// Another player in the arena whose saved world holds an arena companion (his ticket).
+	static string Defender()
 	{
 		var create = Call(new RPC_CREATE_PLAYER());
 		uint id = create.rsp.player_id;
@@ -206,13 +206,13 @@ public class SocialJobsTests
 		login.req.ticket = create.rsp.ext_id;
 		login.req.companion_exists = 1;
 		Call(login);
-		return id;
+		return create.rsp.ext_id;
 	}
 
 	[Fact]
 	public void AnArenaAttackFromTheArenaWindowIsFoughtToItsResultWhichMovesTheRating()
 	{
-		Defender();
+		string defender = Defender();
 		// A friend to enlist as teammate.
 		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
 		SetGold(100000);
@@ -232,6 +232,8 @@ public class SocialJobsTests
 		Frames(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");
 		Click(item.GetChild("attack_btn"));
 		Frames(600, () => PvpArena.IsOnArena());
+		// The teams shown, the fight runs under its timer.
+		Frames(900, () => UI.Find<ArenaTimerUI>() != null);
 		// The two sides fight it out.
 		Frames(6000, () => UI.Find<ArenaResultScreen>() != null);
 		GameWorld.Frames(3, () => false);
@@ -243,6 +245,23 @@ public class SocialJobsTests
 		Frames(900, GameWorld.InTown);
 		Run(PvpArena.LoginCoroutine());
 		Assert.Equal((long)rating + outcome, (long)(uint)PvpArena.pvp_rating);
+
+		// He strikes back and wins: back in town the hero learns of the defence he lost.
+		var fight = new RPC_PVP_ARENA_FIGHT();
+		fight.req.ticket = defender;
+		fight.req.opponent_id = G.PLAYER_ID;
+		Assert.Equal(0u, Call(fight).rsp.status);
+		var end = new RPC_PVP_ARENA_FIGHT_END();
+		end.req.ticket = defender;
+		end.req.opponent_id = G.PLAYER_ID;
+		end.req.won = 1;
+		int lost = -Call(end).rsp.outcome[0].outcome;
+		ReturnToTown();
+		Frames(300, () => UI.Find<ArenaDefenceNotification>() != null);
+		GameWorld.Frames(3, () => false);
+		GameObject note = UI.Find<ArenaDefenceNotification>().GetChild("container");
+		Assert.Equal("Lost as Defender", note.GetText("txt_defence"));
+		Assert.Equal(lost.ToString(), note.GetText("txt_trophy"));
 	}
 
 	// The town entered anew (its script run).

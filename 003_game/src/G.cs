@@ -163,6 +163,8 @@ namespace game
             conf.LoadAll();
             // Rewards rolled from now on turn gold weapons and mana stones into gold and mana.
             CostCalc.SubscribeForRewards();
+            // Each arena login's fight log pops up the defences fought while the player was away.
+            PvpArena.OnEvent += e => { if (e == PvpArena.Event.FIGHT_LOG_UPDATED) ArenaDefenceNotification.CheckNew(); };
 
             Platform.Init(Settings.IS_AMAZON_BUILD);
             // A saved player's language comes with his data (Character.Load); a new player's is
@@ -1173,6 +1175,8 @@ namespace game
                     UI.Open<StartLevelUI>();
                 if (from_arena)
                     ArenaUI.Show(true);
+                else if (IsInTown())
+                    PvpArena.Login();
                 if (BOT_RUNNING)
                 {
                     // Leaving a location reboots the hero's brain: the bot goes on in the new one.
