@@ -136,7 +136,7 @@ namespace game
 				GetChild("front/level_info").SetActive(false);
 				GetChild("front/attack_info").SetActive(false);
 				GetChild("front/damage_info").SetActive(false);
-				ebp = new EmbededBoosterPanel(root.GetChild("booster_list"), eq_source);
+				ebp = new EmbededBoosterPanel(root.GetChild("booster_list"), eq_source, true, true);
 			}
 
 			UpdateCombatIndicators();

@@ -241,6 +241,8 @@ namespace game
 
             // The default weapon goes into the weapon slot when no item holds it.
             equipment.SetDefaultWeapon(proto.default_weapon);
+            // (an ability set for the weapon held, also for a unit whose abilities are never loaded)
+            abilities.Refresh();
             modifiers.Add(proto.modifiers);
             combat.Refresh();
             combat.MaxHP();
