@@ -243,6 +243,8 @@ public class SocialJobsTests
 
 		Click(result.GetChild("back_btn"));
 		Frames(900, GameWorld.InTown);
+		// Away from the arena the fight is over: another (or a revenge) can start.
+		Assert.False(PvpArena.IsInFight());
 		Run(PvpArena.LoginCoroutine());
 		Assert.Equal((long)rating + outcome, (long)(uint)PvpArena.pvp_rating);
 

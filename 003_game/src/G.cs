@@ -545,6 +545,10 @@ namespace game
             player.potion_prod.Load(items);
             DailyRewards.Load(items);
             LockboxRewards.Load(items);
+            // A lockbox put into the bag has its rewards rolled and kept at once.
+            player.inventory.OnChange += LockboxRewards.OnInventoryChanged;
+            // Loot on the ground marks again whether it beats what the hero now wears.
+            player.equipment.OnChange += e => Loot.UpdateOnEquipmentChanged();
             player.combat.Refresh();
             player.combat.MaxHP();
             player.SnapshotItems();
@@ -1130,6 +1134,10 @@ namespace game
                     Assets.Unload(location_assets.GetRange(0, loaded));
                     location_assets.Clear();
                     UI.Close<ChangeLevelWithInfoUI>();
+                    // The loading screen, which tracks the download's progress, also counts its failure.
+                    LoadingUI loading = UI.Find<LoadingUI>();
+                    if (loading != null)
+                        loading.TrackError(DLCErrorMessage.Resolve(load_error));
                     UI.Close<LoadingUI>();
                     DLCErrorMessage.Show(load_error);
                     changing_location = false;
@@ -1140,6 +1148,8 @@ namespace game
 
                 curr_loc = Location.Assemble(proto, level);
                 curr_loc_id = id;
+                // Away from the arena its fight is over (ended, or left): another can start.
+                PvpArena.CheckRetreat();
                 bool was_tutorial = in_tutorial;
                 in_tutorial = id == TUTORIAL_ID;
                 arena_num = 0;
@@ -1169,6 +1179,8 @@ namespace game
                 }
 
                 yield return StartCoroutine(UI.OpenWait<MainUI>());
+                // A treasure room's level draws from the room's seed from its start, so a replay repeats it.
+                (WorldNavigator.CurrentDungeon() as TreasureSearchDungeon)?.ResetRandomSeed();
                 curr_loc.Enter();
                 curr_loc.LogEnter();
                 if (!IsInTown())
