@@ -262,4 +262,44 @@ public class InventoryJobsTests : KeepsTheBag
 			UI.Close<EquipmentUI>();
 		}
 	}
+
+	static uint Saved(uint proto_id)
+	{
+		uint n = 0;
+		foreach (DataItem d in G.self.SaveWorld().collections.items)
+			if (d.proto_id == proto_id)
+				n += d.amount;
+		return n;
+	}
+
+	[Fact]
+	public void ABoosterDrunkInALevelStaysSpentInTheSave()
+	{
+		GameWorld.Ensure();
+		uint level = G.conf.ValidID("@location/fields/01_farmlands/a_level_01");
+		ProtoBooster proto = G.conf.Get<ProtoBooster>("@item/booster/evasion_1");
+		try
+		{
+			G.self.player.boosters.Clear();
+			Give("@item/booster/evasion_1");
+			G.CommitOwnedItems();
+			uint saved = Saved(proto.id);
+			G.self.TryGoToLocation(level);
+			GameWorld.Frames(600, () => G.self.curr_loc_id == level && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
+
+			// Drunk from the bag in the level: the save (taken from the level's start) loses it too.
+			EquipmentUI ui = Open<EquipmentUI>();
+			DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(proto.id).i]);
+			GameWorld.Frames(3, () => false);
+			UI.Close<EquipmentUI>();
+			Assert.Single(G.self.player.boosters.boosters);
+			Assert.Equal(saved - 1, Saved(proto.id));
+		}
+		finally
+		{
+			G.self.player.boosters.Clear();
+			G.self.TryGoToLocation(G.TOWN_ID);
+			GameWorld.Frames(900, GameWorld.InTown);
+		}
+	}
 }

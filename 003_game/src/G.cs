@@ -234,7 +234,12 @@ namespace game
             socnet = new SocNet();
             all_soc_nets = new SocCombiner(socnet);
             socnet.ON_LOGIN += OnSocNetLogin;
+            // A VK login is announced on its own delegate (SocNet.VkLogin keeps such subscribers).
+            socnet.vk_on_login += OnSocNetLogin;
             socnet.Init();
+            // A VK session kept from the last run may have been revoked: the player is told and
+            // signed out.
+            socnet.VkCheckToken();
 
             Billing.OnSuccess = OnBillingSuccess;
             Billing.OnError = OnBillingError;
@@ -286,6 +291,8 @@ namespace game
             NStats.UpdatePlayerInfo(world.player);
             NStats.TrackMemory();
             GAStats.TrackSession();
+            // The frame rate's grade goes to the stats as the memory's does (device/...).
+            perf_stats.MeasureFPS(fps => NStats.Event("device/fps/" + PerfStats.GetFPSGradeStr(fps)));
             OnReturn();
             Push.Init();
             TapjoyOfferwall.TryInit();
@@ -842,6 +849,10 @@ namespace game
                 return;
             if (!self.IsInLocation())
                 self.player.CommitAndSaveItems();
+            else
+                // Boosters drunk and potions spent here stay spent in the save (a booster's
+                // effect is saved live).
+                self.player.SnapshotConsumableItems();
             self.TrySaveLocal();
         }
 
@@ -1156,6 +1167,10 @@ namespace game
                     grid_graph = astar.astarData.graphs[0] as GridGraph;
                 }
                 InitLootGenerators(id);
+                // A dungeon's first level starts the dungeon.
+                BaseDungeon started = WorldNavigator.FindDungeonForLocation(id);
+                if (started != null && started.GetCurrentLevelIndex() == 0)
+                    NStats.StartDungeon(started.GetStrId().Substring(1));
                 curr_loc.SetLighting(lighting);
                 player.boosters.OnGoToLocation();
                 if (IsInTown())
