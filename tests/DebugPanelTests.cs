@@ -52,7 +52,7 @@ public class DebugPanelTests
 			Press(panel, "Drop dbg stuff");
 			GameWorld.Frames(1200, () => items.Select(owned).Zip(before, (n, b) => n - b).All(d => d >= 1));
 			Assert.Equal(before.Select(b => b + 1), items.Select(owned));
-			Loot.DestroyAll();
+			GameWorld.ClearLoot();
 
 			// The player is copied to a new player on the server, who becomes his friend.
 			int friends = FriendsList.Count;

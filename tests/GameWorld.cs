@@ -61,7 +61,14 @@ static class GameWorld
 			G.self.TryGoToLocation(G.TOWN_ID);
 		}
 		Frames(900, InTown);
-		// What an earlier test left lying is gone (the hero would pick it up in the next).
+		ClearLoot();
+	}
+
+	// What a test left lying is gone (the hero would pick it up in the next). Loot on its way to the
+	// bag lands first: its tween would mark the pooled loot that the next drop reuses as collected.
+	public static void ClearLoot()
+	{
+		Frames(600, () => !G.self.loots.Exists(l => l.is_flying && !l.is_dead));
 		if(G.self.loots.Count > 0)
 			Loot.DestroyAll();
 	}
