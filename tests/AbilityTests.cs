@@ -84,6 +84,9 @@ public class AbilityTests
 		foreach (Unit g in goblins)
 			g.transform.position = hero.transform.position + new Vector3(1.5f, 0f, 0f);
 		uint[] hp = goblins.Select(g => g.combat.HP).ToArray();
+		// Any hit is evaded on one roll in a hundred (CombatUnit.IsHitEvaded): a seeded roll keeps
+		// that chance from deciding whether the swing hits both.
+		Random.seed = 1;
 		Click(hud_slot);
 		Frames(90, () => ab.is_cooling);
 		// The swing hits both goblins around the hero.
