@@ -116,10 +116,17 @@ public class StartTests
 		G.self.TrySave(false);
 		GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != version);
 		Assert.NotEqual(version, G.REMOTE_STATE_VERSION);
-		var remote = new RPC_GET_WORLD();
-		remote.req.ticket = G.RPC_TICKET;
-		remote.req.player_id = id;
-		Call(remote);
+		// (A save already on its way when this one was asked for is followed by it.)
+		RPC_GET_WORLD remote = null;
+		for(int i = 0; i < 10 && (remote == null || remote.rsp.data.player.lang != (uint)EnumLanguage.fr); i++)
+		{
+			GameWorld.Frames(30, () => false);
+			remote = new RPC_GET_WORLD();
+			remote.req.ticket = G.RPC_TICKET;
+			remote.req.player_id = id;
+			Call(remote);
+		}
+		Assert.Equal((uint)EnumLanguage.fr, remote.rsp.data.player.lang);
 		Assert.Equal(gold, GoldOf(remote.rsp.data));
 		Assert.Equal("Tester", remote.rsp.data.player.name);
 		Assert.Equal(items, remote.rsp.data.collections.items.Count);

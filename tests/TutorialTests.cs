@@ -1,4 +1,3 @@
-using System.Linq;
 using game;
 using UnityEngine;
 using Xunit;
@@ -89,7 +88,7 @@ public class TutorialTests
 				GameWorld.Frames(120, G.self.IsInBattleMode);
 			}
 			GameWorld.Frames(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
-			Assert.True(UI.Find<DefeatUI>() == null, "the hero fell in the level DBG hero lvl=" + G.self.player.xp.level + " hpmax=" + G.self.player.combat.HP_MAX + " gob=" + string.Join(",", G.self.units.Where(u => u.ntag == 1).Select(u => u.combat.HP_MAX + "/" + u.combat.HP)) + " diff=" + G.self.curr_loc.GetType().Name + " w=" + G.self.player.equipment.GetWeaponItem().proto_id);
+			Assert.True(UI.Find<DefeatUI>() == null, "the hero fell in the level");
 			Assert.True(G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null, "the hero never reached the level's arena");
 			VictoryUI victory = Wait<VictoryUI>();
 			GameWorld.Frames(600, () => victory.GetChild("end_level_btn").activeSelf);

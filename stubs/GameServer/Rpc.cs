@@ -421,7 +421,8 @@ namespace GameServer
 			d.reg_time = p.reg_time;
 			d.login_time = p.last_seen;
 			d.platform = p.platform;
-			d.lang = p.lang;
+			// The language his saves carry, else the one he was created with.
+			if(d.lang == 0) d.lang = p.lang;
 			d.is_banned = p.banned ? 1u : 0u;
 			if(p.fb_id.Length > 0) d.fb_id = p.fb_id;
 			if(p.vk_id.Length > 0) d.vk_id = p.vk_id;
