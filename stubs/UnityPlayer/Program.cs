@@ -90,7 +90,8 @@ namespace UnityPlayer
 				yield return t.GetChild(i);
 		}
 
-		// The active object at a path of names from a root, e.g. "UI Root/ShopUI/buy_btn".
+		// The active object at a path of names from a root, e.g. "UI Root/ShopUI/buy_btn"; of active
+		// siblings sharing a name, "name[N]" is the Nth after the first (as `screen` prints them).
 		static GameObject FindActive(string path)
 		{
 			string[] names = path.Trim('/').Split('/');
@@ -102,7 +103,7 @@ namespace UnityPlayer
 				{
 					Transform next = null;
 					foreach(Transform c in Children(t))
-						if(c.name == names[i] && c.gameObject.activeInHierarchy)
+						if(c.gameObject.activeInHierarchy && Step(t, c) == names[i])
 						{
 							next = c;
 							break;
@@ -112,6 +113,18 @@ namespace UnityPlayer
 				if(t != null) return t.gameObject;
 			}
 			return null;
+		}
+
+		// A child's step in a path: its name, with "[N]" for the Nth active sibling of that name.
+		static string Step(Transform parent, Transform child)
+		{
+			int n = 0;
+			foreach(Transform c in Children(parent))
+			{
+				if(c == child) break;
+				if(c.name == child.name && c.gameObject.activeInHierarchy) n++;
+			}
+			return n == 0 ? child.name : child.name + "[" + n + "]";
 		}
 
 		// The renderer's stand-in: each active root, its active children (the windows), and under
@@ -127,7 +140,7 @@ namespace UnityPlayer
 					if(!w.gameObject.activeInHierarchy) continue;
 					Console.WriteLine("  " + w.name + Texts(w.gameObject));
 					foreach(Transform c in Children(w))
-						PrintTexts(c, c.name);
+						PrintTexts(c, Step(w, c));
 				}
 			}
 		}
@@ -139,7 +152,7 @@ namespace UnityPlayer
 			if(texts.Length > 0)
 				Console.WriteLine("    " + path + texts);
 			foreach(Transform c in Children(t))
-				PrintTexts(c, path + "/" + c.name);
+				PrintTexts(c, path + "/" + Step(t, c));
 		}
 
 		static readonly Dictionary<Type, PropertyInfo> s_text = new Dictionary<Type, PropertyInfo>();
