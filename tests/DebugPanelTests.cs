@@ -44,6 +44,10 @@ public class DebugPanelTests
 			Press(panel, "-1000 Gold");
 			Assert.Equal(0u, Gold());
 
+			// The NPCs' icons; a chest of gems from a dark forest dungeon falls by the hero.
+			Press(panel, "All features");
+			Press(panel, "Ability lockbox");
+
 			// The items of @config/debug fall around the hero.
 			// (Those the hero walks over go into his bag.)
 			List<uint> items = G.conf.Get<ConfDebug>("@config/debug").give_items;
@@ -69,11 +73,17 @@ public class DebugPanelTests
 			Assert.True(remote.isSuccess());
 			Assert.Equal(G.self.player.xp.level, (int)remote.rsp.data.player.level);
 
+			// The hero stuns himself for a while.
+			Press(panel, "Stun self");
+			GameWorld.Frames(30, () => G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
+			Assert.True(G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
+
 			// The toggle closes it, and the game runs at full speed again.
 			UIEventListener.Get(debug_btn).onClick(debug_btn);
 			GameWorld.Frames(30, () => UI.Find<DebugUI>() == null);
 			Assert.Null(UI.Find<DebugUI>());
 			Assert.Equal(1f, G.time_scale);
+			GameWorld.Frames(600, () => !G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
 		}
 		finally
 		{
