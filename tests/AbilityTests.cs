@@ -51,51 +51,59 @@ public class AbilityTests
 		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(Configs.ID("@item/weapon/sword_1"), 1, 1)).IsEmpty());
 		hero.equipment.EquipFromInventory(hero.inventory.FindItemIdx(Configs.ID("@item/weapon/sword_1")).i);
 		hero.abilities.Clear();
-		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
-		uint gems = hero.inventory.GetTotalAmount(gem);
+		try
+		{
+			Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+			uint gems = hero.inventory.GetTotalAmount(gem);
 
-		Click(Wait<MainUI>().GetChild("btn_bag"));
-		UseFromTheBag(gem);
-		Assert.Equal(gems - 1, hero.inventory.GetTotalAmount(gem));
-		Ability ab = hero.abilities.Find(cleave);
-		Assert.NotNull(ab);
-		// A gem just put in starts on its cooldown.
-		Assert.True(ab.is_cooling);
+			Click(Wait<MainUI>().GetChild("btn_bag"));
+			UseFromTheBag(gem);
+			Assert.Equal(gems - 1, hero.inventory.GetTotalAmount(gem));
+			Ability ab = hero.abilities.Find(cleave);
+			Assert.NotNull(ab);
+			// A gem just put in starts on its cooldown.
+			Assert.True(ab.is_cooling);
 
-		// A second one of the same group: the replace window, which swaps them.
-		UI.Close<EquipmentUI>();
-		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
-		Click(Wait<MainUI>().GetChild("btn_bag"));
-		UseFromTheBag(gem);
-		Click(Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
-		Assert.Equal(gems, hero.inventory.GetTotalAmount(gem));
-		Assert.Single(hero.abilities.valid_indices);
-		UI.Close<EquipmentUI>();
+			// A second one of the same group: the replace window, which swaps them.
+			UI.Close<EquipmentUI>();
+			Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+			Click(Wait<MainUI>().GetChild("btn_bag"));
+			UseFromTheBag(gem);
+			Click(Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
+			Assert.Equal(gems, hero.inventory.GetTotalAmount(gem));
+			Assert.Single(hero.abilities.valid_indices);
+			UI.Close<EquipmentUI>();
 
-		// In the camp: the HUD's slot casts it on the goblins around the hero.
-		// Its cooldown passes first: in the camp the goblins fight at once.
-		Frames(900, () => !hero.abilities.Find(cleave).is_cooling);
-		uint camp = Configs.ID("@location/arena/first");
-		G.self.TryGoToLocation(camp);
-		Frames(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
-		ab = hero.abilities.Find(cleave);
-		GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single(s => s.GetIndex() == ab.index);
-		var goblins = G.self.units.Where(u => u.ntag == 1).ToList();
-		foreach (Unit g in goblins)
-			g.transform.position = hero.transform.position + new Vector3(1.5f, 0f, 0f);
-		uint[] hp = goblins.Select(g => g.combat.HP).ToArray();
-		// Any hit is evaded on one roll in a hundred (CombatUnit.IsHitEvaded): a seeded roll keeps
-		// that chance from deciding whether the swing hits both.
-		Random.seed = 1;
-		Click(hud_slot);
-		Frames(90, () => ab.is_cooling);
-		// The swing hits both goblins around the hero.
-		Frames(30, () => goblins[0].combat.HP < hp[0] && goblins[1].combat.HP < hp[1]);
-		Assert.True(ab.GetCooldownPercent() > 0f);
-		// Cooling: the slot does nothing until the cooldown has passed.
-		Assert.False(hero.abilities.Use(new ActionTarget { type = ActionType.ABILITY, ability = ab.proto, ability_idx = ab.index }, true));
-		Frames(30 * 9, () => !ab.is_cooling);
-		G.self.StartCoroutine(G.self.TryReturnToTown(true));
-		Frames(600, GameWorld.InTown);
+			// In the camp: the HUD's slot casts it on the goblins around the hero.
+			// Its cooldown passes first: in the camp the goblins fight at once.
+			Frames(900, () => !hero.abilities.Find(cleave).is_cooling);
+			uint camp = Configs.ID("@location/arena/first");
+			G.self.TryGoToLocation(camp);
+			Frames(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
+			ab = hero.abilities.Find(cleave);
+			GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single(s => s.GetIndex() == ab.index);
+			var goblins = G.self.units.Where(u => u.ntag == 1).ToList();
+			foreach (Unit g in goblins)
+				g.transform.position = hero.transform.position + new Vector3(1.5f, 0f, 0f);
+			uint[] hp = goblins.Select(g => g.combat.HP).ToArray();
+			// Any hit is evaded on one roll in a hundred (CombatUnit.IsHitEvaded): a seeded roll keeps
+			// that chance from deciding whether the swing hits both.
+			Random.seed = 1;
+			Click(hud_slot);
+			Frames(90, () => ab.is_cooling);
+			// The swing hits both goblins around the hero.
+			Frames(30, () => goblins[0].combat.HP < hp[0] && goblins[1].combat.HP < hp[1]);
+			Assert.True(ab.GetCooldownPercent() > 0f);
+			// Cooling: the slot does nothing until the cooldown has passed.
+			Assert.False(hero.abilities.Use(new ActionTarget { type = ActionType.ABILITY, ability = ab.proto, ability_idx = ab.index }, true));
+			Frames(30 * 9, () => !ab.is_cooling);
+			G.self.StartCoroutine(G.self.TryReturnToTown(true));
+			Frames(600, GameWorld.InTown);
+		}
+		finally
+		{
+			// The gem set is emptied again: later tests' fights are the hero's own.
+			hero.abilities.Clear();
+		}
 	}
 }
