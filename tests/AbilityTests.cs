@@ -8,34 +8,14 @@ using Xunit;
 // replace the first.
 public class AbilityTests
 {
-	static void Frames(int max, System.Func<bool> done)
-	{
-		GameWorld.Frames(max, done);
-		Assert.True(done(), "not reached in " + max + " frames");
-	}
-
-	static void Click(GameObject button)
-	{
-		Assert.True(button.activeInHierarchy, button.name + " is hidden");
-		button.SendMessage("OnClick");
-	}
-
-	static T Wait<T>() where T : UIWindowBase
-	{
-		Frames(300, () => UI.Find<T>() != null);
-		for (int i = 0; i < 3; i++)
-			EngineLoop.Frame();
-		return UI.Find<T>();
-	}
-
 	// The gem's slot in the open bag, tapped: its info window, whose button puts it to use.
 	static void UseFromTheBag(uint gem)
 	{
-		EquipmentUI ui = Wait<EquipmentUI>();
+		EquipmentUI ui = GameWorld.Wait<EquipmentUI>();
 		GameObject slot = ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(gem).i];
-		Click(slot);
-		Click(Wait<AbilityItemInfoUI>().GetChild("body/equip_btn"));
-		Frames(60, () => UI.Find<AbilityItemInfoUI>() == null);
+		GameWorld.Press(slot);
+		GameWorld.Press(GameWorld.Wait<AbilityItemInfoUI>().GetChild("body/equip_btn"));
+		GameWorld.FramesUntil(60, () => UI.Find<AbilityItemInfoUI>() == null);
 		// The bag's edited copy is written back to the hero on the window's next update.
 		EngineLoop.Frame();
 	}
@@ -56,7 +36,7 @@ public class AbilityTests
 			Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
 			uint gems = hero.inventory.GetTotalAmount(gem);
 
-			Click(Wait<MainUI>().GetChild("btn_bag"));
+			GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
 			UseFromTheBag(gem);
 			Assert.Equal(gems - 1, hero.inventory.GetTotalAmount(gem));
 			Ability ab = hero.abilities.Find(cleave);
@@ -67,19 +47,19 @@ public class AbilityTests
 			// A second one of the same group: the replace window, which swaps them.
 			UI.Close<EquipmentUI>();
 			Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
-			Click(Wait<MainUI>().GetChild("btn_bag"));
+			GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
 			UseFromTheBag(gem);
-			Click(Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
+			GameWorld.Press(GameWorld.Wait<ReplaceAbilityUI>().GetChild("replace_btn"));
 			Assert.Equal(gems, hero.inventory.GetTotalAmount(gem));
 			Assert.Single(hero.abilities.valid_indices);
 			UI.Close<EquipmentUI>();
 
 			// In the camp: the HUD's slot casts it on the goblins around the hero.
 			// Its cooldown passes first: in the camp the goblins fight at once.
-			Frames(900, () => !hero.abilities.Find(cleave).is_cooling);
+			GameWorld.FramesUntil(900, () => !hero.abilities.Find(cleave).is_cooling);
 			uint camp = Configs.ID("@location/arena/first");
 			G.self.TryGoToLocation(camp);
-			Frames(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
+			GameWorld.FramesUntil(600, () => G.self.curr_loc_id == camp && G.self.units.Count(u => u.ntag == 1) == 2 && UI.Find<MainUI>() != null);
 			ab = hero.abilities.Find(cleave);
 			GameObject hud_slot = UI.Find<MainUI>().GetSlots().Single(s => s.GetIndex() == ab.index);
 			var goblins = G.self.units.Where(u => u.ntag == 1).ToList();
@@ -89,16 +69,16 @@ public class AbilityTests
 			// Any hit is evaded on one roll in a hundred (CombatUnit.IsHitEvaded): a seeded roll keeps
 			// that chance from deciding whether the swing hits both.
 			Random.seed = 1;
-			Click(hud_slot);
-			Frames(90, () => ab.is_cooling);
+			GameWorld.Press(hud_slot);
+			GameWorld.FramesUntil(90, () => ab.is_cooling);
 			// The swing hits both goblins around the hero.
-			Frames(30, () => goblins[0].combat.HP < hp[0] && goblins[1].combat.HP < hp[1]);
+			GameWorld.FramesUntil(30, () => goblins[0].combat.HP < hp[0] && goblins[1].combat.HP < hp[1]);
 			Assert.True(ab.GetCooldownPercent() > 0f);
 			// Cooling: the slot does nothing until the cooldown has passed.
 			Assert.False(hero.abilities.Use(new ActionTarget { type = ActionType.ABILITY, ability = ab.proto, ability_idx = ab.index }, true));
-			Frames(30 * 9, () => !ab.is_cooling);
+			GameWorld.FramesUntil(30 * 9, () => !ab.is_cooling);
 			G.self.StartCoroutine(G.self.TryReturnToTown(true));
-			Frames(600, GameWorld.InTown);
+			GameWorld.FramesUntil(600, GameWorld.InTown);
 		}
 		finally
 		{

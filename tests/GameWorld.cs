@@ -2,6 +2,7 @@ using System.IO;
 using game;
 using GameServer;
 using UnityEngine;
+using Xunit;
 
 // One booted game for the tests that play it: the server stand-in and G started once, in the town.
 static class GameWorld
@@ -71,5 +72,29 @@ static class GameWorld
 		Frames(600, () => !G.self.loots.Exists(l => l.is_flying && !l.is_dead));
 		if(G.self.loots.Count > 0)
 			Loot.DestroyAll();
+	}
+
+	// Frames until done, which must come within max.
+	public static void FramesUntil(int max, System.Func<bool> done)
+	{
+		Frames(max, done);
+		Assert.True(done(), "not reached in " + max + " frames");
+	}
+
+	// A tap on a button the player sees.
+	public static void Press(GameObject button)
+	{
+		Assert.True(button.activeInHierarchy, button.name + " is hidden");
+		button.SendMessage("OnClick");
+	}
+
+	// The window, once open and started.
+	public static T Wait<T>(int frames = 600) where T : UIWindowBase
+	{
+		Frames(frames, () => UI.Find<T>() != null);
+		T w = UI.Find<T>();
+		Assert.True(w != null, typeof(T).Name + " did not open");
+		Frames(3, () => false);
+		return w;
 	}
 }

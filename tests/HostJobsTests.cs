@@ -18,11 +18,6 @@ public class HostJobsTests
 		return w;
 	}
 
-	static void Click(GameObject go)
-	{
-		UIEventListener.Get(go).onClick(go);
-	}
-
 	static string Text(UIWindowBase w, string path)
 	{
 		return w.gameObject.GetChild(path).GetComponent<UILabel>().text;
@@ -126,15 +121,15 @@ public class HostJobsTests
 			DownloadUI w = Window<DownloadUI>();
 			Assert.False(G.self.IsInLocation());
 			Assert.Contains("You need to download", Text(w, "txt_text"));
-			Click(w.gameObject.GetChild("download_btn"));
+			ScreenTests.Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.busy);
 
 			// Hidden, it goes on behind a small indicator, which brings the window back.
-			Click(w.gameObject.GetChild("hide_btn"));
+			ScreenTests.Click(w.gameObject.GetChild("hide_btn"));
 			DownloadBackgroundUI indicator = Window<DownloadBackgroundUI>();
 			Assert.Null(UI.Find<DownloadUI>());
 			Assert.Equal("Download Complete", Text(indicator, "txt_dialog"));
-			Click(indicator.gameObject);
+			ScreenTests.Click(indicator.gameObject);
 			w = Window<DownloadUI>();
 			Assert.Null(UI.Find<DownloadBackgroundUI>());
 			GameWorld.Frames(300, () => !G.self.dlc_task.busy);
@@ -144,7 +139,7 @@ public class HostJobsTests
 			Assert.Contains("Download complete", Text(w, "txt_text"));
 
 			// "Show me" takes the finished job; now the location is entered from its pack.
-			Click(w.gameObject.GetChild("download_btn"));
+			ScreenTests.Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.empty);
 			UI.CloseAll();
 			G.self.TryGoToLocation(grove);
@@ -155,15 +150,15 @@ public class HostJobsTests
 
 			// There the HUD's pause stops the game; its options keep it stopped; its town button
 			// brings the hero back.
-			Click(UI.Find<MainUI>().gameObject.GetChild("btn_pause"));
+			ScreenTests.Click(UI.Find<MainUI>().gameObject.GetChild("btn_pause"));
 			PauseUI pause = Window<PauseUI>();
 			Assert.Equal(0f, G.time_scale);
-			Click(pause.gameObject.GetChild("window/options_btn"));
-			Click(Window<OptionsUI>().gameObject.GetChild("close_btn"));
+			ScreenTests.Click(pause.gameObject.GetChild("window/options_btn"));
+			ScreenTests.Click(Window<OptionsUI>().gameObject.GetChild("close_btn"));
 			GameWorld.Frames(2, () => false);
 			Assert.Null(UI.Find<OptionsUI>());
 			Assert.Equal(0f, G.time_scale);
-			Click(pause.gameObject.GetChild("window/town_btn"));
+			ScreenTests.Click(pause.gameObject.GetChild("window/town_btn"));
 			GameWorld.Frames(600, GameWorld.InTown);
 			Assert.True(GameWorld.InTown());
 			Assert.Equal(1f, G.time_scale);
@@ -317,8 +312,8 @@ public class HostJobsTests
 		script.nodes.Add(open);
 		G.self.ai.Add(script);
 		RateGameUI rate = Window<RateGameUI>();
-		Click(rate.gameObject.GetChild("rate/star_3"));
-		Click(rate.gameObject.GetChild("rate/rate_btn"));
+		ScreenTests.Click(rate.gameObject.GetChild("rate/star_3"));
+		ScreenTests.Click(rate.gameObject.GetChild("rate/rate_btn"));
 		ReportErrorUI report = Window<ReportErrorUI>();
 		Assert.Null(UI.Find<RateGameUI>());
 
@@ -329,7 +324,7 @@ public class HostJobsTests
 		System.Console.SetOut(opened);
 		try
 		{
-			Click(report.gameObject.GetChild("opinion/send_btn"));
+			ScreenTests.Click(report.gameObject.GetChild("opinion/send_btn"));
 		}
 		finally
 		{
@@ -344,8 +339,8 @@ public class HostJobsTests
 		// Five stars: the store's page, and thanks.
 		UI.Open<RateGameUI>();
 		rate = Window<RateGameUI>();
-		Click(rate.gameObject.GetChild("rate/star_5"));
-		Click(rate.gameObject.GetChild("rate/rate_btn"));
+		ScreenTests.Click(rate.gameObject.GetChild("rate/star_5"));
+		ScreenTests.Click(rate.gameObject.GetChild("rate/rate_btn"));
 		Assert.True(rate.gameObject.GetChild("thank").activeSelf);
 		Assert.Null(UI.Find<ReportErrorUI>());
 		UI.Close<RateGameUI>();

@@ -95,7 +95,7 @@ public class InventoryJobsTests : KeepsTheBag
 			EquipmentUI ui = Open<EquipmentUI>();
 			ItemInfoUI info = Info(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(chest.id).i]);
 			Click(info.GetChildRecursive("btn_equip"));
-			LockboxUI box = Wait<LockboxUI>();
+			LockboxUI box = GameWorld.Wait<LockboxUI>();
 			var rewards = new System.Collections.Generic.List<InventoryItem>();
 			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
 				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
@@ -130,7 +130,7 @@ public class InventoryJobsTests : KeepsTheBag
 		{
 			EquipmentUI ui = Open<EquipmentUI>();
 			Click(ui.GetChild("front/window/txt_name"));
-			NameUI nw = Wait<NameUI>();
+			NameUI nw = GameWorld.Wait<NameUI>();
 			UILabel typed = nw.GetChild("txt_name").GetComponent<UILabel>();
 			Assert.Equal(old, typed.text);
 
@@ -180,7 +180,7 @@ public class InventoryJobsTests : KeepsTheBag
 			int slots = p.chest.TOTAL_SLOTS;
 			SetStock(EnumStock.GEMS, price - 1);
 			Click(ui.GetChild("content/btn_storage_upgrade"));
-			ExpandInventoryUI exp = Wait<ExpandInventoryUI>();
+			ExpandInventoryUI exp = GameWorld.Wait<ExpandInventoryUI>();
 			Click(exp.GetChild("upgrade_btn"));
 			Assert.Equal(slots, p.chest.TOTAL_SLOTS);
 			Assert.Equal(price - 1, Count((uint)EnumStock.GEMS));
@@ -231,7 +231,7 @@ public class InventoryJobsTests : KeepsTheBag
 			// Its day over in town, it expires and the renewal is offered: refused one diamond
 			// short, then bought.
 			b.SetStopTimestamp(G.time_stamp);
-			BoosterExpiredUI exp = Wait<BoosterExpiredUI>();
+			BoosterExpiredUI exp = GameWorld.Wait<BoosterExpiredUI>();
 			Assert.Empty(p.boosters.boosters);
 			uint cost = (uint)proto.price_gems * 2;
 			SetStock(EnumStock.GEMS, cost - 1);

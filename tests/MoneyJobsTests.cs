@@ -19,13 +19,6 @@ public class MoneyJobsTests
 		GameWorld.Frames(600, () => !G.self.loots.Exists(l => l.item.proto_id == (uint)EnumStock.GOLD));
 	}
 
-	static void Frames(int max, System.Func<bool> done)
-	{
-		for(int i = 0; i < max && !done(); i++)
-			EngineLoop.Frame();
-		Assert.True(done(), "not reached in " + max + " frames");
-	}
-
 	static void Open<T>() where T : UIWindowBase
 	{
 		UI.Close<T>();
@@ -36,7 +29,7 @@ public class MoneyJobsTests
 	// The window open, past its Start.
 	static T Shown<T>() where T : UIWindowBase
 	{
-		Frames(120, () => UI.Find<T>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<T>() != null);
 		for(int i = 0; i < 3; i++)
 			EngineLoop.Frame();
 		return UI.Find<T>();
@@ -65,7 +58,7 @@ public class MoneyJobsTests
 	[Fact]
 	public void BankPurchaseRegistersWithTheServerAndCreditsDiamondsOnlyWhenPaid()
 	{
-		Frames(300, Billing.UserCurrencyIsValid);
+		GameWorld.FramesUntil(300, Billing.UserCurrencyIsValid);
 		// Short of diamonds: the packs are offered, and More opens the bank.
 		Assert.False(Economics.Spend(EnumEventContext.BUY_STOCK, EnumStock.GEMS, Gems() + 7));
 		NoMoneyUI lack = Shown<NoMoneyUI>();
@@ -80,7 +73,7 @@ public class MoneyJobsTests
 
 		// The store answers unpaid: the purchase is registered, nothing arrives.
 		pack.GetChild("item_buy_bgr").SendMessage("OnClick");
-		Frames(120, () => Me().iap_payloads.Count > registered && MNP.preloader == null);
+		GameWorld.FramesUntil(120, () => Me().iap_payloads.Count > registered && MNP.preloader == null);
 		for(int i = 0; i < 30; i++)
 			EngineLoop.Frame();
 		Assert.Equal(gems, Gems());
@@ -89,7 +82,7 @@ public class MoneyJobsTests
 		// Paid: the server checks the receipt once and the diamonds arrive.
 		AndroidInAppPurchaseManager.ApprovePurchase("gems_1");
 		pack.GetChild("item_buy_bgr").SendMessage("OnClick");
-		Frames(300, () => UI.Find<BillingSuccessUI>() != null);
+		GameWorld.FramesUntil(300, () => UI.Find<BillingSuccessUI>() != null);
 		Assert.Equal(gems + 20, Gems());
 		// Recorded as complete (status 0) for the saved world.
 		var saved = new List<DataClientBilling>();
@@ -107,7 +100,7 @@ public class MoneyJobsTests
 	[Fact]
 	public void StarterPackSwitchedOnLeadsTheOffersAndIsBoughtWithEveryReward()
 	{
-		Frames(300, Billing.UserCurrencyIsValid);
+		GameWorld.FramesUntil(300, Billing.UserCurrencyIsValid);
 		Open<DebugUI>();
 		Labelled(UI.Find<DebugUI>(), "Starter Pack").SendMessage("OnClick");
 		StarterPackUI w = Shown<StarterPackUI>();
@@ -125,7 +118,7 @@ public class MoneyJobsTests
 		Assert.Equal(gems, Gems());
 		AndroidInAppPurchaseManager.ApprovePurchase("starter_pack");
 		buy.SendMessage("OnClick");
-		Frames(300, () => UI.Find<BillingSuccessUI>() != null);
+		GameWorld.FramesUntil(300, () => UI.Find<BillingSuccessUI>() != null);
 		Assert.Equal(gems + 100, Gems());
 		Assert.Equal(gold + 5000, inv.GetTotalAmount((uint)EnumStock.GOLD));
 		Assert.Equal(swords + 1, inv.GetTotalAmount(sword));
@@ -152,7 +145,7 @@ public class MoneyJobsTests
 		EngineLoop.Frame();
 		Assert.Equal("100 Gold", Text(w.gameObject, "panels/starter_pack_panel/scroll_view/grid/item(Clone)/txt_item_name"));
 		w.GetChild("panels/starter_pack_panel/btn_find").SendMessage("OnClick");
-		Frames(30, () => UI.Find<SpecialOffersUI>() == null);
+		GameWorld.FramesUntil(30, () => UI.Find<SpecialOffersUI>() == null);
 
 		uint gold = (uint)EnumStock.GOLD, had = G.self.player.inventory.GetTotalAmount(gold);
 		System.Func<bool> dropped = () => G.self.loots.Exists(l => l.item.proto_id == gold && l.item.amount == 100);
@@ -161,12 +154,12 @@ public class MoneyJobsTests
 			EngineLoop.Frame();
 		Assert.False(dropped());
 		PromoEvents.RollActivityReward(EnumTownActivity.ABILITY_UPGRADE);
-		Frames(30, dropped);
+		GameWorld.FramesUntil(30, dropped);
 		Transform mage = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.ELIXIRIST);
 		Assert.Equal("@unit/town/white_mage", mage.GetComponent<Unit>().proto.strid);
 		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == gold).transform.position, mage.position) < 3f);
 		// It is picked up by itself.
-		Frames(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
+		GameWorld.FramesUntil(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
 	}
 
 	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
@@ -189,7 +182,7 @@ public class MoneyJobsTests
 	[Fact]
 	public void OfferwallClosedFetchesTheOfferwallRewardWhichIsClaimedOnce()
 	{
-		Frames(300, () => TapjoyOfferwall.inited && Billing.UserCurrencyIsValid());
+		GameWorld.FramesUntil(300, () => TapjoyOfferwall.inited && Billing.UserCurrencyIsValid());
 		uint id = Grant(DataPending.SOURCE.TAPJOY, DataPending.TYPE.POPUP, (uint)EnumStock.GEMS, 30);
 		uint gems = Gems();
 		Open<BillingGemsUI>();
@@ -197,7 +190,7 @@ public class MoneyJobsTests
 		TapjoyPendingsUI w = Shown<TapjoyPendingsUI>();
 		UI.Close<BillingGemsUI>();
 		w.GetChild("ok_btn").SendMessage("OnClick");
-		Frames(120, () => UI.Find<TapjoyPendingsUI>() == null);
+		GameWorld.FramesUntil(120, () => UI.Find<TapjoyPendingsUI>() == null);
 		Assert.Equal(gems + 30, Gems());
 		Assert.True(Received(id));
 
@@ -228,8 +221,8 @@ public class MoneyJobsTests
 		Assert.Equal(gold, inv.GetTotalAmount((uint)EnumStock.GOLD));
 		w.GetChild("get_btn").SendMessage("OnClick");
 		// Then the offer is switched on and the season's reward is posted to the mailbox.
-		Frames(300, () => Received(season));
-		Frames(30, () => WallHelper.CountNewAndValid((uint)G.time_stamp) > letters);
+		GameWorld.FramesUntil(300, () => Received(season));
+		GameWorld.FramesUntil(30, () => WallHelper.CountNewAndValid((uint)G.time_stamp) > letters);
 		Assert.Equal(gold + 250, inv.GetTotalAmount((uint)EnumStock.GOLD));
 		Assert.True(Received(gift) && Received(offer));
 		Assert.True(SpecialOffers.IsActive(sp));
@@ -241,7 +234,7 @@ public class MoneyJobsTests
 		MailboxUI mail = UI.Find<MailboxUI>();
 		Labelled(mail, "Arena season is over").SendMessage("OnClick");
 		mail.GetChild("letter_container/claim_btn").SendMessage("OnClick");
-		Frames(300, () => Gems() == gems + 10);
+		GameWorld.FramesUntil(300, () => Gems() == gems + 10);
 		UI.Close<MailboxUI>();
 
 		G.self.RequestPendings();
@@ -255,7 +248,7 @@ public class MoneyJobsTests
 	T Call<T>(T p) where T : IRpc
 	{
 		G.self.StartCoroutine(G.self.rpc.Call(p));
-		Frames(300, () => p.isDone());
+		GameWorld.FramesUntil(300, () => p.isDone());
 		Assert.True(p.isSuccess(), p.CLASS_NAME() + " failed");
 		return p;
 	}
@@ -276,14 +269,14 @@ public class MoneyJobsTests
 
 		bool synced = false;
 		G.self.StartCoroutine(Then(G.self.SyncWall(), () => synced = true));
-		Frames(300, () => synced);
+		GameWorld.FramesUntil(300, () => synced);
 		Open<MailboxUI>();
 		MailboxUI w = UI.Find<MailboxUI>();
 		Labelled(w, "Friend request!").SendMessage("OnClick");
 		Assert.Equal("Rowan", Text(w.gameObject, "invite_container/scroll_view/grid/letter/txt_name"));
 		w.GetChild("invite_container/claim_btn").SendMessage("OnClick");
 		Assert.True(FriendsList.IsFriend(other.player_id));
-		Frames(300, () => Wall.outgoing.Count == 0);
+		GameWorld.FramesUntil(300, () => Wall.outgoing.Count == 0);
 		UI.Close<MailboxUI>();
 
 		var answer = new RPC_SYNC_WALL();
@@ -315,7 +308,7 @@ public class MoneyJobsTests
 		AdColonyRewardUI w = Shown<AdColonyRewardUI>();
 		Assert.Equal(gems, Gems());
 		w.GetChild("ok_btn").SendMessage("OnClick");
-		Frames(30, () => UI.Find<AdColonyRewardUI>() == null);
+		GameWorld.FramesUntil(30, () => UI.Find<AdColonyRewardUI>() == null);
 		Assert.Equal(gems + 5, Gems());
 	}
 }

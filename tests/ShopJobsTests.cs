@@ -26,7 +26,7 @@ public class ShopJobsTests : KeepsTheBag
 
 			// The preview shows the chest's rewards and takes nothing.
 			Click(row.GetChild("item1/icon"));
-			LockboxUI box = Wait<LockboxUI>();
+			LockboxUI box = GameWorld.Wait<LockboxUI>();
 			var rewards = new System.Collections.Generic.List<InventoryItem>();
 			for (int i = 1; box.GetChild("items/item" + i).activeSelf; i++)
 				rewards.Add(box.GetChild("items/item" + i).GetComponent<InventoryItemRef>().item);
@@ -92,7 +92,7 @@ public class ShopJobsTests : KeepsTheBag
 			item = ui.GetChild("market/scroll_view_booster/grid").transform.GetChild(1).gameObject.GetChild("item3");
 			Assert.False(item.GetChild("buy_btn").activeSelf);
 			Click(item.GetChild("buy_gem_btn"));
-			ForceBuyManaLockboxUI force = Wait<ForceBuyManaLockboxUI>();
+			ForceBuyManaLockboxUI force = GameWorld.Wait<ForceBuyManaLockboxUI>();
 			SetStock(EnumStock.GEMS, offer.price - 1);
 			Click(force.GetChild("buy_btn"));
 			GameWorld.Frames(10, () => false);
@@ -145,14 +145,14 @@ public class ShopJobsTests : KeepsTheBag
 			GameObject slot = ui.market_view.slots[sold.i];
 			SetGold(price - 1);
 			DoubleClick(slot);
-			Click(Wait<ChoiceUI>().GetChild("resume_btn"));
+			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag - 1, Count(helmet));
 			Assert.True(p.market.FindItemIdx(helmet).valid);
 			UI.Close<GoldBuyUI>();
 
 			SetGold(price);
 			DoubleClick(slot);
-			Click(Wait<ChoiceUI>().GetChild("resume_btn"));
+			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag, Count(helmet));
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
 		}

@@ -13,12 +13,6 @@ public class SocialJobsTests
 		GameWorld.Ensure();
 	}
 
-	static void Frames(int max, System.Func<bool> done)
-	{
-		GameWorld.Frames(max, done);
-		Assert.True(done(), "not reached in " + max + " frames");
-	}
-
 	// The chat's socket answers in real time: frames paced by the clock, up to 10 s.
 	static void Wait(System.Func<bool> done)
 	{
@@ -35,18 +29,13 @@ public class SocialJobsTests
 	{
 		bool finished = false;
 		G.self.StartCoroutine(Wrap(co, () => finished = true));
-		Frames(600, () => finished);
+		GameWorld.FramesUntil(600, () => finished);
 	}
 
 	static IEnumerator Wrap(IEnumerator co, System.Action then)
 	{
 		yield return G.self.StartCoroutine(co);
 		then();
-	}
-
-	static void Click(GameObject go)
-	{
-		UIEventListener.Get(go).onClick(go);
 	}
 
 	static uint Gold()
@@ -80,39 +69,39 @@ public class SocialJobsTests
 		UI.Close<FriendsUI>();
 		FriendsUI.Show(false);
 		const string ROW = "party/scroll_view_party/grid_item/string";
-		Frames(300, () => UI.Find<FriendsUI>() != null && Rows(UI.Find<FriendsUI>(), ROW).Length > 1);
+		GameWorld.FramesUntil(300, () => UI.Find<FriendsUI>() != null && Rows(UI.Find<FriendsUI>(), ROW).Length > 1);
 		FriendsUI ui = UI.Find<FriendsUI>();
 		// The hero's own row and his friend's, only the friend's for hire.
 		GameObject row = Rows(ui, ROW).Single(r => r.GetChild("hire_btn").activeSelf);
 		uint cost = uint.Parse(row.GetChild("txt_gold_amount").GetText());
 		Assert.True(cost > 0);
 
-		Click(row.GetChild("hire_btn"));
-		Frames(120, () => UI.Find<FriendCtlUI>() != null);
+		ScreenTests.Click(row.GetChild("hire_btn"));
+		GameWorld.FramesUntil(120, () => UI.Find<FriendCtlUI>() != null);
 		// His portrait is drawn from his gear.
-		Frames(60, () => UI.Find<FriendCtlUI>().GetChild("add_friend_container/tex").GetComponent<UITexture>().mainTexture != null);
+		GameWorld.FramesUntil(60, () => UI.Find<FriendCtlUI>().GetChild("add_friend_container/tex").GetComponent<UITexture>().mainTexture != null);
 		GameObject send = UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send");
 		// Short of his price he is not hired.
 		SetGold(cost - 1);
-		Click(send);
+		ScreenTests.Click(send);
 		Assert.False(FriendCharacter.IsHired(friend_id));
 		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GOLD, 1);
-		Click(send);
+		ScreenTests.Click(send);
 		Assert.True(FriendCharacter.IsHired(friend_id));
 		Assert.Equal(0u, Gold());
 
 		// Called from the HUD, he stands beside the hero.
-		Click(UI.Find<MainUI>().GetChild("friend"));
+		ScreenTests.Click(UI.Find<MainUI>().GetChild("friend"));
 		Assert.True(FriendCharacter.IsSummoned());
 		Assert.Contains(FriendCharacter.Get(), G.self.units);
 
 		// Kicked out of the party from his row's menu.
 		GameWorld.Frames(2, () => false);
-		Click(Rows(ui, ROW).Single(r => r.GetChild("hired_label").activeSelf));
-		Click(ui.GetChild("menu/grid").transform.GetChild(3).gameObject);
-		Frames(120, () => UI.Find<FriendCtlUI>() != null);
+		ScreenTests.Click(Rows(ui, ROW).Single(r => r.GetChild("hired_label").activeSelf));
+		ScreenTests.Click(ui.GetChild("menu/grid").transform.GetChild(3).gameObject);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendCtlUI>() != null);
 		GameWorld.Frames(3, () => false);
-		Click(UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
+		ScreenTests.Click(UI.Find<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
 		Assert.False(FriendsList.IsFriend(friend_id));
 		UI.Close<FriendsUI>();
 	}
@@ -171,8 +160,8 @@ public class SocialJobsTests
 			Assert.Equal("Bob", reply.GetText("txt_name"));
 
 			// From his message's menu: a private chat with him, whose messages wait for him.
-			Click(reply.GetChild("personal_chat_btn"));
-			Click(ui.GetChild("chat_panel/menu/grid").transform.GetChild(0).gameObject);
+			ScreenTests.Click(reply.GetChild("personal_chat_btn"));
+			ScreenTests.Click(ui.GetChild("chat_panel/menu/grid").transform.GetChild(0).gameObject);
 			Wait(() => G.self.chat_client.is_in_room);
 			GameWorld.Frames(2, () => false);
 			Assert.Equal("Bob", ui.gameObject.GetText("chat_panel/txt_title"));
@@ -219,30 +208,30 @@ public class SocialJobsTests
 
 		UI.Close<ArenaUI>();
 		UI.Open<ArenaUI>();
-		Frames(120, () => UI.Find<ArenaUI>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<ArenaUI>() != null);
 		ArenaUI ui = UI.Find<ArenaUI>();
 		GameObject card = ui.GetChild("battles_tab_root/battles_empty_tab/card1");
-		Frames(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
+		GameWorld.FramesUntil(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
 		uint rating = PvpArena.pvp_rating;
-		Click(card.GetChild("hire_btn"));
+		ScreenTests.Click(card.GetChild("hire_btn"));
 		Assert.True(PvpArena.Friend.IsHired());
 		Assert.Equal(100000 - uint.Parse(card.GetText("txt_gold_amount")), Gold());
 
 		GameObject item = ui.GetChild("battles_tab_root/battles_tab/item1");
-		Frames(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");
-		Click(item.GetChild("attack_btn"));
-		Frames(600, () => PvpArena.IsOnArena());
+		GameWorld.FramesUntil(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");
+		ScreenTests.Click(item.GetChild("attack_btn"));
+		GameWorld.FramesUntil(600, () => PvpArena.IsOnArena());
 		// The teams shown, the fight runs under its timer.
-		Frames(900, () => UI.Find<ArenaTimerUI>() != null);
+		GameWorld.FramesUntil(900, () => UI.Find<ArenaTimerUI>() != null);
 		// The two sides fight it out.
-		Frames(6000, () => UI.Find<ArenaResultScreen>() != null);
+		GameWorld.FramesUntil(6000, () => UI.Find<ArenaResultScreen>() != null);
 		GameWorld.Frames(3, () => false);
 		ArenaResultScreen result = UI.Find<ArenaResultScreen>();
 		bool won = result.gameObject.GetText("txt_title") == "Victory";
 		int outcome = int.Parse(result.gameObject.GetText(won ? "txt_trophy_plus" : "txt_trophy_minus"));
 
-		Click(result.GetChild("back_btn"));
-		Frames(900, GameWorld.InTown);
+		ScreenTests.Click(result.GetChild("back_btn"));
+		GameWorld.FramesUntil(900, GameWorld.InTown);
 		// Away from the arena the fight is over: another (or a revenge) can start.
 		Assert.False(PvpArena.IsInFight());
 		Run(PvpArena.LoginCoroutine());
@@ -259,7 +248,7 @@ public class SocialJobsTests
 		end.req.won = 1;
 		int lost = -Call(end).rsp.outcome[0].outcome;
 		ReturnToTown();
-		Frames(300, () => UI.Find<ArenaDefenceNotification>() != null);
+		GameWorld.FramesUntil(300, () => UI.Find<ArenaDefenceNotification>() != null);
 		GameWorld.Frames(3, () => false);
 		GameObject note = UI.Find<ArenaDefenceNotification>().GetChild("container");
 		Assert.Equal("Lost as Defender", note.GetText("txt_defence"));
@@ -270,9 +259,9 @@ public class SocialJobsTests
 	static void ReturnToTown()
 	{
 		G.self.TryGoToLocation(G.TOWN_ID);
-		Frames(900, () => !GameWorld.InTown());
+		GameWorld.FramesUntil(900, () => !GameWorld.InTown());
 		// Its script's last steps: the masters' indicators, then the achievement.
-		Frames(900, () => GameWorld.InTown() && UI.Find<NPCIndicators>() != null);
+		GameWorld.FramesUntil(900, () => GameWorld.InTown() && UI.Find<NPCIndicators>() != null);
 		GameWorld.Frames(3, () => false);
 	}
 
@@ -291,11 +280,11 @@ public class SocialJobsTests
 
 		UI.Close<OptionsUI>();
 		UI.Open<OptionsUI>();
-		Frames(120, () => UI.Find<OptionsUI>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<OptionsUI>() != null);
 		GameWorld.Frames(3, () => false);
 		OptionsUI ui = UI.Find<OptionsUI>();
 		GameObject btn = ui.GetChild("social/google_btn");
-		Click(btn);
+		ScreenTests.Click(btn);
 		Wait(() => btn.GetText("txt_connect") == "Connected");
 		UI.Close<OptionsUI>();
 		Assert.True(G.self.socnet.IsGameServiceConnected());
@@ -326,13 +315,13 @@ public class SocialJobsTests
 
 		UI.Close<FriendsUI>();
 		FriendsUI.Show(false);
-		Frames(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
 		GameWorld.Frames(3, () => false);
 		FriendsUI ui = UI.Find<FriendsUI>();
-		Click(ui.GetChild("friends_btn"));
-		Click(ui.GetChild("party/friends_tab/connect_btn"));
+		ScreenTests.Click(ui.GetChild("friends_btn"));
+		ScreenTests.Click(ui.GetChild("party/friends_tab/connect_btn"));
 		const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
-		Frames(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
+		GameWorld.FramesUntil(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
 		Assert.True(G.self.socnet.IsFBLoggedIn());
 		// Listed, no longer "retrieving", nor asking to connect.
 		GameWorld.Frames(3, () => false);
@@ -341,9 +330,9 @@ public class SocialJobsTests
 
 		// Her gear and price in the info window, from her row's menu.
 		GameObject row = Rows(ui, ROW).First(r => r.GetText("txt_name").EndsWith("(Maria)"));
-		Click(row);
-		Click(ui.GetChild("menu/grid").transform.GetChild(0).gameObject);
-		Frames(120, () => UI.Find<FriendInfoUI>() != null);
+		ScreenTests.Click(row);
+		ScreenTests.Click(ui.GetChild("menu/grid").transform.GetChild(0).gameObject);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendInfoUI>() != null);
 		GameWorld.Frames(3, () => false);
 		Assert.Equal(row.GetText("txt_gold_amount"), UI.Find<FriendInfoUI>().gameObject.GetText("front/window/friend_panel/txt_gold"));
 		UI.Close<FriendInfoUI>();

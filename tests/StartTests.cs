@@ -33,11 +33,6 @@ public class StartTests
 		return p;
 	}
 
-	static void Click(GameObject go)
-	{
-		UIEventListener.Get(go).onClick(go);
-	}
-
 	// The start command (stubs/UnityPlayer) with these commands, on this device or another one
 	// (its own files, its system's language).
 	static string RunPlayer(string commands, string device = null, string language = "English", int port = 0, string server_state = null)
@@ -101,14 +96,14 @@ public class StartTests
 		GameObject options = UI.Find<OptionsUI>().gameObject;
 		GameWorld.Frames(3, () => false);
 		Assert.Equal("Your ID: " + id, options.GetChild("options/txt_id").GetComponent<UILabel>().text);
-		Click(options.GetChild("options/sounds_switch/pin"));
+		ScreenTests.Click(options.GetChild("options/sounds_switch/pin"));
 		GameWorld.Frames(30, () => !Sound.sounds_enabled);
 		Assert.False(Sound.sounds_enabled);
-		Click(options.GetChild("options/lang_left_btn"));
+		ScreenTests.Click(options.GetChild("options/lang_left_btn"));
 		Assert.Equal(EnumLanguage.fr, L.language);
 		Assert.Equal("Langue", options.GetChild("options/txt_language").GetComponent<UILabel>().text);
 		Assert.Equal("Carte", UI.Find<MainUI>().gameObject.GetChild("btn_map/txt_map").GetComponent<UILabel>().text);
-		Click(options.GetChild("close_btn"));
+		ScreenTests.Click(options.GetChild("close_btn"));
 		G.CommitOwnedItems();
 		G.self.SaveLocal();
 		uint version = G.REMOTE_STATE_VERSION;

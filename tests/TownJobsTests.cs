@@ -88,7 +88,7 @@ public class TownJobsTests : KeepsTheBag
 			uint gems = CostCalc.GetGemsToBuyGold(10);
 			SetStock(EnumStock.GEMS, gems);
 			Click(ui.GetChild("drain_btn"));
-			GoldBuyUI buy = Wait<GoldBuyUI>();
+			GoldBuyUI buy = GameWorld.Wait<GoldBuyUI>();
 			Assert.Equal(jobs, p.mana_drain_prod.jobs.Count);
 			Assert.Equal("10", buy.GetChild("txt_amount").GetComponent<UILabel>().text);
 
@@ -104,16 +104,6 @@ public class TownJobsTests : KeepsTheBag
 			UI.Close<GoldBuyUI>();
 			UI.Close<ManaDrainUI>();
 		}
-	}
-
-	// The window of that kind once open and started (the last one opened, if two were asked for).
-	internal static T Wait<T>() where T : UIWindowBase
-	{
-		GameWorld.Frames(30, () => UI.Find<T>() != null);
-		GameWorld.Frames(3, () => false);
-		T w = UI.Find<T>();
-		Assert.NotNull(w);
-		return w;
 	}
 
 	[Fact]
@@ -139,11 +129,11 @@ public class TownJobsTests : KeepsTheBag
 					break;
 				}
 			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
-			RatingBuyUI rating = Wait<RatingBuyUI>();
+			RatingBuyUI rating = GameWorld.Wait<RatingBuyUI>();
 			SetStock(EnumStock.GEMS, rating.price - 1);
 			Click(rating.GetChild("buy_btn"));
 			Assert.Equal(jobs, p.craft_prod.jobs.Count);
-			Wait<NoMoneyUI>();
+			GameWorld.Wait<NoMoneyUI>();
 			UI.Close<NoMoneyUI>();
 			SetStock(EnumStock.GEMS, rating.price);
 			Click(rating.GetChild("buy_btn"));
@@ -175,7 +165,7 @@ public class TownJobsTests : KeepsTheBag
 			int slots = p.craft_prod.TOTAL_SLOTS;
 			Assert.True(slots < p.craft_prod.MAX_SLOTS);
 			Click(ui.GetChild("craft_list/slot_" + (slots + 1) + "_job_btn"));
-			SlotBuyUI slot = Wait<SlotBuyUI>();
+			SlotBuyUI slot = GameWorld.Wait<SlotBuyUI>();
 			SetStock(EnumStock.GEMS, slot.price);
 			Click(slot.GetChild("buy_btn"));
 			Assert.Equal(slots + 1, p.craft_prod.TOTAL_SLOTS);
@@ -221,7 +211,7 @@ public class TownJobsTests : KeepsTheBag
 			Click(boost);
 			Assert.False(job.ready);
 			Assert.Equal(recipe.boost_cost - 1, Count((uint)EnumStock.GEMS));
-			Wait<NoMoneyUI>();
+			GameWorld.Wait<NoMoneyUI>();
 			UI.Close<NoMoneyUI>();
 
 			SetStock(EnumStock.GEMS, recipe.boost_cost);

@@ -6,27 +6,12 @@ using Xunit;
 // hero's name, then the map's way on to the farmlands, whose first level opens the way to the town.
 public class TutorialTests
 {
-	static T Wait<T>(int frames = 600) where T : UIWindowBase
-	{
-		GameWorld.Frames(frames, () => UI.Find<T>() != null);
-		T w = UI.Find<T>();
-		Assert.True(w != null, typeof(T).Name + " did not open");
-		// Start runs on the next frame.
-		GameWorld.Frames(2, () => false);
-		return w;
-	}
-
-	static void Click(GameObject go)
-	{
-		UIEventListener.Get(go).onClick(go);
-	}
-
 	// Inside the tutorial the way out is only the farmlands: other ways show an error.
 	static void Refused(GameObject btn)
 	{
 		UI.Close<ErrorMessageUI>();
-		Click(btn);
-		Wait<ErrorMessageUI>();
+		ScreenTests.Click(btn);
+		GameWorld.Wait<ErrorMessageUI>();
 		UI.Close<ErrorMessageUI>();
 		Assert.True(G.self.in_tutorial);
 	}
@@ -49,10 +34,10 @@ public class TutorialTests
 			G.self.GroundPosTap(G.self.player.transform.position + Vector3.right);
 			GameWorld.Frames(900, () => UI.Find<HintAccent>() != null || UI.Find<NameUI>() != null);
 			Assert.NotNull(UI.Find<HintAccent>());
-			NameUI name_ui = Wait<NameUI>();
+			NameUI name_ui = GameWorld.Wait<NameUI>();
 			name_ui.GetChild("txt_name").GetComponent<UILabel>().text = "Ayla";
 			uint saved = G.REMOTE_STATE_VERSION;
-			Click(name_ui.GetChild("ok_btn"));
+			ScreenTests.Click(name_ui.GetChild("ok_btn"));
 			Assert.Equal("Ayla", G.self.player.name);
 
 			// The new player is saved on the server with his name.
@@ -66,15 +51,15 @@ public class TutorialTests
 			Assert.Equal("Ayla", remote.rsp.data.player.name);
 
 			// Won; the map (with its tutorial overlay) is the way on, and only to the farmlands.
-			Click(Wait<VictoryUI>().GetChild("end_level_btn"));
-			VictorySummaryUI summary = Wait<VictorySummaryUI>();
+			ScreenTests.Click(GameWorld.Wait<VictoryUI>().GetChild("end_level_btn"));
+			VictorySummaryUI summary = GameWorld.Wait<VictorySummaryUI>();
 			Refused(summary.GetChild("window/return_to_town_btn"));
-			Click(summary.GetChild("window/next_level_btn"));
-			MapUI map = Wait<MapUI>();
-			Wait<MapTutorialUI>();
+			ScreenTests.Click(summary.GetChild("window/next_level_btn"));
+			MapUI map = GameWorld.Wait<MapUI>();
+			GameWorld.Wait<MapTutorialUI>();
 			Refused(map.GetChild("gate_forest"));
-			Click(map.GetChild("farmlands"));
-			Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
+			ScreenTests.Click(map.GetChild("farmlands"));
+			ScreenTests.Click(GameWorld.Wait<DungeonInfoUI>().GetChild("window/btn_play"));
 			GameWorld.Frames(900, () => !G.self.in_tutorial && G.self.units.Contains(G.self.player));
 			Assert.Equal(Configs.ID("@location/fields/01_farmlands/a_level_01"), G.self.curr_loc_id);
 			// The tutorial's end is counted once.
@@ -90,10 +75,10 @@ public class TutorialTests
 			GameWorld.Frames(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
 			Assert.True(UI.Find<DefeatUI>() == null, "the hero fell in the level");
 			Assert.True(G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null, "the hero never reached the level's arena");
-			VictoryUI victory = Wait<VictoryUI>();
+			VictoryUI victory = GameWorld.Wait<VictoryUI>();
 			GameWorld.Frames(600, () => victory.GetChild("end_level_btn").activeSelf);
-			Click(victory.GetChild("end_level_btn"));
-			Click(Wait<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+			ScreenTests.Click(victory.GetChild("end_level_btn"));
+			ScreenTests.Click(GameWorld.Wait<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
 			GameWorld.Frames(900, GameWorld.InTown);
 			Assert.True(GameWorld.InTown());
 			Assert.Equal("Ayla", G.self.player.name);

@@ -16,30 +16,10 @@ public class WorldFlowTests
 		return G.self.player.inventory.GetTotalAmount(stock);
 	}
 
-	static void Frames(int max, System.Func<bool> done)
-	{
-		GameWorld.Frames(max, done);
-		Assert.True(done(), "not reached in " + max + " frames");
-	}
-
-	static void Click(GameObject button)
-	{
-		Assert.True(button.activeInHierarchy, button.name + " is hidden");
-		button.SendMessage("OnClick");
-	}
-
-	static T Wait<T>() where T : UIWindowBase
-	{
-		Frames(300, () => UI.Find<T>() != null);
-		for (int i = 0; i < 3; i++)
-			EngineLoop.Frame();
-		return UI.Find<T>();
-	}
-
 	static void Enter(string location)
 	{
 		uint id = Configs.ID(location);
-		Frames(600, () => G.self.curr_loc_id == id && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
+		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == id && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
 	}
 
 	static Dungeon FreshFarmlands()
@@ -56,7 +36,7 @@ public class WorldFlowTests
 	// hero reaches it and the arena's fight begins.
 	static void WalkToTheArena()
 	{
-		Frames(300, () => G.self.wcamera.Ready() && !G.self.IsInBattleMode());
+		GameWorld.FramesUntil(300, () => G.self.wcamera.Ready() && !G.self.IsInBattleMode());
 		Vector3 start = G.self.player.transform.position;
 		float percent = G.self.wcamera.curr_percent;
 		for (int i = 0; i < 10 && !G.self.IsInBattleMode(); i++)
@@ -72,14 +52,14 @@ public class WorldFlowTests
 
 	static void Win()
 	{
-		Frames(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
+		GameWorld.FramesUntil(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
 		Assert.Null(UI.Find<DefeatUI>());
-		Wait<VictoryUI>();
+		GameWorld.Wait<VictoryUI>();
 		// The gold and the dungeon's reward fall at the hero's feet and are picked up by themselves.
-		Frames(600, () => !G.self.loots.Any(l => l.is_interactive && (l.item.proto_id == GOLD || l.item.proto_id == KEYSTONE)));
-		Frames(300, () => UI.Find<VictoryUI>().GetChild("end_level_btn").activeSelf);
-		Click(UI.Find<VictoryUI>().GetChild("end_level_btn"));
-		Wait<VictorySummaryUI>();
+		GameWorld.FramesUntil(600, () => !G.self.loots.Any(l => l.is_interactive && (l.item.proto_id == GOLD || l.item.proto_id == KEYSTONE)));
+		GameWorld.FramesUntil(300, () => UI.Find<VictoryUI>().GetChild("end_level_btn").activeSelf);
+		GameWorld.Press(UI.Find<VictoryUI>().GetChild("end_level_btn"));
+		GameWorld.Wait<VictorySummaryUI>();
 	}
 
 	[Fact]
@@ -89,39 +69,39 @@ public class WorldFlowTests
 		Dungeon farm = FreshFarmlands();
 		uint gold = Amount(GOLD), keys = Amount(KEYSTONE);
 
-		Click(Wait<MainUI>().GetChild("btn_map"));
-		Click(Wait<MapUI>().GetChild("farmlands"));
-		Click(Wait<DungeonInfoUI>().GetChild("window/btn_play"));
+		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
+		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("farmlands"));
+		GameWorld.Press(GameWorld.Wait<DungeonInfoUI>().GetChild("window/btn_play"));
 		Enter("@location/fields/01_farmlands/a_level_01");
 		Assert.Equal(0, farm.curr_level);
 		WalkToTheArena();
 		Win();
 		GameObject next = UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn");
 		Assert.Equal("Next level", next.GetChild("txt_next_level").GetComponent<UILabel>().text);
-		Click(next);
+		GameWorld.Press(next);
 
 		// The second level: two arenas, the chief of the goblins in the last one.
 		Enter("@location/fields/level_2");
 		Assert.Equal(1, farm.curr_level);
 		WalkToTheArena();
-		Frames(3000, () => !G.self.IsInBattleMode());
+		GameWorld.FramesUntil(3000, () => !G.self.IsInBattleMode());
 		WalkToTheArena();
-		Assert.Equal("2/2", Wait<ArenasCounterUI>().GetChild("container/txt_counter").GetComponent<UILabel>().text);
-		Wait<BossHealthUI>();
+		Assert.Equal("2/2", GameWorld.Wait<ArenasCounterUI>().GetChild("container/txt_counter").GetComponent<UILabel>().text);
+		GameWorld.Wait<BossHealthUI>();
 		Win();
-		Click(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
-		Frames(600, GameWorld.InTown);
+		GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+		GameWorld.FramesUntil(600, GameWorld.InTown);
 
 		// The first star: the reward collected, the replay waits for its cooldown.
 		Assert.Equal(1, farm.difficults_done);
 		Assert.Equal(keys + 1, Amount(KEYSTONE));
 		Assert.True(Amount(GOLD) >= gold + 100);
-		Click(Wait<MainUI>().GetChild("btn_map"));
-		Click(Wait<MapUI>().GetChild("farmlands"));
-		DungeonInfoUI info = Wait<DungeonInfoUI>();
+		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
+		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("farmlands"));
+		DungeonInfoUI info = GameWorld.Wait<DungeonInfoUI>();
 		Assert.False(info.GetChild("window/btn_play").activeSelf);
-		Click(info.GetChild("window/btn_timer"));
-		Wait<DungeonCooldownUI>();
+		GameWorld.Press(info.GetChild("window/btn_timer"));
+		GameWorld.Wait<DungeonCooldownUI>();
 		UI.Close<DungeonCooldownUI>();
 		UI.Close<DungeonInfoUI>();
 		UI.Close<MapUI>();
@@ -131,10 +111,10 @@ public class WorldFlowTests
 	static void TakeASword(uint sword)
 	{
 		WalkToTheArena();
-		Frames(60, () => G.self.units.Count(u => u.ntag == 1) == 2);
+		GameWorld.FramesUntil(60, () => G.self.units.Count(u => u.ntag == 1) == 2);
 		uint swords = Amount(sword);
 		G.self.units.First(u => u.ntag == 1).Kill();
-		Frames(120, () => G.self.loots.Any(l => l.is_interactive && l.item.proto_id == sword));
+		GameWorld.FramesUntil(120, () => G.self.loots.Any(l => l.is_interactive && l.item.proto_id == sword));
 		Assert.True(Loot.Collect(G.self.loots.First(l => l.is_interactive && l.item.proto_id == sword)));
 		Assert.Equal(swords + 1, Amount(sword));
 	}
@@ -154,29 +134,29 @@ public class WorldFlowTests
 		// Badly hurt: the pain screen; fallen: the sword drops, and the revive brings him back to
 		// fight on with it.
 		hero.combat.SetHP(hero.combat.HP_MAX / 4);
-		Frames(60, () => UI.Find<LowHealthUI>() != null);
+		GameWorld.FramesUntil(60, () => UI.Find<LowHealthUI>() != null);
 		hero.Kill();
-		Click(Wait<DefeatUI>().GetChild("window/revive_btn"));
+		GameWorld.Press(GameWorld.Wait<DefeatUI>().GetChild("window/revive_btn"));
 		Assert.Equal(swords, Amount(sword));
-		Frames(60, () => hero.ai.state == EnumScriptState.ACTIVE && hero.combat.HP > hero.combat.HP_MAX / 2);
+		GameWorld.FramesUntil(60, () => hero.ai.state == EnumScriptState.ACTIVE && hero.combat.HP > hero.combat.HP_MAX / 2);
 		Assert.Equal(swords + 1, Amount(sword));
 		Assert.Null(UI.Find<DefeatUI>());
-		Frames(60, () => UI.Find<LowHealthUI>() == null);
+		GameWorld.FramesUntil(60, () => UI.Find<LowHealthUI>() == null);
 
 		// Fallen again: the restart plays the level from its start, without the sword.
 		hero.Kill();
-		Click(Wait<DefeatUI>().GetChild("window/restart_btn"));
-		Frames(600, () => UI.Find<DefeatUI>() == null && G.self.curr_loc != null && hero.combat.HP == hero.combat.HP_MAX);
+		GameWorld.Press(GameWorld.Wait<DefeatUI>().GetChild("window/restart_btn"));
+		GameWorld.FramesUntil(600, () => UI.Find<DefeatUI>() == null && G.self.curr_loc != null && hero.combat.HP == hero.combat.HP_MAX);
 		Enter(level);
 		Assert.DoesNotContain(G.self.units, u => u.ntag == 1);
 		Assert.Equal(swords, Amount(sword));
 
 		// The way home from the pause window warns that the loot of the level stays behind.
 		TakeASword(sword);
-		Click(UI.Find<MainUI>().GetChild("btn_pause"));
-		Click(Wait<PauseUI>().GetChild("window/town_btn"));
-		Click(Wait<ReturnToTownUI>().GetChild("return_btn"));
-		Frames(600, GameWorld.InTown);
+		GameWorld.Press(UI.Find<MainUI>().GetChild("btn_pause"));
+		GameWorld.Press(GameWorld.Wait<PauseUI>().GetChild("window/town_btn"));
+		GameWorld.Press(GameWorld.Wait<ReturnToTownUI>().GetChild("return_btn"));
+		GameWorld.FramesUntil(600, GameWorld.InTown);
 		Assert.Equal(swords, Amount(sword));
 	}
 
@@ -196,12 +176,12 @@ public class WorldFlowTests
 		ts.ResetCompletedDifficulty();
 		Economics.Reward(EnumEventContext.DUNGEON_PLAY, KEYSTONE, 1);
 
-		Click(Wait<MainUI>().GetChild("btn_map"));
-		Click(Wait<MapUI>().GetChild("treasure_fields"));
-		TreasureSearchInfoUI info = Wait<TreasureSearchInfoUI>();
+		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
+		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("treasure_fields"));
+		TreasureSearchInfoUI info = GameWorld.Wait<TreasureSearchInfoUI>();
 		uint keys = Amount(KEYSTONE);
-		Click(info.GetChild("level_info/btn_play"));
-		Click(info.GetChild("select_room/rooms0").GetChild(1));
+		GameWorld.Press(info.GetChild("level_info/btn_play"));
+		GameWorld.Press(info.GetChild("select_room/rooms0").GetChild(1));
 		Assert.Equal(keys - 1, Amount(KEYSTONE));
 		Assert.True(ts.IsInPlay());
 		uint room = ts.GetCurrentRoomIndex();
@@ -213,17 +193,17 @@ public class WorldFlowTests
 			do
 			{
 				WalkToTheArena();
-				Frames(3000, () => !G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
+				GameWorld.FramesUntil(3000, () => !G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
 			}
 			while (UI.Find<VictoryUI>() == null && UI.Find<DefeatUI>() == null);
 			Win();
 			if (ts.IsLastLevel())
 				break;
-			Click(UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn"));
+			GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn"));
 			Enter(G.conf.Get<ProtoLocation>(ts.GetLevels()[level + 1]).strid);
 		}
-		Click(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
-		Frames(600, GameWorld.InTown);
+		GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
+		GameWorld.FramesUntil(600, GameWorld.InTown);
 		Assert.True(ts.IsLastRoomCompleted());
 		Assert.Equal(room, ts.GetLastCompletedRoomIndex());
 	}

@@ -13,18 +13,11 @@ public class WorldJobsTests
 		GameWorld.Ensure();
 	}
 
-	static void Frames(int max, System.Func<bool> done)
-	{
-		for(int i = 0; i < max && !done(); i++)
-			EngineLoop.Frame();
-		Assert.True(done(), "not reached in " + max + " frames");
-	}
-
 	static void Run(IEnumerator co)
 	{
 		bool finished = false;
 		G.self.StartCoroutine(Wrap(co, () => finished = true));
-		Frames(600, () => finished);
+		GameWorld.FramesUntil(600, () => finished);
 	}
 
 	static IEnumerator Wrap(IEnumerator co, System.Action then)
@@ -38,7 +31,7 @@ public class WorldJobsTests
 	{
 		UI.Close<T>();
 		UI.Open<T>();
-		Frames(120, () => UI.Find<T>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<T>() != null);
 		for(int i = 0; i < 3; i++)
 			EngineLoop.Frame();
 	}
@@ -155,7 +148,7 @@ public class WorldJobsTests
 			if(l.text == "Daily reward")
 				l.transform.parent.gameObject.SendMessage("OnClick");
 		offers.GetChild("panels/daily_reward_panel/btn_claim").SendMessage("OnClick");
-		Frames(120, () => UI.Find<DailyRewardUI>() != null);
+		GameWorld.FramesUntil(120, () => UI.Find<DailyRewardUI>() != null);
 		UI.Close<SpecialOffersUI>();
 		for(int i = 0; i < 3; i++)
 			EngineLoop.Frame();
@@ -164,7 +157,7 @@ public class WorldJobsTests
 			if(r.id == 0 && r.gameObject.activeInHierarchy)
 				slot = r.gameObject;
 		slot.SendMessage("OnClick");
-		Frames(300, () => Amount(reward.proto_id) > before);
+		GameWorld.FramesUntil(300, () => Amount(reward.proto_id) > before);
 
 		Assert.True(today.IsClaimed());
 		Assert.Equal(before + (uint)reward.amount, Amount(reward.proto_id));
@@ -183,7 +176,7 @@ public class WorldJobsTests
 			row = r;
 		row.gameObject.SendMessage("OnClick");
 		UI.Find<MailboxUI>().GetChild("letter_container/claim_btn").SendMessage("OnClick");
-		Frames(300, () => Amount((uint)EnumStock.GOLD) == gold + 500);
+		GameWorld.FramesUntil(300, () => Amount((uint)EnumStock.GOLD) == gold + 500);
 
 		Assert.Equal(0, WallHelper.CountNewAndValid((uint)G.time_stamp));
 		// Read once: the news is not posted again.
