@@ -10,9 +10,6 @@ public static class BillingResponce
     public const int OK = 0;
     public const int USER_CANCELED = 1;
     public const int SERVICE_UNAVAILABLE = 2;
-    public const int BILLING_UNAVAILABLE = 3;
-    public const int ITEM_UNAVAILABLE = 4;
-    public const int DEVELOPER_ERROR = 5;
     public const int ERROR = 6;
     public const int ITEM_ALREADY_OWNED = 7;
     public const int ITEM_NOT_OWNED = 8;

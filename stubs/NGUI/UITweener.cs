@@ -24,13 +24,6 @@ public abstract class UITweener : MonoBehaviour
 	float mFactor = 0f;
 	float mDirection = 1f;
 
-	/// <summary>How far the tween is, 0 at 'from' and 1 at 'to', before easing.</summary>
-	public float tweenFactor
-	{
-		get { return mFactor; }
-		set { mFactor = Mathf.Clamp01(value); }
-	}
-
 	public float amountPerDelta
 	{
 		get { return (duration > 0f ? 1f / duration : 1000f) * mDirection; }

@@ -105,8 +105,6 @@ public class UIWidget : UIRect
 		return b;
 	}
 
-	public virtual void MarkAsChanged() { }
-
 	/// <summary>Sizes the box collider to the rectangle when autoResizeBoxCollider is on.</summary>
 	public void ResizeCollider()
 	{

@@ -88,7 +88,6 @@ namespace Pathfinding
     public class GraphUpdateShape
     {
         public Vector3[] points;
-        public bool convex;
 
         public bool Contains(Vector3 p)
         {

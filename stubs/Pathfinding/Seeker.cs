@@ -97,11 +97,6 @@ public class Seeker : MonoBehaviour
 
     protected Pathfinding.Path path;
 
-    public Pathfinding.Path GetCurrentPath()
-    {
-        return path;
-    }
-
     public bool IsDone()
     {
         return path == null || path.GetState() >= PathState.Returned;

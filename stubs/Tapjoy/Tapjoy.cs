@@ -60,11 +60,6 @@ namespace TapjoyUnity
             });
         }
 
-        public bool IsContentAvailable()
-        {
-            return ready;
-        }
-
         public bool IsContentReady()
         {
             return ready;

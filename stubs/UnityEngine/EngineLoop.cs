@@ -346,14 +346,6 @@ namespace UnityEngine
 			go.m_transform.m_destroyed = true;
 		}
 
-		// A new scene replaces every root object not kept by DontDestroyOnLoad.
-		internal static void UnloadScene()
-		{
-			foreach(GameObject go in Roots())
-				if(!go.m_dont_destroy)
-					DestroyNow(go);
-		}
-
 		// --- coroutines ---------------------------------------------------------------------------
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method)

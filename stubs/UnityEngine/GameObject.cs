@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal bool m_in_scene;
 		internal bool m_live;
 		internal bool m_placeholder;
-		internal bool m_dont_destroy;
 		string m_tag = "Untagged";
 
 		public GameObject() : this("New Game Object") {}
@@ -182,19 +181,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public T[] GetComponentsInParent<T>(bool includeInactive = false)
-		{
-			List<T> res = new List<T>();
-			for(Transform t = m_transform; (object)t != null; t = t.m_parent)
-			{
-				if(!includeInactive && !t.m_go.activeInHierarchy) continue;
-				foreach(Component c in t.m_go.m_components)
-					if(c is T && !c.m_destroyed)
-						res.Add((T)(object)c);
-			}
-			return res.ToArray();
-		}
-
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
@@ -211,20 +197,6 @@ namespace UnityEngine
 			if((object)go == null && EngineLoop.placeholder_scene && !string.IsNullOrEmpty(name))
 				go = Placeholders.MakeScenePath(name);
 			return go;
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach(GameObject go in EngineLoop.AllSceneObjects())
-				if(go.m_tag == tag && go.activeInHierarchy)
-					return go;
-			if(EngineLoop.placeholder_scene && !string.IsNullOrEmpty(tag))
-			{
-				GameObject go = Placeholders.MakeScenePath(tag);
-				go.tag = tag;
-				return go;
-			}
-			return null;
 		}
 	}
 

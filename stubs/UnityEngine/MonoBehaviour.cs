@@ -95,7 +95,5 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time) { EngineLoop.Invoke(this, methodName, time, -1f); }
 		public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

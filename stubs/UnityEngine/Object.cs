@@ -57,14 +57,8 @@ namespace UnityEngine
 			EngineLoop.QueueDestroy(obj, t);
 		}
 
-		public static void DontDestroyOnLoad(Object target)
-		{
-			GameObject go = target as GameObject;
-			if((object)go == null && target is Component)
-				go = ((Component)target).gameObject;
-			if(go == null) return;
-			go.transform.root.gameObject.m_dont_destroy = true;
-		}
+		// No scene is ever unloaded, so every object already outlives its scene.
+		public static void DontDestroyOnLoad(Object target) {}
 
 		// Active scene objects, and the enabled components on them.
 		public static Object[] FindObjectsOfType(Type type)

@@ -24,7 +24,6 @@ namespace com.playGenesis.VkUnityPlugin
     public class ErrorInfo : EventArgs
     {
         public string errorcode;
-        public string errordescription;
     }
 
     public class VkResponseRaw
