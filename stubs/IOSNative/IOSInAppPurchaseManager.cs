@@ -35,12 +35,8 @@ public class ISN_Result
 
 public enum IOSTransactionErrorCode
 {
-    SKErrorUnknown = 0,
     SKErrorClientInvalid = 1,
     SKErrorPaymentCanceled = 2,
-    SKErrorPaymentInvalid = 3,
-    SKErrorPaymentNotAllowed = 4,
-    SKErrorStoreProductNotAvailable = 5,
     SKErrorNone = 6
 }
 

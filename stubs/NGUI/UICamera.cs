@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class UICamera : MonoBehaviour
 {
-	public enum EventType { World_3D, UI_3D, World_2D, UI_2D }
+	public enum EventType { UI_3D }
 
 	public EventType eventType = EventType.UI_3D;
 	public bool useMouse = true;

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class UILabel : UIWidget
 {
-	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
+	public enum Overflow { ShrinkContent, ResizeFreely, ResizeHeight }
 
 	public int fontSize = 16;
 	/// <summary>When on, NGUI markup ([ff0000], [-], [b] ...) is read as colour and style, not shown.</summary>

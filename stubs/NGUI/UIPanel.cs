@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class UIPanel : UIRect
 {
-	public enum Clipping { None, TextureMask, SoftClip, ConstrainButDontClip }
+	public enum Clipping { None, TextureMask, SoftClip }
 
 	public Clipping clipping = Clipping.None;
 	/// <summary>Clip centre (x, y) and size (z, w) in the panel's space.</summary>

@@ -13,7 +13,6 @@ public enum PathState
     Created = 0,
     PathQueue = 1,
     Processing = 2,
-    ReturnQueue = 3,
     Returned = 4,
     Error = 5
 }

@@ -25,7 +25,6 @@ namespace Pathfinding
         {
             SnapToNode,
             Original,
-            Interpolate,
             ClosestOnNode
         }
 

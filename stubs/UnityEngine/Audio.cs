@@ -1,6 +1,5 @@
 // Stands in for Unity's audio (AudioSource, AudioClip): nothing is heard; a source keeps the clip and
-// settings the code sets, and plays for the clip's length.
-using System;
+// settings the code sets.
 
 namespace UnityEngine
 {
@@ -11,9 +10,6 @@ namespace UnityEngine
 
 	public sealed class AudioSource : Behaviour
 	{
-		bool m_playing;
-		float m_started;
-
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
@@ -25,22 +21,7 @@ namespace UnityEngine
 		public float minDistance { get; set; } = 1f;
 		public float maxDistance { get; set; } = 500f;
 
-		public bool isPlaying
-		{
-			get
-			{
-				if(!m_playing || (object)clip == null) return false;
-				if(loop) return true;
-				float p = Math.Abs(pitch);
-				return p > 0f && (Time.time - m_started) * p < clip.length;
-			}
-		}
-
-		public void Play()
-		{
-			m_playing = true;
-			m_started = Time.time;
-		}
-		public void Stop() { m_playing = false; }
+		public void Play() {}
+		public void Stop() {}
 	}
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
 		public bool loop { get; set; } = true;
 		public float emissionRate { get; set; } = 10f;
 
-		public bool isPlaying { get { return m_playing && (loop || time < duration); } }
 		// seconds into the current cycle
 		public float time
 		{

@@ -48,9 +48,7 @@ namespace UnityEngine
 	public enum CollisionFlags
 	{
 		None = 0,
-		Sides = 1,
-		Above = 2,
-		Below = 4
+		Sides = 1
 	}
 
 	public class CapsuleCollider : Collider
