@@ -33,9 +33,7 @@ namespace com.amazon.device.iap.cpt
 
     public class ProductData
     {
-        public string Sku;
         public string Price;
-        public string Title;
     }
 
     public class PurchaseReceipt

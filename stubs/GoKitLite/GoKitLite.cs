@@ -154,13 +154,6 @@ namespace Prime31.GoKitLite
 			return tween;
 		}
 
-		internal bool isRunning(int id)
-		{
-			foreach (var t in _activeTweens)
-				if (t.id == id) return true;
-			return false;
-		}
-
 		public Tween positionTo(Transform trans, float duration, Vector3 targetPosition, float delay = 0f, Func<float, float, float> easeFunction = null, bool isRelative = false)
 		{
 			return Add(new Tween { transform = trans, tweenType = TweenType.Position, duration = duration, delay = delay, targetVector = targetPosition, easeFunction = easeFunction, isRelative = isRelative });

@@ -1,11 +1,9 @@
-// Stands in for NGUI's UITexture: a widget drawing one whole texture, through its own material
-// or, without one, a material of the given shader.
+// Stands in for NGUI's UITexture: a widget drawing one whole texture, its own or its material's.
 using UnityEngine;
 
 public class UITexture : UIWidget
 {
 	[SerializeField] Texture mTexture;
-	[SerializeField] Shader mShader;
 
 	public override Texture mainTexture
 	{
@@ -15,11 +13,5 @@ public class UITexture : UIWidget
 			return mMat != null ? mMat.mainTexture : null;
 		}
 		set { mTexture = value; }
-	}
-
-	public Shader shader
-	{
-		get { return mShader != null ? mShader : (mMat != null ? mMat.shader : null); }
-		set { mShader = value; }
 	}
 }

@@ -15,11 +15,6 @@ namespace UnityEngine
 			get { return m_go.name; }
 			set { m_go.name = value; }
 		}
-		public string tag
-		{
-			get { return m_go.tag; }
-			set { m_go.tag = value; }
-		}
 
 		// Unity 4's shortcuts to the object's components.
 		public Camera camera { get { return m_go.camera; } }
@@ -42,10 +37,6 @@ namespace UnityEngine
 		public void GetComponentsInChildren<T>(List<T> results) { m_go.GetComponentsInChildren(results); }
 		public T GetComponentInParent<T>() { return m_go.GetComponentInParent<T>(); }
 
-		public void SendMessage(string methodName) { m_go.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { m_go.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_go.SendMessage(methodName, value, options); }
 
 		// Called by the engine when the component's GameObject becomes active in the scene, or stops being.
 		internal virtual void OnLive() {}

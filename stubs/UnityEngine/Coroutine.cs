@@ -46,9 +46,7 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		internal Func<bool> m_done;
-		internal Func<float> m_progress;
 
 		public bool isDone { get { return m_done == null || m_done(); } }
-		public float progress { get { return isDone ? 1f : m_progress != null ? m_progress() : 0f; } }
 	}
 }

@@ -1,5 +1,5 @@
 // Stands in for Unity's UnityEngine.MonoBehaviour: the lifecycle messages (Awake, OnEnable, Start,
-// Update, LateUpdate, OnDisable, OnDestroy), coroutines, Invoke and CancelInvoke.
+// Update, LateUpdate, OnDisable, OnDestroy), coroutines and Invoke.
 using System;
 using System.Collections;
 using System.Reflection;
@@ -93,7 +93,5 @@ namespace UnityEngine
 		public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(this, methodName); }
 
 		public void Invoke(string methodName, float time) { EngineLoop.Invoke(this, methodName, time, -1f); }
-		public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-		public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
 	}
 }

@@ -25,11 +25,6 @@ namespace UnityEngine
 			set { m_started = Time.time - value; }
 		}
 
-		public void Play()
-		{
-			if(!m_playing) m_started = Time.time;
-			m_playing = true;
-		}
 		public void Stop() { m_playing = false; }
 		public void Clear() {}
 	}

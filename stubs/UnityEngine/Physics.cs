@@ -96,7 +96,6 @@ namespace UnityEngine
 		public Vector3 normal { get; set; }
 		public float distance { get; set; }
 		public Collider collider { get; set; }
-		public Transform transform { get { return (object)collider == null ? null : collider.transform; } }
 	}
 
 	public static class Physics

@@ -147,16 +147,6 @@ namespace UnityEngine
 			EngineLoop.Refresh(m_go);
 		}
 
-		public Transform root
-		{
-			get
-			{
-				Transform t = this;
-				while((object)t.m_parent != null) t = t.m_parent;
-				return t;
-			}
-		}
-
 		public int childCount { get { return m_children.Count; } }
 		// On a placeholder a child asked for by an index past the last one is made (a button's
 		// label, say, which a prefab holds as its first child).

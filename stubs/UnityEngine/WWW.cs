@@ -119,7 +119,6 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return !m_done; } }
 		public bool isDone { get { return m_done; } }
 		public float progress { get { return m_done ? 1f : 0f; } }
-		public string url { get { return m_url; } }
 		public string error { get { return m_done ? m_error : null; } }
 		public byte[] bytes { get { return m_done ? m_bytes : new byte[0]; } }
 		public string text { get { return m_done ? System.Text.Encoding.UTF8.GetString(m_bytes) : ""; } }

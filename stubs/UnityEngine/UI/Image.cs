@@ -1,4 +1,4 @@
-// Stands in for Unity's UnityEngine.UI.Image: an image's sprite and colour.
+// Stands in for Unity's UnityEngine.UI.Image, which a file names in a using alias.
 namespace UnityEngine.UI
 {
 	public class Image : MonoBehaviour

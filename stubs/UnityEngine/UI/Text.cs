@@ -1,8 +1,7 @@
-// Stands in for Unity's UnityEngine.UI.Text: a label's text and colour.
+// Stands in for Unity's UnityEngine.UI.Text, which a file names in a using alias.
 namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
 	{
-		public string text { get; set; } = "";
 	}
 }
