@@ -24,12 +24,14 @@ public class DebugPanelTests
 	public void TheDebugPanelAddsGoldDropsItemsAndClonesThePlayerAsAFriend()
 	{
 		GameWorld.Ensure();
-		MainUI hud = UI.Find<MainUI>();
-		GameObject debug_btn = hud.GetChild("btn_debug");
 		UI.Close<DebugUI>();
+		// A release build's HUD has no Debug button; a development build's opens the panel.
+		Assert.False(GameWorld.Hud(false).GetChild("btn_debug").activeSelf);
+		MainUI hud = GameWorld.Hud(true);
+		GameObject debug_btn = hud.GetChild("btn_debug");
 		try
 		{
-			UIEventListener.Get(debug_btn).onClick(debug_btn);
+			GameWorld.Press(debug_btn);
 			GameWorld.Frames(60, () => UI.Find<DebugUI>() != null);
 			DebugUI panel = UI.Find<DebugUI>();
 			Assert.NotNull(panel);

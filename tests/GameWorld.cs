@@ -88,6 +88,16 @@ static class GameWorld
 		button.SendMessage("OnClick");
 	}
 
+	// The HUD opened anew under the player setting of a development build (Debug.isDebugBuild),
+	// which shows its Debug button.
+	public static MainUI Hud(bool development_build)
+	{
+		System.Environment.SetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD", development_build ? "1" : null);
+		UI.Close<MainUI>();
+		UI.Open<MainUI>();
+		return Wait<MainUI>();
+	}
+
 	// The window, once open and started.
 	public static T Wait<T>(int frames = 600) where T : UIWindowBase
 	{

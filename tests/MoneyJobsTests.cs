@@ -101,8 +101,9 @@ public class MoneyJobsTests
 	public void StarterPackSwitchedOnLeadsTheOffersAndIsBoughtWithEveryReward()
 	{
 		GameWorld.FramesUntil(300, Billing.UserCurrencyIsValid);
-		Open<DebugUI>();
-		Labelled(UI.Find<DebugUI>(), "Starter Pack").SendMessage("OnClick");
+		UI.Close<DebugUI>();
+		GameWorld.Press(GameWorld.Hud(true).GetChild("btn_debug"));
+		Labelled(Shown<DebugUI>(), "Starter Pack").SendMessage("OnClick");
 		StarterPackUI w = Shown<StarterPackUI>();
 		UI.Close<DebugUI>();
 		Assert.Equal("Starter pack", Text(w.gameObject, "txt_window_title"));

@@ -6,7 +6,7 @@ namespace game {
 	/// The HUD that G keeps open in the town and in locations: the hero's ability slots
 	/// ("slots/slotN", N counting the non-healing abilities, which the hero uses on a tap) and the
 	/// healing one ("heal_slot"), the hired friend's portrait, and the buttons that open the bag,
-	/// mailbox, offers, chat, friends, map, pause and debug windows. drag_surf takes items dragged
+	/// mailbox, offers, chat, friends, map, pause and (in a development build) debug windows. drag_surf takes items dragged
 	/// out of windows onto the ground; btn_bag is where collected loot flies to.
 	/// </summary>
 	public class MainUI : UIWindow<MainUI> {
@@ -36,6 +36,7 @@ namespace game {
 			bool in_town = G.self.IsInTown();
 			GetChild("btn_map").SetActive(in_town);
 			GetChild("btn_pause").SetActive(!in_town);
+			GetChild("btn_debug").SetActive(Debug.isDebugBuild);
 
 			drag_surf = GetChild("drag_surf");
 			drag_surf.SetActive(false);

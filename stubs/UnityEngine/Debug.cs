@@ -29,6 +29,9 @@ namespace UnityEngine
 		public static void LogException(Exception exception) { Write("Exception", exception, LogType.Exception); }
 
 
+		// A development build: the player setting UNITY_DEVELOPMENT_BUILD=1; off by default, as in a release build.
+		public static bool isDebugBuild { get { return Environment.GetEnvironmentVariable("UNITY_DEVELOPMENT_BUILD") == "1"; } }
+
 		// Lines are drawn in the editor's scene view only; the player draws nothing.
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) {}
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) {}
