@@ -88,6 +88,14 @@ static class GameWorld
 		button.SendMessage("OnClick");
 	}
 
+	// The keys typed, one a frame.
+	public static void Type(params KeyCode[] keys)
+	{
+		foreach(KeyCode k in keys)
+			EngineLoop.QueueKey(k);
+		Frames(keys.Length + 1, () => false);
+	}
+
 	// The window, once open and started.
 	public static T Wait<T>(int frames = 600) where T : UIWindowBase
 	{

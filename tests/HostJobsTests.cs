@@ -244,7 +244,7 @@ public class HostJobsTests
 		try
 		{
 			System.DateTime before = System.DateTime.UtcNow;
-			G.self.gameObject.SendMessage("OnApplicationPause", true);
+			EngineLoop.ApplicationPause(true);
 			// (Other tests' jobs may have their own notices.)
 			UM_LocalNotification notice = Assert.Single(os.scheduled, n => n.title == "Equipment upgrade complete!");
 			// On the game's clock.
@@ -254,7 +254,7 @@ public class HostJobsTests
 
 			// Back long before it: the notice goes, and the return counts as an organic one.
 			int organic = bitstats.Client.started.features.Count(f => f.name == "/return/organic");
-			G.self.gameObject.SendMessage("OnApplicationPause", false);
+			EngineLoop.ApplicationPause(false);
 			Assert.Empty(os.scheduled);
 			Assert.Equal(organic + 1, bitstats.Client.started.features.Count(f => f.name == "/return/organic"));
 		}
@@ -357,13 +357,15 @@ public class HostJobsTests
 		other.req.prev_version = G.REMOTE_STATE_VERSION;
 		Assert.Equal(EnumRpcError.SUCCESS, StartTests.Call(other).rsp.error);
 
-		// This one's save is refused, and the error goes to the error log.
+		// This one's save (as the app goes to the background) is refused, and the error goes to
+		// the error log.
 		uint version = G.REMOTE_STATE_VERSION;
 		System.Collections.Generic.List<string> log = GameWorld.host.state.remote_log;
 		int logged;
 		lock (GameWorld.host.state)
 			logged = log.Count;
-		G.self.TrySave(false);
+		EngineLoop.ApplicationPause(true);
+		EngineLoop.ApplicationPause(false);
 		GameWorld.Frames(300, () => { lock (GameWorld.host.state) return log.Count > logged; });
 		lock (GameWorld.host.state)
 		{

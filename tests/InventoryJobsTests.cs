@@ -134,15 +134,19 @@ public class InventoryJobsTests : KeepsTheBag
 			UILabel typed = nw.GetChild("txt_name").GetComponent<UILabel>();
 			Assert.Equal(old, typed.text);
 
-			typed.text = "";
+			// Tapped, the field takes the keys typed: all erased, the name is refused.
+			UICamera.Tap(typed.gameObject);
+			for (int i = 0; i < old.Length; i++)
+				GameWorld.Type(KeyCode.Backspace);
+			Assert.Equal("", typed.text);
 			Click(nw.GetChild("ok_btn"));
 			Assert.Equal(old, G.self.player.name);
 			Assert.NotNull(UI.Find<NameUI>());
 
-			typed.text = "Bertrand";
+			GameWorld.Type(KeyCode.B, KeyCode.E, KeyCode.R, KeyCode.T);
 			Click(nw.GetChild("ok_btn"));
-			Assert.Equal("Bertrand", G.self.player.name);
-			Assert.Equal("Bertrand", (string)G.self.pmemory.Get(new VarName("PLAYER_NAME")));
+			Assert.Equal("bert", G.self.player.name);
+			Assert.Equal("bert", (string)G.self.pmemory.Get(new VarName("PLAYER_NAME")));
 			GameWorld.Frames(3, () => false);
 			Assert.Null(UI.Find<NameUI>());
 		}

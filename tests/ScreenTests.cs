@@ -24,7 +24,8 @@ public class ScreenTests : KeepsTheBag
 
 	internal static void DoubleClick(GameObject go)
 	{
-		UIEventListener.Get(go).onDoubleClick(go);
+		UICamera.Tap(go);
+		UICamera.Tap(go);
 	}
 
 	internal static uint Count(uint proto_id)
@@ -141,12 +142,13 @@ public class ScreenTests : KeepsTheBag
 			int jobs = p.craft_prod.jobs.Count;
 
 			// The blacksmith's window, as the town opens it; the sword is picked for the upgrade and
-			// two helmets go in as its ingredients, each by a double tap in the bag.
+			// two helmets go in as its ingredients, by a double tap in the bag and by a drag from it.
 			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
 			Inventory bag = ui.ev.inv_view.inv;
 			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, sword_id, (int)sword.level)]);
-			for (int n = 0; n < 2; n++)
-				DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, helmet_id)]);
+			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, helmet_id)]);
+			UICamera.DragStart(ui.ev.inv_view.slots[SlotOf(bag, helmet_id)]);
+			UICamera.Drop(ui.GetChild("craft_list/upgrade/drag_surf"));
 			uint cost = uint.Parse(ui.GetChild("craft_list/upgrade/txt_gold").GetComponent<UILabel>().text);
 			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
 			GameWorld.Frames(3, () => false);

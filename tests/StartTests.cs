@@ -127,11 +127,12 @@ public class StartTests
 		Assert.Equal(items, remote.rsp.data.collections.items.Count);
 
 		// The program starts again: the same player is back in the town, as he was saved, in
-		// French; Escape asks before he quits.
+		// French; Escape asks before he quits, and the quit's save reaches the server.
 		string output;
+		uint saved = GameWorld.host.state.ById(id).version;
 		try
 		{
-			output = RunPlayer("frames 600\nscreen\nkey Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 5\nscreen\n");
+			output = RunPlayer("frames 600\nscreen\nkey Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 30\nscreen\n");
 		}
 		finally
 		{
@@ -152,6 +153,10 @@ public class StartTests
 		var sounds = new UserSettings();
 		sounds.Load(game.world.settings);
 		Assert.False(sounds.GetBool((uint)EnumUserSetting.ENABLE_SOUNDS, 1));
+		Assert.Equal(saved + 1, GameWorld.host.state.ById(id).version);
+		// This game's copy goes to the server over the other one's.
+		G.self.TrySave(true);
+		GameWorld.FramesUntil(300, () => G.REMOTE_STATE_VERSION == saved + 2);
 	}
 
 	static int FreePort()

@@ -145,7 +145,7 @@ public class TownJobsTests : KeepsTheBag
 			// The game going to the background schedules a notice for the job.
 			var notices = UM_NotificationController.instance.scheduled;
 			notices.Clear();
-			G.self.gameObject.SendMessage("OnApplicationPause", true);
+			EngineLoop.ApplicationPause(true);
 			Assert.Contains(notices, n => n.title == "Equipment upgrade complete!");
 
 			// Sped up for diamonds it is done at once.
@@ -155,7 +155,7 @@ public class TownJobsTests : KeepsTheBag
 			Assert.True(job.ready);
 			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
 			Assert.DoesNotContain(notices, n => n.title == "Equipment upgrade complete!");
-			G.self.gameObject.SendMessage("OnApplicationPause", false);
+			EngineLoop.ApplicationPause(false);
 			GameWorld.Frames(3, () => false);
 			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
 			GameWorld.Frames(3, () => false);

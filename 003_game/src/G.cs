@@ -1534,6 +1534,14 @@ namespace game
                 SaveLocal();
                 TrySave(false);
             }
+            StartCoroutine(QuitAfterSave());
+        }
+
+        // The app ends once the save to the server is done.
+        IEnumerator QuitAfterSave()
+        {
+            while (saving_remote)
+                yield return null;
             Application.Quit();
         }
 

@@ -1,7 +1,8 @@
 // Stands in for NGUI's UICamera: turns the pointer into UI events. The object under the pointer
 // (found by a ray from the camera; fallThrough when none) gets OnPress(true/false), OnClick,
 // OnDoubleClick, and while the pointer moves pressed OnDragStart, OnDrag(delta), OnDragEnd, and
-// the object under the release point OnDrop(dragged).
+// the object under the release point OnDrop(dragged). The player's stand-in may name the objects
+// instead (Tap, DragStart, Drop): its widgets have no place on the screen.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -69,47 +70,76 @@ public class UICamera : MonoBehaviour
 		Vector2 pos = Input.mousePosition;
 
 		if (Input.GetMouseButtonDown(0))
-		{
-			hoveredObject = Raycast(pos) ?? fallThrough;
-			pressedObject = hoveredObject;
-			pressPosition = pos;
-			lastTouchPosition = pos;
-			Notify(pressedObject, "OnPress", true);
-		}
+			Press(Raycast(pos) ?? fallThrough, pos);
 		else if (Input.GetMouseButton(0) && pressedObject != null)
-		{
-			Vector2 delta = pos - lastTouchPosition;
-			if (draggedObject == null && (pos - pressPosition).magnitude > mouseDragThreshold)
-			{
-				draggedObject = pressedObject;
-				Notify(draggedObject, "OnDragStart");
-			}
-			if (draggedObject != null && delta != Vector2.zero)
-				Notify(draggedObject, "OnDrag", delta);
-			lastTouchPosition = pos;
-		}
-
+			Move(pos);
 		if (Input.GetMouseButtonUp(0) && pressedObject != null)
+			Release(Raycast(pos) ?? fallThrough);
+	}
+
+	static void Press(GameObject go, Vector2 pos)
+	{
+		hoveredObject = go;
+		pressedObject = go;
+		pressPosition = pos;
+		lastTouchPosition = pos;
+		Notify(pressedObject, "OnPress", true);
+	}
+
+	static void Move(Vector2 pos)
+	{
+		Vector2 delta = pos - lastTouchPosition;
+		if (draggedObject == null && (pos - pressPosition).magnitude > mouseDragThreshold)
 		{
-			GameObject pressed = pressedObject;
-			pressedObject = null;
-			hoveredObject = Raycast(pos) ?? fallThrough;
-			Notify(pressed, "OnPress", false);
-			if (draggedObject != null)
-			{
-				GameObject dragged = draggedObject;
-				draggedObject = null;
-				Notify(hoveredObject, "OnDrop", dragged);
-				Notify(dragged, "OnDragEnd");
-			}
-			else if (hoveredObject == pressed)
-			{
-				Notify(pressed, "OnClick");
-				if (lastClickObject == pressed && Time.realtimeSinceStartup - lastClickTime < 0.25f)
-					Notify(pressed, "OnDoubleClick");
-				lastClickObject = pressed;
-				lastClickTime = Time.realtimeSinceStartup;
-			}
+			draggedObject = pressedObject;
+			Notify(draggedObject, "OnDragStart");
 		}
+		if (draggedObject != null && delta != Vector2.zero)
+			Notify(draggedObject, "OnDrag", delta);
+		lastTouchPosition = pos;
+	}
+
+	static void Release(GameObject go)
+	{
+		GameObject pressed = pressedObject;
+		pressedObject = null;
+		hoveredObject = go;
+		Notify(pressed, "OnPress", false);
+		if (draggedObject != null)
+		{
+			GameObject dragged = draggedObject;
+			draggedObject = null;
+			Notify(hoveredObject, "OnDrop", dragged);
+			Notify(dragged, "OnDragEnd");
+		}
+		else if (hoveredObject == pressed)
+		{
+			Notify(pressed, "OnClick");
+			if (lastClickObject == pressed && Time.realtimeSinceStartup - lastClickTime < 0.25f)
+				Notify(pressed, "OnDoubleClick");
+			lastClickObject = pressed;
+			lastClickTime = Time.realtimeSinceStartup;
+		}
+	}
+
+	/// <summary>A press and release on the object: two in a row are a double-click.</summary>
+	public static void Tap(GameObject go)
+	{
+		Press(go, Input.mousePosition);
+		Release(go);
+	}
+
+	/// <summary>A press on the object and a move past the drag threshold.</summary>
+	public static void DragStart(GameObject go)
+	{
+		Press(go, Input.mousePosition);
+		Move(pressPosition + new Vector2(2f * mouseDragThreshold, 0f));
+	}
+
+	/// <summary>The release of the press over the object.</summary>
+	public static void Drop(GameObject go)
+	{
+		if (pressedObject != null)
+			Release(go);
 	}
 }

@@ -1,5 +1,6 @@
 // Stands in for Ultimate Mobile's notifications: registering the device for push hands back a
-// token, made once per run; local notifications are kept as a schedule in memory.
+// token, made once per run; local notifications are kept as a schedule in memory, and the log
+// shows each one scheduled and their cancelling (the device's notices).
 using System;
 using System.Collections.Generic;
 
@@ -45,6 +46,7 @@ public class UM_NotificationController : SA_Singleton<UM_NotificationController>
     {
         var n = new UM_LocalNotification { id = ++last_id, title = title, message = message, fire_time = DateTime.UtcNow.AddSeconds(seconds) };
         scheduled.Add(n);
+        UnityEngine.Debug.Log("local notification in " + seconds + " s: " + title + " " + message);
         return n.id;
     }
 
@@ -55,6 +57,8 @@ public class UM_NotificationController : SA_Singleton<UM_NotificationController>
 
     public void CancelAllLocalNotifications()
     {
+        if (scheduled.Count > 0)
+            UnityEngine.Debug.Log("local notifications cancelled: " + scheduled.Count);
         scheduled.Clear();
     }
 }

@@ -513,5 +513,12 @@ namespace UnityEngine
 		public static void QueueTap(float x, float y) { Input.QueueTap(x, y); }
 		// The key reads as pressed (GetKeyDown) for the next frame.
 		public static void QueueKey(KeyCode key) { Input.QueueKey(key); }
+
+		// The app goes to the background (true) or comes back (false): the scripts get OnApplicationPause.
+		public static void ApplicationPause(bool paused)
+		{
+			foreach(GameObject go in AllSceneObjectsSnapshot())
+				go.SendMessage("OnApplicationPause", paused, SendMessageOptions.DontRequireReceiver);
+		}
 	}
 }

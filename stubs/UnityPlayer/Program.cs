@@ -1,5 +1,6 @@
 // Stands in for the Unity player: builds the first scene, runs the frames and delivers the
-// user's input (frames N, tap X Y, click PATH, key NAME, screen) from a command file or stdin.
+// user's input (frames N, tap X Y, click PATH, doubleclick PATH, drag PATH PATH, key NAME, pause,
+// resume, screen) from a command file or stdin.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -65,16 +66,41 @@ namespace UnityPlayer
 					EngineLoop.QueueTap(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
 					break;
 				case "click":
+				case "doubleclick":
 					GameObject go = FindActive(rest);
 					if(go == null)
 						Console.WriteLine("no active object at " + rest);
 					else
-						go.SendMessage("OnClick");
+					{
+						UICamera.Tap(go);
+						if(p[0] == "doubleclick")
+							UICamera.Tap(go);
+					}
+					break;
+				case "drag":
+					string[] ends = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+					if(ends.Length != 2) throw new FormatException("drag PATH PATH");
+					GameObject from = FindActive(ends[0]);
+					if(from == null)
+					{
+						Console.WriteLine("no active object at " + ends[0]);
+						break;
+					}
+					UICamera.DragStart(from);
+					// The drop target is found once the drag started (a drag may show it).
+					GameObject to = FindActive(ends[1]);
+					if(to == null)
+						Console.WriteLine("no active object at " + ends[1]);
+					UICamera.Drop(to ?? UICamera.fallThrough);
 					break;
 				case "key":
 					KeyCode k;
 					if(!Enum.TryParse(rest, true, out k)) throw new FormatException("no key " + rest);
 					EngineLoop.QueueKey(k);
+					break;
+				case "pause":
+				case "resume":
+					EngineLoop.ApplicationPause(p[0] == "pause");
 					break;
 				case "screen":
 					PrintScreen();
