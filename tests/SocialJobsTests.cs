@@ -335,6 +335,10 @@ public class SocialJobsTests
 		GameWorld.FramesUntil(120, () => UI.Find<FriendInfoUI>() != null);
 		GameWorld.Frames(3, () => false);
 		Assert.Equal(row.GetText("txt_gold_amount"), UI.Find<FriendInfoUI>().gameObject.GetText("front/window/friend_panel/txt_gold"));
+		// Its chat button opens the chat (a private one with her).
+		GameWorld.Press(UI.Find<FriendInfoUI>().GetChild("front/window/friend_panel/chat_btn"));
+		GameWorld.Wait<ChatUI>(120);
+		UI.Close<ChatUI>();
 		UI.Close<FriendInfoUI>();
 		UI.Close<FriendsUI>();
 	}

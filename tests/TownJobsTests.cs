@@ -251,13 +251,13 @@ public class TownJobsTests : KeepsTheBag
 
 			// One coin short: nothing starts and the window stays.
 			SetGold(next.cost - 1);
-			up.gameObject.SendMessage("OnUpgrade", up.gameObject);
+			GameWorld.Press(up.GetChild("upgrade_btn"));
 			Assert.False(p.mana_drain_prod.is_upgrading);
 			Assert.Equal(next.cost - 1, Count((uint)EnumStock.GOLD));
 			UI.Close<GoldBuyUI>();
 
 			SetGold(next.cost);
-			up.gameObject.SendMessage("OnUpgrade", up.gameObject);
+			GameWorld.Press(up.GetChild("upgrade_btn"));
 			Assert.True(p.mana_drain_prod.is_upgrading);
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
 

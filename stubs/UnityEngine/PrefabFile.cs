@@ -2,7 +2,8 @@
 // resources sets up the placeholder that Resources.Load builds for that prefab. Each node names its
 // children by path ("children": { "paths/path_1": {...} }), their local "position" and "rotation"
 // (Euler degrees), and the editor-set values of their components ("Camera": { "orthographic": true },
-// "game.CamPath": { "points": [[0, 10, -20], [30, 10, -20]] }). Everything else stays a placeholder.
+// "game.CamPath": { "points": [[0, 10, -20], [30, 10, -20]] }); a field holding an object names it by
+// its path from the prefab's root ("" is the root). Everything else stays a placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,6 +14,8 @@ namespace UnityEngine
 {
 	internal static class PrefabFile
 	{
+		static Transform s_root;
+
 		internal static string Find(string path)
 		{
 			string f = Path.Combine(Application.dataPath, "Resources", path + ".prefab.json");
@@ -25,6 +28,7 @@ namespace UnityEngine
 			using(JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), opts))
 			{
 				GameObject go = Placeholders.MakeAsset(name);
+				s_root = go.transform;
 				EngineLoop.s_building_asset++;
 				try
 				{
@@ -104,6 +108,7 @@ namespace UnityEngine
 					arr.SetValue(list[i], i);
 				return arr;
 			}
+			if(type == typeof(GameObject)) return Placeholders.MakePath(s_root, v.GetString()).gameObject;
 			if(type.IsEnum) return Enum.Parse(type, v.GetString());
 			if(type == typeof(string)) return v.GetString();
 			if(type == typeof(bool)) return v.GetBoolean();
