@@ -114,6 +114,14 @@ public class HostJobsTests
 			Assert.Equal("Unknown error. Please try again.", Text(Window<ErrorMessageUI>(), "txt_description"));
 			Assert.DoesNotContain(Assets.brefs.Keys, d => d.dlc == "grove");
 			UI.Close<ErrorMessageUI>();
+			// Its download fails the same way: told, the window closes and the job is let go.
+			G.self.TryGoToLocation(grove);
+			ScreenTests.Click(Window<DownloadUI>().gameObject.GetChild("download_btn"));
+			GameWorld.Frames(300, () => UI.Find<ErrorMessageUI>() != null);
+			Assert.Equal("Unknown error. Please try again.", Text(Window<ErrorMessageUI>(), "txt_description"));
+			Assert.Null(UI.Find<DownloadUI>());
+			Assert.True(G.self.dlc_task.empty);
+			UI.Close<ErrorMessageUI>();
 			GameWorld.host.cdn_root = shipped;
 
 			// Its pack is not here yet: the download window asks first.

@@ -30,6 +30,9 @@ namespace game {
 			if (!G.self.dlc_task.empty) {
 				if (G.self.dlc_task.busy) {
 					txt_progress.SetText(string.Format("{0:0.00}/{1:0.00} mb", G.self.dlc_task.loaded_mb, G.self.dlc_task.total_mb));
+				} else if (G.self.dlc_task.error != null) {
+					// A failed job: the full window tells why.
+					OnToggle(null);
 				} else {
 					txt_progress.SetText(L.T("Download Complete"));
 					spinner.GetComponent<TweenRotation>().enabled = false;

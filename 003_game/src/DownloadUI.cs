@@ -62,6 +62,13 @@ namespace game {
 				// frame.
 				if (first_time_done) {
 					first_time_done = false;
+					// A failed job is let go: the player is told why and may start it again.
+					if (G.self.dlc_task.error != null) {
+						DLCErrorMessage.Show(G.self.dlc_task.error);
+						G.self.dlc_task.Take();
+						CloseSelf();
+						return;
+					}
 					txt_text.SetText(string.Format(L.T("Download complete, you can enter {0}"), loc_name));
 					spinner.GetComponent<TweenRotation>().enabled = false;
 					hide_btn.SetActive(false);
