@@ -278,8 +278,9 @@ public class SocialJobsTests
 		ReturnToTown();
 		Assert.False(Unlocked("visit_town"));
 
+		// In the town the HUD opens the options.
 		UI.Close<OptionsUI>();
-		UI.Open<OptionsUI>();
+		GameWorld.Press(UI.Find<MainUI>().GetChild("btn_options"));
 		GameWorld.FramesUntil(120, () => UI.Find<OptionsUI>() != null);
 		GameWorld.Frames(3, () => false);
 		OptionsUI ui = UI.Find<OptionsUI>();

@@ -6,8 +6,8 @@ namespace game {
 	/// The HUD that G keeps open in the town and in locations: the hero's ability slots
 	/// ("slots/slotN", N counting the non-healing abilities, which the hero uses on a tap) and the
 	/// healing one ("heal_slot"), the hired friend's portrait, and the buttons that open the bag,
-	/// mailbox, offers, chat, friends, map, pause and debug windows. drag_surf takes items dragged
-	/// out of windows onto the ground; btn_bag is where collected loot flies to.
+	/// mailbox, offers, chat, friends, map, pause (options in the town) and debug windows. drag_surf
+	/// takes items dragged out of windows onto the ground; btn_bag is where collected loot flies to.
 	/// </summary>
 	public class MainUI : UIWindow<MainUI> {
 		public static readonly string[] PREFABS = new string[] { "main_ui", "item_icons_Atlas" };
@@ -31,11 +31,14 @@ namespace game {
 			MakeButton("btn_friends", OnFriends);
 			MakeButton("btn_map", OnMap);
 			MakeButton("btn_pause", OnPause);
+			MakeButton("btn_options", UI.ShowOptions);
 			MakeButton("btn_debug", OnDebug);
 			HandleLanguageChange();
 			bool in_town = G.self.IsInTown();
 			GetChild("btn_map").SetActive(in_town);
 			GetChild("btn_pause").SetActive(!in_town);
+			// In the town, where there is no pause, Options open from the HUD.
+			GetChild("btn_options").SetActive(in_town);
 
 			drag_surf = GetChild("drag_surf");
 			drag_surf.SetActive(false);
@@ -57,6 +60,7 @@ namespace game {
 			ChildText("btn_friends/txt_friends", L.T("Friends"));
 			ChildText("btn_map/txt_map", L.T("Map"));
 			ChildText("btn_pause/txt_pause", L.T("Pause"));
+			ChildText("btn_options/txt_options", L.T("Options"));
 			ChildText("btn_debug/txt_debug", L.T("Debug"));
 		}
 
