@@ -343,4 +343,21 @@ public class SocialJobsTests
 		UI.Close<FriendInfoUI>();
 		UI.Close<FriendsUI>();
 	}
+
+	[Fact]
+	public void AnotherPlayerOnlineIsAmongTheStrangersTheTavernOffersOnceTheTownIsEntered()
+	{
+		// He has just played; the town entered anew looks up who is online.
+		Call(new RPC_CREATE_PLAYER());
+		ReturnToTown();
+		GameWorld.FramesUntil(300, () => Stranger.info.Count > 0);
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		FriendsUI ui = UI.Find<FriendsUI>();
+		ScreenTests.Click(ui.GetChild("party/tab3"));
+		Assert.Equal(Stranger.info[0].name.UnescapeName(), ui.gameObject.GetText("party/stranger_tab/grid_card/card/txt_name"));
+		UI.Close<FriendsUI>();
+	}
 }

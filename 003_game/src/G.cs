@@ -1204,6 +1204,9 @@ namespace game
                     ArenaUI.Show(true);
                 else if (IsInTown())
                     PvpArena.Login();
+                // The strangers offered in the tavern and the arena are the players online now.
+                if (IsInTown())
+                    StartCoroutine(Stranger.Request());
                 if (BOT_RUNNING)
                 {
                     // Leaving a location reboots the hero's brain: the bot goes on in the new one.
