@@ -73,6 +73,15 @@ public class DebugPanelTests
 			Assert.True(remote.isSuccess());
 			Assert.Equal(G.self.player.xp.level, (int)remote.rsp.data.player.level);
 
+			// A new hero's gear averages level 0: the stranger who joins him is of level 1.
+			uint avg = G.self.player.combat.avg_level;
+			G.self.player.combat.avg_level = 0;
+			Press(panel, "Spawn Stranger");
+			G.self.player.combat.avg_level = avg;
+			Character morgan = G.self.units.OfType<Character>().Single(c => c.name == "Morgan");
+			Assert.Equal(1, morgan.xp.level);
+			Stranger.Remove(morgan);
+
 			// The hero stuns himself for a while.
 			Press(panel, "Stun self");
 			GameWorld.Frames(30, () => G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));

@@ -146,7 +146,7 @@ namespace game
             get
             {
                 // Zero means unknown, so the level is taken from the summary, which itself reads
-                // level; the dummy is then set up with level 0.
+                // level: a profile made without a summary needs a level above 0.
                 if (_level == 0)
                     _level = summary.level;
                 return _level;

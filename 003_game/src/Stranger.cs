@@ -135,11 +135,12 @@ namespace game
         }
 
         /// <summary>
-        /// Debug: a generated stranger of the player's level fights beside the player.
+        /// Debug: a generated stranger of the player's level fights beside the player (a hero whose
+        /// gear averages below level 1 gets a level-1 stranger: no gear is made for level 0).
         /// </summary>
         public static Character SpawnTestStranger(EnumWeaponType weapon_type, string name)
         {
-            uint level = (uint)G.self.player.combat.avg_level;
+            uint level = System.Math.Max(1u, (uint)G.self.player.combat.avg_level);
             FriendInfo finfo = FriendInfo.Make((uint)Random.Range(1000, 10000), name, level, MakeEquipment(level, weapon_type));
             Character c = FriendHelper.Create(finfo, "@unit/character/stranger", EnumParty.FRIEND, true);
             c.Wakeup();
