@@ -278,8 +278,9 @@ public class SocialJobsTests
 		ReturnToTown();
 		Assert.False(Unlocked("visit_town"));
 
+		// In the town the HUD opens the options.
 		UI.Close<OptionsUI>();
-		UI.Open<OptionsUI>();
+		GameWorld.Press(UI.Find<MainUI>().GetChild("btn_options"));
 		GameWorld.FramesUntil(120, () => UI.Find<OptionsUI>() != null);
 		GameWorld.Frames(3, () => false);
 		OptionsUI ui = UI.Find<OptionsUI>();
@@ -335,7 +336,28 @@ public class SocialJobsTests
 		GameWorld.FramesUntil(120, () => UI.Find<FriendInfoUI>() != null);
 		GameWorld.Frames(3, () => false);
 		Assert.Equal(row.GetText("txt_gold_amount"), UI.Find<FriendInfoUI>().gameObject.GetText("front/window/friend_panel/txt_gold"));
+		// Its chat button opens the chat (a private one with her).
+		GameWorld.Press(UI.Find<FriendInfoUI>().GetChild("front/window/friend_panel/chat_btn"));
+		GameWorld.Wait<ChatUI>(120);
+		UI.Close<ChatUI>();
 		UI.Close<FriendInfoUI>();
+		UI.Close<FriendsUI>();
+	}
+
+	[Fact]
+	public void AnotherPlayerOnlineIsAmongTheStrangersTheTavernOffersOnceTheTownIsEntered()
+	{
+		// He has just played; the town entered anew looks up who is online.
+		Call(new RPC_CREATE_PLAYER());
+		ReturnToTown();
+		GameWorld.FramesUntil(300, () => Stranger.info.Count > 0);
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		FriendsUI ui = UI.Find<FriendsUI>();
+		ScreenTests.Click(ui.GetChild("party/tab3"));
+		Assert.Equal(Stranger.info[0].name.UnescapeName(), ui.gameObject.GetText("party/stranger_tab/grid_card/card/txt_name"));
 		UI.Close<FriendsUI>();
 	}
 }
