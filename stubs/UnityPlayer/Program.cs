@@ -70,6 +70,8 @@ namespace UnityPlayer
 					GameObject go = FindActive(rest);
 					if(go == null)
 						Console.WriteLine("no active object at " + rest);
+					else if(!Touchable(go))
+						Console.WriteLine("the touch passes through " + rest + " (its collider is off)");
 					else
 					{
 						UICamera.Tap(go);
@@ -81,9 +83,9 @@ namespace UnityPlayer
 					string[] ends = rest.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 					if(ends.Length != 2) throw new FormatException("drag PATH PATH");
 					GameObject from = FindActive(ends[0]);
-					if(from == null)
+					if(from == null || !Touchable(from))
 					{
-						Console.WriteLine("no active object at " + ends[0]);
+						Console.WriteLine(from == null ? "no active object at " + ends[0] : "the touch passes through " + ends[0] + " (its collider is off)");
 						break;
 					}
 					UICamera.DragStart(from);
@@ -108,6 +110,13 @@ namespace UnityPlayer
 				default:
 					throw new FormatException("unknown command " + p[0]);
 			}
+		}
+
+		// A touch reaches an object unless the collider that catches it is switched off.
+		static bool Touchable(GameObject go)
+		{
+			Collider c = go.GetComponent<Collider>();
+			return c == null || c.enabled;
 		}
 
 		static IEnumerable<Transform> Children(Transform t)
