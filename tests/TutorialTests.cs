@@ -28,11 +28,16 @@ public class TutorialTests
 			Assert.True(G.self.in_tutorial, "a new player does not start in the tutorial");
 			Assert.Equal(G.TUTORIAL_ID, G.self.curr_loc_id);
 			Assert.True(G.self.user_input_req.active, "the tutorial asks for no tap");
+			// Not committed yet, he is not saved: leaving now starts the tutorial again.
+			Assert.False(FS.FileExists(Settings.DATA_FILE));
 
 			// A tap starts the fight; the goblin is pointed at until it falls, then the bag's
 			// button is accented and the hero is named.
 			G.self.GroundPosTap(G.self.player.transform.position + Vector3.right);
 			GameWorld.Frames(900, () => UI.Find<HintAccent>() != null || UI.Find<NameUI>() != null);
+			Assert.NotNull(UI.Find<HintAccent>());
+			// The accent stays for its time (2 s) before the name is asked.
+			GameWorld.Frames(45, () => UI.Find<HintAccent>() == null);
 			Assert.NotNull(UI.Find<HintAccent>());
 			NameUI name_ui = GameWorld.Wait<NameUI>();
 			name_ui.GetChild("txt_name").GetComponent<UILabel>().text = "Ayla";
@@ -42,6 +47,7 @@ public class TutorialTests
 
 			// The new player is saved on the server with his name.
 			GameWorld.Frames(300, () => G.REMOTE_STATE_VERSION != saved);
+			Assert.True(FS.FileExists(Settings.DATA_FILE));
 			var remote = new RPC_GET_WORLD();
 			remote.req.ticket = G.RPC_TICKET;
 			remote.req.player_id = G.PLAYER_ID;

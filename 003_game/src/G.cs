@@ -709,7 +709,8 @@ namespace game
 
         public void SaveLocal()
         {
-            if (player == null)
+            // A new player is kept only once committed (CommitNewPlayer).
+            if (player == null || is_new_player)
                 return;
             save_local_stamp = Time.realtimeSinceStartup;
             StateHelper.SaveToFile(SaveGame(), Settings.DATA_FILE, Sekret());
@@ -720,7 +721,7 @@ namespace game
         /// </summary>
         public void TrySaveLocal()
         {
-            if (player == null || changing_location)
+            if (player == null || changing_location || is_new_player)
                 return;
             if (save_local_stamp >= 0f && Time.realtimeSinceStartup - save_local_stamp < SAVE_LOCAL_INTERVAL)
                 return;
@@ -867,6 +868,7 @@ namespace game
         {
             if (self == null || self.player == null)
                 return;
+            self.is_new_player = false;
             self.player.CommitAndSaveItems();
             self.SaveLocal();
             self.TrySave(true);
@@ -1623,7 +1625,8 @@ namespace game
             chat_client.Enable();
             Push.Init();
             yield return StartCoroutine(GoToLocation(conf.EntryExists(TUTORIAL_ID) && !Settings.SKIP_TUTORIAL ? TUTORIAL_ID : TOWN_ID));
-            CommitNewPlayer();
+            if (!in_tutorial)
+                CommitNewPlayer();
         }
 
         /// <summary>
