@@ -174,13 +174,21 @@ public class WorldFlowTests
 		// (what other tests' plays leave for the window to show)
 		ts.ResetDifficultyUnlocked();
 		ts.ResetCompletedDifficulty();
-		Economics.Reward(EnumEventContext.DUNGEON_PLAY, KEYSTONE, 1);
 
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
 		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("treasure_fields"));
 		TreasureSearchInfoUI info = GameWorld.Wait<TreasureSearchInfoUI>();
-		uint keys = Amount(KEYSTONE);
 		GameWorld.Press(info.GetChild("level_info/btn_play"));
+		// Without a keystone, nor the diamonds to buy one: the shortfall is shown.
+		TownJobsTests.SetStock(EnumStock.GEMS, 0);
+		G.self.player.inventory.ConsumeItem(KEYSTONE, Amount(KEYSTONE));
+		GameWorld.Press(info.GetChild("select_room/rooms0").GetChild(1));
+		GameWorld.Press(GameWorld.Wait<KeystonesNeedUI>().GetChild("buy_btn"));
+		Assert.Equal(5, GameWorld.Wait<NoMoneyUI>().lack);
+		UI.Close<NoMoneyUI>();
+		UI.Close<KeystonesNeedUI>();
+		Economics.Reward(EnumEventContext.DUNGEON_PLAY, KEYSTONE, 1);
+		uint keys = Amount(KEYSTONE);
 		GameWorld.Press(info.GetChild("select_room/rooms0").GetChild(1));
 		Assert.Equal(keys - 1, Amount(KEYSTONE));
 		Assert.True(ts.IsInPlay());

@@ -71,9 +71,6 @@ public class KeystonesNeedUI : UIWindow<KeystonesNeedUI> {
 			// can be pressed.
 			onPlayAfterKeystonesExchanged();
 		}
-		else {
-			UI.Open<NoMoneyUI>();
-		}
 	}
 }
 
