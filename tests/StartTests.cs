@@ -186,7 +186,8 @@ public class StartTests
 	public void TheServersNewerCopyWinsAtTheStartAndABannedPlayerIsStopped()
 	{
 		// A new player on a French device of his own: the game speaks his system's language and
-		// keeps the server's time (a day ahead of the device's here).
+		// keeps the server's time (a day ahead of the device's here); his tutorial's fight and
+		// name commit him.
 		GameWorld.Ensure();
 		string device = Path.Combine(Path.GetTempPath(), "device_" + Guid.NewGuid().ToString("N"));
 		uint server_now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
@@ -194,7 +195,7 @@ public class StartTests
 		GameWorld.host.state.clock = () => server_now;
 		try
 		{
-			Assert.Contains("\"Sac\"", RunPlayer("frames 600\nscreen\n", device, "French"));
+			Assert.Contains("\"Sac\"", RunPlayer("frames 200\ntap 640 360\nframes 800\nclick ui_root(Clone)/top_panel/name_window(Clone)/ok_btn\nframes 100\nscreen\n", device, "French"));
 		}
 		finally
 		{
