@@ -213,9 +213,16 @@ public class SocialJobsTests
 		GameObject card = ui.GetChild("battles_tab_root/battles_empty_tab/card1");
 		GameWorld.FramesUntil(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
 		uint rating = PvpArena.pvp_rating;
+		uint version = G.REMOTE_STATE_VERSION;
 		ScreenTests.Click(card.GetChild("hire_btn"));
 		Assert.True(PvpArena.Friend.IsHired());
 		Assert.Equal(100000 - uint.Parse(card.GetText("txt_gold_amount")), Gold());
+		// The hire's save (the copy a restart may restore) holds the gold he has now.
+		GameWorld.FramesUntil(300, () => G.REMOTE_STATE_VERSION != version);
+		var remote = new RPC_GET_WORLD();
+		remote.req.ticket = G.RPC_TICKET;
+		remote.req.player_id = G.PLAYER_ID;
+		Assert.Contains(Call(remote).rsp.data.collections.items, i => i.proto_id == (uint)EnumStock.GOLD && i.list == (uint)EnumItemList.INVENTORY && i.amount == Gold());
 
 		GameObject item = ui.GetChild("battles_tab_root/battles_tab/item1");
 		GameWorld.FramesUntil(600, () => item.activeInHierarchy && item.GetText("txt_name") == "Defender");

@@ -607,6 +607,9 @@ namespace game
         /// </summary>
         public DataWorld SaveWorld()
         {
+            // Outside a level all the hero holds is his (as CommitOwnedItems makes it there).
+            if (!IsInLocation())
+                player.CommitAndSaveItems();
             DataWorld w = new DataWorld();
             w.reset();
             DataPlayer dp = w.player;
