@@ -393,13 +393,15 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 			for (int i = 0; i < rewards.Count; ++i) {
 				InventoryItem res = InventoryItem.Make(rewards[i].proto_id, rewards[i].amount);
 
+				Loot.Kind lk = default(Loot.Kind);
 				// The second generated reward is the bonus one: it gets the Superb Extraction
-				// popup.
+				// popup and the SUPERB loot kind, while the first uses the default kind.
 				if (i == 1) {
 					ShowExtraReward(res);
+					lk = Loot.Kind.SUPERB;
 				}
 
-				Loot.DropCollectFromUI(UI.GetGroundPosition(tfm_local_pos), res, inv);
+				Loot.DropCollectFromUI(UI.GetGroundPosition(tfm_local_pos), res, inv, lk);
 			}
 
 			// Evolver XP uses the rating of the gem's first level entry and its generation.
@@ -444,7 +446,7 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 			InventoryItem reward = wnd.GetComponent<InventoryItemRef>().item;
 
 			Vector3 tfm_local_pos = wnd.transform.TestLocalTranslate(-40, 15, 0);
-			Loot.DropCollectFromUI(UI.GetGroundPosition(tfm_local_pos), reward, inv);
+			Loot.DropCollectFromUI(UI.GetGroundPosition(tfm_local_pos), reward, inv, Loot.Kind.EXTRACTION);
 			wnd.SetActive(false);
 		}
 	}
