@@ -239,7 +239,7 @@ public class HostJobsTests
 		// job's end, moved into the day's allowed hours (9 to 22).
 		Character p = G.self.player;
 		Economics.Reward(EnumEventContext.DEBUG_ADD, Configs.ID("@item/weapon/sword_1"), 1);
-		CraftJob job = p.craft_prod.NewJob(CraftRecipes.GetAll(EnumItemList.EQUIP_RECIPES, p).First());
+		CraftJob job = p.craft_prod.NewJob(CraftRecipes.GetAll(EnumItemList.CRAFTING, p).First());
 		var os = UM_NotificationController.instance;
 		try
 		{
@@ -279,7 +279,7 @@ public class HostJobsTests
 		Economics.Reward(EnumEventContext.DEBUG_ADD, EnumStock.GEMS, 5);
 		uint gems = inv.GetTotalGems();
 		Assert.True(Economics.Spend(EnumEventContext.DEBUG_ADD, EnumStock.GEMS, 3));
-		GameTrack.Track(EnumGameTrack.POTION_MASTER_UPGRADE, 2);
+		GameTrack.Track(EnumGameTrack.POTION_LVL, 2);
 		var queued = new DataGoldLogState();
 		GoldLog.Save(ref queued);
 		DataGoldLog spent = queued.items.Last();
@@ -293,7 +293,7 @@ public class HostJobsTests
 		lock (GameWorld.host.state)
 		{
 			Assert.Contains(me.gold_log, l => l.id == spent.id && l.amount == -3 && l.balance == gems - 3);
-			Assert.Contains(me.game_track, t => t.context == (uint)EnumGameTrack.POTION_MASTER_UPGRADE && t.value == 2);
+			Assert.Contains(me.game_track, t => t.context == (uint)EnumGameTrack.POTION_LVL && t.value == 2);
 		}
 		var track = new DataGameTrackState();
 		GameTrack.Save(ref track);

@@ -12,7 +12,7 @@ public class InventoryJobsTests : KeepsTheBag
 	public void AGeneratedHeroIsGearedForItsClassWithOnePieceOfEachKind()
 	{
 		GameWorld.Ensure();
-		foreach (EnumWeaponType type in new[] { EnumWeaponType.MELEE, EnumWeaponType.ARCHER })
+		foreach (EnumWeaponType type in new[] { EnumWeaponType.MELEE, EnumWeaponType.RANGED })
 		{
 			var gear = new System.Collections.Generic.List<InventoryItem>();
 			foreach (DataItem d in Stranger.MakeEquipment(3, type))
@@ -22,7 +22,7 @@ public class InventoryJobsTests : KeepsTheBag
 			Assert.Contains(cls, gear.Find(i => i.proto is ProtoWeapon).proto.categories);
 			foreach (EnumEquipmentCategory kind in new[] { EnumEquipmentCategory.ARMOR_HELMET, EnumEquipmentCategory.ARMOR_BODY, EnumEquipmentCategory.ARMOR_BOOTS, EnumEquipmentCategory.RING, EnumEquipmentCategory.AMULET })
 				Assert.Single(gear, i => i.proto.categories.Contains(kind));
-			Assert.Equal(type == EnumWeaponType.ARCHER ? 1 : 0, gear.FindAll(i => i.proto is ProtoQuiver).Count);
+			Assert.Equal(type == EnumWeaponType.RANGED ? 1 : 0, gear.FindAll(i => i.proto is ProtoQuiver).Count);
 		}
 	}
 

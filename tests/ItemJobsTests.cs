@@ -69,7 +69,7 @@ public class ItemJobsTests : KeepsTheBag
 			Assert.True(inv.AddItem(Spawn("@item/armor/helmet_1", 2)).IsEmpty());
 		uint helmets = inv.GetTotalAmount(helmet);
 
-		ProtoCraft recipe = CraftRecipes.GetAll(EnumItemList.EQUIP_RECIPES, p)
+		ProtoCraft recipe = CraftRecipes.GetAll(EnumItemList.CRAFTING, p)
 			.First(r => InventoryItem.Load(r.source).IsCompatible(sword));
 		Assert.Equal((uint)sword.level + 1, recipe.product.level);
 

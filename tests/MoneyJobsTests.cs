@@ -155,7 +155,7 @@ public class MoneyJobsTests
 		Assert.False(dropped());
 		PromoEvents.RollActivityReward(EnumTownActivity.ABILITY_UPGRADE);
 		GameWorld.FramesUntil(30, dropped);
-		Transform mage = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.ELIXIRIST);
+		Transform mage = PromoEvents.GetActivityRewardDropTransform(EnumTownActivity.ABILITY_UPGRADE);
 		Assert.Equal("@unit/town/white_mage", mage.GetComponent<Unit>().proto.strid);
 		Assert.True(Vector3.Distance(G.self.loots.Find(l => l.item.proto_id == gold).transform.position, mage.position) < 3f);
 		// It is picked up by itself.

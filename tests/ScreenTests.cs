@@ -142,7 +142,7 @@ public class ScreenTests : KeepsTheBag
 
 			// The blacksmith's window, as the town opens it; the sword is picked for the upgrade and
 			// two helmets go in as its ingredients, each by a double tap in the bag.
-			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
 			Inventory bag = ui.ev.inv_view.inv;
 			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, sword_id, (int)sword.level)]);
 			for (int n = 0; n < 2; n++)

@@ -120,7 +120,7 @@ public class TownJobsTests : KeepsTheBag
 			int jobs = p.craft_prod.jobs.Count;
 
 			// No ingredients: the rating is offered for diamonds, refused one short, then bought.
-			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
 			Inventory bag = ui.ev.inv_view.inv;
 			for (int i = 0; i < bag.TOTAL_SLOTS; i++)
 				if (bag.GetSlot(i).IsCompatible(sword))

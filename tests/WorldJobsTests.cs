@@ -114,7 +114,7 @@ public class WorldJobsTests
 
 		ConfStockPrice cost = ts.GetDifficultyConf().play_cost;
 		uint keys = Amount(KEYSTONE);
-		Assert.True(Economics.Spend(EnumEventContext.DUNGEON_PASS, cost.stock, cost.amount));
+		Assert.True(Economics.Spend(EnumEventContext.DUNGEON_PLAY, cost.stock, cost.amount));
 		Assert.Equal(keys - cost.amount, Amount(KEYSTONE));
 
 		ts.PlayRewardRoom();

@@ -203,7 +203,6 @@ namespace game
 
 	public enum EnumChestType {
 		CHEST_TOWN = 0,
-		FRIEND = CHEST_FRIEND,
 		CHEST_REGULAR = 1,
 		CHEST_BOSS = 2,
 		CHEST_FRIEND = 3,
@@ -257,8 +256,6 @@ namespace game
 
 	public enum EnumDailyRewardFilter {
 		NONE = 0,
-		DAILY_RNDWEAPON = FOR_RANDOM_WEAPON,
-		DAILY_PLAYERWEAPON = FOR_PLAYER_WEAPON,
 		FOR_RANDOM_WEAPON = 1,
 		FOR_PLAYER_WEAPON = 2,
 	}
@@ -305,49 +302,8 @@ namespace game
 		OFFHAND = 60,
 		QUIVER = 61,
 		FOCUS = 62,
-		// Names the item, loot and crafting code uses for the same categories.
-		MELEE = WEAPON_MELEE,
-		SWORD = WEAPON_MELEE,
-		weapon1 = WEAPON_MELEE,
-		abilityMelee = WEAPON_MELEE,
-		HUD_SLOT_1 = WEAPON_MELEE,
-		ATTACK_SPELL = WEAPON_MELEE,
-		BOW = WEAPON_RANGED,
-		bow = WEAPON_RANGED,
-		bows = WEAPON_RANGED,
-		weapon2 = WEAPON_RANGED,
-		abilityBow = WEAPON_RANGED,
-		HUD_SLOT_2 = WEAPON_RANGED,
-		DEF_SPELL = WEAPON_RANGED,
-		STAFF = WEAPON_MAGIC,
-		wand = WEAPON_MAGIC,
-		weapon3 = WEAPON_MAGIC,
-		abilitySpell = WEAPON_MAGIC,
-		HUD_SLOT_3 = WEAPON_MAGIC,
-		WILD_SPELL = WEAPON_MAGIC,
-		Ability = NONE,
 		BuffSilverlust = 19,
-		armor = ARMOR_BODY,
-		boots = ARMOR_BOOTS,
-		gloves = ARMOR_GLOVES,
-		helm = ARMOR_HELMET,
-		shield = OFFHAND,
-		Shield = SHIELD,
-		CladShield = SHIELD,
-		CeramicShield = SHIELD,
-		MetalShield = SHIELD,
-		Special = SHIELD,
-		swords_shield = SHIELD,
-		axes_shield = FOCUS,
-		ring = RING,
-		SOURCE = FOCUS,
-		bows_quiver = QUIVER,
-		back = QUIVER,
 		RUNE = 63,
-		one_handed = WEAPON_MELEE,
-		two_handed = WEAPON_RANGED,
-		right_handed = WEAPON_MELEE,
-		left_handed = WEAPON_MAGIC,
 	}
 
 	public enum EnumEquipmentSlot {
@@ -363,13 +319,6 @@ namespace game
 		artefact1 = 9,
 		artefact2 = 10,
 		quiver = 11,
-		// Names the equipment code uses for the same slots.
-		NONE = none,
-		NOT_AN_EQUIPMENT = none,
-		SHIELD = left_hand,
-		OFFHAND = quiver,
-		ACCESSORY_1 = artefact1,
-		ACCESSORY_2 = artefact2,
 	}
 
 	public enum EnumEvalOpcode {
@@ -377,8 +326,6 @@ namespace game
 		IDENTIFIER = 2,
 		FUNC = 3,
 		STRING = 4,
-		VAR = IDENTIFIER,
-		FUNCTION = FUNC,
 	}
 
 	/// <summary>
@@ -387,14 +334,7 @@ namespace game
 	/// </summary>
 	public enum EnumEventContext {
 		DEBUG_ADD = 1,
-		// Names the world, pendings and arena code uses for the same contexts.
 		NONE = 0,
-		PENDING = COLLECT_PENDING,
-		TAPJOY = COLLECT_PENDING_TAPJOY,
-		PVP_ARENA = BUY_PVP_ATTEMPT,
-		BuyKeystones = DUNGEON_KEYSTONES_EXCHANGE,
-		TutorialTreasureHunt = DUNGEON_TUTORIAL,
-		DUNGEON_PASS = DUNGEON_PLAY,
 		PURCHASE = 10,
 		EXCHANGE_IN = 20,
 		EXCHANGE_OUT = 30,
@@ -445,11 +385,6 @@ namespace game
 		HIRE_FRIEND_PVP = 460,
 		BUY_PVP_ATTEMPT = 470,
 		RENEW_BOOSTERS = 480,
-		// Names the economy code uses for the same contexts.
-		OTHER_EXCHANGE_OBTAIN = EXCHANGE_IN,
-		OTHER_EXCHANGE_USE = EXCHANGE_OUT,
-		OTHER_RESOURCE_TO_GMONEY_STORE_BUYBACK = BUY_BACK,
-		loot = COLLECT_STOCK,
 	}
 
 	public enum EnumFTextStyle {
@@ -463,21 +398,11 @@ namespace game
 		SET_ITEM = 7,
 		HIT = 8,
 		CRITICAL_HIT = 9,
-		// Names the loot code uses for the same styles.
-		item = INFO,
-		item_gold = GOLD,
-		item_common = COMMON_ITEM,
-		item_uncommon = MAGICAL_ITEM,
-		item_rare = RARE_ITEM,
-		item_epic = UNIQUE_ITEM,
-		item_legend = SET_ITEM,
 	}
 
 	public enum EnumGameTrack {
 		MANA_LVL = 10,
 		POTION_LVL = 20,
-		HT5_MANA_UPGRADE_RANKS = MANA_LVL,
-		POTION_MASTER_UPGRADE = POTION_LVL,
 	}
 
 	public enum EnumGroundType {
@@ -501,15 +426,6 @@ namespace game
 		FREE_SLOTS = 4,
 		BUSY_SLOTS = 5,
 		ABILITY_RATING = 6,
-		// Names the equipment hints use for the same values.
-		ITEM_RATING = RATING,
-		INVENTORY_COST = RATING,
-		GEMS_RATING = ABILITY_RATING,
-		GOLD = GOLD_VALUE,
-		STOCKAMOUNT = SELL_PRICE,
-		ALL = SLOTS,
-		NEW = FREE_SLOTS,
-		INVAVAIL = BUSY_SLOTS,
 	}
 
 	/// <summary>
@@ -534,47 +450,6 @@ namespace game
 		DAILY_REWARD = 13,
 		ABILITY_EXTRACT = 14,
 		INVENTORY_OVERRIDE_ID = 1000,
-		// Names the item, job and recipe code uses for the same lists.
-		none = NONE,
-		unknown = NONE,
-		items = INVENTORY,
-		BACKPACK = INVENTORY,
-		CURRENCY = INVENTORY,
-		RESOURCES = INVENTORY,
-		LOOTBAG = EQUIP,
-		CRAFT = CRAFTING,
-		craft = CRAFTING,
-		EQUIPMENT = CRAFTING,
-		ITEM_CRAFT = CRAFTING,
-		ENCHANT_CRAFT_CACHE = CRAFTING,
-		EQUIP_RECIPES = CRAFTING,
-		ABILITY = ABILITY_UPGRADE,
-		GEM_CRAFT_CACHE = ABILITY_UPGRADE,
-		GEM_RECIPES = ABILITY_UPGRADE,
-		abilities_upgrade = ABILITY_UPGRADE,
-		MANA = MANA_DRAIN,
-		PROCESSOR = MANA_DRAIN,
-		ML_RECIPES = MANA_DRAIN,
-		LIST_MANA_DRAIN = MANA_DRAIN,
-		ABILITY_EXTRACT_MANA = MANA_DRAIN,
-		MANA_DRAIN_CRYSTAL = MANA_UPGRADE,
-		JEWELRY = MANA_UPGRADE,
-		potion_craft = POTION_CRAFT,
-		ITEM_UPGRADE_POTION = POTION_CRAFT,
-		potion_craft_upgrade = POTION_UPGRADE,
-		ABIL_EXTRACT_RECIPES = ABILITY_EXTRACT,
-		LIST_PROD_GEMUPGRADE = ABILITY_EXTRACT,
-		ability_melee = ABILITIES_MELEE,
-		abilities_melee = ABILITIES_MELEE,
-		HUD_1 = ABILITIES_MELEE,
-		ability_ranged = ABILITIES_RANGED,
-		abilities_archer = ABILITIES_RANGED,
-		HUD_2 = ABILITIES_RANGED,
-		ability_magic = ABILITIES_MAGIC,
-		abilities_wizard = ABILITIES_MAGIC,
-		HUD_3 = ABILITIES_MAGIC,
-		REWARD_LOCKBOX = LOCKBOX_REWARD,
-		DAILYREWARDS = DAILY_REWARD,
 		WEAPON_SLOT = 15,
 		ARMOR_SLOT = 16,
 		ITEMS_TAKEN = 17,
@@ -591,20 +466,7 @@ namespace game
 		UNIQUE = 3,
 		LEGENDARY = 4,
 		SET = 5,
-		// Names the item and loot code uses for the same qualities.
-		none = COMMON,
 		invalid = -1,
-		common = MAGICAL,
-		uncommon = RARE,
-		magic = RARE,
-		Magic = MAGICAL,
-		Rare = RARE,
-		epic = UNIQUE,
-		Epic = UNIQUE,
-		legend = LEGENDARY,
-		Legendary = LEGENDARY,
-		oem_legend = SET,
-		artifact = SET,
 	}
 
 	public enum EnumItemType {
@@ -642,8 +504,6 @@ namespace game
 
 	public enum EnumLevelRelativeDifficulty {
 		NONE = 0,
-		ORANGE = HARD,
-		VERY_HARD = NIGHTMARE,
 		VERY_EASY = 1,
 		EASY = 2,
 		NORMAL = 3,
@@ -653,14 +513,6 @@ namespace game
 
 	public enum EnumLimit {
 		dummy = 0,
-		// Names the dungeon, friend, offer and arena code uses for the same limits.
-		REPLAY_DIF_1 = replay_location,
-		REPLAY_DIF_2 = replay_location_2,
-		REPLAY_DIF_3 = replay_location_3,
-		AskAllies = hire_friend,
-		SpecialOffers = special_offer_shown,
-		pvp = pvp_arena_buy_attempt,
-		pvp_revenge = pvp_arena_attack_defeated_again,
 		hire_friend = 1,
 		replay_location = 2,
 		replay_location_2 = 3,
@@ -682,7 +534,6 @@ namespace game
 		pvp_arena_buy_attempt = 19,
 		mana_booster_lockbox = 20,
 		pvp_arena_attack_defeated_again = 21,
-		LOCKBOX = shop_lockbox_reroll,
 	}
 
 	/// <summary>
@@ -746,7 +597,6 @@ namespace game
 		EVASION_BONUS = 50,
 		EVASION_MULT = 51,
 		// Modifiers the upgrade rating leaves out.
-		None = NONE,
 		SOCKET_LEVEL = 60,
 		SOCKET_COUNT_GEM = 61,
 		SOCKET_COUNT_CHARM = 62,
@@ -832,19 +682,6 @@ namespace game
 		/// GROUP_BAD.
 		/// </summary>
 		GROUP_BAD = 272,
-		/// <summary>
-		/// Names the game code uses for the sides: the hero's side (hero, allies, companions,
-		/// summons) and the enemies' side; UNKNOWN is a unit not yet given a side.
-		/// </summary>
-		HERO = 8,
-		ALLY = 32,
-		COMPANION = 32,
-		COMPANIONS = 32,
-		PLAYER_COMPANION = 32,
-		SUMMON = 32,
-		ENEMY = 16,
-		OPPONENT = 16,
-		UNKNOWN = 0,
 	}
 
 	public enum EnumPendingSource {
@@ -985,7 +822,6 @@ namespace game
 		OVERRIDE = 99,
 		DUMMY = 100,
 		// States of chests.
-		INTERACTIVE = INTERACT,
 		READT_TO_INTERACT = 33,
 		OPENING = 34,
 		/// <summary>
@@ -1121,10 +957,6 @@ namespace game
 	/// </summary>
 	public enum EnumStock {
 		GOLD = 108683766,
-		// Names the location, arena and treasure-search code uses for the same stocks.
-		COIN = GOLD,
-		ENERGY_CRYSTAL = GEMS,
-		Ticket = FIELDS_KEYSTONE,
 		XP = 90110385,
 		GEMS = 9211505,
 		GEMS_PAID = 51128752,
@@ -1161,15 +993,6 @@ namespace game
 	/// </summary>
 	public enum EnumTownActivity {
 		ITEM_UPGRADE = 1,
-		// Names the town and promo code uses for the same activities (and their NPCs).
-		BLACKSMITH = ITEM_UPGRADE,
-		Craft = ITEM_UPGRADE,
-		ELIXIRIST = ABILITY_UPGRADE,
-		abilityUpgrade = ABILITY_UPGRADE,
-		ALCHEMIST = POTION_BREW,
-		JEWELLER = MANA_DRAIN,
-		JEWEL = MANA_DRAIN,
-		HIRE_A_FRIEND = FRIEND_HIRE,
 		ABILITY_UPGRADE = 2,
 		POTION_BREW = 4,
 		MANA_DRAIN = 8,
@@ -1201,26 +1024,8 @@ namespace game
 
 	public enum EnumWeaponType {
 		NONE = 0,
-		// Names the friend, arena, avatar and difficulty code uses for the same types.
-		Undefined = NONE,
-		ARCHER = RANGED,
-		Archer = RANGED,
-		ranged = RANGED,
-		BOW = RANGED,
-		WIZARD = MAGIC,
-		Wizard = MAGIC,
-		WAND = MAGIC,
 		MELEE = 1,
 		RANGED = 2,
 		MAGIC = 3,
-		// Names the item and loot code uses for the same types.
-		Melee = MELEE,
-		melee = MELEE,
-		SWORD = MELEE,
-		W1 = MELEE,
-		Ranged = RANGED,
-		archer = RANGED,
-		Magic = MAGIC,
-		wizard = MAGIC,
 	}
 }

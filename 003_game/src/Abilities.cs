@@ -99,17 +99,17 @@ namespace game
         /// </summary>
         public void Load(List<DataItem> data, uint companion_uid = 0)
         {
-            melee_set.LoadNew(data, EnumItemList.ability_melee, (uint)SET_SIZE, companion_uid);
-            ranged_set.LoadNew(data, EnumItemList.ability_ranged, (uint)SET_SIZE, companion_uid);
-            magic_set.LoadNew(data, EnumItemList.ability_magic, (uint)SET_SIZE, companion_uid);
+            melee_set.LoadNew(data, EnumItemList.ABILITIES_MELEE, (uint)SET_SIZE, companion_uid);
+            ranged_set.LoadNew(data, EnumItemList.ABILITIES_RANGED, (uint)SET_SIZE, companion_uid);
+            magic_set.LoadNew(data, EnumItemList.ABILITIES_MAGIC, (uint)SET_SIZE, companion_uid);
             Refresh();
         }
 
         public void Save(List<DataItem> data, uint companion_uid = 0)
         {
-            melee_set.Save(data, null, EnumItemList.ability_melee, companion_uid);
-            ranged_set.Save(data, null, EnumItemList.ability_ranged, companion_uid);
-            magic_set.Save(data, null, EnumItemList.ability_magic, companion_uid);
+            melee_set.Save(data, null, EnumItemList.ABILITIES_MELEE, companion_uid);
+            ranged_set.Save(data, null, EnumItemList.ABILITIES_RANGED, companion_uid);
+            magic_set.Save(data, null, EnumItemList.ABILITIES_MAGIC, companion_uid);
         }
 
         public int Count => all.Count;
@@ -211,15 +211,15 @@ namespace game
 
             current_category = eq.GetWeaponCategory();
 
-            if (current_category == EnumEquipmentCategory.SWORD)
+            if (current_category == EnumEquipmentCategory.WEAPON_MELEE)
             {
                 current_set = melee_set;
             }
-            else if (current_category == EnumEquipmentCategory.BOW)
+            else if (current_category == EnumEquipmentCategory.WEAPON_RANGED)
             {
                 current_set = ranged_set;
             }
-            else if (current_category == EnumEquipmentCategory.STAFF)
+            else if (current_category == EnumEquipmentCategory.WEAPON_MAGIC)
             {
                 current_set = magic_set;
             }
@@ -1004,11 +1004,11 @@ namespace game
         {
             switch (cat)
             {
-                case EnumEquipmentCategory.SWORD:
+                case EnumEquipmentCategory.WEAPON_MELEE:
                     return melee_set;
-                case EnumEquipmentCategory.BOW:
+                case EnumEquipmentCategory.WEAPON_RANGED:
                     return ranged_set;
-                case EnumEquipmentCategory.STAFF:
+                case EnumEquipmentCategory.WEAPON_MAGIC:
                     return magic_set;
             }
             return current_set;

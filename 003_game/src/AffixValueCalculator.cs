@@ -83,22 +83,22 @@ internal static class AffixValueCalculator
         float distance = range.max - range.min;
         switch (quality)
         {
-            case EnumItemQuality.Magic:
+            case EnumItemQuality.MAGICAL:
                 return new ConfRange {
                     min = range.min,
                     max = (float)(range.min + distance * 0.45)
                 };
-            case EnumItemQuality.Rare:
+            case EnumItemQuality.RARE:
                 return new ConfRange {
                     min = (float)(range.min + distance * 0.30),
                     max = (float)(range.min + distance * 0.60)
                 };
-            case EnumItemQuality.Epic:
+            case EnumItemQuality.UNIQUE:
                 return new ConfRange {
                     min = (float)(range.min + distance * 0.55),
                     max = (float)(range.min + distance * 0.85)
                 };
-            case EnumItemQuality.Legendary:
+            case EnumItemQuality.LEGENDARY:
                 return new ConfRange {
                     min = (float)(range.min + distance * 0.80),
                     max = range.max

@@ -61,15 +61,15 @@ namespace game
             }
             var weapon = eslot.item.proto as ProtoWeapon;
             // Swords and unknown weapons share the plain idle pose.
-            if (weapon == null || weapon.animation_weapon == (uint)EnumWeaponType.SWORD) {
+            if (weapon == null || weapon.animation_weapon == (uint)EnumWeaponType.MELEE) {
                 PlayAnim(anim, "idle");
                 return;
             }
-            if (weapon.animation_weapon == (uint)EnumWeaponType.BOW) {
+            if (weapon.animation_weapon == (uint)EnumWeaponType.RANGED) {
                 PlayAnim(anim, "bow_idle");
                 return;
             }
-            if (weapon.animation_weapon == (uint)EnumWeaponType.WAND) {
+            if (weapon.animation_weapon == (uint)EnumWeaponType.MAGIC) {
                 PlayAnim(anim, "staff_idle");
                 return;
             }

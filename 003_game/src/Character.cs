@@ -185,13 +185,13 @@ public class Character : Unit, IReleasable, IReusable
 		potion_prod = ReuseComponent<PotionProduction>();
 
 		craft_prod = ReuseComponent<CraftProduction>();
-		craft_prod.Init(EnumItemList.CRAFT, 3, EnumItemList.NONE);
+		craft_prod.Init(EnumItemList.CRAFTING, 3, EnumItemList.NONE);
 
 		ability_upgrade_prod = ReuseComponent<CraftProduction>();
-		ability_upgrade_prod.Init(EnumItemList.ABILITY, 3, EnumItemList.NONE);
+		ability_upgrade_prod.Init(EnumItemList.ABILITY_UPGRADE, 3, EnumItemList.NONE);
 
 		mana_drain_prod = ReuseComponent<CraftProduction>();
-		mana_drain_prod.Init(EnumItemList.MANA, 3, EnumItemList.MANA_DRAIN_CRYSTAL);
+		mana_drain_prod.Init(EnumItemList.MANA_DRAIN, 3, EnumItemList.MANA_UPGRADE);
 		mana_drain_prod.OnUpgrade = ManaLimit.IncreaseLevel;
 
 		chest = ReuseComponent<Inventory>();
@@ -231,7 +231,7 @@ public class Character : Unit, IReleasable, IReusable
 		Init(_proto);
 		ai.state = EnumScriptState.IGNORE;
 		equipment.auto_load_assets = false;
-		party = EnumParty.ALLY;
+		party = EnumParty.FRIEND;
 
 		if (health_bar != null) {
 			health_bar.SetActive(false);
@@ -459,7 +459,7 @@ public class Character : Unit, IReleasable, IReusable
 		controller.enabled = true;
 		sel_capsule.enabled = true;
 		col_capsule.enabled = true;
-		party = EnumParty.HERO;
+		party = EnumParty.PLAYER;
 		ResetIsStuck();
 
 		combat.MaxHP();
@@ -513,7 +513,7 @@ public class Character : Unit, IReleasable, IReusable
 		controller.enabled = true;
 		sel_capsule.enabled = true;
 		col_capsule.enabled = true;
-		party = EnumParty.HERO;
+		party = EnumParty.PLAYER;
 
 		SetAbilityCooldowns(0);
 		DrinkReviveBooster();

@@ -32,17 +32,17 @@ namespace game
 
         public static void HireMelee()
         {
-            HireFriend(EnumWeaponType.Melee);
+            HireFriend(EnumWeaponType.MELEE);
         }
 
         public static void HireArcher()
         {
-            HireFriend(EnumWeaponType.Ranged);
+            HireFriend(EnumWeaponType.RANGED);
         }
 
         public static void HireWizard()
         {
-            HireFriend(EnumWeaponType.Magic);
+            HireFriend(EnumWeaponType.MAGIC);
         }
 
         // ===================================================================

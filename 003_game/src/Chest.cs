@@ -15,7 +15,7 @@ namespace game
 
         public uint level;
         public bool chest_coop;
-        public bool is_interactive { get { return ai.state == EnumScriptState.INTERACTIVE || ai.state == EnumScriptState.READT_TO_INTERACT; } }
+        public bool is_interactive { get { return ai.state == EnumScriptState.INTERACT || ai.state == EnumScriptState.READT_TO_INTERACT; } }
         public bool is_discoverable = true;
         public Chest.OnInteract onInteract;
         public static readonly uint TOWN_CHEST_ID = Configs.ID("@chest/chest_town");
@@ -32,7 +32,7 @@ namespace game
             ai.Init(proto.script);
             // Chests start interactive. Interact moves them to OPENING, which makes is_interactive
             // false, so a chest opens only once.
-            ai.state  = EnumScriptState.INTERACTIVE;
+            ai.state  = EnumScriptState.INTERACT;
 
             memory    = this.NewComponent<Memory>();
             memory.Init(ai.brain.memory);

@@ -1044,7 +1044,7 @@ namespace game
 
 			// A non-boss, non-character unit never dodges or evades hits from ENEMY-party
 			// attackers. Evasion is checked first, then the melee or ranged dodge chance.
-			if (!flag2 && attacker != null && attacker.party == EnumParty.ENEMY && !flag)
+			if (!flag2 && attacker != null && attacker.party == EnumParty.EVIL && !flag)
 			{
 				return false;
 			}

@@ -711,13 +711,13 @@ namespace game {
 
             string type = "";
             string msg = "";
-            if ( job.type == EnumItemList.EQUIPMENT ) {
+            if ( job.type == EnumItemList.CRAFTING ) {
                 type = L.T("Equipment upgrade complete!");
                 msg = L.T( "'{0}' has been upgraded! Collect it from the Blacksmith", job.product.proto.name );
-            } else if ( job.type == EnumItemList.ABILITY ) {
+            } else if ( job.type == EnumItemList.ABILITY_UPGRADE ) {
                 type = L.T("Ability upgrade complete!");
                 msg = L.T( "'{0}' has leveled up! Collect it from the White Mage", job.product.proto.name );
-            } else if ( job.type == EnumItemList.PROCESSOR ) {
+            } else if ( job.type == EnumItemList.MANA_DRAIN ) {
                 InventoryItem p = job.product;
                 if ( p.proto is ProtoGem ) {
                     type = L.T("Gem extraction complete!");
@@ -726,7 +726,7 @@ namespace game {
                     type = L.T("Mana extraction complete!");
                     msg = L.T("Collect resources from the Jeweler right now!");
                 }
-            } else if ( job.type == EnumItemList.JEWELRY ) {
+            } else if ( job.type == EnumItemList.MANA_UPGRADE ) {
                 type = L.T("Jewelry level improved!");
                 msg = L.T("Mana storage capacity increased.");
                 // Earlier mana jewel notifications are pushed back by this job's duration before

@@ -200,7 +200,7 @@ public static class CostCalc
         }
 
         uint level = LootCalculator.GetPlayerRealLootLevel();
-        float dps = PlayerPowerCalculator.GetRealDPSForLevel((int)level, EnumWeaponType.SWORD);
+        float dps = PlayerPowerCalculator.GetRealDPSForLevel((int)level, EnumWeaponType.MELEE);
         float weaponRating = CalcWeaponRating(dps);
         float gold_per_unit = GetSellPrice(weaponRating);
 

@@ -282,19 +282,19 @@ public static class CraftRecipes
     /// </summary>
     private static void AddRecipeForItem(InventoryItem item)
     {
-        if (type == EnumItemList.ML_RECIPES)
+        if (type == EnumItemList.MANA_DRAIN)
         {
             AddManaDrainRecipe(item);
         }
-        else if (type == EnumItemList.EQUIP_RECIPES)
+        else if (type == EnumItemList.CRAFTING)
         {
             AddItemUpgradeRecipe(item);
         }
-        else if (type == EnumItemList.GEM_RECIPES)
+        else if (type == EnumItemList.ABILITY_UPGRADE)
         {
             TryAddAbility(item);
         }
-        else if (type == EnumItemList.ABIL_EXTRACT_RECIPES)
+        else if (type == EnumItemList.ABILITY_EXTRACT)
         {
             AddAbilityExtractRecipe(item);
         }
@@ -370,15 +370,15 @@ public static class CraftRecipes
 
     private static void AddFromAbilities()
     {
-        if (type != EnumItemList.GEM_RECIPES)
+        if (type != EnumItemList.ABILITY_UPGRADE)
             return;
 
         for (int i = 0; i < Abilities.SET_SIZE; ++i)
         {
             // Each ability set index is tried for all three weapon categories.
-            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.weapon1));
-            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.weapon2));
-            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.weapon3));
+            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.WEAPON_MELEE));
+            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.WEAPON_RANGED));
+            TryAddAbility(G.self.player.abilities.GetAsItem(i, EnumEquipmentCategory.WEAPON_MAGIC));
         }
     }
 }

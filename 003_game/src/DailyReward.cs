@@ -71,7 +71,7 @@ namespace game
         /// </summary>
         public DataItem Save(int i)
         {
-            DataItem data = item_.Save(EnumItemList.DAILYREWARDS, i + 1, 0);
+            DataItem data = item_.Save(EnumItemList.DAILY_REWARD, i + 1, 0);
             data.pending_socket = (uint)state;
             if (item_.stock is ProtoDynamicStock)
             {

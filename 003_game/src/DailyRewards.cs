@@ -39,7 +39,7 @@ namespace game
 
         private static List<DailyReward> rewards = new List<DailyReward>(32);
 
-        private static EnumEquipmentCategory[] weapons = new[] { EnumEquipmentCategory.weapon1, EnumEquipmentCategory.weapon2, EnumEquipmentCategory.weapon3 };
+        private static EnumEquipmentCategory[] weapons = new[] { EnumEquipmentCategory.WEAPON_MELEE, EnumEquipmentCategory.WEAPON_RANGED, EnumEquipmentCategory.WEAPON_MAGIC };
 
         public static Action OnChange;
 
@@ -119,7 +119,7 @@ namespace game
                 }
             }
             // weapon1 is the default when the equipped weapon has none of the three categories.
-            return EnumEquipmentCategory.weapon1;
+            return EnumEquipmentCategory.WEAPON_MELEE;
         }
 
         private static void GenerateRewards()
@@ -142,7 +142,7 @@ namespace game
                 {
                     selected = c.reward[UnityEngine.Random.Range(0, c.reward.Count)];
                 }
-                else if (c.filter == EnumDailyRewardFilter.DAILY_RNDWEAPON)
+                else if (c.filter == EnumDailyRewardFilter.FOR_RANDOM_WEAPON)
                 {
                     if (rnd_weapon == 0)
                     {
@@ -150,7 +150,7 @@ namespace game
                     }
                     selected = SelectForWeapon(c, rnd_weapon);
                 }
-                else if (c.filter == EnumDailyRewardFilter.DAILY_PLAYERWEAPON)
+                else if (c.filter == EnumDailyRewardFilter.FOR_PLAYER_WEAPON)
                 {
                     if (player_weapon == 0)
                     {
@@ -191,7 +191,7 @@ namespace game
             {
                 DataItem d = data[i];
                 // Only entries from the daily rewards list are taken from the shared save data.
-                if (d.list == (uint)EnumItemList.DAILYREWARDS)
+                if (d.list == (uint)EnumItemList.DAILY_REWARD)
                 {
                     rewards.Add(DailyReward.Load(d));
                 }

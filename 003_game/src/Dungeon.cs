@@ -264,9 +264,9 @@ namespace game
 
         void InitLimits()
         {
-            l1 = EnumLimit.REPLAY_DIF_1.AsId(proto.id);
-            l2 = EnumLimit.REPLAY_DIF_2.AsId(proto.id);
-            l3 = EnumLimit.REPLAY_DIF_3.AsId(proto.id);
+            l1 = EnumLimit.replay_location.AsId(proto.id);
+            l2 = EnumLimit.replay_location_2.AsId(proto.id);
+            l3 = EnumLimit.replay_location_3.AsId(proto.id);
         }
 
         public void SetReplayLimit()

@@ -100,7 +100,7 @@ public static class Economics
 
         // Gold equals sell price times stack size and is taken before the item is removed from the
         // market.
-        if (!Spend(EnumEventContext.OTHER_RESOURCE_TO_GMONEY_STORE_BUYBACK,
+        if (!Spend(EnumEventContext.BUY_BACK,
                    EnumStock.GOLD, (uint)(CostCalc.GetSellPrice(take_item) * take_item.amount)))
         {
             return false;
@@ -215,13 +215,13 @@ public static class Economics
     public static bool Exchange(InventoryItem give, InventoryItem take)
     {
         // Payment comes first, so a failed spend grants nothing.
-        bool success = Spend(EnumEventContext.OTHER_EXCHANGE_USE, take);
+        bool success = Spend(EnumEventContext.EXCHANGE_OUT, take);
         if (!success)
         {
             return false;
         }
 
-        Reward(EnumEventContext.OTHER_EXCHANGE_OBTAIN, give);
+        Reward(EnumEventContext.EXCHANGE_IN, give);
         return true;
     }
 
@@ -235,7 +235,7 @@ public static class Economics
             return false;
         }
 
-        Reward(EnumEventContext.OTHER_EXCHANGE_OBTAIN, give);
+        Reward(EnumEventContext.EXCHANGE_IN, give);
         return true;
     }
 }

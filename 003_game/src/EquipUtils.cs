@@ -51,21 +51,21 @@ namespace game
 		{
 			switch (val) {
 			// slots
-			case EnumInventoryValue.ITEM_RATING:
+			case EnumInventoryValue.RATING:
 				// those items will be ignored
 				if (!item.RequiresSlot() || item.proto is ProtoGem || item.proto is ProtoManaJewel)
 					return 0;
 				return (int)ItemUpgrades.GetRating(item, item.level);
-			case EnumInventoryValue.GEMS_RATING:
+			case EnumInventoryValue.ABILITY_RATING:
 				if (!item.RequiresSlot() || !(item.proto is ProtoGem))
 					return 0;
 				return (int)ItemUpgrades.GetRating(item, item.level);				
 			// gold
-			case EnumInventoryValue.GOLD:
+			case EnumInventoryValue.GOLD_VALUE:
 				if (item.proto == null)
 					return 0;
 				return (int)CostCalc.GetSellPrice(item);
-			case EnumInventoryValue.STOCKAMOUNT:
+			case EnumInventoryValue.SELL_PRICE:
 				if (item.stock == null)
 					return 0;
 				// For this one stock id the count of items is summed instead of the sell price.
@@ -86,11 +86,11 @@ namespace game
 		public static int CountInventoryValue(Inventory inv, EnumInventoryValue value)
 		{
 			// inventory empty slots = total_slots
-			if (value == EnumInventoryValue.ALL)
+			if (value == EnumInventoryValue.SLOTS)
 				return inv.TOTAL_SLOTS;
-			if (value == EnumInventoryValue.NEW) // inventory free slots = inventory empty slots
+			if (value == EnumInventoryValue.FREE_SLOTS) // inventory free slots = inventory empty slots
 				return inv.TOTAL_SLOTS - inv.CountBusySlots();
-			if (value == EnumInventoryValue.INVAVAIL)
+			if (value == EnumInventoryValue.BUSY_SLOTS)
 				return inv.CountBusySlots();
 
 			int val = 0;

@@ -33,7 +33,7 @@ namespace game {
 			slots = new List<EquipmentSlot>();
 			default_weapon_slot = new EquipmentSlot();
 			default_weapon_slot.conf = new ConfEquipmentSlot();
-			default_weapon_slot.conf.name = EnumEquipmentSlot.NONE;
+			default_weapon_slot.conf.name = EnumEquipmentSlot.none;
 		}
 
 		public void Start() {
@@ -47,7 +47,7 @@ namespace game {
 			default_weapon = null;
 			default_weapon_slot = new EquipmentSlot();
 			default_weapon_slot.conf = new ConfEquipmentSlot();
-			default_weapon_slot.conf.name = EnumEquipmentSlot.NONE;
+			default_weapon_slot.conf.name = EnumEquipmentSlot.none;
 			slots.Clear();
 			conflicted_ids.Clear();
 			loading_conflicts.Clear();
@@ -296,9 +296,9 @@ namespace game {
 			}
 
 			// A shield can't go in while the larger offhand slot is in use.
-			if(slot.conf.name == EnumEquipmentSlot.SHIELD) {
+			if(slot.conf.name == EnumEquipmentSlot.left_hand) {
 				// Don't check shield slot if offhand equipped.
-				EquipmentSlot offhand_slot = FindSlot(EnumEquipmentSlot.OFFHAND);
+				EquipmentSlot offhand_slot = FindSlot(EnumEquipmentSlot.quiver);
 				if(offhand_slot != null && !offhand_slot.Empty()) {
 					return item;
 				}
@@ -517,7 +517,7 @@ namespace game {
 				EquipmentSlot weapon_slot = GetWeaponSlot();
 				// The NONE name marks the default weapon slot, whose item is never returned to the
 				// backpack.
-				if(weapon_slot != null && weapon_slot.conf.name != EnumEquipmentSlot.NONE) {
+				if(weapon_slot != null && weapon_slot.conf.name != EnumEquipmentSlot.none) {
 					UnequipToInventory(weapon_slot.item, item_idx);
 				}
 				// A bow replacing the weapon can clash with the current offhand item, which then
@@ -552,7 +552,7 @@ namespace game {
 				// This slot has equipped fake slot.
 				|| psi.additional_slots.Contains(ts)
 				// Shield can be inserted to larger offhand slot.
-				|| psi.equipment_slot == EnumEquipmentSlot.OFFHAND && ts == EnumEquipmentSlot.SHIELD
+				|| psi.equipment_slot == EnumEquipmentSlot.quiver && ts == EnumEquipmentSlot.left_hand
 				// Shield fills offhand slot.
 				|| item.proto.additional_slots.Contains(psi.equipment_slot);
 		}
@@ -752,11 +752,11 @@ namespace game {
 
 		public static string WeaponCategoryName(EnumEquipmentCategory cat) {
 			switch (cat) {
-			case EnumEquipmentCategory.MELEE:
+			case EnumEquipmentCategory.WEAPON_MELEE:
 				return L.T("Melee Weapons");
-			case EnumEquipmentCategory.BOW:
+			case EnumEquipmentCategory.WEAPON_RANGED:
 				return L.T("Bows");
-			case EnumEquipmentCategory.STAFF:
+			case EnumEquipmentCategory.WEAPON_MAGIC:
 				return L.T("Staves");
 			}
 
@@ -770,17 +770,17 @@ namespace game {
 				return true;
 			}
 
-			if(item.CategoryIs(EnumEquipmentCategory.SOURCE) && !weapon.CategoryIs(EnumEquipmentCategory.STAFF)) {
+			if(item.CategoryIs(EnumEquipmentCategory.FOCUS) && !weapon.CategoryIs(EnumEquipmentCategory.WEAPON_MAGIC)) {
 				desc = L.T("Sources can only be equipped with Staves.");
 				return false;
 			}
 
-			if(item.CategoryIs(EnumEquipmentCategory.QUIVER) && !weapon.CategoryIs(EnumEquipmentCategory.BOW)) {
+			if(item.CategoryIs(EnumEquipmentCategory.QUIVER) && !weapon.CategoryIs(EnumEquipmentCategory.WEAPON_RANGED)) {
 				desc = L.T("Quivers can only be equipped with Bows.");
 				return false;
 			}
 
-			if(item.CategoryIs(EnumEquipmentCategory.SHIELD) && !weapon.CategoryIs(EnumEquipmentCategory.MELEE)) {
+			if(item.CategoryIs(EnumEquipmentCategory.SHIELD) && !weapon.CategoryIs(EnumEquipmentCategory.WEAPON_MELEE)) {
 				desc = L.T("Shields can only be equipped with Melee Weapons.");
 				return false;
 			}
@@ -808,7 +808,7 @@ namespace game {
 
 			if(offhand_slot != null && item.proto as ProtoWeapon != null) {
 				// With something in the offhand slot, only bows can be equipped as the weapon.
-				if(offhand_slot.conf.name == EnumEquipmentSlot.OFFHAND && !item.CategoryIs(EnumEquipmentCategory.BOW)) {
+				if(offhand_slot.conf.name == EnumEquipmentSlot.quiver && !item.CategoryIs(EnumEquipmentCategory.WEAPON_RANGED)) {
 					return false;
 				}
 			}
@@ -833,38 +833,38 @@ namespace game {
 				return EnumEquipmentCategory.NONE;
 			}
 
-			if(es.item.CategoryIs(EnumEquipmentCategory.MELEE)) {
-				return EnumEquipmentCategory.MELEE;
+			if(es.item.CategoryIs(EnumEquipmentCategory.WEAPON_MELEE)) {
+				return EnumEquipmentCategory.WEAPON_MELEE;
 			}
-			if(es.item.CategoryIs(EnumEquipmentCategory.BOW)) {
-				return EnumEquipmentCategory.BOW;
+			if(es.item.CategoryIs(EnumEquipmentCategory.WEAPON_RANGED)) {
+				return EnumEquipmentCategory.WEAPON_RANGED;
 			}
-			if(es.item.CategoryIs(EnumEquipmentCategory.STAFF)) {
-				return EnumEquipmentCategory.STAFF;
+			if(es.item.CategoryIs(EnumEquipmentCategory.WEAPON_MAGIC)) {
+				return EnumEquipmentCategory.WEAPON_MAGIC;
 			}
 			return EnumEquipmentCategory.NONE;
 		}
 
 		public EquipmentSlot GetOffhandSlot() {
-			EquipmentSlot slot = FindSlot(EnumEquipmentSlot.OFFHAND);
+			EquipmentSlot slot = FindSlot(EnumEquipmentSlot.quiver);
 			// Assumes the OFFHAND slot exists. The filled offhand wins; otherwise the shield slot,
 			// which may be null.
 			if(!slot.Empty()) {
 				return slot;
 			}
 
-			return FindSlot(EnumEquipmentSlot.SHIELD);
+			return FindSlot(EnumEquipmentSlot.left_hand);
 		}
 
 		public List<InventoryItem> GetAccessories() {
 			accessories.Clear();
 
-			EquipmentSlot es1 = FindSlot(EnumEquipmentSlot.ACCESSORY_1);
+			EquipmentSlot es1 = FindSlot(EnumEquipmentSlot.artefact1);
 			if(es1 != null && es1.item.proto as ProtoAccessory != null) {
 				accessories.Add(es1.item);
 			}
 
-			EquipmentSlot es2 = FindSlot(EnumEquipmentSlot.ACCESSORY_2);
+			EquipmentSlot es2 = FindSlot(EnumEquipmentSlot.artefact2);
 			if(es2 != null && es2.item.proto as ProtoAccessory != null) {
 				accessories.Add(es2.item);
 			}
@@ -882,22 +882,22 @@ namespace game {
 		public List<InventoryItem> GetArtefacts() {
 			artefacts.Clear();
 
-			EquipmentSlot es1 = FindSlot(EnumEquipmentSlot.ACCESSORY_1);
+			EquipmentSlot es1 = FindSlot(EnumEquipmentSlot.artefact1);
 			if(es1 != null && es1.item.proto as ProtoEquipment != null) {
 				artefacts.Add(es1.item);
 			}
 
-			EquipmentSlot es2 = FindSlot(EnumEquipmentSlot.ACCESSORY_2);
+			EquipmentSlot es2 = FindSlot(EnumEquipmentSlot.artefact2);
 			if(es2 != null && es2.item.proto as ProtoEquipment != null) {
 				artefacts.Add(es2.item);
 			}
 
-			EquipmentSlot es3 = FindSlot(EnumEquipmentSlot.SHIELD);
+			EquipmentSlot es3 = FindSlot(EnumEquipmentSlot.left_hand);
 			if(es3 != null && es3.IsOffhand()) {
 				artefacts.Add(es3.item);
 			}
 
-			EquipmentSlot es4 = FindSlot(EnumEquipmentSlot.OFFHAND);
+			EquipmentSlot es4 = FindSlot(EnumEquipmentSlot.quiver);
 			if(es4 != null && es4.item.proto as ProtoEquipment != null) {
 				artefacts.Add(es4.item);
 			}
@@ -913,7 +913,7 @@ namespace game {
 		}
 
 		public EquipmentSlot GetShieldSlot() {
-			EquipmentSlot slot = FindSlot(EnumEquipmentSlot.SHIELD);
+			EquipmentSlot slot = FindSlot(EnumEquipmentSlot.left_hand);
 			if(slot != null && slot.item.proto as ProtoArmor != null) {
 				return slot;
 			}

@@ -34,7 +34,7 @@ namespace game
 
         public bool IsOffhand()
         {
-            return item.CategoryIs(EnumEquipmentCategory.Shield | EnumEquipmentCategory.CladShield | EnumEquipmentCategory.CeramicShield | EnumEquipmentCategory.MetalShield | EnumEquipmentCategory.Special);
+            return item.CategoryIs(EnumEquipmentCategory.SHIELD);
         }
 
         /// <summary>

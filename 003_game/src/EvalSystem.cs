@@ -190,7 +190,7 @@ namespace game
 			{
 				var op = bytecode[i];
 				
-				if (op.op == EnumEvalOpcode.VAR) // var
+				if (op.op == EnumEvalOpcode.IDENTIFIER) // var
 				{
         			var arg = (uint)op.argf;
 					// The low 20 bits of the argument carry the name hash and the upper bits the
@@ -200,7 +200,7 @@ namespace game
 					var valueMask = (arg & VAR_VALUE_MASK);
 					st.Push(Value.Var(new VarName(varScope, valueMask, op.arg), mem));
 				}
-				else if (op.op == EnumEvalOpcode.FUNCTION) // func
+				else if (op.op == EnumEvalOpcode.FUNC) // func
 				{
 					// Only the last function's boolean survives, so logic_op reflects the final
 					// operator of the script.

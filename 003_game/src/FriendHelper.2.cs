@@ -71,7 +71,7 @@ namespace game
                 c.RemoveIfActive();
 				// Counts against the AskAllies limit for this character only if something was
 				// hired, even when it was not active.
-				Limits.Inc(GameExtensions.AsId(EnumLimit.AskAllies, uid));
+				Limits.Inc(GameExtensions.AsId(EnumLimit.hire_friend, uid));
 			}
         }
         // [Old Fashioned]
@@ -216,9 +216,9 @@ namespace game
             {
                 case EnumWeaponType.MELEE:
                     return weapon_melee;
-                case EnumWeaponType.ARCHER:
+                case EnumWeaponType.RANGED:
                     return weapon_archer;
-                case EnumWeaponType.WIZARD:
+                case EnumWeaponType.MAGIC:
                     return weapon_wizard;
             }
             // Unknown weapon types return null, which GetRollWeaponConfig then dereferences.

@@ -50,7 +50,7 @@ namespace game
             Stranger.TweakCommonFriendHp(f);
             f.Wakeup();
             f.transform.position = CalcSummonPos();
-            f.party = EnumParty.COMPANIONS;
+            f.party = EnumParty.FRIEND;
             f.ai.state = EnumScriptState.EXECUTION;
             f.ai.Update();
             G.self.units.Add(f);
@@ -70,7 +70,7 @@ namespace game
         {
             Remove();
             friend_info = finfo;
-            f = FriendHelper.Create(finfo, "@unit/character/friend", EnumParty.UNKNOWN, true);
+            f = FriendHelper.Create(finfo, "@unit/character/friend", EnumParty.NONE, true);
             if (duration > 0)
                 expiration_stamp = (uint)G.time_stamp + duration;
             else
@@ -84,7 +84,7 @@ namespace game
                 // Keeps the character and its data but sets the party back to UNKNOWN, as it was
                 // when hired.
                 f.Sleep();
-                f.party = EnumParty.UNKNOWN;
+                f.party = EnumParty.NONE;
             }
         }
 

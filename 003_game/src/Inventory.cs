@@ -212,7 +212,7 @@ namespace game {
     uint GetInvMetaId(EnumItemList equip_type) {
       // none maps to the general items list, so an item with no equip type is stored and saved
       // under that id.
-      return (uint)(equip_type != EnumItemList.none ? equip_type : EnumItemList.items);
+      return (uint)(equip_type != EnumItemList.NONE ? equip_type : EnumItemList.INVENTORY);
     }
 
     /// <summary>

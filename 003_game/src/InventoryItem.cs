@@ -447,7 +447,7 @@ namespace game
 
         public bool CanBeEquipped()
         {
-            return proto != null && proto.equipment_slot != EnumEquipmentSlot.NOT_AN_EQUIPMENT;
+            return proto != null && proto.equipment_slot != EnumEquipmentSlot.none;
         }
         public bool CanEquipMore(InventoryItem item)
         {
@@ -747,12 +747,9 @@ namespace game
             if (data.proto_id == 0 || data.amount == 0) {
                 return false;
             }
-            // Prefabs are preloaded only for these lists and only when the record has a real proto
-            // and a nonzero amount.
-            return data.list == (uint)EnumItemList.BACKPACK ||
-                data.list == (uint)EnumItemList.LOOTBAG ||
-                data.list == (uint)EnumItemList.CURRENCY ||
-                data.list == (uint)EnumItemList.RESOURCES;
+            // Prefabs are preloaded only for the bag (its backpack, loot, currency and resources all
+            // stand in the inventory list) and only when the record has a real proto and a nonzero amount.
+            return data.list == (uint)EnumItemList.INVENTORY;
         }
     }
 

@@ -24,9 +24,9 @@ namespace game
 		/// </summary>
 		static EnumEquipmentCategory[] ability_cats = new EnumEquipmentCategory[] {
 			EnumEquipmentCategory.NONE,
-			EnumEquipmentCategory.ATTACK_SPELL,
-			EnumEquipmentCategory.DEF_SPELL,
-			EnumEquipmentCategory.WILD_SPELL
+			EnumEquipmentCategory.WEAPON_MELEE,
+			EnumEquipmentCategory.WEAPON_RANGED,
+			EnumEquipmentCategory.WEAPON_MAGIC
 		};
 
 		public bool IsValid()
@@ -82,7 +82,7 @@ namespace game
 		public InventoryItem FindUpgradableItem(uint min_level, bool is_ability_upgrade = false)
 		{
 			// Read before the search so each candidate is checked against the same inventory cost.
-			int inv_rating = GetInventoryValue(EnumInventoryValue.INVENTORY_COST);
+			int inv_rating = GetInventoryValue(EnumInventoryValue.RATING);
 
 			if (is_ability_upgrade)
 			{

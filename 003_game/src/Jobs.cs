@@ -103,11 +103,11 @@ namespace game
                 // InventoryItem appears to be a value type here, so later edits to itm are assumed
                 // not to touch dst; the gem_sockets array may still be shared.
                 InventoryItem itm = dst;
-                if(type == EnumItemList.GEM_CRAFT_CACHE && pending_socket >= 0)
+                if(type == EnumItemList.ABILITY_UPGRADE && pending_socket >= 0)
                 {
                     itm.gem_sockets[pending_socket] = default(ItemSocket);
                 }
-                else if(type == EnumItemList.GEM_CRAFT_CACHE && dst.level == 0)
+                else if(type == EnumItemList.ABILITY_UPGRADE && dst.level == 0)
                 {
                     // For a level-0 gem product, the source is the max-level gem whose first
                     // evolution leads to this product; the last match wins.
@@ -124,7 +124,7 @@ namespace game
                         }
                     });
                 }
-                else if(type == EnumItemList.ENCHANT_CRAFT_CACHE || type == EnumItemList.GEM_CRAFT_CACHE)
+                else if(type == EnumItemList.CRAFTING || type == EnumItemList.ABILITY_UPGRADE)
                 {
                     if(dst.level > 0)
                         itm.level--;

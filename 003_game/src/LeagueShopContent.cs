@@ -83,7 +83,7 @@ namespace game
                 {
                     item.price = proto_shop.prices.weapon;
                 }
-                else if (proto.categories.IndexOf(EnumEquipmentCategory.shield) != -1)
+                else if (proto.categories.IndexOf(EnumEquipmentCategory.SHIELD) != -1)
                 {
                     item.price = proto_shop.prices.offhand;
                 }

@@ -54,7 +54,7 @@ namespace game
 
             for(int i = 0; i < locationConfig.abilities.Count; ++i)
             {
-                if(locationConfig.abilities[i].quality != EnumItemQuality.common)
+                if(locationConfig.abilities[i].quality != EnumItemQuality.COMMON)
                     AddNonCommonAbilities(locationConfig.abilities[i]);
             }
 
@@ -67,7 +67,7 @@ namespace game
             {
                 // Only the first common entry is used; the return skips any further common
                 // entries.
-                if(config.abilities[i].quality == EnumItemQuality.common)
+                if(config.abilities[i].quality == EnumItemQuality.COMMON)
                 {
                     AddCommonAbilities(warrior, config.abilities[i].warrior);
                     result.all.Add(warrior);
@@ -174,10 +174,10 @@ namespace game
                     ProtoGem proto_version_gem;
                     switch(gem.suits_for[0])
                     {
-                    case EnumEquipmentCategory.bow:
+                    case EnumEquipmentCategory.WEAPON_RANGED:
                         proto_version_gem = G.conf.Get<ProtoGem>(conf.items[i].abilities[j].archer[0]);
                         break;
-                    case EnumEquipmentCategory.wand:
+                    case EnumEquipmentCategory.WEAPON_MAGIC:
                         proto_version_gem = G.conf.Get<ProtoGem>(conf.items[i].abilities[j].wizard[0]);
                         break;
                     default:
@@ -192,9 +192,9 @@ namespace game
                             j++;
                             switch(gem.suits_for[0])
                             {
-                            case EnumEquipmentCategory.bow:
+                            case EnumEquipmentCategory.WEAPON_RANGED:
                                 return conf.items[i].abilities[j].archer[0];
-                            case EnumEquipmentCategory.wand:
+                            case EnumEquipmentCategory.WEAPON_MAGIC:
                                 return conf.items[i].abilities[j].wizard[0];
                             default:
                                 return conf.items[i].abilities[j].warrior[0];

@@ -67,8 +67,8 @@ namespace game
         /// </summary>
         public static uint GetLocationNominalLevel(uint real_level)
         {
-            float dps = PlayerPowerCalculator.GetRealDPSForLevel((int)real_level, EnumWeaponType.ranged);
-            uint level = (uint)Mathf.RoundToInt(PlayerPowerCalculator.GetWeaponNominalLevelForDPS(dps, EnumWeaponType.ranged));
+            float dps = PlayerPowerCalculator.GetRealDPSForLevel((int)real_level, EnumWeaponType.RANGED);
+            uint level = (uint)Mathf.RoundToInt(PlayerPowerCalculator.GetWeaponNominalLevelForDPS(dps, EnumWeaponType.RANGED));
             return level;
         }
     }
@@ -79,6 +79,6 @@ namespace game
         /// <summary>
         /// Default kept when no difficulty has been worked out yet.
         /// </summary>
-        public EnumLevelRelativeDifficulty type = EnumLevelRelativeDifficulty.ORANGE;
+        public EnumLevelRelativeDifficulty type = EnumLevelRelativeDifficulty.HARD;
     }
 }

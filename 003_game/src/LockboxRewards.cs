@@ -280,7 +280,7 @@ public static class LockboxRewards
             if (LockboxIsStillInIventory(id))
                 continue;
 
-            LimitId uid = EnumLimit.LOCKBOX.AsId((uint)id);
+            LimitId uid = EnumLimit.shop_lockbox_reroll.AsId((uint)id);
             if (Limits.Reached(uid))
                 continue;
 
@@ -301,7 +301,7 @@ public static class LockboxRewards
                 // Example: reward 7, item 2 gives 7002. Load reverses this by dividing the code by
                 // ID_OFFSET.
                 int id = reward.id * ID_OFFSET + i;
-                DataItem item = reward.items[i].Save(EnumItemList.REWARD_LOCKBOX, id);
+                DataItem item = reward.items[i].Save(EnumItemList.LOCKBOX_REWARD, id);
                 data.Add(item);
             }
         }
@@ -316,7 +316,7 @@ public static class LockboxRewards
         for (int i = 0; i < data.Count; i++)
         {
             DataItem di = data[i];
-            if (di.list != (uint)EnumItemList.REWARD_LOCKBOX) continue;
+            if (di.list != (uint)EnumItemList.LOCKBOX_REWARD) continue;
             InventoryItem item = InventoryItem.Load(di, true);
 
             // The list code in the upper part of the id is removed first. For example, code 7002

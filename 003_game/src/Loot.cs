@@ -365,9 +365,9 @@ namespace game
                 return;
             if (item.proto == null)
                 return;
-            if (item.proto.quality == EnumItemQuality.epic)
+            if (item.proto.quality == EnumItemQuality.UNIQUE)
                 drop_vfx = VFX.Create(Assets.R("equipment/drop/abilities/drop_ability_violet_fx"));
-            else if (item.proto.quality == EnumItemQuality.legend || item.proto.quality == EnumItemQuality.oem_legend)
+            else if (item.proto.quality == EnumItemQuality.LEGENDARY || item.proto.quality == EnumItemQuality.SET)
                 drop_vfx = VFX.Create(Assets.R("equipment/drop/abilities/drop_ability_orange_fx"));
             if (drop_vfx != null)
             {
@@ -656,12 +656,12 @@ namespace game
                 // Only the part that was stored goes into the game log; for example 10 picked up
                 // with 3 left over logs 7.
                 if (add.IsEmpty())
-                    inventory.game_log_inv.Add(EnumEventContext.loot, loot.item);
+                    inventory.game_log_inv.Add(EnumEventContext.COLLECT_STOCK, loot.item);
                 else
                 {
                     InventoryItem in_a_game = loot.item.GetEmpty();
                     in_a_game.amount = loot.item.amount - add.amount;
-                    inventory.game_log_inv.Add(EnumEventContext.loot, in_a_game);
+                    inventory.game_log_inv.Add(EnumEventContext.COLLECT_STOCK, in_a_game);
                 }
                 // Anything left over tries free equipment slots, then free ability slots, before
                 // it counts as overflow.
@@ -760,7 +760,7 @@ namespace game
 
         public static void ShowBagIsFullText(Vector3 position, bool from_ui)
         {
-            FText.Create(L.T("Bag is full!"), position, EnumFTextStyle.item, from_ui, true);
+            FText.Create(L.T("Bag is full!"), position, EnumFTextStyle.INFO, from_ui, true);
         }
 
         static void StopBagTween()
@@ -783,23 +783,23 @@ namespace game
             {
             // Common maps to the rare style and any other quality to the common style, exactly as
             // in this switch.
-            case EnumItemQuality.common:    return EnumFTextStyle.item_rare;
-            case EnumItemQuality.uncommon:  return EnumFTextStyle.item_uncommon;
-            case EnumItemQuality.epic:      return EnumFTextStyle.item_epic;
-            case EnumItemQuality.legend:
-            case EnumItemQuality.oem_legend:    return EnumFTextStyle.item_legend;
-            default:                        return EnumFTextStyle.item_common;
+            case EnumItemQuality.COMMON:    return EnumFTextStyle.RARE_ITEM;
+            case EnumItemQuality.MAGICAL:  return EnumFTextStyle.MAGICAL_ITEM;
+            case EnumItemQuality.UNIQUE:      return EnumFTextStyle.UNIQUE_ITEM;
+            case EnumItemQuality.LEGENDARY:
+            case EnumItemQuality.SET:    return EnumFTextStyle.SET_ITEM;
+            default:                        return EnumFTextStyle.COMMON_ITEM;
             }
         }
 
         public static EnumFTextStyle ChooseFtextStyle(ProtoBase proto)
         {
             if (proto.id == 0x067A61F6) // GOLD
-                return EnumFTextStyle.item_gold;
+                return EnumFTextStyle.GOLD;
             ProtoItem item = proto as ProtoItem;
             if (item != null)
                 return FtextQuality2Style(item.quality);
-            return EnumFTextStyle.item;
+            return EnumFTextStyle.INFO;
         }
 
         static void TweenUsingIcon(Loot loot, GameObject ui_bag, float TWEEN_TIME)

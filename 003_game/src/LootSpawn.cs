@@ -121,10 +121,10 @@ public static class LootSpawn
     {
         switch (quality)
         {
-            case EnumItemQuality.Legendary: return 4;
-            case EnumItemQuality.Epic: return 3;
-            case EnumItemQuality.Rare: return 2;
-            case EnumItemQuality.Magic: return 1;
+            case EnumItemQuality.LEGENDARY: return 4;
+            case EnumItemQuality.UNIQUE: return 3;
+            case EnumItemQuality.RARE: return 2;
+            case EnumItemQuality.MAGICAL: return 1;
             default: return 0;
         }
     }

@@ -56,7 +56,7 @@ public static class ManaLimit
         current_xp = 0;
         RecalcLimit();
 
-        GameTrack.Track(EnumGameTrack.HT5_MANA_UPGRADE_RANKS, current_level);
+        GameTrack.Track(EnumGameTrack.MANA_LVL, current_level);
     }
 
     public static void AddEvolverXp(uint rating, uint gen)

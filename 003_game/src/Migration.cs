@@ -141,16 +141,16 @@ public static class Migration {
 		// proto id is still remapped.
 		switch (cat) {
 			case EnumEquipmentCategory.WEAPON_MELEE:
-				gem_data.list = (uint)EnumItemList.HUD_1;
-				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_1, uid);
+				gem_data.list = (uint)EnumItemList.ABILITIES_MELEE;
+				gem_data.id = InventoryItem.Uid(EnumItemList.ABILITIES_MELEE, uid);
 			break;
 			case EnumEquipmentCategory.WEAPON_RANGED:
-				gem_data.list = (uint)EnumItemList.HUD_2;
-				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_2, uid);
+				gem_data.list = (uint)EnumItemList.ABILITIES_RANGED;
+				gem_data.id = InventoryItem.Uid(EnumItemList.ABILITIES_RANGED, uid);
 			break;
 			case EnumEquipmentCategory.WEAPON_MAGIC:
-				gem_data.list = (uint)EnumItemList.HUD_3;
-				gem_data.id = InventoryItem.Uid(EnumItemList.HUD_3, uid);
+				gem_data.list = (uint)EnumItemList.ABILITIES_MAGIC;
+				gem_data.id = InventoryItem.Uid(EnumItemList.ABILITIES_MAGIC, uid);
 			break;
 		}
 		data[i] = gem_data;
@@ -461,9 +461,9 @@ public static class Migration {
 		}
 
 		// Each class gets its own HUD list: archer HUD_2, warrior HUD_1, wizard HUD_3.
-		GiveAbilities(conf.archer,  items, EnumItemList.HUD_2);
-		GiveAbilities(conf.warrior, items, EnumItemList.HUD_1);
-		GiveAbilities(conf.wizard,  items, EnumItemList.HUD_3);
+		GiveAbilities(conf.archer,  items, EnumItemList.ABILITIES_RANGED);
+		GiveAbilities(conf.warrior, items, EnumItemList.ABILITIES_MELEE);
+		GiveAbilities(conf.wizard,  items, EnumItemList.ABILITIES_MAGIC);
 
 		G.self.pmemory.Set(MIGRATION_GIVE_NEW_ABILITIES_01_2016_COMPLETED, 1f);
 	}

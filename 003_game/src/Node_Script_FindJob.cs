@@ -10,13 +10,13 @@ namespace game
 
 		CraftProduction GetProd()
 		{
-			if (conf.type == EnumItemList.ITEM_CRAFT)
+			if (conf.type == EnumItemList.CRAFTING)
 				return G.self.player.craft_prod;
 
 			if (conf.type == EnumItemList.ABILITY_UPGRADE)
 				return G.self.player.ability_upgrade_prod;
 
-			if (conf.type == EnumItemList.ABILITY_EXTRACT_MANA)
+			if (conf.type == EnumItemList.MANA_DRAIN)
 				return G.self.player.mana_drain_prod;
 
 			// Potion production is not covered, so that type always fails.

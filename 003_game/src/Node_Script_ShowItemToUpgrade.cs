@@ -105,7 +105,7 @@ namespace game
 				return false;
 
 			// Inventory cost is counted once here and reused by every later refresh.
-			inventory_rating = EquipUtils.CountInventoryValue(ui.ev.inv_view.inv, EnumInventoryValue.INVENTORY_COST);
+			inventory_rating = EquipUtils.CountInventoryValue(ui.ev.inv_view.inv, EnumInventoryValue.RATING);
 			RefreshSlot();
 			hint = DragDropHint.Create(GetItemSlot, GetUpgradePane, new Vector3(25, -10 + ui.transform.localPosition.y, 0));
 

@@ -37,7 +37,7 @@ namespace game
 						}
 					}
 				}
-				else if (Combat.IsEnemyToPlayer(G.self.units[i]) && G.self.units[i].party != EnumParty.SUMMON)
+				else if (Combat.IsEnemyToPlayer(G.self.units[i]) && G.self.units[i].party != EnumParty.FRIEND)
 				{
 					if (conf.count_disabled > 0)
 					{

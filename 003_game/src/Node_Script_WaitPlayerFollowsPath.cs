@@ -124,7 +124,7 @@ namespace game
 				Unit u = G.self.units[i];
 
 				// Only live non-summon units targeting the player count.
-				if (u.is_interactive && u.combat.target == G.self.player && u.combat.party != EnumParty.SUMMON)
+				if (u.is_interactive && u.combat.target == G.self.player && u.combat.party != EnumParty.FRIEND)
 				{
 					if ((u.hit_count > 0 && u.combat.HP < u.combat.HP_MAX) || u.combat.attacks > 0 || u.ai.state == EnumScriptState.EXECUTION)
 					{

@@ -81,7 +81,7 @@ public class PlayerPowerCalculator {
 	/// </summary>
 	static uint GetNotAdjustedEHpValue(uint level, EnumWeaponType weapon_type) {
 		List<uint> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.ehp2levels_melee_no_adjust;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.ehp2levels_melee_no_adjust;
 		else									lvls = conf.ehp2levels_ranged_no_adjust;
 		if(level >= lvls.Count) level = (uint)lvls.Count;
 		var raw_lvl_val = lvls[(int)level - 1];
@@ -96,7 +96,7 @@ public class PlayerPowerCalculator {
 	static float GetAdjustedEhpLevel(uint non_adjusted_ehp, EnumWeaponType weapon_type) {
 		int lvl = 0;
 		List<uint> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.ehp2levels_melee;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.ehp2levels_melee;
 		else									lvls = conf.ehp2levels_ranged;
 		// An empty table yields level 0 rather than dividing by zero below.
 		if(lvls.Count == 0) return 0;
@@ -118,7 +118,7 @@ public class PlayerPowerCalculator {
 
 	public static uint GetArmorForLevel(int level, EnumWeaponType weapon_type) {
 		List<uint> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.armor2levels_melee;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.armor2levels_melee;
 		else									lvls = conf.armor2levels_ranged;
 		// Every per-level getter returns 0 for levels outside 1..Count.
 		if(lvls.Count >= level && level > 0)
@@ -164,7 +164,7 @@ public class PlayerPowerCalculator {
 
 	public static float GetRealDPSForLevel(int level, EnumWeaponType weapon_type) {
 		List<float> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.weapon2levels_melee;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.weapon2levels_melee;
 		else									lvls = conf.weapon2levels_ranged;
 		if(lvls.Count >= level && level > 0)
 			return lvls[level - 1];
@@ -173,7 +173,7 @@ public class PlayerPowerCalculator {
 
 	public static float GetNominalDPSForLevel(int level, EnumWeaponType weapon_type) {
 		List<float> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.weapon2levels_melee_no_adjust;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.weapon2levels_melee_no_adjust;
 		else									lvls = conf.weapon2levels_ranged_no_adjust;
 		if(lvls.Count >= level && level > 0)
 			return lvls[level - 1];
@@ -183,7 +183,7 @@ public class PlayerPowerCalculator {
 	private float GetArmorNominalLevel() {
 		int lvl = 0;
 		List<uint> lvls;
-		if(combat_.weapon.GetAttackType() == EnumWeaponType.Melee) lvls = conf.armor2levels_melee;
+		if(combat_.weapon.GetAttackType() == EnumWeaponType.MELEE) lvls = conf.armor2levels_melee;
 		else 													   lvls = conf.armor2levels_ranged;
 		for(int i=0; i<lvls.Count; ++i) {
 			var dmg = lvls[i];
@@ -218,14 +218,14 @@ public class PlayerPowerCalculator {
 
 	public static float GetWeaponRealLevelForDPS(float dps, EnumWeaponType weapon_type) {
 		List<float> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.weapon2levels_melee;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.weapon2levels_melee;
 		else									lvls = conf.weapon2levels_ranged;
 		return DoGetWeaponLevelForDps(lvls, dps, weapon_type);
 	}
 
 	public static float GetWeaponNominalLevelForDPS(float dps, EnumWeaponType weapon_type) {
 		List<float> lvls;
-		if(weapon_type == EnumWeaponType.Melee) lvls = conf.weapon2levels_melee_no_adjust;
+		if(weapon_type == EnumWeaponType.MELEE) lvls = conf.weapon2levels_melee_no_adjust;
 		else									lvls = conf.weapon2levels_ranged_no_adjust;
 		return DoGetWeaponLevelForDps(lvls, dps, weapon_type);
 	}
@@ -324,7 +324,7 @@ public class PlayerPowerCalculator {
     private uint GetAbilitiesCount() {
         uint count = 0;
         for(int i=0; i<Abilities.SET_SIZE; ++i) {
-            var it = abilities_.GetAsItem(i, EnumEquipmentCategory.Ability);
+            var it = abilities_.GetAsItem(i, EnumEquipmentCategory.NONE);
             if(!it.IsValid()) continue;
             ++count;
         }
@@ -338,7 +338,7 @@ public class PlayerPowerCalculator {
 		uint count = 0;
 		float grow = (float)power_conf.abil_exp_grow;
 		for(int i=0; i<Abilities.SET_SIZE; ++i) {
-			var it = abilities_.GetAsItem(i, EnumEquipmentCategory.Ability);
+			var it = abilities_.GetAsItem(i, EnumEquipmentCategory.NONE);
 			if(!it.IsValid()) continue;
 			var gem = it.proto as ProtoGem;
 			// Gem levels past the prototype's table are skipped and do not count.
@@ -357,8 +357,8 @@ public class PlayerPowerCalculator {
 
 	private float GetOffhandItemLevel() {
 		var weapon = combat_.weapon;
-		if(weapon.GetAttackType() == EnumWeaponType.Magic) return GetFocusLevel();
-		if(combat_.weapon.GetAttackType() == EnumWeaponType.Ranged) return GetQuiverLevel();
+		if(weapon.GetAttackType() == EnumWeaponType.MAGIC) return GetFocusLevel();
+		if(combat_.weapon.GetAttackType() == EnumWeaponType.RANGED) return GetQuiverLevel();
 		return 0;
 	}
 
@@ -514,8 +514,8 @@ public class PlayerPowerCalculator {
 	/// express it on the nominal scale.
 	/// </summary>
 	public static int ApplyPlayerWeaponInflation(int nominal_level) {
-		float dps = GetRealDPSForLevel(nominal_level, EnumWeaponType.Melee);
-		return Mathf.RoundToInt(GetWeaponNominalLevelForDPS(dps, EnumWeaponType.Melee));
+		float dps = GetRealDPSForLevel(nominal_level, EnumWeaponType.MELEE);
+		return Mathf.RoundToInt(GetWeaponNominalLevelForDPS(dps, EnumWeaponType.MELEE));
 	}
 	
 }

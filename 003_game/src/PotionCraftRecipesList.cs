@@ -143,7 +143,7 @@ namespace game {
 			current_level++;
 			current_xp = 0;
 
-			GameTrack.Track(EnumGameTrack.POTION_MASTER_UPGRADE, current_level);
+			GameTrack.Track(EnumGameTrack.POTION_LVL, current_level);
 		}
 
 		public static void AddXp(InventoryItem potion)

@@ -186,13 +186,13 @@ public class PotionProduction : MonoBehaviour, IReleasable, IReusable {
 	public void Save(ref List<DataItem> data) {
 		for(int i = 0; i < upgrade.Count; ++i) {
 			var o = upgrade[i];
-			var data_item = o.Save(EnumItemList.potion_craft_upgrade, i);
+			var data_item = o.Save(EnumItemList.POTION_UPGRADE, i);
 			data.Add(data_item);
 		}
 
 		for(int i = 0; i < jobs.Count; ++i) {
 			var o = jobs[i];
-			var data_item = o.Save(EnumItemList.potion_craft, i);
+			var data_item = o.Save(EnumItemList.POTION_CRAFT, i);
 			data.Add(data_item);
 		}
 		// Empty slots are saved as items without a proto so Load can rebuild TOTAL_SLOTS from the
@@ -200,9 +200,9 @@ public class PotionProduction : MonoBehaviour, IReleasable, IReusable {
 		for(int i = jobs.Count; i < TOTAL_SLOTS; ++i) {
 			DataItem data_item;
 			data_item = new DataItem();
-			data_item.list      = (uint)EnumItemList.potion_craft;
+			data_item.list      = (uint)EnumItemList.POTION_CRAFT;
 			data_item.player_id = G.PLAYER_ID;
-			data_item.id        = InventoryItem.Uid(EnumItemList.potion_craft, i);
+			data_item.id        = InventoryItem.Uid(EnumItemList.POTION_CRAFT, i);
 			data.Add(data_item);
 		}
 	}
@@ -215,11 +215,11 @@ public class PotionProduction : MonoBehaviour, IReleasable, IReusable {
 		for(int i = 0; i < data.Count; ++i) {
 			// Upgrade items do not match potion_craft, so they are skipped once they have been
 			// added.
-			if(data[i].list == (uint)EnumItemList.potion_craft_upgrade) {
+			if(data[i].list == (uint)EnumItemList.POTION_UPGRADE) {
 				var job = RecipeJob.Load(data[i]);
 				upgrade.Add(job);
 			}
-			if(data[i].list != (uint)EnumItemList.potion_craft) continue;
+			if(data[i].list != (uint)EnumItemList.POTION_CRAFT) continue;
 
 			if(data[i].proto_id != 0) {
 				var potion_craft = RecipeJob.Load(data[i]);

@@ -106,10 +106,10 @@ namespace game {
 		private static string Activity2UnitStrId(EnumTownActivity activity)
 		{
 			switch(activity) {
-			case EnumTownActivity.BLACKSMITH: 		return "@unit/town/blacksmith";
-			case EnumTownActivity.ELIXIRIST: 			return "@unit/town/white_mage";
-			case EnumTownActivity.ALCHEMIST: 			return "@unit/town/herbalist";
-			case EnumTownActivity.JEWELLER: 			return "@unit/town/jeweller";
+			case EnumTownActivity.ITEM_UPGRADE: 		return "@unit/town/blacksmith";
+			case EnumTownActivity.ABILITY_UPGRADE: 			return "@unit/town/white_mage";
+			case EnumTownActivity.POTION_BREW: 			return "@unit/town/herbalist";
+			case EnumTownActivity.MANA_DRAIN: 			return "@unit/town/jeweller";
 			}
 
 			return null;

@@ -79,7 +79,7 @@ namespace game
           Character ch = unit as Character;
           if (ch == null)
             continue;
-          if (ch.id == uid && unit.combat.party == EnumParty.PLAYER_COMPANION)
+          if (ch.id == uid && unit.combat.party == EnumParty.FRIEND)
             return true;
         }
         return false;
@@ -190,7 +190,7 @@ namespace game
 
     public static LimitId buy_attempt_limit
     {
-      get { return EnumLimit.pvp.AsId(0u); }
+      get { return EnumLimit.pvp_arena_buy_attempt.AsId(0u); }
     }
 
     static CompanionSlot GetPlayerSnapshot()
@@ -624,7 +624,7 @@ namespace game
     public static IEnumerator BuyAttackAttempt()
     {
       uint price = CostCalc.GetPvpAttemptPrice();
-      if (!Economics.CheckSpend(EnumStock.ENERGY_CRYSTAL, price))
+      if (!Economics.CheckSpend(EnumStock.GEMS, price))
         yield break;
       RPC_PVP_ARENA_BUY_ATTEMPT p;
       while (true)
@@ -646,7 +646,7 @@ namespace game
         yield break;
       NStats.EventBegin("pvp/buy_attempt");
       // Crystals are spent only after the server has confirmed the extra attempt.
-      if (!Economics.Spend(EnumEventContext.PVP_ARENA, EnumStock.ENERGY_CRYSTAL, price))
+      if (!Economics.Spend(EnumEventContext.BUY_PVP_ATTEMPT, EnumStock.GEMS, price))
         yield break;
       NStats.EventCommit();
       attack_attempts_left = p.rsp.attempts_left;
@@ -861,7 +861,7 @@ namespace game
 
     static LimitId RevengeLimit(uint player_id)
     {
-      return EnumLimit.pvp_revenge.AsId((uint)player_id);
+      return EnumLimit.pvp_arena_attack_defeated_again.AsId((uint)player_id);
     }
 
     public static bool CanRevenge(FightResult fr)

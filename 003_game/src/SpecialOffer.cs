@@ -48,10 +48,10 @@ public class SpecialOffer
         get {
             // Fresh while its per-offer limit has not been reached; the limit counter holds the
             // state.
-            return !Limits.Reached((LimitId) EnumLimit.SpecialOffers.AsId(conf.id));
+            return !Limits.Reached((LimitId) EnumLimit.special_offer_shown.AsId(conf.id));
         }
         set {
-            LimitId limit_id = (LimitId) EnumLimit.SpecialOffers.AsId(conf.id);
+            LimitId limit_id = (LimitId) EnumLimit.special_offer_shown.AsId(conf.id);
             if (value) {
                 // Was active, then became inactive, so now active again and offer is fresh
                 Limits.Reset(limit_id);

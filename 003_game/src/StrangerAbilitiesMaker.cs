@@ -107,11 +107,11 @@ namespace game
 
 		static EnumItemList GetAbilitiesList(EnumWeaponType weapon_type)
 		{
-			if (weapon_type == EnumWeaponType.melee) { return EnumItemList.abilities_melee; }
-			if (weapon_type == EnumWeaponType.archer) { return EnumItemList.abilities_archer; }
-			if (weapon_type == EnumWeaponType.wizard) { return EnumItemList.abilities_wizard; }
+			if (weapon_type == EnumWeaponType.MELEE) { return EnumItemList.ABILITIES_MELEE; }
+			if (weapon_type == EnumWeaponType.RANGED) { return EnumItemList.ABILITIES_RANGED; }
+			if (weapon_type == EnumWeaponType.MAGIC) { return EnumItemList.ABILITIES_MAGIC; }
 
-			return EnumItemList.unknown;
+			return EnumItemList.NONE;
 		}
 
 		static DataItem MakeAbilityData(uint abil_proto_id, uint level, EnumItemList abil_list, int index)
@@ -165,11 +165,11 @@ namespace game
 		{
 			switch (weapon_type)
 			{
-				case EnumWeaponType.melee:
+				case EnumWeaponType.MELEE:
 					return abilities_melee;
-				case EnumWeaponType.archer:
+				case EnumWeaponType.RANGED:
 					return abilities_archer;
-				case EnumWeaponType.wizard:
+				case EnumWeaponType.MAGIC:
 					return abilities_wizard;
 				default:
 					// Other weapon types give null, which GetPossibleList would dereference.

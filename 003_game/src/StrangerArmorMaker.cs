@@ -216,32 +216,32 @@ namespace game
 
 			List<ItemAmount> all_rolled_items = new List<ItemAmount>();
 			ConfReward helm_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(helm_config, EnumEquipmentCategory.helm);
+			FilterRollArmorConfigForCategory(helm_config, EnumEquipmentCategory.ARMOR_HELMET);
 			List<ItemAmount> helm_items = RewardGenerator.Generate(helm_config);
 			all_rolled_items.AddRange(helm_items);
 
 			ConfReward ring_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(ring_config, EnumEquipmentCategory.ring);
+			FilterRollArmorConfigForCategory(ring_config, EnumEquipmentCategory.RING);
 			List<ItemAmount> ring_items = RewardGenerator.Generate(ring_config);
 			all_rolled_items.AddRange(ring_items);
 
 			ConfReward boots_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(boots_config, EnumEquipmentCategory.boots);
+			FilterRollArmorConfigForCategory(boots_config, EnumEquipmentCategory.ARMOR_BOOTS);
 			List<ItemAmount> boots_items = RewardGenerator.Generate(boots_config);
 			all_rolled_items.AddRange(boots_items);
 
 			ConfReward gloves_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(gloves_config, EnumEquipmentCategory.gloves);
+			FilterRollArmorConfigForCategory(gloves_config, EnumEquipmentCategory.ARMOR_GLOVES);
 			List<ItemAmount> gloves_items = RewardGenerator.Generate(gloves_config);
 			all_rolled_items.AddRange(gloves_items);
 
 			ConfReward shoulder_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(shoulder_config, EnumEquipmentCategory.armor);
+			FilterRollArmorConfigForCategory(shoulder_config, EnumEquipmentCategory.ARMOR_BODY);
 			List<ItemAmount> shoulder_items = RewardGenerator.Generate(shoulder_config);
 			all_rolled_items.AddRange(shoulder_items);
 
 			ConfReward quiver_config = config.DeepClone();
-			FilterRollArmorConfigForCategory(quiver_config, EnumEquipmentCategory.back);
+			FilterRollArmorConfigForCategory(quiver_config, EnumEquipmentCategory.QUIVER);
 			List<ItemAmount> quiver_items = RewardGenerator.Generate(quiver_config);
 			all_rolled_items.AddRange(quiver_items);
 
@@ -342,11 +342,11 @@ namespace game
 		{
 			switch (weapon_type)
 			{
-				case EnumWeaponType.melee:
+				case EnumWeaponType.MELEE:
 					return armor_melee;
-				case EnumWeaponType.archer:
+				case EnumWeaponType.RANGED:
 					return armor_archer;
-				case EnumWeaponType.wizard:
+				case EnumWeaponType.MAGIC:
 					return armor_wizard;
 				default:
 					// Returns null for other weapon types, and GetRollArmorConfig would then fail

@@ -134,7 +134,7 @@ static public class XpGoldLootGenerator
         if (rand > config.drop_percentage)
             return new ConfReward();
             
-        float first_weapon_dps = PlayerPowerCalculator.GetNominalDPSForLevel((int)level, EnumWeaponType.W1);
+        float first_weapon_dps = PlayerPowerCalculator.GetNominalDPSForLevel((int)level, EnumWeaponType.MELEE);
         float rating = (float)CostCalc.CalcWeaponRating(first_weapon_dps);
         float base_gold = (float)CostCalc.GetSellPrice(rating) * config.mult;
         // The level gap is measured against the location's nominal level, not the raw chest level.

@@ -370,11 +370,11 @@ public class ArenaResultScreen : UIWindow<ArenaResultScreen>
 
         ConfPvPArenaLeague league = PvpArena.GetLeagueById(league_idx);
         float player_health = GetPlayerHealth(player_finfo.player_id, 
-                                              for_opponent ? EnumParty.OPPONENT :
+                                              for_opponent ? EnumParty.EVIL :
                                                          EnumParty.PLAYER);
         float companion_health = GetPlayerHealth(comp_finfo.player_id, 
-                                              for_opponent? EnumParty.OPPONENT :
-                                                         EnumParty.COMPANION);
+                                              for_opponent? EnumParty.EVIL :
+                                                         EnumParty.FRIEND);
 
         GameObject panel = GetChild(panel_name);
         panel.ChildText("txt_description", player_finfo.name);

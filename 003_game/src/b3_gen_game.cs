@@ -702,7 +702,7 @@ namespace game
                 // The y value must be clamped before this call places the unit.
                 unit.SetSpawnPos( pos, rot, conf.randomize_spawn_pos == 1 );
                 unit.party = parent;
-                if( unit.party == EnumParty.ENEMY )
+                if( unit.party == EnumParty.EVIL )
                 {
                     unit.OnDamage += G.self.level_stats.LogDamageDealt;
                     if( !unit.is_boss )

@@ -1196,7 +1196,7 @@ namespace game
                 int rand_i = UnityEngine.Random.Range(1, 4);
                 if(rand_i == 1)
                 {
-                    weapon_type = EnumWeaponType.Melee;
+                    weapon_type = EnumWeaponType.MELEE;
                 }
                 else if(rand_i == 2)
                 {
@@ -1214,7 +1214,7 @@ namespace game
 
             switch(weapon_type)
             {
-                case EnumWeaponType.Melee:
+                case EnumWeaponType.MELEE:
                 {
                     if(conf.equip_superset_for_melee > 0)
                     {
