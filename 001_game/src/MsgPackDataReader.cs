@@ -187,7 +187,9 @@ namespace game
             int len = 0;
             bool is_nil;
             MetaIoError err = Bytes(ref bytes, ref len, true, out is_nil);
-            if (err == MetaIoError.OK) v = is_nil ? null : Encoding.UTF8.GetString(bytes, 0, len);
+            // A null string is written as nil; it reads as empty, as the generated structs keep no
+            // string null (their reset() gives string.Empty).
+            if (err == MetaIoError.OK) v = is_nil ? string.Empty : Encoding.UTF8.GetString(bytes, 0, len);
             return err;
         }
 

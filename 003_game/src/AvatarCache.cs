@@ -117,6 +117,8 @@ namespace game
                 cha_comb.Rebuild();
             cam.Render();
             dummy.Sleep();
+            // Wakeup put the portrait's dummy in the combat's list; asleep it is no one's target.
+            dummy.combat.Unregister();
 
             // ReadPixels reads the active render texture, so it is swapped in and the previous one
             // restored.

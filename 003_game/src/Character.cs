@@ -229,6 +229,8 @@ public class Character : Unit, IReleasable, IReusable
 	/// </summary>
 	public void InitDummy(ProtoUnit _proto) {
 		Init(_proto);
+		// Shown in windows only: no unit of a fight may pick it as its target.
+		combat.Unregister();
 		ai.state = EnumScriptState.IGNORE;
 		equipment.auto_load_assets = false;
 		party = EnumParty.FRIEND;
@@ -545,9 +547,6 @@ public class Character : Unit, IReleasable, IReusable
 
 	public void Update() {
 		base.Update();
-		// Not yet (or no longer) a unit in the world.
-		if (proto == null)
-			return;
 		UpdateTargetVFX();
 		UpdateGamepadAxes();
 	}

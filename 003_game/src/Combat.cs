@@ -203,8 +203,7 @@ namespace game
 				CombatUnit u2 = units[i];
 
 				Unit unit = u2.GetComponent<Unit>();
-				// A hidden unit (a portrait dummy, a sleeping companion) is not in play.
-				if (!unit.can_be_target || !unit.gameObject.activeInHierarchy)
+				if (!unit.can_be_target)
 				{
 					continue;
 				}

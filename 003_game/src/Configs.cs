@@ -284,8 +284,7 @@ namespace game
 				return;
 			}
 			ConfEntry ce = Find(c.id);
-			// A regular entry was read with the bundle and can't be read again.
-			if (ce == null || ce.conf == null || ce.format == FMT_REGULAR)
+			if (ce == null || ce.conf == null)
 			{
 				return;
 			}
@@ -301,7 +300,7 @@ namespace game
 				return;
 			}
 			ConfEntry ce = Find(c.id);
-			if (ce == null || ce.conf == null || ce.format == FMT_REGULAR)
+			if (ce == null || ce.conf == null)
 			{
 				return;
 			}
@@ -347,6 +346,15 @@ namespace game
 		{
 			if (ce.conf != null)
 			{
+				return ce.conf;
+			}
+			if (ce.format == FMT_REGULAR)
+			{
+				// Read with the bundle and released since: read again from its place in the bundle.
+				reader.setPos(ce.stream_pos);
+				FillConfigEntry(ce, reader, strict_loading_verification);
+				ce.status = 1;
+				resolved++;
 				return ce.conf;
 			}
 			byte[] buf = null;

@@ -350,8 +350,8 @@ public class Memory : MonoBehaviour, IReleasable, IReusable
             val._n2 = d.y; 
             val._n3 = d.z; 
             val._n4 = d.w;
-            // An empty or missing (nil) saved string loads as null, so it can't be told apart from "no string".
-            if (!string.IsNullOrEmpty(d.s))
+            // An empty saved string loads as null, so it can't be told apart from "no string".
+            if (d.s.Length > 0)
                 val._s = d.s;
 
             // With an empty name, VarName keeps the saved id and sets type to 0, so the original
