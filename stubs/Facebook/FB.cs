@@ -237,12 +237,19 @@ public static class FB
             case "picture":
                 o["picture"] = new Dictionary<string, object> {
                     { "data", new Dictionary<string, object> {
-                        { "is_silhouette", true }, { "url", "https://graph.facebook.com/" + u.id + "/picture" } } }
+                        { "is_silhouette", true }, { "url", BlankPicture() } } }
                 };
                 break;
             }
         }
         return o;
+    }
+
+    // Every stand-in user shows the game server stand-in's blank picture, on this machine at the
+    // port the game's settings name (GAME_SERVER_PORT, else 18766).
+    static string BlankPicture()
+    {
+        return "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "18766") + "/cdn/avatar/blank.png";
     }
 
     static string GraphError(int code, string message)

@@ -186,7 +186,9 @@ namespace com.playGenesis.VkUnityPlugin
         {
             var o = new Dictionary<string, object> { { "id", u.id }, { "first_name", u.first_name }, { "last_name", u.last_name } };
             if (Array.IndexOf(fields.Split(','), "photo_50") >= 0)
-                o["photo_50"] = "https://vk.com/images/camera_50.png";
+                // The game server stand-in's blank picture, on this machine at the port the game's
+                // settings name (GAME_SERVER_PORT, else 18766).
+                o["photo_50"] = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "18766") + "/cdn/avatar/blank.png";
             return o;
         }
 
