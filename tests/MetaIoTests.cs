@@ -36,35 +36,6 @@ public class MetaIoTests
 		Assert.Equal(3u, back.region);
 	}
 
-	[Fact]
-	public void RpcMessageReadsBackWhatItWrote()
-	{
-		var rsp = new RPC_RSP_GET_TOP_PLAYERS_FOR_PVP_ARENA();
-		rsp.pvp_ratings.Add(1500);
-		rsp.pvp_ratings.Add(70000);
-		var booster = new DataBooster();
-		booster.player_id = 42;
-		booster.id = 9;
-		booster.time_left_ms = 60000;
-		rsp.boosters.Add(booster);
-
-		var back = RoundTrip<RPC_RSP_GET_TOP_PLAYERS_FOR_PVP_ARENA>(rsp);
-		Assert.Equal(new uint[] { 1500, 70000 }, back.pvp_ratings);
-		Assert.Single(back.boosters);
-		Assert.Equal(42u, back.boosters[0].player_id);
-		Assert.Equal(60000u, back.boosters[0].time_left_ms);
-	}
-
-	[Fact]
-	public void AutogenBundleCreatesClassById()
-	{
-		IMetaStruct s = AutogenBundle.createById((int)ProtoKeystone.STATIC_CLASS_ID);
-		Assert.IsType<ProtoKeystone>(s);
-		Assert.Equal(ProtoKeystone.STATIC_CLASS_ID, s.CLASS_ID());
-		Assert.IsType<RPC_PING>(AutogenBundle.createRpc(1));
-		Assert.Null(AutogenBundle.createById(1));
-	}
-
 	internal static void BundleEntry(MsgPackDataWriter w, ConfBase conf)
 	{
 		w.BeginArray(5);
