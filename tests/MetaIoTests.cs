@@ -76,5 +76,8 @@ public class MetaIoTests
 		Assert.Equal(3u, configs.Get<ProtoKeystone>(7u).region);
 		Assert.Equal(5u, configs.Get<ConfLimits>("@config/limits").items[0].max);
 		Assert.Null(configs.Find<ConfLimits>(7u));
+		// A released entry is read again from its place in the bundle.
+		configs.Release(configs.Get<ProtoKeystone>(7u));
+		Assert.Equal(3u, configs.Get<ProtoKeystone>(7u).region);
 	}
 }
