@@ -1,12 +1,8 @@
-// Stands in for the Adjust attribution SDK: the events the game tracks are kept in memory.
-using System.Collections.Generic;
-
+// Stands in for the Adjust attribution SDK: there is no attribution server here, so the events the
+// game tracks go nowhere.
 public static class Adjust
 {
-    public static readonly List<string> tracked_events = new List<string>();
-
     public static void trackEvent(string event_token)
     {
-        tracked_events.Add(event_token);
     }
 }

@@ -54,7 +54,6 @@ namespace com.amazon.device.iap.cpt
         public string RequestId;
         public string Status;
         public Dictionary<string, ProductData> ProductDataMap = new Dictionary<string, ProductData>();
-        public List<string> UnavailableSkus = new List<string>();
     }
 
     public class PurchaseResponse
@@ -117,7 +116,6 @@ namespace com.amazon.device.iap.cpt
         {
             var req = NewRequest();
             var res = new GetProductDataResponse { RequestId = req.RequestId, Status = "SUCCESSFUL" };
-            res.UnavailableSkus.AddRange(input.Skus);
             NativeBridge.Answer(delegate {
                 if (on_product_data != null)
                     on_product_data(res);

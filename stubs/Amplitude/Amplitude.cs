@@ -1,5 +1,5 @@
-// Stands in for the Amplitude analytics SDK: sessions, the user id and properties, and the events
-// and revenue the game logs are kept in memory.
+// Stands in for the Amplitude analytics SDK: sessions, the user id, and the events and revenue the
+// game logs are kept in memory (the user's properties go nowhere).
 using System;
 using System.Collections.Generic;
 
@@ -21,7 +21,6 @@ public class Amplitude
     public string user_id { get; private set; }
     public bool in_session { get; private set; }
     public int sessions { get; private set; }
-    public readonly Dictionary<string, object> user_properties = new Dictionary<string, object>();
     public readonly List<LoggedEvent> events = new List<LoggedEvent>();
 
     public void init(string api_key)
@@ -48,8 +47,6 @@ public class Amplitude
 
     public void setUserProperties(IDictionary<string, object> properties)
     {
-        foreach (var kv in properties)
-            user_properties[kv.Key] = kv.Value;
     }
 
     public void logEvent(string name)

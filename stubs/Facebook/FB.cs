@@ -72,7 +72,6 @@ public static class FB
     public class LoggedEvent
     {
         public string name;
-        public float? value_to_sum;
         public Dictionary<string, object> parameters;
     }
 
@@ -217,7 +216,6 @@ public static class FB
         {
             logged.Add(new LoggedEvent {
                 name = logEvent,
-                value_to_sum = valueToSum,
                 parameters = parameters == null ? null : new Dictionary<string, object>(parameters)
             });
         }

@@ -326,9 +326,6 @@ namespace GameServer
 				c.rsp.error_msg = ok ? "" : "receipt unknown or used";
 				break;
 			}
-			case RPC_LOG_MONEY_BILLING c:
-				Me(c.req.ticket).billing_log.Add(c.req.status + " " + c.req.error_code + " " + c.req.item_id + " " + c.req.transaction_id);
-				break;
 			default:
 				if(!Arena(rpc))
 					throw new Fault("no handler for " + rpc.CLASS_NAME());

@@ -55,8 +55,6 @@ namespace GameServer
 		public List<DataGoldLog> gold_log = new List<DataGoldLog>();
 		public List<DataGameTrack> game_track = new List<DataGameTrack>();
 		public List<string> iap_payloads = new List<string>();
-		// Store purchases as the client logged them: status, error, item, transaction.
-		public List<string> billing_log = new List<string>();
 
 		public bool banned { get { return abuse_reporters.Count >= ServerSettings.ABUSE_REPORTS_TO_BAN; } }
 

@@ -1,16 +1,11 @@
-// Stands in for the MobileAppTracking (MAT) SDK binding: the events the game measures are kept
-// in memory.
-using System.Collections.Generic;
-
+// Stands in for the MobileAppTracking (MAT) SDK binding: there is no tracking server here, so the
+// events the game measures go nowhere.
 namespace MATSDK
 {
     public static class MATBinding
     {
-        public static readonly List<string> measured_events = new List<string>();
-
         public static void MeasureEvent(string event_name)
         {
-            measured_events.Add(event_name);
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stands in for Ultimate Mobile's game service (Google Play Games / Game Center): connecting signs
-// in a local stand-in player; unlocked achievements are kept in memory.
+// in a local stand-in player; achievements unlock with no service to show them.
 using System;
-using System.Collections.Generic;
 
 public enum UM_ConnectionState
 {
@@ -36,7 +35,6 @@ public class UM_GameServiceManager
 
     public UM_ConnectionState ConnectionSate { get; private set; }
     public UM_Player Player { get; private set; }
-    public readonly HashSet<string> unlocked_achievements = new HashSet<string>();
 
     public void Connect()
     {
@@ -63,13 +61,9 @@ public class UM_GameServiceManager
 
     public void UnlockAchievement(string id)
     {
-        if (ConnectionSate == UM_ConnectionState.CONNECTED)
-            unlocked_achievements.Add(id);
     }
 
     public void ResetAchievements()
     {
-        if (ConnectionSate == UM_ConnectionState.CONNECTED)
-            unlocked_achievements.Clear();
     }
 }

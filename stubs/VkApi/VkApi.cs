@@ -12,7 +12,6 @@ namespace com.playGenesis.VkUnityPlugin
     {
         public string user_id;
         public string access_token;
-        public int expires_in;
     }
 
     public class VkError
@@ -65,7 +64,7 @@ namespace com.playGenesis.VkUnityPlugin
         public void Login()
         {
             NativeBridge.Answer(delegate {
-                currentToken = new VkToken { user_id = me.id.ToString(), access_token = Guid.NewGuid().ToString("N"), expires_in = 86400 };
+                currentToken = new VkToken { user_id = me.id.ToString(), access_token = Guid.NewGuid().ToString("N") };
                 if (LoggedIn != null)
                     LoggedIn();
             });
