@@ -143,7 +143,7 @@ public class ScreenTests : KeepsTheBag
 
 			// The blacksmith's window, as the town opens it; the sword is picked for the upgrade and
 			// two helmets go in as its ingredients, by a double tap in the bag and by a drag from it.
-			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.EQUIP_RECIPES);
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
 			Inventory bag = ui.ev.inv_view.inv;
 			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, sword_id, (int)sword.level)]);
 			DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, helmet_id)]);

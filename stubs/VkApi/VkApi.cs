@@ -12,7 +12,6 @@ namespace com.playGenesis.VkUnityPlugin
     {
         public string user_id;
         public string access_token;
-        public int expires_in;
     }
 
     public class VkError
@@ -65,7 +64,7 @@ namespace com.playGenesis.VkUnityPlugin
         public void Login()
         {
             NativeBridge.Answer(delegate {
-                currentToken = new VkToken { user_id = me.id.ToString(), access_token = Guid.NewGuid().ToString("N"), expires_in = 86400 };
+                currentToken = new VkToken { user_id = me.id.ToString(), access_token = Guid.NewGuid().ToString("N") };
                 if (LoggedIn != null)
                     LoggedIn();
             });
@@ -186,7 +185,9 @@ namespace com.playGenesis.VkUnityPlugin
         {
             var o = new Dictionary<string, object> { { "id", u.id }, { "first_name", u.first_name }, { "last_name", u.last_name } };
             if (Array.IndexOf(fields.Split(','), "photo_50") >= 0)
-                o["photo_50"] = "https://vk.com/images/camera_50.png";
+                // The game server stand-in's blank picture, on this machine at the port the game's
+                // settings name (GAME_SERVER_PORT, else 18766).
+                o["photo_50"] = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "18766") + "/cdn/avatar/blank.png";
             return o;
         }
 
