@@ -50,12 +50,19 @@ public class HostJobsTests
 		string dir = Path.Combine(cdn, "ext_config");
 		Directory.CreateDirectory(dir);
 		string shipped = GameWorld.host.cdn_root;
-		GameWorld.host.cdn_root = cdn;
 		System.Action<bool> on_loaded = G.conf.OnExtensionLoaded;
 		bool? changed = null;
 		G.conf.OnExtensionLoaded = c => { changed = c; on_loaded(c); };
 		try
 		{
+			// The shipped one (stubs/GameServer/cdn/ext_config) is read, as at the start.
+			G.conf.UpdateExtension();
+			GameWorld.Frames(100, () => changed != null);
+			Assert.Equal(EnumConfigExtensionState.OK, G.conf.extension_state);
+			Assert.NotNull(G.conf.extension);
+			GameWorld.host.cdn_root = cdn;
+			changed = null;
+
 			// The extension gives the town other music, and its English dictionary another text.
 			var town = (ProtoLocation)G.conf.Get<ProtoLocation>(G.TOWN_ID).clone();
 			town.bg_music = "festival";

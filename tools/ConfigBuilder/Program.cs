@@ -3,10 +3,17 @@
 //
 //   configs/<bundle>/<path>.json  ->  003_game/Resources/Build/configs/<bundle>.bytes
 //
-// Each JSON file is one config: its strid is "@<path>", its id Configs.ID(strid), and "$class" names
-// the conf class; the other keys set that class's fields (nested structs are objects, a field of a
-// base class such as ScriptBase takes an object with its own "$class", enums take names or numbers,
-// and a config id may be given as its strid, e.g. "proto_id": "@unit/character").
+// configs/ext_config is the config extension the content server serves (HTTP_EXT_CONFIG_ROOT):
+//   configs/ext_config/bundle/<path>.json  ->  stubs/GameServer/cdn/ext_config/bundle.bytes
+//   configs/ext_config/meta.json           ->  stubs/GameServer/cdn/ext_config/meta.bytes
+// the meta (a ConfExternalConfigBundleInfo, the client versions it is for) under id 0, with the
+// extension bundle's checksum filled in.
+//
+// Each JSON file is one config: its strid is "@<path>", its id Configs.ID(strid) unless the file
+// gives an "id", and "$class" names the conf class; the other keys set that class's fields (nested
+// structs are objects, a field of a base class such as ScriptBase takes an object with its own
+// "$class", enums take names or numbers, and a config id may be given as its strid, e.g.
+// "proto_id": "@unit/character").
 // Fields not given keep the class's reset() defaults. A file whose class is not in the build yet
 // (game.csproj's NotYetCompiling) is left out with a warning.
 //
@@ -40,13 +47,25 @@ namespace ConfigBuilder
 			string dst = Path.Combine(root, "003_game", "Resources", "Build", "configs");
 			Directory.CreateDirectory(dst);
 			int stale = 0;
+			var outputs = new List<KeyValuePair<string, Func<byte[]>>>();
 			foreach(string dir in Directory.GetDirectories(src).OrderBy(d => d, StringComparer.Ordinal))
 			{
-				string file = Path.Combine(dst, Path.GetFileName(dir) + ".bytes");
+				if(Path.GetFileName(dir) != "ext_config")
+				{
+					outputs.Add(new KeyValuePair<string, Func<byte[]>>(Path.Combine(dst, Path.GetFileName(dir) + ".bytes"), () => BuildBundle(dir)));
+					continue;
+				}
+				string ext = Path.Combine(root, "stubs", "GameServer", "cdn", "ext_config");
+				outputs.Add(new KeyValuePair<string, Func<byte[]>>(Path.Combine(ext, "bundle.bytes"), () => BuildBundle(Path.Combine(dir, "bundle"))));
+				outputs.Add(new KeyValuePair<string, Func<byte[]>>(Path.Combine(ext, "meta.bytes"), () => BuildMeta(Path.Combine(dir, "meta.json"), BuildBundle(Path.Combine(dir, "bundle")))));
+			}
+			foreach(var output in outputs)
+			{
+				string file = output.Key;
 				byte[] bytes;
 				try
 				{
-					bytes = BuildBundle(dir);
+					bytes = output.Value();
 				}
 				catch(Exception e)
 				{
@@ -64,6 +83,7 @@ namespace ConfigBuilder
 				}
 				else if(!same)
 				{
+					Directory.CreateDirectory(Path.GetDirectoryName(file));
 					File.WriteAllBytes(file, bytes);
 					Console.WriteLine("written " + Path.GetRelativePath(root, file) + " (" + bytes.Length + " bytes)");
 				}
@@ -79,9 +99,20 @@ namespace ConfigBuilder
 			throw new Exception("game.sln not found above " + Directory.GetCurrentDirectory());
 		}
 
+		// The extension's meta: the versions meta.json gives and the checksum of its bundle.
+		static byte[] BuildMeta(string file, byte[] bundle)
+		{
+			using(JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
+			{
+				var meta = (ConfExternalConfigBundleInfo)Make(doc.RootElement, typeof(ConfExternalConfigBundleInfo), file);
+				meta.checksum = Hash.CRC28(bundle);
+				return WriteBundle(new List<KeyValuePair<string, IMetaStruct>> { new KeyValuePair<string, IMetaStruct>("", meta) });
+			}
+		}
+
 		static byte[] BuildBundle(string dir)
 		{
-			var files = Directory.GetFiles(dir, "*.json", SearchOption.AllDirectories)
+			var files = (Directory.Exists(dir) ? Directory.GetFiles(dir, "*.json", SearchOption.AllDirectories) : new string[0])
 				.Select(f => new { file = f, strid = "@" + Path.ChangeExtension(Path.GetRelativePath(dir, f), null).Replace('\\', '/') })
 				.OrderBy(x => x.strid, StringComparer.Ordinal).ToList();
 
@@ -97,7 +128,12 @@ namespace ConfigBuilder
 						confs.Add(new KeyValuePair<string, IMetaStruct>(f.strid, (IMetaStruct)Make(doc.RootElement, null, f.file)));
 				}
 			}
+			return WriteBundle(confs);
+		}
 
+		// An empty strid (the extension's meta) stands for id 0.
+		static byte[] WriteBundle(List<KeyValuePair<string, IMetaStruct>> confs)
+		{
 			var mem = new MemoryStream();
 			var w = new MsgPackDataWriter(mem);
 			Verify(w.BeginArray(confs.Count), "bundle");
@@ -105,7 +141,7 @@ namespace ConfigBuilder
 			{
 				string strid = kv.Key;
 				IMetaStruct conf = kv.Value;
-				uint id = Hash.CRC28(strid.Substring(1) + ".conf.js");
+				uint id = strid.Length == 0 || ((ConfBase)conf).id != 0 ? ((ConfBase)conf).id : Hash.CRC28(strid.Substring(1) + ".conf.js");
 				SetField(conf, "id", id);
 				SetField(conf, "strid", strid);
 
