@@ -84,6 +84,13 @@ public class DebugPanelTests
 			Assert.Null(UI.Find<DebugUI>());
 			Assert.Equal(1f, G.time_scale);
 			GameWorld.Frames(600, () => !G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
+
+			// Its travel button takes the hero to the guild boss.
+			UIEventListener.Get(debug_btn).onClick(debug_btn);
+			GameWorld.Frames(60, () => UI.Find<DebugUI>() != null);
+			GameWorld.Frames(2, () => false);
+			Press(UI.Find<DebugUI>(), "Goto Guild Boss");
+			GameWorld.FramesUntil(600, () => G.self.curr_loc_id == 245752417 && G.self.units.Any(u => u.is_boss));
 		}
 		finally
 		{

@@ -123,8 +123,9 @@ public class HostJobsTests
 			UI.Close<ErrorMessageUI>();
 			GameWorld.host.cdn_root = shipped;
 
-			// Its pack is not here yet: the download window asks first.
-			G.self.TryGoToLocation(grove);
+			// Its pack is not here yet: its spot on the map (the HUD's map button) asks first.
+			ScreenTests.Click(UI.Find<MainUI>().gameObject.GetChild("btn_map"));
+			GameWorld.Press(Window<MapUI>().gameObject.GetChild("grove"));
 			DownloadUI w = Window<DownloadUI>();
 			Assert.False(G.self.IsInLocation());
 			Assert.Contains("You need to download", Text(w, "txt_text"));
@@ -145,11 +146,11 @@ public class HostJobsTests
 			GameWorld.Frames(2, () => false);
 			Assert.Contains("Download complete", Text(w, "txt_text"));
 
-			// "Show me" takes the finished job; now the location is entered from its pack.
+			// "Show me" takes the finished job and shows the map, whose spot now enters the
+			// location from its pack.
 			ScreenTests.Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.empty);
-			UI.CloseAll();
-			G.self.TryGoToLocation(grove);
+			GameWorld.Press(Window<MapUI>().gameObject.GetChild("grove"));
 			GameWorld.Frames(600, () => G.self.curr_loc_id == grove && G.self.units.Contains(G.self.player));
 			Assert.Equal(grove, G.self.curr_loc_id);
 			Assert.Null(UI.Find<DownloadUI>());
