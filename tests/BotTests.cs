@@ -6,7 +6,7 @@ using Xunit;
 
 // The QA bot (Settings.BOT_SCRIPT, run by the hero while G.BOT_RUNNING): it puts on what is better
 // through the inventory window, goes on in each location entered (logged to Settings.BOT_LOG_DIR),
-// and picks up the loot left there.
+// walks a level to its arenas, and picks up the loot left there.
 public class BotTests
 {
 	[Fact]
@@ -46,6 +46,14 @@ public class BotTests
 			Log.Error("bot test: failure");
 			string errors = File.ReadAllText(Path.Combine(Settings.BOT_LOG_DIR, "error.log"));
 			Assert.Matches("bot test: before\nbot test: failure\n$", errors);
+
+			// It goes on to the farmlands (the map), walks their first level to its arena, wins it
+			// and goes on to the next.
+			WorldFlowTests.FreshFarmlands();
+			uint second = Configs.ID("@location/fields/level_2");
+			GameWorld.FramesUntil(9000, () => G.self.curr_loc_id == second && G.self.units.Contains(G.self.player) && Cheats.IsBotRunning());
+			Cheats.SetBotRunning(false);
+			GameWorld.Ensure();
 		}
 		finally
 		{

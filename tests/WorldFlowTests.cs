@@ -22,7 +22,7 @@ public class WorldFlowTests
 		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == id && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
 	}
 
-	static Dungeon FreshFarmlands()
+	internal static Dungeon FreshFarmlands()
 	{
 		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@location/fields/01_farmlands"));
 		farm.Load(new DataDungeon { id = farm.proto.id });
