@@ -62,6 +62,17 @@ public class WorldFlowTests
 		GameWorld.Wait<VictorySummaryUI>();
 	}
 
+	// The index, easiest first, of the rating the dungeon's window shows once the star is chosen.
+	static int Rating(DungeonInfoUI info, int star)
+	{
+		GameWorld.Press(info.GetChild("window/star" + star));
+		Transform labels = info.GetChild("window/txt_difficulty_level").transform;
+		for (int i = 0; i < labels.childCount; i++)
+			if (labels.GetChild(i).gameObject.activeSelf)
+				return System.Array.IndexOf(new[] { "very_easy", "easy", "normal", "hard", "very_hard" }, labels.GetChild(i).name);
+		return -1;
+	}
+
 	[Fact]
 	public void TheMapLeadsThroughTheFarmlandsLevelsToTheirRewardAndBackToTown()
 	{
@@ -71,7 +82,10 @@ public class WorldFlowTests
 
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
 		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("farmlands"));
-		GameWorld.Press(GameWorld.Wait<DungeonInfoUI>().GetChild("window/btn_play"));
+		DungeonInfoUI info = GameWorld.Wait<DungeonInfoUI>();
+		// The third star's enemies (level 5) are rated harder for the hero than the first's (level 1).
+		Assert.True(Rating(info, 3) > Rating(info, 1));
+		GameWorld.Press(info.GetChild("window/btn_play"));
 		Enter("@location/fields/01_farmlands/a_level_01");
 		Assert.Equal(0, farm.curr_level);
 		WalkToTheArena();
@@ -98,7 +112,7 @@ public class WorldFlowTests
 		Assert.True(Amount(GOLD) >= gold + 100);
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
 		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("farmlands"));
-		DungeonInfoUI info = GameWorld.Wait<DungeonInfoUI>();
+		info = GameWorld.Wait<DungeonInfoUI>();
 		Assert.False(info.GetChild("window/btn_play").activeSelf);
 		GameWorld.Press(info.GetChild("window/btn_timer"));
 		GameWorld.Wait<DungeonCooldownUI>();
