@@ -127,11 +127,13 @@ public class StartTests
 		Assert.Equal(items, remote.rsp.data.collections.items.Count);
 
 		// The program starts again: the same player is back in the town, as he was saved, in
-		// French; Escape asks before he quits.
+		// French, and the HUD's offers still list the starter pack; Escape asks before he quits.
 		string output;
 		try
 		{
-			output = RunPlayer("frames 600\nscreen\nkey Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 5\nscreen\n");
+			output = RunPlayer("frames 600\nclick ui_root(Clone)/top_panel/main_ui(Clone)/btn_offers\nframes 10\nscreen\n" +
+				"click ui_root(Clone)/top_panel/events_window(Clone)/btn_close\nframes 3\n" +
+				"key Escape\nframes 3\nscreen\nclick ui_root(Clone)/top_panel/exit_screen(Clone)/exit_btn\nframes 5\nscreen\n");
 		}
 		finally
 		{
@@ -142,6 +144,7 @@ public class StartTests
 		}
 		Assert.Contains("@location/town", output);
 		Assert.Contains("\"Carte\"", output);
+		Assert.Contains("grid/item(Clone)/txt_name \"Starter pack\"", output);
 		Assert.Contains("Do you really want to quit the game?", output);
 		Assert.Equal(3, output.Split("> screen").Length);
 		DataGame game = new DataGame();
