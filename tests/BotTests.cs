@@ -52,8 +52,6 @@ public class BotTests
 			WorldFlowTests.FreshFarmlands();
 			uint second = Configs.ID("@location/fields/level_2");
 			GameWorld.FramesUntil(9000, () => G.self.curr_loc_id == second && G.self.units.Contains(G.self.player) && Cheats.IsBotRunning());
-			Cheats.SetBotRunning(false);
-			GameWorld.Ensure();
 		}
 		finally
 		{
