@@ -7,7 +7,7 @@ using Xunit;
 // The QA bot (Settings.BOT_SCRIPT, run by the hero while G.BOT_RUNNING): it puts on what is better
 // through the inventory window, goes on in each location entered (logged to Settings.BOT_LOG_DIR),
 // walks a level to its arenas, and picks up the loot left there.
-public class BotTests
+public class BotTests : KeepsTheBag
 {
 	[Fact]
 	public void TheBotEquipsFromTheBagAndPicksUpTheLoot()
