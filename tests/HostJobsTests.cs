@@ -50,12 +50,19 @@ public class HostJobsTests
 		string dir = Path.Combine(cdn, "ext_config");
 		Directory.CreateDirectory(dir);
 		string shipped = GameWorld.host.cdn_root;
-		GameWorld.host.cdn_root = cdn;
 		System.Action<bool> on_loaded = G.conf.OnExtensionLoaded;
 		bool? changed = null;
 		G.conf.OnExtensionLoaded = c => { changed = c; on_loaded(c); };
 		try
 		{
+			// The shipped one (stubs/GameServer/cdn/ext_config) is read, as at the start.
+			G.conf.UpdateExtension();
+			GameWorld.Frames(100, () => changed != null);
+			Assert.Equal(EnumConfigExtensionState.OK, G.conf.extension_state);
+			Assert.NotNull(G.conf.extension);
+			GameWorld.host.cdn_root = cdn;
+			changed = null;
+
 			// The extension gives the town other music, and its English dictionary another text.
 			var town = (ProtoLocation)G.conf.Get<ProtoLocation>(G.TOWN_ID).clone();
 			town.bg_music = "festival";
@@ -124,8 +131,9 @@ public class HostJobsTests
 			UI.Close<ErrorMessageUI>();
 			GameWorld.host.cdn_root = shipped;
 
-			// Its pack is not here yet: the download window asks first.
-			G.self.TryGoToLocation(grove);
+			// Its pack is not here yet: its spot on the map (the HUD's map button) asks first.
+			ScreenTests.Click(UI.Find<MainUI>().gameObject.GetChild("btn_map"));
+			GameWorld.Press(Window<MapUI>().gameObject.GetChild("grove"));
 			DownloadUI w = Window<DownloadUI>();
 			Assert.False(G.self.IsInLocation());
 			Assert.Contains("You need to download", Text(w, "txt_text"));
@@ -146,11 +154,11 @@ public class HostJobsTests
 			GameWorld.Frames(2, () => false);
 			Assert.Contains("Download complete", Text(w, "txt_text"));
 
-			// "Show me" takes the finished job; now the location is entered from its pack.
+			// "Show me" takes the finished job and shows the map, whose spot now enters the
+			// location from its pack.
 			ScreenTests.Click(w.gameObject.GetChild("download_btn"));
 			Assert.True(G.self.dlc_task.empty);
-			UI.CloseAll();
-			G.self.TryGoToLocation(grove);
+			GameWorld.Press(Window<MapUI>().gameObject.GetChild("grove"));
 			GameWorld.Frames(600, () => G.self.curr_loc_id == grove && G.self.units.Contains(G.self.player));
 			Assert.Equal(grove, G.self.curr_loc_id);
 			Assert.Null(UI.Find<DownloadUI>());
