@@ -5,7 +5,7 @@ using Xunit;
 
 // Ability gems: put into the sword's set from the bag through the gem's info window, cast from the
 // HUD's slot in a fight, cooling down before the next cast; a second gem of the same group asks to
-// replace the first.
+// replace the first. A healing potion put on is drunk from the HUD's heal slot.
 public class AbilityTests
 {
 	// The gem's slot in the open bag, tapped: its info window, whose button puts it to use.
@@ -84,6 +84,47 @@ public class AbilityTests
 		{
 			// The gem set is emptied again: later tests' fights are the hero's own.
 			hero.abilities.Clear();
+		}
+	}
+
+	[Fact]
+	public void AHealingPotionPutOnIsDrunkFromTheHudsHealSlotInALevel()
+	{
+		GameWorld.Ensure();
+		Character hero = G.self.player;
+		uint potion = Configs.ID("@item/potion/heal_1");
+		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(potion, 2, 1)).IsEmpty());
+		try
+		{
+			// Put on from its info window in the bag.
+			GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
+			EquipmentUI ui = GameWorld.Wait<EquipmentUI>();
+			GameWorld.Press(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(potion).i]);
+			GameWorld.FramesUntil(30, () => UI.FindItemInfo() != null);
+			GameWorld.Frames(3, () => false);
+			GameWorld.Press(UI.FindItemInfo().GetChildRecursive("btn_equip"));
+			UI.Close<EquipmentUI>();
+			GameWorld.FramesUntil(30, () => hero.equipment.GetAmount(potion) == 2);
+
+			// Hurt in a level: once its cooldown has passed, the slot gives back 30% of his health
+			// for one potion.
+			uint level = Configs.ID("@location/fields/01_farmlands/a_level_01");
+			G.self.TryGoToLocation(level);
+			GameWorld.FramesUntil(600, () => G.self.curr_loc_id == level && G.self.units.Contains(hero) && UI.Find<MainUI>() != null);
+			hero.combat.SetHP(hero.combat.HP_MAX / 4);
+			GameWorld.FramesUntil(30 * 6, () => !hero.abilities.GetHealing().is_cooling);
+			uint hp = hero.combat.HP;
+			GameWorld.Press(UI.Find<MainUI>().GetChild("heal_slot"));
+			GameWorld.FramesUntil(30, () => hero.combat.HP > hp);
+			Assert.Equal(hp + hero.combat.HP_MAX * 30 / 100, hero.combat.HP);
+			Assert.Equal(1u, hero.equipment.GetAmount(potion));
+		}
+		finally
+		{
+			if (hero.equipment.GetAmount(potion) > 0)
+				hero.equipment.Unequip(hero.equipment.FindItemSlot(potion));
+			G.self.StartCoroutine(G.self.TryReturnToTown(true));
+			GameWorld.FramesUntil(600, GameWorld.InTown);
 		}
 	}
 }

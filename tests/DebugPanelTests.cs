@@ -44,9 +44,14 @@ public class DebugPanelTests
 			Press(panel, "-1000 Gold");
 			Assert.Equal(0u, Gold());
 
-			// The NPCs' icons; a chest of gems from a dark forest dungeon falls by the hero.
+			// The NPCs' icons; a chest of gems from a dark forest dungeon falls by the hero, with gems
+			// to choose from.
 			Press(panel, "All features");
 			Press(panel, "Ability lockbox");
+			uint chest_of_gems = Configs.ID("@lockbox/ability");
+			GameWorld.FramesUntil(600, () => G.self.loots.Exists(l => l.item.proto_id == chest_of_gems));
+			InventoryItem gems = G.self.loots.Last(l => l.item.proto_id == chest_of_gems).item;
+			Assert.NotEmpty(LockboxRewards.GenerateRewards(ref gems));
 
 			// The items of @config/debug fall around the hero.
 			// (Those the hero walks over go into his bag.)

@@ -81,6 +81,13 @@ static class GameWorld
 		Assert.True(done(), "not reached in " + max + " frames");
 	}
 
+	// A tap on the screen where the camera shows this point of the world.
+	public static void TapAt(Vector3 world)
+	{
+		Vector3 s = G.self.wcamera.camera.WorldToScreenPoint(world);
+		EngineLoop.QueueTap(s.x, s.y);
+	}
+
 	// A tap on a button the player sees.
 	public static void Press(GameObject button)
 	{

@@ -303,8 +303,10 @@ public class HostJobsTests
 	[Fact]
 	public void TheRatingPromptSendsFiveStarsToTheStoreAndFewerToTheFeedbackMail()
 	{
-		// A script's step opens the prompt; three stars lead to the feedback form.
+		// A script's step opens the prompt (if it has not asked before); three stars lead to the
+		// feedback form.
 		GameWorld.Ensure();
+		Limits.Reset(LimitId.Make((uint)EnumLimit.invite_rate_game, 0));
 		var script = new ConfScript();
 		script.reset();
 		var open = new Script_OpenRateGameUI();

@@ -166,8 +166,12 @@ public class InventoryJobsTests : KeepsTheBag
 			Give("@item/armor/helmet_1");
 			uint in_bag = Count(helmet), in_chest = p.chest.GetTotalAmount(helmet);
 
-			// A double tap moves an item from the bag into the chest, and one in the chest back.
-			StorageUI ui = Open<StorageUI>();
+			// The chest by the town's square opens at a tap. A double tap moves an item from the bag
+			// into the chest, and one in the chest back.
+			UI.Close<StorageUI>();
+			GameWorld.FramesUntil(60, () => G.self.chests.Exists(c => c.proto.id == Chest.TOWN_CHEST_ID));
+			GameWorld.TapAt(G.self.chests.Find(c => c.proto.id == Chest.TOWN_CHEST_ID).transform.position);
+			StorageUI ui = GameWorld.Wait<StorageUI>();
 			DoubleClick(ui.inv_view.slots[p.inventory.FindItemIdx(helmet).i]);
 			Assert.Equal(in_bag - 1, Count(helmet));
 			Assert.Equal(in_chest + 1, p.chest.GetTotalAmount(helmet));

@@ -4,12 +4,14 @@ using UnityEngine;
 using Xunit;
 
 // Travel and play from the town through the windows' own buttons: the map, a dungeon's info
-// window, its levels walked by tapping the ground along the camera path to their arenas, victory,
-// the next level and the way home; defeat, revive and restart; leaving a level early.
-public class WorldFlowTests
+// window, its levels walked by tapping the ground along the camera path to their arenas, the
+// chests left there, victory, the next level and the way home; defeat, revive and restart; leaving
+// a level early. (The bag is kept as it was.)
+public class WorldFlowTests : KeepsTheBag
 {
 	static uint GOLD = (uint)EnumStock.GOLD;
 	static uint KEYSTONE = Configs.ID("@stock/keystones/fields");
+	static uint GEMS_CHEST = Configs.ID("@lockbox/ability");
 
 	static uint Amount(uint stock)
 	{
@@ -50,6 +52,23 @@ public class WorldFlowTests
 		Assert.True(G.self.wcamera.curr_percent > percent, "the camera did not follow the hero along its path");
 	}
 
+	// The chest the level's script leaves, opened by a tap; what falls from it is tapped up.
+	static void OpenTheChest(params uint[] drops)
+	{
+		GameWorld.FramesUntil(3000, () => G.self.chests.Count > 0);
+		Chest chest = G.self.chests[0];
+		GameWorld.TapAt(chest.transform.position);
+		GameWorld.FramesUntil(60, () => !chest.is_interactive);
+		foreach (uint id in drops)
+		{
+			uint had = Amount(id);
+			System.Func<Loot> loot = () => G.self.loots.FirstOrDefault(l => l.is_interactive && l.item.proto_id == id && l.icon.activeInHierarchy);
+			GameWorld.FramesUntil(120, () => loot() != null);
+			GameWorld.Press(loot().icon);
+			GameWorld.FramesUntil(120, () => Amount(id) == had + 1);
+		}
+	}
+
 	static void Win()
 	{
 		GameWorld.FramesUntil(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
@@ -67,6 +86,8 @@ public class WorldFlowTests
 	{
 		GameWorld.Ensure();
 		Dungeon farm = FreshFarmlands();
+		LimitId asked = LimitId.Make((uint)EnumLimit.invite_rate_game, 0);
+		Limits.Reset(asked);
 		uint gold = Amount(GOLD), keys = Amount(KEYSTONE);
 
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
@@ -88,9 +109,29 @@ public class WorldFlowTests
 		WalkToTheArena();
 		Assert.Equal("2/2", GameWorld.Wait<ArenasCounterUI>().GetChild("container/txt_counter").GetComponent<UILabel>().text);
 		GameWorld.Wait<BossHealthUI>();
+		// The first win over the chief asks for a rating, once.
+		GameWorld.Press(GameWorld.Wait<RateGameUI>(3000).GetChild("rate/later_btn"));
+		GameWorld.FramesUntil(3, () => Limits.Reached(asked));
+		// Fallen, he leaves his chest: the dungeon's chest of gems and a mana crystal.
+		OpenTheChest(GEMS_CHEST, Configs.ID("@item/mana_jewel/jewel_1"));
 		Win();
 		GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
 		GameWorld.FramesUntil(600, GameWorld.InTown);
+
+		// The chest of gems opens from the bag: of its gems, face down, the one tapped is the hero's.
+		System.Func<uint> gems = () => (uint)new[] { 1, 2, 3 }.Sum(n => Amount(Configs.ID("@item/gem/cleave_" + n)));
+		uint had = gems(), boxes = Amount(GEMS_CHEST);
+		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
+		EquipmentUI bag = GameWorld.Wait<EquipmentUI>();
+		GameWorld.Press(bag.ev.inv_view.slots[bag.ev.inv_view.inv.FindItemIdx(GEMS_CHEST).i]);
+		GameWorld.FramesUntil(30, () => UI.FindItemInfo() != null);
+		GameWorld.Frames(3, () => false);
+		GameWorld.Press(UI.FindItemInfo().GetChildRecursive("btn_equip"));
+		GameWorld.Press(GameWorld.Wait<MisteryUI>().GetChild("items/item1"));
+		UI.Close<MisteryUI>();
+		UI.Close<EquipmentUI>();
+		GameWorld.FramesUntil(60, () => gems() == had + 1);
+		Assert.Equal(boxes - 1, Amount(GEMS_CHEST));
 
 		// The first star: the reward collected, the replay waits for its cooldown.
 		Assert.Equal(1, farm.difficults_done);
@@ -174,6 +215,8 @@ public class WorldFlowTests
 		// (what other tests' plays leave for the window to show)
 		ts.ResetDifficultyUnlocked();
 		ts.ResetCompletedDifficulty();
+		// A new searcher's first paid room is the one with the treasure.
+		G.self.pmemory.Set(new VarName("TUTORIAL_TREASURE_SEARCH_WINDOW_COMPLETED"), 0);
 		Economics.Reward(EnumEventContext.DUNGEON_PLAY, KEYSTONE, 1);
 
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
@@ -196,6 +239,8 @@ public class WorldFlowTests
 				GameWorld.FramesUntil(3000, () => !G.self.IsInBattleMode() || UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
 			}
 			while (UI.Find<VictoryUI>() == null && UI.Find<DefeatUI>() == null);
+			// The reward room's chest holds the difficulty's treasure chest.
+			OpenTheChest(Configs.ID("@lockbox/treasure_fields"));
 			Win();
 			if (ts.IsLastLevel())
 				break;

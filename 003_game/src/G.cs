@@ -556,6 +556,9 @@ namespace game
             player.inventory.OnChange += LockboxRewards.OnInventoryChanged;
             // Loot on the ground marks again whether it beats what the hero now wears.
             player.equipment.OnChange += e => Loot.UpdateOnEquipmentChanged();
+            // The abilities follow what he wears: the weapon's gem set, a potion's draught (a
+            // potion used up one at a time keeps its running ability).
+            player.equipment.OnChange += e => { if (e.type != EquipmentEventType.CONSUME) player.abilities.Refresh(); };
             player.combat.Refresh();
             player.combat.MaxHP();
             player.SnapshotItems();
@@ -1247,8 +1250,9 @@ namespace game
             Projectile.DestroyAll();
             attacks_intentions.Reset();
             Loot.DestroyAll();
+            // (made by Entity.New, not from the pool: destroyed, not left in the scene)
             for (int i = 0; i < chests.Count; ++i)
-                Entity.Release(chests[i]);
+                Entity.Destruct(chests[i]);
             chests.Clear();
             for (int i = 0; i < script_targets.Count; ++i)
                 Entity.Release(script_targets[i]);
@@ -1375,7 +1379,7 @@ namespace game
         // -- input
 
         /// <summary>
-        /// A tap that no window took (G is the UI's fall-through object): on loot, a unit, an
+        /// A tap that no window took (G is the UI's fall-through object): on loot, a chest, a unit, an
         /// interactive object of the town, or the ground.
         /// </summary>
         void OnClick()
@@ -1392,6 +1396,12 @@ namespace game
                     if (OnLootClick != null)
                         OnLootClick(loot);
                     Loot.Collect(loot);
+                    return;
+                }
+                Chest chest = hit.collider.GetComponentInParent<Chest>();
+                if (chest != null && chest.is_interactive)
+                {
+                    chest.Interact();
                     return;
                 }
                 Unit unit = hit.collider.GetComponentInParent<Unit>();

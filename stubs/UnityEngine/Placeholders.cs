@@ -28,11 +28,20 @@ namespace UnityEngine
 			if(!typeof(Component).IsAssignableFrom(type)) return null;
 			type = Concrete(type);
 			if(type.IsAbstract || type.ContainsGenericParameters) return null;
-			// A prefab holds one script of a kind: an object holding a Unit holds no Character too.
+			// A prefab holds one script of a kind: an object holding a Unit holds no Character too,
+			// nor a second of the game's abstract kinds (a Chest holds no Unit: both are entity roots).
 			foreach(Component c in go.m_components)
-				if(!c.m_destroyed && c.GetType().Assembly != typeof(GameObject).Assembly && type.IsSubclassOf(c.GetType()))
+				if(!c.m_destroyed && c.GetType().Assembly != typeof(GameObject).Assembly && (type.IsSubclassOf(c.GetType()) || SameAbstractKind(type, c.GetType())))
 					return null;
 			return EngineLoop.AddComponent(go, type, true, true);
+		}
+
+		static bool SameAbstractKind(Type a, Type b)
+		{
+			for(Type t = a.BaseType; t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+				if(t.IsAbstract && b.IsSubclassOf(t))
+					return true;
+			return false;
 		}
 
 		// A blank prefab: not in the scene until instantiated.
