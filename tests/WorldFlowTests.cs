@@ -6,12 +6,13 @@ using Xunit;
 // Travel and play from the town through the windows' own buttons: the map, a dungeon's info
 // window, its levels walked by tapping the ground along the camera path to their arenas, the
 // chests left there, victory, the next level and the way home; defeat, revive and restart; leaving
-// a level early. (The bag is kept as it was.)
-public class WorldFlowTests : KeepsTheBag
+// a level early.
+public class WorldFlowTests
 {
 	static uint GOLD = (uint)EnumStock.GOLD;
 	static uint KEYSTONE = Configs.ID("@stock/keystones/fields");
 	static uint GEMS_CHEST = Configs.ID("@lockbox/ability");
+	static uint JEWEL = Configs.ID("@item/mana_jewel/jewel_1");
 
 	static uint Amount(uint stock)
 	{
@@ -69,6 +70,14 @@ public class WorldFlowTests : KeepsTheBag
 		}
 	}
 
+	// What a chest gave leaves the bag again (the other tests fill it).
+	static void TakeBack(uint id)
+	{
+		Inventory bag = G.self.player.inventory;
+		Inventory.Index i = bag.FindItemIdx(id);
+		Assert.True(bag.ConsumeItem(i, bag.GetItem(i)));
+	}
+
 	static void Win()
 	{
 		GameWorld.FramesUntil(3000, () => UI.Find<VictoryUI>() != null || UI.Find<DefeatUI>() != null);
@@ -113,14 +122,15 @@ public class WorldFlowTests : KeepsTheBag
 		GameWorld.Press(GameWorld.Wait<RateGameUI>(3000).GetChild("rate/later_btn"));
 		GameWorld.FramesUntil(3, () => Limits.Reached(asked));
 		// Fallen, he leaves his chest: the dungeon's chest of gems and a mana crystal.
-		OpenTheChest(GEMS_CHEST, Configs.ID("@item/mana_jewel/jewel_1"));
+		OpenTheChest(GEMS_CHEST, JEWEL);
 		Win();
 		GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
 		GameWorld.FramesUntil(600, GameWorld.InTown);
 
 		// The chest of gems opens from the bag: of its gems, face down, the one tapped is the hero's.
-		System.Func<uint> gems = () => (uint)new[] { 1, 2, 3 }.Sum(n => Amount(Configs.ID("@item/gem/cleave_" + n)));
-		uint had = gems(), boxes = Amount(GEMS_CHEST);
+		uint[] gems = new[] { 1, 2, 3 }.Select(n => Configs.ID("@item/gem/cleave_" + n)).ToArray();
+		uint[] had = gems.Select(Amount).ToArray();
+		uint boxes = Amount(GEMS_CHEST);
 		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
 		EquipmentUI bag = GameWorld.Wait<EquipmentUI>();
 		GameWorld.Press(bag.ev.inv_view.slots[bag.ev.inv_view.inv.FindItemIdx(GEMS_CHEST).i]);
@@ -130,8 +140,10 @@ public class WorldFlowTests : KeepsTheBag
 		GameWorld.Press(GameWorld.Wait<MisteryUI>().GetChild("items/item1"));
 		UI.Close<MisteryUI>();
 		UI.Close<EquipmentUI>();
-		GameWorld.FramesUntil(60, () => gems() == had + 1);
+		GameWorld.FramesUntil(60, () => gems.Where((g, i) => Amount(g) > had[i]).Any());
 		Assert.Equal(boxes - 1, Amount(GEMS_CHEST));
+		TakeBack(gems.Where((g, i) => Amount(g) > had[i]).Single());
+		TakeBack(JEWEL);
 
 		// The first star: the reward collected, the replay waits for its cooldown.
 		Assert.Equal(1, farm.difficults_done);
@@ -249,6 +261,7 @@ public class WorldFlowTests : KeepsTheBag
 		}
 		GameWorld.Press(UI.Find<VictorySummaryUI>().GetChild("window/return_to_town_btn"));
 		GameWorld.FramesUntil(600, GameWorld.InTown);
+		TakeBack(Configs.ID("@lockbox/treasure_fields"));
 		Assert.True(ts.IsLastRoomCompleted());
 		Assert.Equal(room, ts.GetLastCompletedRoomIndex());
 	}
