@@ -169,7 +169,7 @@ namespace UnityPlayer
 			foreach(GameObject root in EngineLoop.Roots())
 			{
 				if(!root.activeInHierarchy) continue;
-				Console.WriteLine(root.name + Texts(root));
+				Console.WriteLine(root.name + Texts(root) + ScreenPos(root));
 				foreach(Transform w in Children(root.transform))
 				{
 					if(!w.gameObject.activeInHierarchy) continue;
@@ -178,6 +178,30 @@ namespace UnityPlayer
 						PrintTexts(c, Step(w, c));
 				}
 			}
+		}
+
+		// Where a world object that takes taps (an enabled collider) shows on the screen, " @X,Y", through
+		// the deepest camera that has it in view and draws to the screen; nothing when none has.
+		static string ScreenPos(GameObject root)
+		{
+			Collider col = null;
+			foreach(Collider c in root.GetComponentsInChildren<Collider>())
+				if(c.enabled && c.gameObject.activeInHierarchy) { col = c; break; }
+			if(col == null) return "";
+			Camera cam = null;
+			Vector3 pos = Vector3.zero;
+			foreach(Camera c in UnityEngine.Object.FindObjectsOfType(typeof(Camera)))
+			{
+				if(!c.enabled || c.targetTexture != null || (c.cullingMask & (1 << col.gameObject.layer)) == 0 || (cam != null && c.depth <= cam.depth))
+					continue;
+				Vector3 p = c.WorldToScreenPoint(col.bounds.center);
+				if(p.z > 0f && p.x >= 0f && p.y >= 0f && p.x <= Screen.width && p.y <= Screen.height)
+				{
+					cam = c;
+					pos = p;
+				}
+			}
+			return cam == null ? "" : string.Format(CultureInfo.InvariantCulture, " @{0:0},{1:0}", pos.x, pos.y);
 		}
 
 		static void PrintTexts(Transform t, string path)
