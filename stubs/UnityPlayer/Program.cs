@@ -112,11 +112,12 @@ namespace UnityPlayer
 			}
 		}
 
-		// A touch reaches an object unless the collider that catches it is switched off.
+		// A touch reaches an object unless the collider that catches it is switched off (looked up
+		// without GetComponent, which would give a placeholder a collider that then catches every tap).
 		static bool Touchable(GameObject go)
 		{
-			Collider c = go.GetComponent<Collider>();
-			return c == null || c.enabled;
+			Collider[] c = go.GetComponents<Collider>();
+			return c.Length == 0 || c[0].enabled;
 		}
 
 		static IEnumerable<Transform> Children(Transform t)
