@@ -68,6 +68,38 @@ public class TownJobsTests : KeepsTheBag
 	}
 
 	[Fact]
+	public void TheJewellerExtractsAGemIntoTheMagesEvolver()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint gem = G.conf.ValidID("@item/gem/cleave_1"), evolver = G.conf.ValidID("@item/evolver/evolver_1");
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
+			uint evolvers = Count(evolver);
+			SetGold(10000);
+			int jobs = p.mana_drain_prod.jobs.Count;
+			if (!p.mana_drain_prod.CanAddNewJob())
+				p.mana_drain_prod.UpgradeSlots();
+
+			ManaDrainUI ui = Open<ManaDrainUI>();
+			DoubleClick(ui.inv_view.slots[SlotOf(ui.inv_view.inv, gem)]);
+			Click(ui.GetChild("drain_btn"));
+			GameWorld.Frames(60, () => p.mana_drain_prod.jobs.Count > jobs);
+			CraftJob job = p.mana_drain_prod.jobs[jobs];
+			GameWorld.Frames(30 * (int)job.duration + 60, () => job.ready);
+			GameWorld.Frames(3, () => false);
+			Click(ui.GetChild("slot_" + (jobs + 1) + "_take_btn"));
+			GameWorld.Frames(60, () => Count(evolver) > evolvers);
+			Assert.Equal(evolvers + 1, Count(evolver));
+		}
+		finally
+		{
+			UI.Close<ManaDrainUI>();
+		}
+	}
+
+	[Fact]
 	public void ShortOfGoldTheExtractionOffersTheShortfallForDiamondsAndGoesOnOnceBought()
 	{
 		GameWorld.Ensure();
