@@ -235,6 +235,8 @@ public class InventoryJobsTests : KeepsTheBag
 			Assert.Equal(2u, (uint)b.stack);
 			Assert.Equal((int)(proto.active_duration + proto.extra_duration) * 1000, (int)b.time_left_ms);
 			Assert.Equal(evasion + 10, p.combat.evasion_bonus.Get());
+			// It keeps for the day the bag's info tells of.
+			Assert.InRange(b.stop_timestamp - G.time_stamp, 24 * 3600 - 60, 24 * 3600);
 
 			// Its day over in town, it expires and the renewal is offered: refused one diamond
 			// short, then bought.

@@ -310,6 +310,36 @@ public class SocialJobsTests
 		Assert.True(Unlocked("visit_town"));
 	}
 
+	static uint Gems()
+	{
+		return G.self.player.inventory.GetTotalAmount((uint)EnumStock.GEMS);
+	}
+
+	[Fact]
+	public void TheFirstFacebookLoginFromTheOptionsGivesItsPriceInDiamondsOnce()
+	{
+		G.self.socnet.FbLogout();
+		G.self.pmemory.Unset(G.FB_LOGIN_REWARD_GIVEN);
+		UI.Close<OptionsUI>();
+		GameWorld.Press(UI.Find<MainUI>().GetChild("btn_options"));
+		GameWorld.FramesUntil(120, () => UI.Find<OptionsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		GameObject btn = UI.Find<OptionsUI>().GetChild("social/connect_btn");
+		Assert.Equal("Get", btn.GetText("txt_connect"));
+		uint gems = Gems() + uint.Parse(btn.GetText("txt_price"));
+		ScreenTests.Click(btn);
+		Wait(() => btn.GetText("txt_connect") == "Disconnect");
+		Assert.Equal(gems, Gems());
+		Assert.False(btn.GetChild("txt_price").activeSelf);
+		// Out and in again: no more.
+		ScreenTests.Click(btn);
+		Wait(() => btn.GetText("txt_connect") == "Connect");
+		ScreenTests.Click(btn);
+		Wait(() => btn.GetText("txt_connect") == "Disconnect");
+		Assert.Equal(gems, Gems());
+		UI.Close<OptionsUI>();
+	}
+
 	[Fact]
 	public void LoggedInToFacebookFromTheTavernTheHeroSeesHisFacebookFriendsWhoPlay()
 	{
@@ -365,6 +395,8 @@ public class SocialJobsTests
 		FriendsUI ui = UI.Find<FriendsUI>();
 		ScreenTests.Click(ui.GetChild("party/tab3"));
 		Assert.Equal(Stranger.info[0].name.UnescapeName(), ui.gameObject.GetText("party/stranger_tab/grid_card/card/txt_name"));
+		// Unarmed (he saved no gear) he still has his fists' attack.
+		Assert.All(Stranger.info, i => Assert.True(i.attack > 0));
 		UI.Close<FriendsUI>();
 	}
 }

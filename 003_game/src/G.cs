@@ -44,6 +44,8 @@ namespace game
 
         public static readonly VarName FB_LOGIN_REWARD_GIVEN = new VarName("FB_LOGIN_REWARD_GIVEN");
         public static readonly VarName VK_LOGIN_REWARD_GIVEN = new VarName("VK_LOGIN_REWARD_GIVEN");
+        // The diamonds the first login to each social network gives (the Options window's price).
+        public const uint SOC_LOGIN_REWARD = 10;
         static readonly VarName PLAYER_NAME = new VarName("PLAYER_NAME");
         static readonly VarName IAP_COUNT = new VarName("IAP_COUNT");
 
@@ -972,9 +974,25 @@ namespace game
             if (result != SocNetResult.SUCCESS)
                 return;
             if (socnet.IsFBLoggedIn())
+            {
                 SaveSocId(FB.UserId, EnumSocialNetwork.FB);
+                GiveSocLoginReward(FB_LOGIN_REWARD_GIVEN);
+            }
             if (socnet.IsVkLoggedIn())
+            {
                 SaveSocId(socnet.vk_id, EnumSocialNetwork.VK);
+                GiveSocLoginReward(VK_LOGIN_REWARD_GIVEN);
+            }
+        }
+
+        void GiveSocLoginReward(VarName given)
+        {
+            if (pmemory.IsSet(given))
+                return;
+            Economics.Reward(EnumEventContext.SOC_LOGIN_REWARD, EnumStock.GEMS, SOC_LOGIN_REWARD);
+            pmemory.Set(given, 1);
+            CommitOwnedItems();
+            SaveLocal();
         }
 
         void SaveSocId(string soc_id, EnumSocialNetwork kind)

@@ -156,7 +156,7 @@ namespace game {
         /// <summary>
         /// With no reward variable, only the connect/disconnect state is shown. With one, a stored
         /// value above 0 hides the price and gem icon. A value of 0 or a missing entry changes the
-        /// label to "Get".
+        /// label to "Get" beside the first login's reward (G.OnSocNetLogin gives it).
         /// </summary>
         void RefreshBtn(GameObject btn, bool connected, VarName rwd_var = default(VarName)) {
             btn.Enable(true);
@@ -172,6 +172,7 @@ namespace game {
                 return;
             }
             lbl.SetText(L.T("Get"));
+            btn.GetChild("txt_price").SetText(G.SOC_LOGIN_REWARD.ToString());
         }
 
         void RefreshGameCenterBtn(GameObject btn, bool connected) {
