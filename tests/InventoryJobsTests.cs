@@ -182,6 +182,8 @@ public class InventoryJobsTests : KeepsTheBag
 			DoubleClick(ui.chest_view.slots[p.chest.FindItemIdx(helmet).i]);
 			Assert.Equal(in_bag, Count(helmet));
 			Assert.Equal(in_chest, p.chest.GetTotalAmount(helmet));
+			// The bag slot it came back to (emptied or empty before) shows its rating again.
+			Assert.True(ui.inv_view.slots[p.inventory.FindItemIdx(helmet).i].GetChild("txt_rating").activeSelf);
 
 			// Expanding the chest: refused one diamond short, then bought.
 			uint price = p.chest.GetUpgradeCost();

@@ -155,6 +155,9 @@ public class ShopJobsTests : KeepsTheBag
 			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag, Count(helmet));
 			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+			// The window's bag shows it in the slot it came back to, with its rating.
+			GameWorld.Frames(3, () => false);
+			Assert.True(ui.inv_view.slots[p.inventory.FindItemIdx(helmet).i].GetChild("txt_rating").activeSelf);
 		}
 		finally
 		{

@@ -238,14 +238,13 @@ namespace game {
 			var rating_icon = wnd.FindChild("rating_icon");
 			if (rating_icon != null) {
 				// Rating is treated as 0 when there is no proto, which hides both rating widgets.
-				if (rating == 0 || show_rating == false) {
-					rating_icon.SetActive(false);
-				}
+				rating_icon.SetActive(rating > 0 && show_rating);
 			}
 
 			var tpl_rating = wnd.FindChild("txt_rating");
 			if (tpl_rating != null) {
 				if (rating > 0 && show_rating != false) {
+					tpl_rating.SetActive(true);
 					tpl_rating.GetComponent<UILabel>().text = fmt.FmtKilo(rating);
 				} else {
 					tpl_rating.SetActive(false);
