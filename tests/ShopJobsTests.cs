@@ -163,4 +163,40 @@ public class ShopJobsTests : KeepsTheBag
 			UI.Close<ShopUI>();
 		}
 	}
+
+	[Fact]
+	public void AnItemDraggedOntoTheSellPaneIsSoldAndDraggedBackIsBoughtBack()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint helmet = G.conf.ValidID("@item/armor/helmet_1");
+			Give("@item/armor/helmet_1");
+			uint in_bag = Count(helmet);
+			int idx = p.inventory.FindItemIdx(helmet).i;
+			uint price = CostCalc.GetSellPrice(p.inventory.GetSlot(idx));
+			SetGold(price);
+
+			// The sell pane is no bag slot: the helmet dropped there is sold, and dropped from the
+			// sold list onto the bag's pane it is bought back.
+			ShopUI ui = Open<ShopUI>();
+			UICamera.DragStart(ui.inv_view.slots[idx]);
+			UICamera.Drop(ui.GetChild("market/shop_drag_pane"));
+			GameWorld.Frames(60, () => Count((uint)EnumStock.GOLD) > price);
+			Assert.Equal(in_bag - 1, Count(helmet));
+			Assert.Equal(2 * price, Count((uint)EnumStock.GOLD));
+			GameWorld.Frames(3, () => false);
+			UICamera.DragStart(ui.market_view.slots[p.market.FindItemIdx(helmet).i]);
+			UICamera.Drop(ui.GetChild("market/inv_drag_pane"));
+			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
+			Assert.Equal(in_bag, Count(helmet));
+			Assert.Equal(price, Count((uint)EnumStock.GOLD));
+		}
+		finally
+		{
+			UI.Close<ChoiceUI>();
+			UI.Close<ShopUI>();
+		}
+	}
 }

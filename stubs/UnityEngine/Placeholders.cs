@@ -1,9 +1,11 @@
 // Stands in for the prefabs and scene objects the project lacks: a blank GameObject flagged as a
 // placeholder, built on demand. A child the code finds by name is made, a component it gets is added
-// as the prefab would hold it, and the editor-set fields of such a script (public or [SerializeField]
-// fields of GameObject/Component types, and arrays or lists of them, left null) get new placeholder
-// children; a field typed as one of the game's own scripts stays unset. A component the code adds
-// itself (AddComponent) starts with its fields unset, as in Unity.
+// as the prefab would hold it (not a script of the project's own that only holds data: such a tag, a
+// slot's index say, is put by the code on what it fills, and a blank one would make any object slot 0),
+// and the editor-set fields of such a script (public or [SerializeField] fields of GameObject/Component
+// types, and arrays or lists of them, left null) get new placeholder children; a field typed as one of
+// the game's own scripts stays unset. A component the code adds itself (AddComponent) starts with its
+// fields unset, as in Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,13 +29,23 @@ namespace UnityEngine
 		{
 			if(!typeof(Component).IsAssignableFrom(type)) return null;
 			type = Concrete(type);
-			if(type.IsAbstract || type.ContainsGenericParameters) return null;
+			if(type.IsAbstract || type.ContainsGenericParameters || IsTag(type)) return null;
 			// A prefab holds one script of a kind: an object holding a Unit holds no Character too,
 			// nor a second of the game's abstract kinds (a Chest holds no Unit: both are entity roots).
 			foreach(Component c in go.m_components)
 				if(!c.m_destroyed && c.GetType().Assembly != typeof(GameObject).Assembly && (type.IsSubclassOf(c.GetType()) || SameAbstractKind(type, c.GetType())))
 					return null;
 			return EngineLoop.AddComponent(go, type, true, true);
+		}
+
+		// A script of the project's own without a method of its own or of its bases: a tag holding data.
+		static bool IsTag(Type t)
+		{
+			if(t.Assembly == typeof(GameObject).Assembly) return false;
+			for(; t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+				if(t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Length > 0)
+					return false;
+			return true;
 		}
 
 		static bool SameAbstractKind(Type a, Type b)
