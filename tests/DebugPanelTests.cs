@@ -38,6 +38,17 @@ public class DebugPanelTests
 			GameWorld.Frames(2, () => false);
 			Assert.Equal(0.05f, G.time_scale);
 
+			// The AI dumps log the hero's brain, the second only down its running nodes.
+			var logged = new List<string>();
+			Application.LogCallback keep = (msg, trace, type) => logged.Add(msg);
+			Application.logMessageReceived += keep;
+			Press(panel, "AI DUMP");
+			Press(panel, "AI DUMP2");
+			Application.logMessageReceived -= keep;
+			List<string> dumps = logged.FindAll(m => m.StartsWith("`-Brain"));
+			Assert.Equal(2, dumps.Count);
+			Assert.True(dumps[1].Length < dumps[0].Length);
+
 			uint gold = Gold();
 			Press(panel, "+10000 Gold");
 			Assert.Equal(gold + 10000, Gold());

@@ -63,4 +63,38 @@ public class MageJobsTests : KeepsTheBag
 			G.self.player.abilities.Clear();
 		}
 	}
+
+	[Fact]
+	public void AGemEquippedInAbilitySlot0EvolvesWithItsExtraGemFromBagSlot0()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint gem_id = G.conf.ValidID("@item/gem/cleave_1"), evolver = G.conf.ValidID("@item/evolver/evolver_1");
+			// The fully upgraded gem in ability slot 0, its extra gem in bag slot 0, the evolver in the bag.
+			p.abilities.Clear();
+			p.abilities.EquipUnsafe(LootSpawn.CreateItem(gem_id, 1, 0, 2), 0, EnumEquipmentCategory.WEAPON_MELEE);
+			p.inventory.ConsumeItem(0, p.inventory.GetSlot(0));
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(gem_id, 1), new Inventory.Index(0)).IsEmpty());
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(evolver, 1)).IsEmpty());
+			uint gems = Count(gem_id), evolvers = Count(evolver);
+			SetGold(500);
+			int jobs = p.ability_upgrade_prod.jobs.Count;
+
+			AbilityUpgradeUI ui = Open<AbilityUpgradeUI>();
+			DoubleClick(ui.GetChild("types/item_meele1"));
+			Click(ui.GetChild("evolve/evolve_btn"));
+			Assert.Equal(jobs + 1, p.ability_upgrade_prod.jobs.Count);
+			Assert.Equal(gems - 1, Count(gem_id));
+			Assert.Equal(evolvers - 1, Count(evolver));
+			p.ability_upgrade_prod.RemoveJob(p.ability_upgrade_prod.jobs[jobs]);
+		}
+		finally
+		{
+			UI.Close<ErrorMessageUI>();
+			UI.Close<AbilityUpgradeUI>();
+			G.self.player.abilities.Clear();
+		}
+	}
 }

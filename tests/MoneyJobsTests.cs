@@ -312,4 +312,26 @@ public class MoneyJobsTests
 		GameWorld.FramesUntil(30, () => UI.Find<AdColonyRewardUI>() == null);
 		Assert.Equal(gems + 5, Gems());
 	}
+
+	[Fact]
+	public void MissingManaIsSoldForDiamondsAndTheBuyChargesThem()
+	{
+		try
+		{
+			// Short of mana, the lack is offered at a price in diamonds that the buy then takes.
+			TownJobsTests.SetStock(EnumStock.MANA, 0);
+			TownJobsTests.SetStock(EnumStock.GEMS, 100);
+			Assert.False(Economics.Spend(EnumEventContext.BUY_STOCK, EnumStock.MANA, 50));
+			ManaBuyUI buy = Shown<ManaBuyUI>();
+			Assert.True(buy.price > 0);
+			Assert.Equal(buy.price.ToString(), buy.GetChild("buy_btn/txt_price").GetComponent<UILabel>().text);
+			ScreenTests.Click(buy.GetChild("buy_btn"));
+			Assert.Equal(50u, ScreenTests.Count((uint)EnumStock.MANA));
+			Assert.Equal(100 - buy.price, ScreenTests.Count((uint)EnumStock.GEMS));
+		}
+		finally
+		{
+			UI.Close<ManaBuyUI>();
+		}
+	}
 }

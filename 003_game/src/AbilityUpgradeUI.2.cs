@@ -738,7 +738,7 @@ namespace game
 
 			for (int i = 0; i < inv_view.inv.TOTAL_SLOTS; i++)
 			{
-				if (i == selected_index)
+				if (!selected_from_equipped && i == selected_index)
 					continue;
 
 				if (inv_view.inv.GetSlot(i).proto_id == gem.evolution[0].required_gem)
@@ -1295,12 +1295,12 @@ namespace game
 			{
 				InventoryItem consumed_item = InventoryItem.Load(selected_upgrade.source, true);
 				inv_view.inv.ConsumeItem(selected_index, consumed_item);
+			}
 
-				if (is_evolve && selected_ingredient_index >= 0)
-				{
-					InventoryItem item = inv_view.inv.GetSlot(selected_ingredient_index);
-					inv_view.inv.ConsumeItem(selected_ingredient_index, item);
-				}
+			if (is_evolve && selected_ingredient_index >= 0)
+			{
+				InventoryItem item = inv_view.inv.GetSlot(selected_ingredient_index);
+				inv_view.inv.ConsumeItem(selected_ingredient_index, item);
 			}
 			
 			OnBack();

@@ -378,7 +378,10 @@ public static class CostCalc
 
     public static uint GetGemsToBuyMana(uint mana_amount)
     {
-        return 0;
+        EnsureConfig();
+
+        uint cost_in_gold = (uint)Mathf.CeilToInt(mana_amount * gold_config.mana_buy_gold_mult);
+        return GetGemsToBuyGold(cost_in_gold);
     }
 
     public static uint GetGemsToBuyUpgrageRating(uint rating)

@@ -40,6 +40,7 @@ class VFXCounter: BehaviorVisitor {
 }
 
 static void AIDump(BehaviorTreeNode node, UnityEngine.Object agent, bool only_running, int level=0, bool is_term=true) {
+  Log.Info(AIDumpToStr(node, agent, only_running, level, is_term));
 } 
 
 /// <summary>
@@ -55,7 +56,7 @@ public static string AIDumpToStr(BehaviorTreeNode node, UnityEngine.Object agent
   var status = node.getStatus();
   string indent = new string('_', level);
   string prefix = indent + (!is_term ? "|" : "`");
-  string res = prefix + "-" + name + (status == BHS.FRESH ? " " : (" (" + status + ") ")) + node.inspect(agent);
+  string res = prefix + "-" + name + (status == BHS.FRESH ? " " : (" (" + status + ") ")) + node.inspect(agent) + "\n";
 
   if(!only_running || (only_running && status == BHS.RUNNING)) {
     BehaviorTreeInternalNode inode = node as BehaviorTreeInternalNode;
