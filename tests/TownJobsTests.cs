@@ -212,6 +212,36 @@ public class TownJobsTests : KeepsTheBag
 		}
 	}
 
+	// With a staff in hand, closing after a pick: the window's last Update drew the released hero copy.
+	[Fact]
+	public void TheBlacksmithClosesAfterAPickWithAStaffInHand()
+	{
+		GameWorld.Ensure();
+		Character p = G.self.player;
+		var kept = new System.Collections.Generic.List<DataItem>();
+		p.equipment.Save(ref kept);
+		string thrown = null;
+		Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Exception) thrown = msg; };
+		Application.logMessageReceived += log;
+		try
+		{
+			p.equipment.Equip(LootSpawn.CreateItem(G.conf.ValidID("@item/weapon/staff_1"), 1, 1));
+			uint cap = G.conf.ValidID("@item/armor/helmet_1");
+			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(cap, 1, 1)).IsEmpty());
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
+			DoubleClick(ui.ev.inv_view.slots[SlotOf(ui.ev.inv_view.inv, cap)]);
+			Click(ui.GetChild("craft_list/close_btn"));
+			GameWorld.Frames(3, () => false);
+			Assert.Null(thrown);
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+			UI.Close<CraftUI>();
+			p.equipment.Load(kept);
+		}
+	}
+
 	[Fact]
 	public void TheHealerBrewsAPotionBoostedWithDiamondsButNotWithoutThem()
 	{

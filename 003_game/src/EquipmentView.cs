@@ -544,6 +544,8 @@ namespace game
 			UI.CloseItemInfo();
 			// Any pending changes are flushed to eq_source before the copy is released below.
 			PerformPendingSyncBack();
+			// Refreshes still pending would draw the released copy on the window's last Update.
+			refresh_inventory = refresh_equipment = false;
 			if(ebp != null)
 				ebp.Destruct();
 			dummy.Destroy();
