@@ -6,7 +6,8 @@ using Xunit;
 
 // The QA bot (Settings.BOT_SCRIPT, run by the hero while G.BOT_RUNNING): it puts on what is better
 // through the inventory window, goes on in each location entered (logged to Settings.BOT_LOG_DIR),
-// walks a level to its arenas, and picks up the loot left there.
+// walks a level to its arenas, and picks up the loot left there; from the town it goes through the
+// map to what is open, answering the prompts on its way.
 public class BotTests : KeepsTheBag
 {
 	[Fact]
@@ -59,5 +60,44 @@ public class BotTests : KeepsTheBag
 			UI.CloseAll();
 		}
 		Assert.False(G.BOT_RUNNING || Cheats.IsBotRunning());
+	}
+
+	[Fact]
+	public void TheBotLeavesTheTownForWhatIsOpenWhileTheFarmlandsCoolDownAndAnswersTheRatingPrompt()
+	{
+		// A saved player in the town: the farmlands' first star won, their replay cooling down, a
+		// keystone in the bag; the rating prompt open (a script asking for it).
+		var farm = WorldFlowTests.FreshFarmlands();
+		farm.Load(new DataDungeon { id = farm.proto.id, difficulty = 1, difficults_done = 1 });
+		farm.SetReplayLimit();
+		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
+		var data = new DataTreasureSearchDungeon();
+		data.reset();
+		data.id = ts.proto.id;
+		ts.Load(data);
+		ts.ResetDifficultyUnlocked();
+		ts.ResetCompletedDifficulty();
+		Economics.Reward(EnumEventContext.DUNGEON_PLAY, Configs.ID("@stock/keystones/fields"), 1);
+		LimitId asked = LimitId.Make((uint)EnumLimit.invite_rate_game, 0);
+		Limits.Reset(asked);
+		var script = new ConfScript();
+		script.reset();
+		var rate = new Script_OpenRateGameUI();
+		rate.reset();
+		script.nodes.Add(rate);
+		G.self.ai.Add(script);
+		try
+		{
+			Cheats.SetBotRunning(true);
+			// "Later" closes the prompt for good; the map's farmlands wait, a treasure room is played.
+			GameWorld.FramesUntil(1800, () => ts.IsContainsLocation(G.self.curr_loc_id) && G.self.units.Contains(G.self.player));
+			Assert.True(Limits.Reached(asked));
+			Assert.Null(UI.Find<RateGameUI>());
+		}
+		finally
+		{
+			Cheats.SetBotRunning(false);
+			UI.CloseAll();
+		}
 	}
 }

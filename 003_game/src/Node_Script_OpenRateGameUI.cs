@@ -15,6 +15,7 @@ namespace game {
         public override void init(object agent) {
             // The limit is rebuilt on every init, so each run checks the same counter.
             rate_game_limit = LimitId.Make(5u, 0u);
+            ui = null;
             status = bhl.BHS.RUNNING;
             ui_opening = false;
         }
@@ -25,8 +26,9 @@ namespace game {
             if (Limits.Reached(rate_game_limit) || !UI.input_enabled || UI.Find<StarterPackUI>() != null || UI.Find<SpecialOffersUI>() != null)
                 return bhl.BHS.FAILURE;
             
-            // Opens only once; ui_opening stops a second Open while the window is still loading.
-            if (ui == null && !ui_opening)
+            // Opens only once; ui_opening stops a second Open while the window is still loading,
+            // and the window once found stays referenced (a closed one compares equal to null).
+            if ((object)ui == null && !ui_opening)
             {
                 UI.Open<RateGameUI>();
                 ui_opening = true;
