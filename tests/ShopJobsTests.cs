@@ -181,9 +181,20 @@ public class ShopJobsTests : KeepsTheBag
 			uint price = CostCalc.GetSellPrice(p.inventory.GetSlot(idx));
 			SetGold(price);
 
+			ShopUI ui = Open<ShopUI>();
+			// Dropped on an empty bag slot it moves there, and the window's bag shows it there.
+			int to = 0;
+			while (p.inventory.GetSlot(to).IsValid())
+				to++;
+			UICamera.DragStart(ui.inv_view.slots[idx]);
+			UICamera.Drop(ui.inv_view.slots[to]);
+			GameWorld.Frames(3, () => false);
+			Assert.Equal(to, p.inventory.FindItemIdx(helmet).i);
+			Assert.True(ui.inv_view.slots[to].GetChild("txt_rating").activeSelf);
+			Assert.False(ui.inv_view.slots[idx].GetChild("icon").activeSelf);
+			idx = to;
 			// The sell pane is no bag slot: the helmet dropped there is sold, and dropped from the
 			// sold list onto the bag's pane it is bought back.
-			ShopUI ui = Open<ShopUI>();
 			UICamera.DragStart(ui.inv_view.slots[idx]);
 			UICamera.Drop(ui.GetChild("market/shop_drag_pane"));
 			GameWorld.Frames(60, () => Count((uint)EnumStock.GOLD) > price);

@@ -832,7 +832,7 @@ namespace game {
 		}
 		
 		void OnInventoryChange(InventoryEvent e) {
-			if (e.type == InventoryEventType.UPGRADE_SLOTS) {
+			if (e.type == InventoryEventType.UPGRADE_SLOTS || e.type == InventoryEventType.CHANGE) {
 				need_refresh_inventory = true;
 			}
 			// Only events that change how an item grid is laid out set the refresh flag. The flag
