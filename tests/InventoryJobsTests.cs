@@ -102,6 +102,8 @@ public class InventoryJobsTests : KeepsTheBag
 			var before = rewards.ConvertAll(r => Count(r.proto_id));
 
 			Click(box.GetChild("open_btn"));
+			// The open saves at once: the bag's copy is already the hero's.
+			Assert.Equal(boxes - 1, Count(chest.id));
 			GameWorld.Frames(30, () => false);
 			UI.Close<LockboxUI>();
 			UI.Close<EquipmentUI>();

@@ -152,6 +152,8 @@ public class WorldFlowTests
 		GameWorld.Frames(3, () => false);
 		GameWorld.Press(UI.FindItemInfo().GetChildRecursive("btn_equip"));
 		GameWorld.Press(GameWorld.Wait<MisteryUI>().GetChild("items/item1"));
+		// The pick saves at once: the bag's copy is already the hero's.
+		Assert.Equal(boxes - 1, Amount(GEMS_CHEST));
 		UI.Close<MisteryUI>();
 		UI.Close<EquipmentUI>();
 		GameWorld.FramesUntil(60, () => gems.Where((g, i) => Amount(g) > had[i]).Any());

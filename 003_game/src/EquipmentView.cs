@@ -610,13 +610,9 @@ namespace game
 
 		public void SyncBack(InventoryEvent e)
 		{
-			// A user_arg of 1 marks an upgrade, which is written back immediately. Every other
-			// inventory event is batched until the next Update.
-			bool is_upgrade = (e.user_arg == 1);
-			if(is_upgrade)
-				DoSyncBack();
-			else
-				SyncBack();
+			// Written back at once: what goes into or out of this copy (a chest's pick, loot) is
+			// committed and saved before the next Update (Loot.CollectEx, G.CommitOwnedItems).
+			DoSyncBack();
 		}
 
 		public bool RefreshScheduled()
