@@ -250,7 +250,7 @@ public class InventoryJobsTests : KeepsTheBag
 			Click(exp.GetChild("expived/buy_btn"));
 			Assert.Empty(p.boosters.boosters);
 			GameWorld.Frames(10, () => false);
-			Assert.NotNull(UI.Find<NoMoneyUI>());
+			Assert.Equal(1, UI.Find<NoMoneyUI>().lack);
 			UI.Close<NoMoneyUI>();
 			SetStock(EnumStock.GEMS, cost);
 			Click(exp.GetChild("expived/buy_btn"));

@@ -603,8 +603,6 @@ public class BoosterExpiredUI : UIWindow<BoosterExpiredUI>
 			RenewBoostersToInventory();
 			NStats.EventCommit();
 			CloseSelf();
-		} else {
-			UI.Open<NoMoneyUI>();
 		}
 	}
 
@@ -630,8 +628,6 @@ public class BoosterExpiredUI : UIWindow<BoosterExpiredUI>
 			RenewBoosters();
 			NStats.EventCommit();
 			CloseSelf();
-		} else {
-			UI.Open<NoMoneyUI>();
 		}
 	}
 
