@@ -226,12 +226,21 @@ public class InventoryJobsTests : KeepsTheBag
 			uint in_bag = Count(proto.id);
 			float evasion = p.combat.evasion_bonus.Get();
 
-			// Drunk twice from the bag by a double tap: one booster, stacked, with extra time.
+			// Drunk twice from the bag by a double tap: one booster, stacked, with extra time. Its
+			// info, opened and tapped shut first, is not left open.
 			EquipmentUI ui = Open<EquipmentUI>();
 			for (int n = 0; n < 2; n++)
 			{
-				DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(proto.id).i]);
+				GameObject slot = ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(proto.id).i];
+				if (n == 0)
+				{
+					Info(slot);
+					Click(slot);
+					GameWorld.Frames(30, () => false);
+				}
+				DoubleClick(slot);
 				GameWorld.Frames(3, () => false);
+				Assert.Null(UI.Find<BoosterItemInfoUI>());
 			}
 			UI.Close<EquipmentUI>();
 			Assert.Equal(in_bag - 2, Count(proto.id));

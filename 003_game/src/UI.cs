@@ -1045,6 +1045,8 @@ public class UI
     {
         ItemInfoUI w = Find<RegularItemInfoUI>();
         if (w == null)
+            w = Find<BoosterItemInfoUI>();
+        if (w == null)
             w = Find<AbilityItemInfoUI>();
         return w;
     }
