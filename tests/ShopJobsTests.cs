@@ -201,6 +201,12 @@ public class ShopJobsTests : KeepsTheBag
 			Assert.Equal(in_bag - 1, Count(helmet));
 			Assert.Equal(2 * price, Count((uint)EnumStock.GOLD));
 			GameWorld.Frames(3, () => false);
+			// Moved within the sold list, the list shows it in its new slot.
+			for (to = 0; p.market.GetSlot(to).IsValid(); to++) {}
+			UICamera.DragStart(ui.market_view.slots[p.market.FindItemIdx(helmet).i]);
+			UICamera.Drop(ui.market_view.slots[to]);
+			GameWorld.Frames(3, () => false);
+			Assert.True(ui.market_view.slots[to].GetChild("txt_rating").activeSelf);
 			UICamera.DragStart(ui.market_view.slots[p.market.FindItemIdx(helmet).i]);
 			UICamera.Drop(ui.GetChild("market/inv_drag_pane"));
 			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));

@@ -768,6 +768,7 @@ namespace game {
 			market_view.slots_per_row = 7;
 			
 			inventory.OnChange += OnInventoryChange;
+			market.OnChange += OnInventoryChange;
 			
 			RefreshInventory();
 
@@ -828,6 +829,7 @@ namespace game {
 			UI.CloseItemInfo();
 			base.OnRelease();
 			G.self.player.inventory.OnChange -= OnInventoryChange;
+			G.self.player.market.OnChange -= OnInventoryChange;
 			G.self.TrySaveLocal();
 		}
 		
