@@ -70,13 +70,7 @@ public class BotTests : KeepsTheBag
 		var farm = WorldFlowTests.FreshFarmlands();
 		farm.Load(new DataDungeon { id = farm.proto.id, difficulty = 1, difficults_done = 1 });
 		farm.SetReplayLimit();
-		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
-		var data = new DataTreasureSearchDungeon();
-		data.reset();
-		data.id = ts.proto.id;
-		ts.Load(data);
-		ts.ResetDifficultyUnlocked();
-		ts.ResetCompletedDifficulty();
+		var ts = WorldFlowTests.FreshTreasureSearch();
 		Economics.Reward(EnumEventContext.DUNGEON_PLAY, Configs.ID("@stock/keystones/fields"), 1);
 		LimitId asked = LimitId.Make((uint)EnumLimit.invite_rate_game, 0);
 		Limits.Reset(asked);

@@ -34,6 +34,19 @@ public class WorldFlowTests
 		return farm;
 	}
 
+	internal static TreasureSearchDungeon FreshTreasureSearch()
+	{
+		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
+		var data = new DataTreasureSearchDungeon();
+		data.reset();
+		data.id = ts.proto.id;
+		ts.Load(data);
+		// (what other tests' plays leave for the window to show)
+		ts.ResetDifficultyUnlocked();
+		ts.ResetCompletedDifficulty();
+		return ts;
+	}
+
 	// The camera waits on its path while the hero is idle; the player taps the ground towards the
 	// destination marker at the path's end (the screen's edge while it is out of sight) until the
 	// hero reaches it and the arena's fight begins.
@@ -235,14 +248,7 @@ public class WorldFlowTests
 		GameWorld.Ensure();
 		var farm = (Dungeon)WorldNavigator.FindDungeon(Configs.ID("@location/fields/01_farmlands"));
 		farm.Load(new DataDungeon { id = farm.proto.id, difficulty = 1, difficults_done = 1 });
-		var ts = (TreasureSearchDungeon)WorldNavigator.FindDungeon(Configs.ID("@dungeon/treasure_fields"));
-		var data = new DataTreasureSearchDungeon();
-		data.reset();
-		data.id = ts.proto.id;
-		ts.Load(data);
-		// (what other tests' plays leave for the window to show)
-		ts.ResetDifficultyUnlocked();
-		ts.ResetCompletedDifficulty();
+		var ts = FreshTreasureSearch();
 		// A new searcher's first paid room is the one with the treasure.
 		G.self.pmemory.Set(new VarName("TUTORIAL_TREASURE_SEARCH_WINDOW_COMPLETED"), 0);
 
