@@ -212,6 +212,57 @@ public class TownJobsTests : KeepsTheBag
 		}
 	}
 
+	[Fact]
+	public void TheBlacksmithTakesAGoldPriceGrowingWithTheRatingAndOffersItsShortfallForDiamonds()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint[] swords = { G.conf.ValidID("@item/weapon/sword_1"), G.conf.ValidID("@item/weapon/sword_2") };
+			foreach (uint sword in swords)
+				Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(sword, 1, 1)).IsEmpty());
+			int jobs = p.craft_prod.jobs.Count;
+			if (!p.craft_prod.CanAddNewJob())
+				p.craft_prod.UpgradeSlots();
+
+			// Each sword's upgrade shows its gold price; the better sword's is the higher.
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
+			Inventory bag = ui.ev.inv_view.inv;
+			uint[] prices = new uint[2];
+			for (int n = 0; n < 2; n++)
+			{
+				DoubleClick(ui.ev.inv_view.slots[SlotOf(bag, swords[n])]);
+				prices[n] = uint.Parse(ui.GetChild("craft_list/upgrade/txt_gold").GetComponent<UILabel>().text);
+				if (n == 0)
+					Click(ui.GetChild("craft_list/upgrade/back_btn"));
+			}
+			Assert.InRange(prices[0], 1u, prices[1] - 1);
+
+			// Ten coins short, the ten are offered for diamonds; bought, the upgrade takes the price.
+			SetGold(prices[1] - 10);
+			SetStock(EnumStock.GEMS, CostCalc.GetGemsToBuyGold(10));
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			GoldBuyUI buy = GameWorld.Wait<GoldBuyUI>();
+			Assert.Equal("10", buy.GetChild("txt_amount").GetComponent<UILabel>().text);
+			Click(buy.GetChild("buy_btn"));
+			Assert.Equal(prices[1], Count((uint)EnumStock.GOLD));
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			RatingBuyUI rating = GameWorld.Wait<RatingBuyUI>();
+			SetStock(EnumStock.GEMS, rating.price);
+			Click(rating.GetChild("buy_btn"));
+			Assert.Equal(jobs + 1, p.craft_prod.jobs.Count);
+			Assert.Equal(0u, Count((uint)EnumStock.GOLD));
+			p.craft_prod.RemoveJob(p.craft_prod.jobs[jobs]);
+		}
+		finally
+		{
+			UI.Close<GoldBuyUI>();
+			UI.Close<RatingBuyUI>();
+			UI.Close<CraftUI>();
+		}
+	}
+
 	// With a staff in hand, closing after a pick: the window's last Update drew the released hero copy.
 	[Fact]
 	public void TheBlacksmithClosesAfterAPickWithAStaffInHand()

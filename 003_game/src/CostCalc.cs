@@ -145,7 +145,8 @@ public static class CostCalc
 
     public static uint GetUpgradeGoldCost(uint rating)
     {
-        return (uint)0;
+        EnsureConfig();
+        return (uint)Math.Ceiling(rating * gold_config.upgrade_gold_mult);
     }
 
     public static uint GetManaDrainGoldCost(uint rating)
