@@ -168,6 +168,41 @@ public class ShopJobsTests : KeepsTheBag
 	}
 
 	[Fact]
+	public void ASoldElixirsInfoInTheBuyBackListBuysItBackAndLeavesTheBagsElixirs()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			Character p = G.self.player;
+			uint elixir = G.conf.ValidID("@item/booster/evasion_1");
+			Give("@item/booster/evasion_1");
+			Give("@item/booster/evasion_1");
+			uint in_bag = Count(elixir);
+			ShopUI ui = Open<ShopUI>();
+			DoubleClick(ui.inv_view.slots[p.inventory.FindItemIdx(elixir).i]);
+			GameWorld.Frames(60, () => p.market.FindItemIdx(elixir).valid);
+			GameWorld.Frames(3, () => false);
+			int sold = p.market.FindItemIdx(elixir).i;
+			SetGold(10000);
+
+			// Its info offers no drop and buys it back, as a regular item's does.
+			Click(ui.market_view.slots[sold]);
+			BoosterItemInfoUI info = GameWorld.Wait<BoosterItemInfoUI>();
+			Assert.False(info.GetChildRecursive("drop_btn").activeSelf);
+			Click(info.GetChildRecursive("equip_btn"));
+			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
+			Assert.Equal(in_bag, Count(elixir));
+			Assert.False(p.market.GetSlot(sold).IsValid());
+		}
+		finally
+		{
+			UI.Close<ChoiceUI>();
+			UI.CloseItemInfo();
+			UI.Close<ShopUI>();
+		}
+	}
+
+	[Fact]
 	public void AnItemDraggedOntoTheSellPaneIsSoldAndDraggedBackIsBoughtBack()
 	{
 		GameWorld.Ensure();

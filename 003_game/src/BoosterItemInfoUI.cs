@@ -259,17 +259,17 @@ namespace game
             UnityEngine.GameObject drop_btn = GetChildRecursive("drop_btn");
             UnityEngine.GameObject txt_drop = drop_btn.GetChild("txt_drop");
             txt_drop.SetText(L.T("Drop"));
-            // Use and drop are offered only for an owned booster that is not active; dismiss is
-            // offered only for an owned active one.
-            drop_btn.SetActive(item_owned && booster == null);
+            // Use (buy back, from the market) and drop are offered only for an owned booster that
+            // is not active, drop not from the market; dismiss only for an owned active one.
+            drop_btn.SetActive(item_owned && booster == null && !from_market);
 
             UnityEngine.GameObject equip_btn = GetChildRecursive("equip_btn");
             UnityEngine.GameObject txt_equip = equip_btn.GetChild("txt_equip");
-            txt_equip.SetText(L.T("Use"));
+            txt_equip.SetText(from_market ? L.T("Buy back") : L.T("Use"));
             equip_btn.SetActive(item_owned && booster == null);
 
             MakeButton(drop_btn, OnDrop);
-            MakeButton(equip_btn, OnEquip);
+            MakeButton(equip_btn, from_market ? (UIEventListener.VoidDelegate)OnBuyBack : OnEquip);
 
             UnityEngine.GameObject dismiss_btn = GetChildRecursive("dismiss_btn");
             UnityEngine.GameObject txt_dismiss = dismiss_btn.GetChild("txt_dismiss");
