@@ -3,7 +3,8 @@
 // children by path ("children": { "paths/path_1": {...} }), their local "position" and "rotation"
 // (Euler degrees), and the editor-set values of their components ("Camera": { "orthographic": true },
 // "game.CamPath": { "points": [[0, 10, -20], [30, 10, -20]] }); a field holding an object names it by
-// its path from the prefab's root ("" is the root). Everything else stays a placeholder.
+// its path from the prefab's root ("" is the root), one holding a sprite by the sprite's name
+// ("SpriteRenderer": { "sprite": "dnd0010" }). Everything else stays a placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -109,6 +110,7 @@ namespace UnityEngine
 				return arr;
 			}
 			if(type == typeof(GameObject)) return Placeholders.MakePath(s_root, v.GetString()).gameObject;
+			if(type == typeof(Sprite)) return new Sprite { name = v.GetString() };
 			if(type.IsEnum) return Enum.Parse(type, v.GetString());
 			if(type == typeof(string)) return v.GetString();
 			if(type == typeof(bool)) return v.GetBoolean();

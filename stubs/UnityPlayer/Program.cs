@@ -224,6 +224,10 @@ namespace UnityPlayer
 			{
 				Behaviour b = c as Behaviour;
 				if(b != null && !b.enabled) continue;
+				// A sprite drawn on its own (an effect's picture, such as the drag hint's hand) shows by its name.
+				SpriteRenderer sr = c as SpriteRenderer;
+				if(sr != null && sr.enabled && sr.sprite != null)
+					res += " <" + sr.sprite.name + ">";
 				Type type = c.GetType();
 				PropertyInfo prop;
 				if(!s_text.TryGetValue(type, out prop))
