@@ -97,4 +97,38 @@ public class TutorialTests
 			GameWorld.Ensure();
 		}
 	}
+
+	// The bag's hint (script/hint/equip): the sword the tutorial's goblin leaves, once in the bag, is
+	// shown dragged to the empty hand, until it is put on.
+	[Fact]
+	public void TheBagShowsTheSwordToPutOnUntilItIsOn()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			G.BotStartsNewGame();
+			GameWorld.Frames(900, () => G.self.in_tutorial && G.self.user_input_req.active);
+			G.self.GroundPosTap(G.self.player.transform.position + Vector3.right);
+			ScreenTests.Click(GameWorld.Wait<NameUI>(900).GetChild("ok_btn"));
+			GameWorld.Wait<VictoryUI>();
+			uint sword = Configs.ID("@item/weapon/sword_1");
+			System.Predicate<Loot> dropped = l => l.is_interactive && l.item.proto_id == sword;
+			GameWorld.FramesUntil(300, () => G.self.loots.Exists(dropped));
+			Assert.True(Loot.Collect(G.self.loots.Find(dropped)));
+
+			GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
+			EquipmentUI ui = GameWorld.Wait<EquipmentUI>();
+			GameWorld.FramesUntil(60, () => DragDropHint.exists);
+			ScreenTests.DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(sword).i]);
+			GameWorld.FramesUntil(60, () => !DragDropHint.exists);
+			Assert.Equal(sword, G.self.player.equipment.FindSlot(EnumEquipmentSlot.right_hand).item.proto_id);
+		}
+		finally
+		{
+			UI.Close<EquipmentUI>();
+			if(!GameWorld.InTown())
+				UI.CloseAll();
+			GameWorld.Ensure();
+		}
+	}
 }
