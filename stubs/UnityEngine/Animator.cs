@@ -1,6 +1,6 @@
 // Stands in for Unity's UnityEngine.Animator. There is no animation controller in the player: the
 // animator keeps the parameters, layer weights and the state the code plays, and a played state runs
-// for one second (normalizedTime goes from 0 to 1 and on).
+// for one second (normalizedTime goes from 0 to 1 and on); a sprite animation shows its frames by it.
 using System;
 using System.Collections.Generic;
 
@@ -96,6 +96,21 @@ namespace UnityEngine
 			info.m_full = StringToHash((layerIndex == 0 ? "Base Layer" : "Layer " + layerIndex) + "." + l.name);
 			info.m_time = l.start_norm + ((Time.time - l.start_time) * speed + l.advanced) / STATE_LENGTH;
 			return info;
+		}
+
+		// A sprite animation's frames (the clip's sprites, which a prefab file names): over a state's
+		// length they are shown in turn, again and again, by the SpriteRenderer beside the animator.
+		public string[] sprite_frames;
+		readonly Dictionary<string, Sprite> m_sprites = new Dictionary<string, Sprite>();
+
+		internal Sprite SpriteFrame()
+		{
+			float t = GetCurrentAnimatorStateInfo(0).normalizedTime;
+			string name = sprite_frames[(int)((t - Mathf.Floor(t)) * sprite_frames.Length) % sprite_frames.Length];
+			Sprite s;
+			if(!m_sprites.TryGetValue(name, out s))
+				m_sprites[name] = s = new Sprite { name = name };
+			return s;
 		}
 
 		// Unity hashes names with CRC-32.

@@ -66,7 +66,13 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Renderer
 	{
-		public Sprite sprite { get; set; }
+		Sprite m_sprite;
+		// the frame of the sprite animation its animator plays, if any (Animator.sprite_frames)
+		public Sprite sprite
+		{
+			get { Animator a = gameObject.FindComponent(typeof(Animator)) as Animator; return a != null && a.sprite_frames != null ? a.SpriteFrame() : m_sprite; }
+			set { m_sprite = value; }
+		}
 		public Color color { get; set; } = Color.white;
 	}
 }

@@ -164,7 +164,8 @@ namespace UnityPlayer
 		}
 
 		// The renderer's stand-in: each active root, its active children (the windows), and under
-		// them the path and text of every active component with a public string property "text".
+		// them the path and text of every active component with a public string property "text"
+		// (and the sprite a SpriteRenderer draws).
 		static void PrintScreen()
 		{
 			foreach(GameObject root in EngineLoop.Roots())
@@ -224,6 +225,10 @@ namespace UnityPlayer
 			{
 				Behaviour b = c as Behaviour;
 				if(b != null && !b.enabled) continue;
+				// a sprite drawn (e.g. an animated hint's frame)
+				SpriteRenderer sr = c as SpriteRenderer;
+				if(sr != null && sr.enabled && sr.sprite != null)
+					res += " sprite:" + sr.sprite.name;
 				Type type = c.GetType();
 				PropertyInfo prop;
 				if(!s_text.TryGetValue(type, out prop))
