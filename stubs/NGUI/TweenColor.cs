@@ -1,4 +1,5 @@
-// Stands in for NGUI's TweenColor: tweens the colour of the widget on its object.
+// Stands in for NGUI's TweenColor: tweens the colour of the widget on its object, or else of its
+// renderer's material.
 using UnityEngine;
 
 public class TweenColor : UITweener
@@ -12,8 +13,8 @@ public class TweenColor : UITweener
 
 	public Color value
 	{
-		get { return widget != null ? widget.color : Color.white; }
-		set { if (widget != null) widget.color = value; }
+		get { return widget != null ? widget.color : renderer != null ? renderer.material.color : Color.white; }
+		set { if (widget != null) widget.color = value; else if (renderer != null) renderer.material.color = value; }
 	}
 
 	protected override void OnUpdate(float factor, bool isFinished) { value = Color.Lerp(from, to, factor); }

@@ -164,7 +164,8 @@ namespace UnityPlayer
 		}
 
 		// The renderer's stand-in: each active root, its active children (the windows), and under
-		// them the path and text of every active component with a public string property "text".
+		// them the path and text of every active component with a public string property "text"
+		// (and the sprite a SpriteRenderer draws).
 		static void PrintScreen()
 		{
 			foreach(GameObject root in EngineLoop.Roots())
@@ -224,10 +225,10 @@ namespace UnityPlayer
 			{
 				Behaviour b = c as Behaviour;
 				if(b != null && !b.enabled) continue;
-				// A sprite drawn on its own (an effect's picture, such as the drag hint's hand) shows by its name.
+				// a sprite drawn (e.g. an animated hint's frame), unless faded out
 				SpriteRenderer sr = c as SpriteRenderer;
-				if(sr != null && sr.enabled && sr.sprite != null)
-					res += " <" + sr.sprite.name + ">";
+				if(sr != null && sr.enabled && sr.sprite != null && sr.material.color.a > 0f)
+					res += " sprite:" + sr.sprite.name;
 				Type type = c.GetType();
 				PropertyInfo prop;
 				if(!s_text.TryGetValue(type, out prop))
