@@ -163,6 +163,41 @@ public class MoneyJobsTests
 		GameWorld.FramesUntil(300, () => G.self.player.inventory.GetTotalAmount(gold) == had + 100);
 	}
 
+	// The starter pack's sword info stays open under the trader's shop, whose close closes it too:
+	// Escape closes them without a throw, and the next one asks before quitting.
+	[Fact]
+	public void EscapeClosesTheShopAndAnOffersItemInfoLeftUnderItThenAsksBeforeQuitting()
+	{
+		string thrown = null;
+		Application.LogCallback log = (msg, stack, type) => { if(type == LogType.Exception) thrown = msg; };
+		Application.logMessageReceived += log;
+		try
+		{
+			Open<SpecialOffersUI>();
+			SpecialOffersUI w = UI.Find<SpecialOffersUI>();
+			Labelled(w, "Starter pack").SendMessage("OnClick");
+			EngineLoop.Frame();
+			UICamera.Tap(Labelled(w, "Knight Sword").GetChild("item_icon"));
+			Shown<RegularItemInfoUI>();
+			UI.Close<SpecialOffersUI>();
+			Open<ShopUI>();
+			GameWorld.Type(KeyCode.Escape);
+			Assert.Null(thrown);
+			Assert.Null(UI.Find<ShopUI>());
+			Assert.Null(UI.FindItemInfo());
+			Assert.Null(UI.Find<QuitAlertUI>());
+			GameWorld.Type(KeyCode.Escape);
+			Assert.NotNull(Shown<QuitAlertUI>());
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+			UI.Close<QuitAlertUI>();
+			UI.Close<ShopUI>();
+			UI.CloseItemInfo();
+		}
+	}
+
 	// What the server side grants (insider gifts, offerwall currency, season rewards): a pending.
 	static uint Grant(uint source, uint type, uint proto_id, uint amount)
 	{

@@ -921,8 +921,9 @@ public class UI
     }
 
     /// <summary>
-    /// Walks backwards because Close removes entries from floaters. The Clear afterwards also drops
-    /// entries that had no active window.
+    /// Walks backwards because Close removes entries from floaters, some more than their own (ShopUI's
+    /// OnRelease closes the item info): an index past the end is skipped. The Clear afterwards also
+    /// drops entries that had no active window.
     /// </summary>
     public static bool CloseFloaters()
     {
@@ -932,7 +933,8 @@ public class UI
         while (i-- > 0)
         {
             was_floaters = true;
-            Close(floaters[i]);
+            if (i < floaters.Count)
+                Close(floaters[i]);
         }
         floaters.Clear();
 
