@@ -76,7 +76,7 @@ public class TownJobsTests : KeepsTheBag
 			Character p = G.self.player;
 			uint gem = G.conf.ValidID("@item/gem/cleave_1"), evolver = G.conf.ValidID("@item/evolver/evolver_1");
 			Assert.True(p.inventory.AddItem(LootSpawn.CreateItem(gem, 1, 1)).IsEmpty());
-			uint evolvers = Count(evolver);
+			uint evolvers = Count(evolver), xp = ManaLimit.current_xp;
 			SetGold(10000);
 			int jobs = p.mana_drain_prod.jobs.Count;
 			if (!p.mana_drain_prod.CanAddNewJob())
@@ -92,6 +92,8 @@ public class TownJobsTests : KeepsTheBag
 			Click(ui.GetChild("slot_" + (jobs + 1) + "_take_btn"));
 			GameWorld.Frames(60, () => Count(evolver) > evolvers);
 			Assert.Equal(evolvers + 1, Count(evolver));
+			// The gem's rating raises the mana limit's XP too.
+			Assert.True(ManaLimit.current_xp > xp);
 		}
 		finally
 		{
