@@ -382,6 +382,41 @@ public class SocialJobsTests
 	}
 
 	[Fact]
+	public void LoggedInToVkOnlyTheHeroSeesTheVkNameOfAFriendWhoAlsoHasAFacebookId()
+	{
+		// Maria plays with her Facebook and her VK ids.
+		var maria = Call(new RPC_CREATE_PLAYER());
+		foreach(string id in new[] { "100000000000002", "vk:10000002" })
+		{
+			var soc = new RPC_SAVE_SOC_ID();
+			soc.req.ticket = maria.rsp.ext_id;
+			soc.req.soc_id = id;
+			soc.req.id_kind = (uint)(SocNet.IsVKId(id) ? EnumSocialNetwork.VK : EnumSocialNetwork.FB);
+			Call(soc);
+		}
+		G.self.socnet.FbLogout();
+		G.self.socnet.VkLogin();
+		GameWorld.FramesUntil(60, G.self.socnet.IsVkLoggedIn);
+		try
+		{
+			UI.Close<FriendsUI>();
+			FriendsUI.Show(false);
+			GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
+			GameWorld.Frames(3, () => false);
+			FriendsUI ui = UI.Find<FriendsUI>();
+			ScreenTests.Click(ui.GetChild("friends_btn"));
+			const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
+			GameWorld.FramesUntil(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
+		}
+		finally
+		{
+			UI.Close<FriendsUI>();
+			G.self.socnet.VkLogout();
+			GameWorld.FramesUntil(60, () => !G.self.socnet.IsVkLoggedIn());
+		}
+	}
+
+	[Fact]
 	public void AnotherPlayerOnlineIsAmongTheStrangersTheTavernOffersOnceTheTownIsEntered()
 	{
 		// He has just played; the town entered anew looks up who is online.

@@ -355,11 +355,13 @@ namespace game
         }
 
         /// <summary>
-        /// The social network id: the Facebook id when set, else the VK id.
+        /// The social network id: the VK id when set and VK is the network in use (as the friends
+        /// list compares it with VK friends' ids), else the Facebook id when set, else the VK id.
         /// </summary>
         public static string GetSocId(this DataPlayer d)
         {
-            return string.IsNullOrEmpty(d.fb_id) ? d.vk_id : d.fb_id;
+            bool vk = !string.IsNullOrEmpty(d.vk_id) && G.self.all_soc_nets.GetMainNetwork() == EnumSocialNetwork.VK;
+            return string.IsNullOrEmpty(d.fb_id) || vk ? d.vk_id : d.fb_id;
         }
 
         public static string GetSocId(this DataCompanion d)
