@@ -106,6 +106,38 @@ public class SocialJobsTests
 		UI.Close<FriendsUI>();
 	}
 
+	[Fact]
+	public void AStrangerHiredWhoFellWithTheHeroIsOfferedAnInviteOnceBackInTheTown()
+	{
+		// A player online, hired from the tavern's strangers.
+		Call(new RPC_CREATE_PLAYER());
+		ReturnToTown();
+		GameWorld.FramesUntil(300, () => Stranger.info.Count > 0);
+		FriendInfo stranger = Stranger.info[0];
+		SetGold(stranger.hire_cost);
+		FriendCtlUI.Hire(stranger);
+		ScreenTests.Click(GameWorld.Wait<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
+		Assert.True(FriendCharacter.IsHired(stranger.player_id));
+
+		// Called to the hero's side in the goblin camp, he is gone when the hero falls there.
+		uint camp = G.conf.ValidID("@location/arena/first");
+		G.self.TryGoToLocation(camp);
+		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == camp && G.self.units.Contains(G.self.player));
+		ScreenTests.Click(GameWorld.Wait<MainUI>().GetChild("friend"));
+		G.self.player.combat.SetHP(1);
+		ScreenTests.Click(GameWorld.Wait<DefeatUI>(3000).GetChild("window/return_to_town_btn"));
+		Assert.False(FriendCharacter.IsHired());
+
+		// Back in the town he is offered an invite, which goes to his inbox.
+		FriendCtlUI offer = GameWorld.Wait<FriendCtlUI>(900);
+		Assert.Equal("Invite to party", offer.gameObject.GetText("add_friend_container/txt_title"));
+		ScreenTests.Click(offer.GetChild("add_friend_container/btn_send"));
+		GameWorld.FramesUntil(300, () => { lock(GameWorld.host.state) return GameWorld.host.state.ById(stranger.player_id).inbox.Exists(l => l.type == EnumWallType.INVITE && l.player_id == G.PLAYER_ID); });
+		// Once only.
+		ReturnToTown();
+		Assert.Null(UI.Find<FriendCtlUI>());
+	}
+
 	static T Call<T>(T p) where T : IRpc
 	{
 		Run(G.self.rpc.Call(p));

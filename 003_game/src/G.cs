@@ -1233,6 +1233,9 @@ namespace game
                 // The strangers offered in the tavern and the arena are the players online now.
                 if (IsInTown())
                     StartCoroutine(Stranger.Request());
+                // A hired stranger who fell in the level is offered an invite to the party, once.
+                if (IsInTown() && FriendCharacter.CanSendInvite())
+                    FriendCharacter.SendInvite();
                 if (BOT_RUNNING)
                 {
                     // Leaving a location reboots the hero's brain: the bot goes on in the new one.
