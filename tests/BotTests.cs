@@ -7,7 +7,7 @@ using Xunit;
 // The QA bot (Settings.BOT_SCRIPT, run by the hero while G.BOT_RUNNING): it puts on what is better
 // through the inventory window, goes on in each location entered (logged to Settings.BOT_LOG_DIR),
 // walks a level to its arenas, and picks up the loot left there; from the town it goes through the
-// map to what is open, answering the prompts on its way.
+// map to what is open, answering the prompts on its way; its bag nearly full, it sells at the trader.
 public class BotTests : KeepsTheBag
 {
 	[Fact]
@@ -60,6 +60,41 @@ public class BotTests : KeepsTheBag
 			UI.CloseAll();
 		}
 		Assert.False(G.BOT_RUNNING || Cheats.IsBotRunning());
+	}
+
+	[Fact]
+	public void TheBotGoesFromAWonLevelToTheTraderWithItsBagNearlyFullAndSells()
+	{
+		GameWorld.Ensure();
+		// Its bag taken but for 2 slots (nearly full, a better sword put on or not): a gem (whose
+		// info is a window of its own) first, then swords.
+		Inventory bag = G.self.player.inventory;
+		for(int i = 0; i < bag.TOTAL_SLOTS; i++)
+			if(bag.GetSlot(i).IsValid())
+				Assert.True(bag.ConsumeItem(i, bag.GetSlot(i)));
+		Assert.True(bag.AddItem(LootSpawn.CreateItem(G.conf.ValidID("@item/gem/cleave_1"), 1, 1)).IsEmpty());
+		uint sword = G.conf.ValidID("@item/weapon/sword_1");
+		while(bag.CountBusySlots() < bag.TOTAL_SLOTS - 2)
+			Assert.True(bag.AddItem(LootSpawn.CreateItem(sword, 1, 1)).IsEmpty());
+		uint gold = bag.GetTotalAmount((uint)EnumStock.GOLD);
+		uint camp = G.conf.ValidID("@location/arena/first");
+		G.self.TryGoToLocation(camp);
+		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == camp && G.self.units.Contains(G.self.player));
+		try
+		{
+			// The goblin camp won, it returns to the town and sells there till over half the bag is
+			// free; then it closes the shop and goes on through the map.
+			Cheats.SetBotRunning(true);
+			GameWorld.FramesUntil(6000, () => GameWorld.InTown() && bag.CountBusySlots() * 2 < bag.TOTAL_SLOTS);
+			Assert.True(bag.GetTotalAmount((uint)EnumStock.GOLD) > gold);
+			GameWorld.FramesUntil(300, () => UI.Find<ShopUI>() == null && UI.Find<MapUI>() != null);
+			GameWorld.FramesUntil(3000, () => G.self.curr_loc != null && !G.self.IsInTown() && G.self.units.Contains(G.self.player));
+		}
+		finally
+		{
+			Cheats.SetBotRunning(false);
+			UI.CloseAll();
+		}
 	}
 
 	[Fact]
