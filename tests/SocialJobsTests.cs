@@ -106,6 +106,16 @@ public class SocialJobsTests
 		UI.Close<FriendsUI>();
 	}
 
+	// The tavern opened anew, once its window has settled.
+	static FriendsUI OpenTavern()
+	{
+		UI.Close<FriendsUI>();
+		FriendsUI.Show(false);
+		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
+		GameWorld.Frames(3, () => false);
+		return UI.Find<FriendsUI>();
+	}
+
 	[Fact]
 	public void AStrangerHiredWhoFellWithTheHeroIsOfferedAnInviteOnceBackInTheTown()
 	{
@@ -124,7 +134,10 @@ public class SocialJobsTests
 		G.self.TryGoToLocation(camp);
 		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == camp && G.self.units.Contains(G.self.player));
 		ScreenTests.Click(GameWorld.Wait<MainUI>().GetChild("friend"));
-		G.self.player.combat.SetHP(1);
+		// (a lethal hit, as the debug panel's KILL deals: the goblins may fall to him first)
+		var lethal = new ConfRange();
+		lethal.min = lethal.max = 10000000;
+		G.self.player.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
 		ScreenTests.Click(GameWorld.Wait<DefeatUI>(3000).GetChild("window/return_to_town_btn"));
 		Assert.False(FriendCharacter.IsHired());
 
@@ -383,11 +396,7 @@ public class SocialJobsTests
 		soc.req.id_kind = (uint)EnumSocialNetwork.FB;
 		Call(soc);
 
-		UI.Close<FriendsUI>();
-		FriendsUI.Show(false);
-		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
-		GameWorld.Frames(3, () => false);
-		FriendsUI ui = UI.Find<FriendsUI>();
+		FriendsUI ui = OpenTavern();
 		ScreenTests.Click(ui.GetChild("friends_btn"));
 		ScreenTests.Click(ui.GetChild("party/friends_tab/connect_btn"));
 		const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
@@ -431,11 +440,7 @@ public class SocialJobsTests
 		GameWorld.FramesUntil(60, G.self.socnet.IsVkLoggedIn);
 		try
 		{
-			UI.Close<FriendsUI>();
-			FriendsUI.Show(false);
-			GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
-			GameWorld.Frames(3, () => false);
-			FriendsUI ui = UI.Find<FriendsUI>();
+			FriendsUI ui = OpenTavern();
 			ScreenTests.Click(ui.GetChild("friends_btn"));
 			const string ROW = "party/friends_tab/scroll_view_friends/grid_item/string";
 			GameWorld.FramesUntil(300, () => Rows(ui, ROW).Any(r => r.GetText("txt_name").EndsWith("(Maria)")));
@@ -455,11 +460,7 @@ public class SocialJobsTests
 		Call(new RPC_CREATE_PLAYER());
 		ReturnToTown();
 		GameWorld.FramesUntil(300, () => Stranger.info.Count > 0);
-		UI.Close<FriendsUI>();
-		FriendsUI.Show(false);
-		GameWorld.FramesUntil(120, () => UI.Find<FriendsUI>() != null);
-		GameWorld.Frames(3, () => false);
-		FriendsUI ui = UI.Find<FriendsUI>();
+		FriendsUI ui = OpenTavern();
 		ScreenTests.Click(ui.GetChild("party/tab3"));
 		Assert.Equal(Stranger.info[0].name.UnescapeName(), ui.gameObject.GetText("party/stranger_tab/grid_card/card/txt_name"));
 		// Unarmed (he saved no gear) he still has his fists' attack.
