@@ -119,6 +119,10 @@ public class TutorialTests
 			GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_bag"));
 			EquipmentUI ui = GameWorld.Wait<EquipmentUI>();
 			GameWorld.FramesUntil(60, () => DragDropHint.exists);
+			// The hand fades in, moves, fades out and starts again (its tweens, begun by the hint).
+			System.Func<float> hand = () => UI.top_layer.transform.Find("tutorial_dnd(Clone)").GetComponent<SpriteRenderer>().material.color.a;
+			GameWorld.FramesUntil(60, () => hand() > 0f);
+			GameWorld.FramesUntil(150, () => hand() == 0f);
 			ScreenTests.DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(sword).i]);
 			GameWorld.FramesUntil(60, () => !DragDropHint.exists);
 			Assert.Equal(sword, G.self.player.equipment.FindSlot(EnumEquipmentSlot.right_hand).item.proto_id);

@@ -9,7 +9,8 @@ public class TweenColor : UITweener
 
 	UIWidget mWidget;
 
-	UIWidget widget { get { if (mWidget == null) mWidget = GetComponent<UIWidget>(); return mWidget; } }
+	// (one the object holds: a placeholder's GetComponent would add a widget and leave the renderer unfaded)
+	UIWidget widget { get { if (mWidget == null) mWidget = (UIWidget)gameObject.FindComponent(typeof(UIWidget)); return mWidget; } }
 
 	public Color value
 	{

@@ -79,6 +79,7 @@ namespace UnityEngine
 			dst.tag = src.tag;
 			dst.layer = src.layer;
 			dst.m_placeholder = src.m_placeholder;
+			dst.m_described = src.m_described;
 			map[src] = dst;
 			map[src.m_transform] = dst.m_transform;
 			Transform st = src.m_transform, dt = dst.m_transform;

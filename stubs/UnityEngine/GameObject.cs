@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal bool m_in_scene;
 		internal bool m_live;
 		internal bool m_placeholder;
+		internal bool m_described;
 		string m_tag = "Untagged";
 
 		public GameObject() : this("New Game Object") {}

@@ -30,6 +30,8 @@ namespace UnityEngine
 			if(!typeof(Component).IsAssignableFrom(type)) return null;
 			type = Concrete(type);
 			if(type.IsAbstract || type.ContainsGenericParameters || IsTag(type)) return null;
+			// A prefab's description names what it holds: a tween on it is one the code began (the drag hint's hand).
+			if(go.m_described && typeof(UITweener).IsAssignableFrom(type)) return null;
 			// A prefab holds one script of a kind: an object holding a Unit holds no Character too,
 			// nor a second of the game's abstract kinds (a Chest holds no Unit: both are entity roots).
 			foreach(Component c in go.m_components)

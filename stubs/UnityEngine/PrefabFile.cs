@@ -28,6 +28,7 @@ namespace UnityEngine
 			using(JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), opts))
 			{
 				GameObject go = Placeholders.MakeAsset(name);
+				go.m_described = true;
 				s_root = go.transform;
 				EngineLoop.s_building_asset++;
 				try
