@@ -146,7 +146,8 @@ public class SocialJobsTests
 		Assert.Equal("Invite to party", offer.gameObject.GetText("add_friend_container/txt_title"));
 		ScreenTests.Click(offer.GetChild("add_friend_container/btn_send"));
 		GameWorld.FramesUntil(300, () => { lock(GameWorld.host.state) return GameWorld.host.state.ById(stranger.player_id).inbox.Exists(l => l.type == EnumWallType.INVITE && l.player_id == G.PLAYER_ID); });
-		// Once only.
+		// Once only (left once the town's script has spawned all: the offer opens before).
+		GameWorld.FramesUntil(900, () => GameWorld.InTown() && UI.Find<NPCIndicators>() != null);
 		ReturnToTown();
 		Assert.Null(UI.Find<FriendCtlUI>());
 	}
