@@ -189,6 +189,7 @@ public class ShopJobsTests : KeepsTheBag
 			Click(ui.market_view.slots[sold]);
 			BoosterItemInfoUI info = GameWorld.Wait<BoosterItemInfoUI>();
 			Assert.False(info.GetChildRecursive("drop_btn").activeSelf);
+			Assert.Equal("Price:", info.GetChildRecursive("sell").GetText("txt_sell"));
 			Click(info.GetChildRecursive("equip_btn"));
 			Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
 			Assert.Equal(in_bag, Count(elixir));

@@ -112,7 +112,7 @@ namespace game
             stucks.GetChild("txt_stucks_value").SetText(L.T("x{0}", proto_booster.stack_size));
 
             UnityEngine.GameObject sell_item = content.GetChild("sell");
-            sell_item.GetChild("txt_sell").SetText(L.T("Sell"));
+            sell_item.GetChild("txt_sell").SetText(from_market ? L.T("Price:") : L.T("Sell"));
             // The sell price covers the whole stack: the amount times the price of one unit.
             sell_item.GetChild("txt_gold").SetText((item.amount * CostCalc.GetSellPrice(item)).ToString());
 
