@@ -1645,7 +1645,8 @@ namespace game
         public static void BotStartsNewGame()
         {
             Bot.FinishGame(PLAYER_ID);
-            FS.DeleteFile(Settings.DATA_FILE);
+            // The old player is saved no more (NewGame deletes his file).
+            self.is_new_player = true;
             RPC_TICKET = string.Empty;
             PLAYER_ID = 0;
             REMOTE_STATE_VERSION = 0;
@@ -1657,6 +1658,10 @@ namespace game
             UI.CloseAll();
             // The closed windows (HUD counters) still update, with the hero, until their Destroy.
             yield return null;
+            // A save of the old player still on a worker thread would bring him back.
+            while (ThreadPoolHelper.Busy)
+                yield return null;
+            FS.DeleteFile(Settings.DATA_FILE);
             if (curr_loc != null)
                 LeaveLocation();
             Entity.Release(player);

@@ -12,6 +12,8 @@ namespace game
         static readonly ThreadQueue<ThreadTask> done = new ThreadQueue<ThreadTask>();
         static int pending;
 
+        public static bool Busy { get { return pending > 0; } }
+
         public static void Queue(ThreadTask task)
         {
             Interlocked.Increment(ref pending);
