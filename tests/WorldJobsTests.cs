@@ -97,6 +97,18 @@ public class WorldJobsTests
 		Assert.True(done.CanOpenForFree(gate));
 		Assert.True(gate.Unlock(false));
 		Assert.True(WorldNavigator.CalculateCompletion().CanEnter(woods));
+
+		// The woods, cleared once, show their next tier's enemies and reward on the map.
+		var dark = (Dungeon)woods;
+		dark.Load(new DataDungeon { id = dark.proto.id });
+		PlayDifficulty(dark);
+		GameWorld.Press(GameWorld.Wait<MainUI>().GetChild("btn_map"));
+		GameWorld.Press(GameWorld.Wait<MapUI>().GetChild("woods"));
+		DungeonInfoUI info = GameWorld.Wait<DungeonInfoUI>();
+		Assert.Equal("Lv. 8", info.GetChild("window/txt_enemy_level_value").GetComponent<UILabel>().text);
+		Assert.Equal("800", info.GetChild("window/item/item/txt_amount").GetComponent<UILabel>().text);
+		UI.Close<DungeonInfoUI>();
+		UI.Close<MapUI>();
 	}
 
 	[Fact]
