@@ -223,6 +223,51 @@ public class SocialJobsTests
 		}
 	}
 
+	[Fact]
+	public void AHeroNamedInTheSessionIsSeenByAnotherPlayerInTheChatUnderThatName()
+	{
+		uint bob = Call(new RPC_CREATE_PLAYER()).rsp.player_id;
+		var room = new NetChatRoomId().InitGlobal(L.SystemLocaleId());
+		var other = new Chat();
+		var heard = new System.Collections.Generic.List<NetChatMsg>();
+		bool in_room = false;
+		other.Init(Settings.CHAT_WS);
+		other.OnEvent += ev => {
+			if(ev.Type() == ChatEvent.Connected)
+				other.Login(bob, "Bob");
+			else if(ev.Type() == ChatEvent.LoginOk)
+				other.Enter(room);
+		};
+		other.OnRoomEnter += (rid, hist) => in_room = true;
+		other.OnMessage += (rid, m) => heard.Add(m);
+		G.self.StartCoroutine(other.Run());
+		string old = G.self.player.name;
+		try
+		{
+			// Named in the name window (as the tutorial asks it) after the chat logged in.
+			UI.Close<ChatUI>();
+			UI.Open<ChatUI>();
+			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
+			NameUI nw = ScreenTests.Open<NameUI>();
+			nw.GetChild("txt_name").GetComponent<UILabel>().text = "alder";
+			ScreenTests.Click(nw.GetChild("ok_btn"));
+
+			UIInput input = UI.Find<ChatUI>().GetChild("chat_panel/txt_text").GetComponent<UIInput>();
+			input.value = "hello from alder";
+			input.Submit();
+			Wait(() => heard.Any(m => m.msg == "hello from alder"));
+			Assert.Equal("alder", heard.Last(m => m.msg == "hello from alder").nick);
+		}
+		finally
+		{
+			other.Stop();
+			UI.Close<NameUI>();
+			UI.Close<ChatUI>();
+			G.self.player.name = old;
+			G.self.PlayerName2Mem();
+		}
+	}
+
 	// Another player in the arena whose saved world holds an arena companion (his ticket).
 	static string Defender()
 	{

@@ -245,6 +245,14 @@ namespace game
             chat_net.Say(curr_room.id, text);
         }
 
+        /// <summary>
+        /// The chat server keeps the nick given at login, so a renamed hero logs in again.
+        /// </summary>
+        public void Relogin()
+        {
+            chat_net.Login((uint)G.self.player.id, G.self.player.name);
+        }
+
         public string GetRoomLabel()
         {
             if (rooms.Count == 0) return "...";

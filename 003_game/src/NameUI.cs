@@ -82,6 +82,7 @@ namespace game
 
       G.self.player.name = name.text;
       G.self.PlayerName2Mem();
+      G.self.chat_client.Relogin();
       UI.Close(this);
       Limits.Inc(EnumLimit.ask_name.AsId(0));
     }
