@@ -182,21 +182,27 @@ public class SocialJobsTests
 		other.OnMessage += (rid, m) => heard.Add(m);
 		other.OnPrivates += items => privates.AddRange(items);
 		G.self.StartCoroutine(other.Run());
+		string old = G.self.player.name;
 		try
 		{
 			UI.Close<ChatUI>();
 			UI.Open<ChatUI>();
 			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
+			// Named in the name window (as the tutorial asks it) after the chat logged in.
+			NameUI nw = ScreenTests.Open<NameUI>();
+			nw.GetChild("txt_name").GetComponent<UILabel>().text = "alder";
+			ScreenTests.Click(nw.GetChild("ok_btn"));
 			GameWorld.Frames(3, () => false);
 			ChatUI ui = UI.Find<ChatUI>();
 			UIInput input = ui.GetChild("chat_panel/txt_text").GetComponent<UIInput>();
 
-			// Typed words the filter knows are masked before they leave.
+			// Typed words the filter knows are masked before they leave; the others hear the new name.
 			input.value = "hello shit";
 			input.Submit();
 			// (The room may still hold what another test's players said.)
 			Wait(() => heard.Any(m => m.pid == (uint)G.PLAYER_ID));
 			Assert.Equal("hello ****", heard.Last(m => m.pid == (uint)G.PLAYER_ID).msg);
+			Assert.Equal("alder", heard.Last(m => m.pid == (uint)G.PLAYER_ID).nick);
 			Assert.Equal("", input.value);
 
 			other.Say(room, "hi there");
@@ -215,48 +221,6 @@ public class SocialJobsTests
 			input.Submit();
 			Wait(() => privates.Count > 0);
 			Assert.Equal("psst", privates[0].msg);
-		}
-		finally
-		{
-			other.Stop();
-			UI.Close<ChatUI>();
-		}
-	}
-
-	[Fact]
-	public void AHeroNamedInTheSessionIsSeenByAnotherPlayerInTheChatUnderThatName()
-	{
-		uint bob = Call(new RPC_CREATE_PLAYER()).rsp.player_id;
-		var room = new NetChatRoomId().InitGlobal(L.SystemLocaleId());
-		var other = new Chat();
-		var heard = new System.Collections.Generic.List<NetChatMsg>();
-		bool in_room = false;
-		other.Init(Settings.CHAT_WS);
-		other.OnEvent += ev => {
-			if(ev.Type() == ChatEvent.Connected)
-				other.Login(bob, "Bob");
-			else if(ev.Type() == ChatEvent.LoginOk)
-				other.Enter(room);
-		};
-		other.OnRoomEnter += (rid, hist) => in_room = true;
-		other.OnMessage += (rid, m) => heard.Add(m);
-		G.self.StartCoroutine(other.Run());
-		string old = G.self.player.name;
-		try
-		{
-			// Named in the name window (as the tutorial asks it) after the chat logged in.
-			UI.Close<ChatUI>();
-			UI.Open<ChatUI>();
-			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
-			NameUI nw = ScreenTests.Open<NameUI>();
-			nw.GetChild("txt_name").GetComponent<UILabel>().text = "alder";
-			ScreenTests.Click(nw.GetChild("ok_btn"));
-
-			UIInput input = UI.Find<ChatUI>().GetChild("chat_panel/txt_text").GetComponent<UIInput>();
-			input.value = "hello from alder";
-			input.Submit();
-			Wait(() => heard.Any(m => m.msg == "hello from alder"));
-			Assert.Equal("alder", heard.Last(m => m.msg == "hello from alder").nick);
 		}
 		finally
 		{
