@@ -182,21 +182,27 @@ public class SocialJobsTests
 		other.OnMessage += (rid, m) => heard.Add(m);
 		other.OnPrivates += items => privates.AddRange(items);
 		G.self.StartCoroutine(other.Run());
+		string old = G.self.player.name;
 		try
 		{
 			UI.Close<ChatUI>();
 			UI.Open<ChatUI>();
 			Wait(() => in_room && UI.Find<ChatUI>() != null && G.self.chat_client.is_in_room);
+			// Named in the name window (as the tutorial asks it) after the chat logged in.
+			NameUI nw = ScreenTests.Open<NameUI>();
+			nw.GetChild("txt_name").GetComponent<UILabel>().text = "alder";
+			ScreenTests.Click(nw.GetChild("ok_btn"));
 			GameWorld.Frames(3, () => false);
 			ChatUI ui = UI.Find<ChatUI>();
 			UIInput input = ui.GetChild("chat_panel/txt_text").GetComponent<UIInput>();
 
-			// Typed words the filter knows are masked before they leave.
+			// Typed words the filter knows are masked before they leave; the others hear the new name.
 			input.value = "hello shit";
 			input.Submit();
 			// (The room may still hold what another test's players said.)
 			Wait(() => heard.Any(m => m.pid == (uint)G.PLAYER_ID));
 			Assert.Equal("hello ****", heard.Last(m => m.pid == (uint)G.PLAYER_ID).msg);
+			Assert.Equal("alder", heard.Last(m => m.pid == (uint)G.PLAYER_ID).nick);
 			Assert.Equal("", input.value);
 
 			other.Say(room, "hi there");
@@ -219,7 +225,10 @@ public class SocialJobsTests
 		finally
 		{
 			other.Stop();
+			UI.Close<NameUI>();
 			UI.Close<ChatUI>();
+			G.self.player.name = old;
+			G.self.PlayerName2Mem();
 		}
 	}
 
