@@ -116,8 +116,8 @@ public class SocialJobsTests
 		return UI.Find<FriendsUI>();
 	}
 
-	[Fact]
-	public void AStrangerHiredWhoFellWithTheHeroIsOfferedAnInviteOnceBackInTheTown()
+	[Theory, InlineData(false), InlineData(true)]
+	public void AStrangerHiredWhoFellInTheLevelIsOfferedAnInviteOnceBackInTheTown(bool before_the_hero)
 	{
 		// A player online, hired from the tavern's strangers.
 		Call(new RPC_CREATE_PLAYER());
@@ -129,7 +129,7 @@ public class SocialJobsTests
 		ScreenTests.Click(GameWorld.Wait<FriendCtlUI>().GetChild("add_friend_container/btn_send"));
 		Assert.True(FriendCharacter.IsHired(stranger.player_id));
 
-		// Called to the hero's side in the goblin camp, he is gone when the hero falls there.
+		// Called to the hero's side in the goblin camp, he is gone when he or the hero falls there.
 		uint camp = G.conf.ValidID("@location/arena/first");
 		G.self.TryGoToLocation(camp);
 		GameWorld.FramesUntil(600, () => G.self.curr_loc_id == camp && G.self.units.Contains(G.self.player));
@@ -137,7 +137,14 @@ public class SocialJobsTests
 		// (a lethal hit, as the debug panel's KILL deals: the goblins may fall to him first)
 		var lethal = new ConfRange();
 		lethal.min = lethal.max = 10000000;
-		G.self.player.GetHit(new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM));
+		System.Func<HitInfo> hit = () => new HitInfo(EnumHit.DIRECT, false, lethal, null, false, null, new ConfAttackSoundFX(), true, false, new ConfScript(), EnumCritChance.RANDOM);
+		if(before_the_hero)
+		{
+			FriendCharacter.Get().GetHit(hit());
+			GameWorld.FramesUntil(300, () => !FriendCharacter.IsHired());
+			Assert.True(Limits.Reached(GameExtensions.AsId(EnumLimit.hire_friend, stranger.player_id)));
+		}
+		G.self.player.GetHit(hit());
 		ScreenTests.Click(GameWorld.Wait<DefeatUI>(3000).GetChild("window/return_to_town_btn"));
 		Assert.False(FriendCharacter.IsHired());
 
