@@ -199,6 +199,9 @@ public class SocialJobsTests
 			NameUI nw = ScreenTests.Open<NameUI>();
 			nw.GetChild("txt_name").GetComponent<UILabel>().text = "alder";
 			ScreenTests.Click(nw.GetChild("ok_btn"));
+			// (the chat logs in again, then enters the room again)
+			Wait(() => !G.self.chat_client.is_in_room);
+			Wait(() => G.self.chat_client.is_in_room);
 			GameWorld.Frames(3, () => false);
 			ChatUI ui = UI.Find<ChatUI>();
 			UIInput input = ui.GetChild("chat_panel/txt_text").GetComponent<UIInput>();
