@@ -112,6 +112,15 @@ public class DebugPanelTests
 			Assert.Equal(1f, G.time_scale);
 			GameWorld.Frames(600, () => !G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
 
+			// Its restart button enters the town anew, with the HUD.
+			UIEventListener.Get(debug_btn).onClick(debug_btn);
+			GameWorld.Frames(60, () => UI.Find<DebugUI>() != null);
+			GameWorld.Frames(2, () => false);
+			Location town = G.self.curr_loc;
+			Press(UI.Find<DebugUI>(), "RESTART");
+			GameWorld.FramesUntil(900, () => G.self.curr_loc != town && GameWorld.InTown() && UI.Find<MainUI>() != null);
+			debug_btn = UI.Find<MainUI>().GetChild("btn_debug");
+
 			// Its travel button takes the hero to the guild boss.
 			UIEventListener.Get(debug_btn).onClick(debug_btn);
 			GameWorld.Frames(60, () => UI.Find<DebugUI>() != null);

@@ -325,7 +325,7 @@ void GameIsDevButtons() {
   int col = 0;
   row++;
   DbgButton(col++, row, "RESTART", delegate(GameObject go) {
-    StartCoroutine(G.self.GoToLocation(G.self.curr_loc.proto.id));
+    G.self.StartCoroutine(G.self.GoToLocation(G.self.curr_loc.proto.id));
   });
 
   DbgButton(col++, row, "AI DUMP", delegate(GameObject go) {
