@@ -119,6 +119,8 @@ public class DebugPanelTests
 			Location town = G.self.curr_loc;
 			Press(UI.Find<DebugUI>(), "RESTART");
 			GameWorld.FramesUntil(900, () => G.self.curr_loc != town && GameWorld.InTown() && UI.Find<MainUI>() != null);
+			// (its music played again on the new town's own source)
+			Assert.EndsWith(Sound.MUSIC_TAG, G.self.curr_loc.audio_source.name);
 			debug_btn = UI.Find<MainUI>().GetChild("btn_debug");
 
 			// Its travel button takes the hero to the guild boss.

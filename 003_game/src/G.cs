@@ -1264,6 +1264,8 @@ namespace game
         void LeaveLocation()
         {
             curr_loc.Leave();
+            // Its music played on its own source: the next location's starts anew, the same track too.
+            curr_music = string.Empty;
             FriendCharacter.Sleep();
             for (int i = units.Count; i-- > 0;)
             {
