@@ -131,7 +131,14 @@ public class WorldFlowTests
 		GameWorld.Press(info.GetChild("window/btn_play"));
 		Enter("@location/fields/01_farmlands/a_level_01");
 		Assert.Equal(0, farm.curr_level);
+		// The level's tracks, as its config names them: its battle's in the fight, its own after the victory.
+		AudioSource music = G.self.curr_loc.audio_source.GetComponent<AudioSource>();
+		foreach (string track in new[] { "fields", "battle" })
+			G.self.curr_loc.audio_clips.GetComponent<AudioClips>().clips.Add(new AudioClipItem { name = track, clip = new AudioClip { name = track } });
 		WalkToTheArena();
+		Assert.Equal("battle", music.clip?.name);
+		GameWorld.Wait<VictoryUI>(3000);
+		Assert.Equal("fields", music.clip?.name);
 		Win();
 		GameObject next = UI.Find<VictorySummaryUI>().GetChild("window/next_level_btn");
 		Assert.Equal("Next level", next.GetChild("txt_next_level").GetComponent<UILabel>().text);
