@@ -50,6 +50,14 @@ public class WorldFlowTests
 	// The camera waits on its path while the hero is idle; the player taps the ground towards the
 	// destination marker at the path's end (the screen's edge while it is out of sight) until the
 	// hero reaches it and the arena's fight begins.
+	// The level's music source, with clips for the tracks the farmlands' configs name.
+	static AudioSource Tracks()
+	{
+		foreach (string track in new[] { "fields", "battle" })
+			G.self.curr_loc.audio_clips.GetComponent<AudioClips>().clips.Add(new AudioClipItem { name = track, clip = new AudioClip { name = track } });
+		return G.self.curr_loc.audio_source.GetComponent<AudioSource>();
+	}
+
 	static void WalkToTheArena()
 	{
 		GameWorld.FramesUntil(300, () => G.self.wcamera.Ready() && !G.self.IsInBattleMode());
@@ -132,9 +140,7 @@ public class WorldFlowTests
 		Enter("@location/fields/01_farmlands/a_level_01");
 		Assert.Equal(0, farm.curr_level);
 		// The level's tracks, as its config names them: its battle's in the fight, its own after the victory.
-		AudioSource music = G.self.curr_loc.audio_source.GetComponent<AudioSource>();
-		foreach (string track in new[] { "fields", "battle" })
-			G.self.curr_loc.audio_clips.GetComponent<AudioClips>().clips.Add(new AudioClipItem { name = track, clip = new AudioClip { name = track } });
+		AudioSource music = Tracks();
 		WalkToTheArena();
 		Assert.Equal("battle", music.clip?.name);
 		GameWorld.Wait<VictoryUI>(3000);
@@ -218,6 +224,7 @@ public class WorldFlowTests
 		uint swords = Amount(sword);
 		G.self.TryGoToLocation(Configs.ID(level));
 		Enter(level);
+		AudioSource music = Tracks();
 		TakeASword(sword);
 
 		// Badly hurt: the pain screen; fallen: the sword drops, and the revive brings him back to
@@ -231,6 +238,8 @@ public class WorldFlowTests
 		Assert.Equal(swords + 1, Amount(sword));
 		Assert.Null(UI.Find<DefeatUI>());
 		GameWorld.FramesUntil(60, () => UI.Find<LowHealthUI>() == null);
+		// The defeat stopped the fight's track; it plays again after the revive's sound.
+		GameWorld.FramesUntil(300, () => music.clip?.name == "battle");
 
 		// Fallen again: the restart plays the level from its start, without the sword.
 		hero.Kill();

@@ -1401,7 +1401,8 @@ namespace game
 
         void PlayMusic(string music)
         {
-            if (music.Length == 0 || music == curr_music)
+            // A track that Sound.StopAll stopped (the defeat, the victory) plays again when asked.
+            if (music.Length == 0 || (music == curr_music && curr_loc.audio_source.GetComponent<AudioSource>().clip != null))
                 return;
             curr_music = music;
             Sound.PlayMusic(music);
