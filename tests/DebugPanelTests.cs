@@ -100,6 +100,16 @@ public class DebugPanelTests
 			Assert.Equal(1, morgan.xp.level);
 			Stranger.Remove(morgan);
 
+			// Each set button dresses the hero in its set (@equip_set/debug/<label>).
+			var worn = new List<DataItem>();
+			G.self.player.equipment.Save(ref worn);
+			foreach(string set in Enumerable.Range(1, 9).Select(n => "Set" + n).Append("battlemage_tactics"))
+			{
+				Press(panel, set);
+				Assert.All(G.conf.Get<ProtoEquipSet>("@equip_set/debug/" + set.ToLower()).items, id => Assert.Equal(id, G.self.player.equipment.FindSlot(G.conf.Get<ProtoItem>(id).equipment_slot).item.proto_id));
+			}
+			G.self.player.equipment.Load(worn);
+
 			// The hero stuns himself for a while.
 			Press(panel, "Stun self");
 			GameWorld.Frames(30, () => G.self.player.stat_effects.IsActive(EnumStatusEffect.STUN));
