@@ -263,20 +263,43 @@ public class SocialJobsTests
 		return create.rsp.ext_id;
 	}
 
+	// Another player online, rated where the hero looks for strangers, in this gear.
+	static void Online(string name, params DataItem[] gear)
+	{
+		var create = Call(new RPC_CREATE_PLAYER());
+		var w = new DataWorld();
+		w.player.id = create.rsp.player_id;
+		w.player.name = name;
+		w.player.rating = (uint)(G.self.player.TotalPower() * 3f / 4);
+		w.collections.items.AddRange(gear);
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = create.rsp.ext_id;
+		save.req.data = w;
+		Call(save);
+	}
+
 	[Fact]
 	public void AnArenaAttackFromTheArenaWindowIsFoughtToItsResultWhichMovesTheRating()
 	{
 		string defender = Defender();
-		// A friend to enlist as teammate.
-		Run(G.self.CheatSaveCurrentPlayerAsNewPlayerAndAddHimAsFriend());
+		// No friend to enlist: strangers online (seen from the town), one rated above the hero's power.
+		foreach(uint id in FriendsList.All.ToList())
+			FriendsList.Remove(id);
+		Online("Veteran", Stranger.MakeEquipment(50, EnumWeaponType.MELEE).ToArray());
+		Online("Recruit");
+		ReturnToTown();
+		GameWorld.FramesUntil(300, () => Stranger.info.Exists(i => i.name == "Veteran" && i.rating > G.self.player.TotalPower()));
 		SetGold(100000);
 
 		UI.Close<ArenaUI>();
 		UI.Open<ArenaUI>();
 		GameWorld.FramesUntil(120, () => UI.Find<ArenaUI>() != null);
 		ArenaUI ui = UI.Find<ArenaUI>();
-		GameObject card = ui.GetChild("battles_tab_root/battles_empty_tab/card1");
-		GameWorld.FramesUntil(600, () => card.activeInHierarchy && card.GetText("txt_name") != "");
+		GameObject[] row = Enumerable.Range(1, 3).Select(i => ui.GetChild("battles_tab_root/battles_empty_tab/card" + i)).ToArray();
+		GameWorld.FramesUntil(600, () => row[0].activeInHierarchy && row[0].GetText("txt_name") != "");
+		row = row.Where(c => c.activeInHierarchy).ToArray();
+		Assert.DoesNotContain(row, c => c.GetText("txt_name") == "Veteran");
+		GameObject card = row.Single(c => c.GetText("txt_name") == "Recruit");
 		uint rating = PvpArena.pvp_rating;
 		uint version = G.REMOTE_STATE_VERSION;
 		ScreenTests.Click(card.GetChild("hire_btn"));
@@ -295,6 +318,7 @@ public class SocialJobsTests
 		GameWorld.FramesUntil(600, () => PvpArena.IsOnArena());
 		// The teams shown, the fight runs under its timer.
 		GameWorld.FramesUntil(900, () => UI.Find<ArenaTimerUI>() != null);
+		Assert.True(PvpArena.Friend.Active());
 		// The two sides fight it out.
 		GameWorld.FramesUntil(6000, () => UI.Find<ArenaResultScreen>() != null);
 		GameWorld.Frames(3, () => false);

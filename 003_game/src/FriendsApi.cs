@@ -306,6 +306,7 @@ namespace game
                     player.boosters.Add(boosters[j]);
                 }
                 lst.Add(FriendInfo.Make(player));
+                lst[lst.Count - 1].from_game = true;
             }
         }
     }
