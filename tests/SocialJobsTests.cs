@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using game;
 using UnityEngine;
@@ -282,9 +283,13 @@ public class SocialJobsTests
 	public void AnArenaAttackFromTheArenaWindowIsFoughtToItsResultWhichMovesTheRating()
 	{
 		string defender = Defender();
-		// No friend to enlist: strangers online (seen from the town), one rated above the hero's power.
+		// No friend to enlist: strangers online (seen from the town), one rated above the power of the
+		// hero, who fights in no gear (his own is put back after).
 		foreach(uint id in FriendsList.All.ToList())
 			FriendsList.Remove(id);
+		var worn = new List<DataItem>();
+		G.self.player.equipment.Save(ref worn);
+		G.self.player.equipment.Load(new List<DataItem>());
 		Online("Veteran", Stranger.MakeEquipment(50, EnumWeaponType.MELEE).ToArray());
 		Online("Recruit");
 		ReturnToTown();
@@ -349,6 +354,7 @@ public class SocialJobsTests
 		GameObject note = UI.Find<ArenaDefenceNotification>().GetChild("container");
 		Assert.Equal("Lost as Defender", note.GetText("txt_defence"));
 		Assert.Equal(lost.ToString(), note.GetText("txt_trophy"));
+		G.self.player.equipment.Load(worn);
 	}
 
 	// The town entered anew (its script run).
