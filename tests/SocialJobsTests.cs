@@ -90,11 +90,15 @@ public class SocialJobsTests
 		ScreenTests.Click(send);
 		Assert.True(FriendCharacter.IsHired(friend_id));
 		Assert.Equal(0u, Gold());
+		// Asleep (not yet called) he shows no name label over the town.
+		GameObject name = FriendCharacter.Get().nick_name_label.GetChild("txt_name");
+		Assert.False(name.activeInHierarchy);
 
-		// Called from the HUD, he stands beside the hero.
+		// Called from the HUD, he stands beside the hero, named.
 		ScreenTests.Click(UI.Find<MainUI>().GetChild("friend"));
 		Assert.True(FriendCharacter.IsSummoned());
 		Assert.Contains(FriendCharacter.Get(), G.self.units);
+		Assert.True(name.activeInHierarchy);
 
 		// Kicked out of the party from his row's menu.
 		GameWorld.Frames(2, () => false);
