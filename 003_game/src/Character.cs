@@ -457,7 +457,9 @@ public class Character : Unit, IReleasable, IReusable
 		if (health_bar != null) {
 			health_bar.SetActive(true);
 		}
-		nick_name_label.GetChild("txt_name").SetActive(true);
+		if (nick_name_label != null) {
+			nick_name_label.GetChild("txt_name").SetActive(true);
+		}
 
 		controller.enabled = true;
 		sel_capsule.enabled = true;
@@ -497,7 +499,9 @@ public class Character : Unit, IReleasable, IReusable
 			health_bar.SetActive(false);
 		}
 		// The label hangs in the UI layer, not under the character: its name goes with him.
-		nick_name_label.GetChild("txt_name").SetActive(false);
+		if (nick_name_label != null) {
+			nick_name_label.GetChild("txt_name").SetActive(false);
+		}
 
 		sleep = true;
 
