@@ -243,6 +243,25 @@ public class SocialJobsTests
 		}
 	}
 
+	// A new game (the QA bot's) restarts the chat with one loop: a dropped connection is tried again
+	// after the chat's 5 s (150 frames), not twice as soon.
+	[Fact]
+	public void AfterANewGameTheChatRetriesADroppedConnectionIn5s()
+	{
+		G.BotStartsNewGame();
+		GameWorld.Frames(900, () => G.self.in_tutorial && G.self.user_input_req.active);
+		GameWorld.Ensure();
+		Wait(() => G.self.chat_client.is_in_room);
+		// The chat server goes down and comes back.
+		GameServer.Host old = GameWorld.host;
+		old.Dispose();
+		GameWorld.host = new GameServer.Host(old.port, old.state.file);
+		Wait(() => !G.self.chat_client.is_connected);
+		int dropped = Time.frameCount;
+		Wait(() => G.self.chat_client.is_connected);
+		Assert.True(Time.frameCount - dropped >= 145, "connected again after " + (Time.frameCount - dropped) + " frames");
+	}
+
 	// Another player in the arena whose saved world holds an arena companion (his ticket).
 	static string Defender()
 	{

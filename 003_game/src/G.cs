@@ -1659,6 +1659,8 @@ namespace game
         IEnumerator NewGame()
         {
             UI.CloseAll();
+            // The old player's chat stops: its loop ends next frame, long before Enable starts the new one's.
+            chat_client.Disable();
             // The closed windows (HUD counters) still update, with the hero, until their Destroy.
             yield return null;
             // A save of the old player still on a worker thread would bring him back.
@@ -1674,7 +1676,6 @@ namespace game
             yield return StartCoroutine(StartSession());
             LoadWorld(MakeDefault(), true);
             // The chat session and the device's push token are the new player's.
-            chat_client.Disable();
             chat_client.Enable();
             Push.Init();
             yield return StartCoroutine(GoToLocation(conf.EntryExists(TUTORIAL_ID) && !Settings.SKIP_TUTORIAL ? TUTORIAL_ID : TOWN_ID));
