@@ -266,6 +266,41 @@ public class SocialJobsTests
 		Assert.True(Time.frameCount - dropped >= 145, "connected again after " + (Time.frameCount - dropped) + " frames");
 	}
 
+	// A restore (another player has the game service's id and this one loads his game) starts the
+	// game over as him: the chat speaks under his id and name, no longer the old player's.
+	[Fact]
+	public void AfterARestoreTheChatSpeaksAsTheRestoredPlayer()
+	{
+		// He is a copy of this player, named Restored.
+		var create = Call(new RPC_CREATE_PLAYER());
+		DataWorld w = G.self.SaveWorld();
+		w.player.id = create.rsp.player_id;
+		w.player.name = "Restored";
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = create.rsp.ext_id;
+		save.req.data = w;
+		Call(save);
+		var claim = new RPC_SAVE_GPLUS();
+		claim.req.ticket = create.rsp.ext_id;
+		claim.req.gplus = "g-restored";
+		Call(claim);
+		// (This device's push token is his, as after a start: a restore leaves it with the old player.)
+		lock(GameWorld.host.state) GameWorld.host.state.ById(create.rsp.player_id).push_token = GameWorld.host.state.ById(G.PLAYER_ID).push_token;
+		string service_id = G.self.socnet.game_service_id;
+		G.self.socnet.game_service_id = claim.req.gplus;
+		G.self.EnsureSocnetServiceUniqueId(true);
+		ScreenTests.Click(GameWorld.Wait<ChoiceUI>().GetChild("resume_btn"));
+		G.self.socnet.game_service_id = service_id;
+		GameWorld.FramesUntil(900, () => G.PLAYER_ID == create.rsp.player_id && GameWorld.InTown());
+		Wait(() => G.self.chat_client.is_in_room);
+		G.self.chat_client.Say("back");
+		List<NetChatMsg> history = null;
+		Wait(() => { G.self.chat_client.LoadHistory(h => history = h); return history != null && history.Any(m => m.msg == "back"); });
+		NetChatMsg said = history.First(m => m.msg == "back");
+		Assert.Equal(create.rsp.player_id, said.pid);
+		Assert.Equal("Restored", said.nick);
+	}
+
 	// Another player in the arena whose saved world holds an arena companion (his ticket).
 	static string Defender()
 	{

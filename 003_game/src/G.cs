@@ -1593,6 +1593,8 @@ namespace game
         void Restart()
         {
             UI.CloseAll();
+            // The old player's chat stops (the chat server keeps the id and nick given at login).
+            chat_client.Disable();
             if (curr_loc != null)
                 LeaveLocation();
             Entity.Release(player);
@@ -1615,6 +1617,7 @@ namespace game
             lmemory.Load(local.lmemory);
             LoadWall(local.wall);
             LoadWorld(local.world, false);
+            chat_client.Enable();
             yield return StartCoroutine(GoToLocation(TOWN_ID));
         }
 
