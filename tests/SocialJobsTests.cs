@@ -284,8 +284,6 @@ public class SocialJobsTests
 		claim.req.ticket = create.rsp.ext_id;
 		claim.req.gplus = "g-restored";
 		Call(claim);
-		// (This device's push token is his, as after a start: a restore leaves it with the old player.)
-		lock(GameWorld.host.state) GameWorld.host.state.ById(create.rsp.player_id).push_token = GameWorld.host.state.ById(G.PLAYER_ID).push_token;
 		string service_id = G.self.socnet.game_service_id;
 		G.self.socnet.game_service_id = claim.req.gplus;
 		G.self.EnsureSocnetServiceUniqueId(true);

@@ -1618,6 +1618,7 @@ namespace game
             LoadWall(local.wall);
             LoadWorld(local.world, false);
             chat_client.Enable();
+            Push.Init();
             yield return StartCoroutine(GoToLocation(TOWN_ID));
         }
 
