@@ -276,10 +276,7 @@ public class SocialJobsTests
 		DataWorld w = G.self.SaveWorld();
 		w.player.id = create.rsp.player_id;
 		w.player.name = "Restored";
-		var save = new RPC_SAVE_WORLD();
-		save.req.ticket = create.rsp.ext_id;
-		save.req.data = w;
-		Call(save);
+		SaveWorld(create.rsp.ext_id, w);
 		var claim = new RPC_SAVE_GPLUS();
 		claim.req.ticket = create.rsp.ext_id;
 		claim.req.gplus = "g-restored";
@@ -299,6 +296,15 @@ public class SocialJobsTests
 		Assert.Equal("Restored", said.nick);
 	}
 
+	// Another player's world saved on the server.
+	static void SaveWorld(string ticket, DataWorld w)
+	{
+		var save = new RPC_SAVE_WORLD();
+		save.req.ticket = ticket;
+		save.req.data = w;
+		Call(save);
+	}
+
 	// Another player in the arena whose saved world holds an arena companion (his ticket).
 	static string Defender()
 	{
@@ -309,10 +315,7 @@ public class SocialJobsTests
 		w.player.name = "Defender";
 		w.player.level = 1;
 		w.collections.companions.Add(new DataCompanion { player_id = id, id = (uint)EnumCompanionKind.PVP_FRIEND, friend_id = 77, level = 1, name = "Ally", fb_id = "", vk_id = "" });
-		var save = new RPC_SAVE_WORLD();
-		save.req.ticket = create.rsp.ext_id;
-		save.req.data = w;
-		Call(save);
+		SaveWorld(create.rsp.ext_id, w);
 		var login = new RPC_PVP_ARENA_LOGIN();
 		login.req.ticket = create.rsp.ext_id;
 		login.req.companion_exists = 1;
@@ -329,10 +332,7 @@ public class SocialJobsTests
 		w.player.name = name;
 		w.player.rating = (uint)(G.self.player.TotalPower() * 3f / 4);
 		w.collections.items.AddRange(gear);
-		var save = new RPC_SAVE_WORLD();
-		save.req.ticket = create.rsp.ext_id;
-		save.req.data = w;
-		Call(save);
+		SaveWorld(create.rsp.ext_id, w);
 	}
 
 	[Fact]
