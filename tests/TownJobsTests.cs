@@ -304,6 +304,8 @@ public class TownJobsTests : KeepsTheBag
 			Character p = G.self.player;
 			PotionsUI ui = Open<PotionsUI>();
 			GameWorld.Frames(3, () => false);
+			// The rows are the potions to brew: the brewer's level-up (its product a book) is none.
+			Assert.DoesNotContain(ui.GetChild("scroll_view/grid").GetComponentsInChildren<ConfComponent>(), c => c.conf is ProtoRecipe r && r.product.proto_id == PotionCraftRecipesList.GetUpgradeRecipe()?.product.proto_id);
 			// The first recipe row after the hidden template.
 			GameObject row = ui.GetChild("scroll_view/grid").transform.GetChild(1).gameObject;
 			ProtoRecipe recipe = (ProtoRecipe)row.GetComponent<ConfComponent>().conf;
