@@ -87,12 +87,15 @@ public class AbilityTests
 		}
 	}
 
-	[Fact]
-	public void AHealingPotionPutOnIsDrunkFromTheHudsHealSlotInALevel()
+	// The healer's potion of each level.
+	[Theory]
+	[InlineData("@item/potion/heal_1", 30)]
+	[InlineData("@item/potion/heal_2", 60)]
+	public void AHealingPotionPutOnIsDrunkFromTheHudsHealSlotInALevel(string strid, uint percent)
 	{
 		GameWorld.Ensure();
 		Character hero = G.self.player;
-		uint potion = Configs.ID("@item/potion/heal_1");
+		uint potion = Configs.ID(strid);
 		Assert.True(hero.inventory.AddItem(LootSpawn.CreateItem(potion, 2, 1)).IsEmpty());
 		try
 		{
@@ -106,8 +109,8 @@ public class AbilityTests
 			UI.Close<EquipmentUI>();
 			GameWorld.FramesUntil(30, () => hero.equipment.GetAmount(potion) == 2);
 
-			// Hurt in a level: once its cooldown has passed, the slot gives back 30% of his health
-			// for one potion.
+			// Hurt in a level: once its cooldown has passed, the slot gives back his health by the
+			// potion's percent for one potion.
 			uint level = Configs.ID("@location/fields/01_farmlands/a_level_01");
 			G.self.TryGoToLocation(level);
 			GameWorld.FramesUntil(600, () => G.self.curr_loc_id == level && G.self.units.Contains(hero) && UI.Find<MainUI>() != null);
@@ -116,7 +119,7 @@ public class AbilityTests
 			uint hp = hero.combat.HP;
 			GameWorld.Press(UI.Find<MainUI>().GetChild("heal_slot"));
 			GameWorld.FramesUntil(30, () => hero.combat.HP > hp);
-			Assert.Equal(hp + hero.combat.HP_MAX * 30 / 100, hero.combat.HP);
+			Assert.Equal(hp + hero.combat.HP_MAX * percent / 100, hero.combat.HP);
 			Assert.Equal(1u, hero.equipment.GetAmount(potion));
 		}
 		finally
