@@ -56,11 +56,16 @@ public class TutorialTests
 			Assert.True(remote.isSuccess());
 			Assert.Equal("Ayla", remote.rsp.data.player.name);
 
-			// Won; the map (with its tutorial overlay) is the way on, and only to the farmlands.
+			// Won (the goblin's gold picked up); the map (with its tutorial overlay) is the way on, and only to the farmlands.
+			GameWorld.FramesUntil(600, () => G.self.player.inventory.GetTotalAmount((uint)EnumStock.GOLD) > 0);
 			ScreenTests.Click(GameWorld.Wait<VictoryUI>().GetChild("end_level_btn"));
 			VictorySummaryUI summary = GameWorld.Wait<VictorySummaryUI>();
 			Refused(summary.GetChild("window/return_to_town_btn"));
 			ScreenTests.Click(summary.GetChild("window/next_level_btn"));
+			// The tutorial's loot is the player's now: no later victory lists it again.
+			var loot = new System.Collections.Generic.List<InventoryItem>();
+			G.self.player.inventory.GetNewItems(loot);
+			Assert.Empty(loot);
 			MapUI map = GameWorld.Wait<MapUI>();
 			GameWorld.Wait<MapTutorialUI>();
 			Refused(map.GetChild("gate_forest"));

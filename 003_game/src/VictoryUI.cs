@@ -262,6 +262,8 @@ namespace game {
 		private void OnShowMap(GameObject btn) {
 			if (WorldNavigator.CurrentDungeon() != null) {
 				CompleteLevel();
+			} else {
+				G.self.player.CommitAndSaveItems();
 			}
 			UI.Open<MapUI>();
 		}
