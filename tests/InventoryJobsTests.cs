@@ -296,7 +296,7 @@ public class InventoryJobsTests : KeepsTheBag
 	}
 
 	[Fact]
-	public void ABoosterDrunkInALevelStaysSpentInTheSave()
+	public void ABoosterDrunkInALevelStaysSpentInTheSaveAndShowsOnTheHud()
 	{
 		GameWorld.Ensure();
 		uint level = G.conf.ValidID("@location/fields/01_farmlands/a_level_01");
@@ -311,10 +311,14 @@ public class InventoryJobsTests : KeepsTheBag
 			GameWorld.Frames(600, () => G.self.curr_loc_id == level && G.self.units.Contains(G.self.player) && UI.Find<MainUI>() != null);
 
 			// Drunk from the bag in the level: the save (taken from the level's start) loses it too.
+			// The level's HUD shows it among its boosters, which the open bag hides.
 			EquipmentUI ui = Open<EquipmentUI>();
+			GameObject hud_boosters = UI.Get<BoosterPanel>().GetChild("booster_list_compact");
+			Assert.False(hud_boosters.activeSelf);
 			DoubleClick(ui.ev.inv_view.slots[ui.ev.inv_view.inv.FindItemIdx(proto.id).i]);
 			GameWorld.Frames(3, () => false);
 			UI.Close<EquipmentUI>();
+			Assert.True(hud_boosters.GetChild("frame1/icon").activeInHierarchy);
 			Assert.Single(G.self.player.boosters.boosters);
 			Assert.Equal(saved - 1, Saved(proto.id));
 		}

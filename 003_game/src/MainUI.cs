@@ -49,6 +49,8 @@ namespace game {
 
 			friend = MakeButton("friend", OnFriend);
 			ShowFriend(FriendCharacter.Exists(), false);
+			// The active boosters' panel stays open with the HUD (the map and the bag hide it while open).
+			BoosterPanel.Push();
 
 			OnPlayerSpawned();
 		}
@@ -202,6 +204,7 @@ namespace game {
 			if (abilities != null)
 				abilities.OnChange -= RefreshSlots;
 			abilities = null;
+			BoosterPanel.Pop();
 			base.OnRelease();
 		}
 	}
