@@ -107,6 +107,8 @@ public class MoneyJobsTests
 		StarterPackUI w = Shown<StarterPackUI>();
 		UI.Close<DebugUI>();
 		Assert.Equal("Starter pack", Text(w.gameObject, "txt_window_title"));
+		// It counts down the hours left to its end date, not an expired "00:00".
+		Assert.Matches(@"^\d+:\d\d:\d\d$", Text(w.gameObject, "txt_date"));
 		GameObject buy = w.GetChild("btn_buy");
 		Assert.Equal("Buy $3", Text(buy, "txt_price"));
 
