@@ -371,7 +371,9 @@ public class BoosterPanel : UIWindow<BoosterPanel>
 
 	public override void OnRelease()
 	{
-		ebp.Destruct();
+		// Closed before its Start (a travel in the frames after the HUD pushed it), it has no list.
+		if (ebp != null)
+			ebp.Destruct();
 	}
 
 	public void Update()
