@@ -295,6 +295,43 @@ public class TownJobsTests : KeepsTheBag
 		}
 	}
 
+	// The preview's damage follows the sword in hand into the upgrade job and back (it kept the old one).
+	[Fact]
+	public void TheBlacksmithPreviewShowsTheDamageOfTheWeaponInHand()
+	{
+		GameWorld.Ensure();
+		Character p = G.self.player;
+		var kept = new System.Collections.Generic.List<DataItem>();
+		p.equipment.Save(ref kept);
+		try
+		{
+			p.equipment.Equip(LootSpawn.CreateItem(G.conf.ValidID("@item/weapon/sword_1"), 1, 1));
+			SetGold(100000);
+			if (!p.craft_prod.CanAddNewJob())
+				p.craft_prod.UpgradeSlots();
+			int jobs = p.craft_prod.jobs.Count;
+			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
+			UILabel damage = ui.GetChild("craft_list/preview/txt_damage").GetComponent<UILabel>();
+			DoubleClick(ui.GetChild("craft_list/preview/right_side/right_hand"));
+			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
+			RatingBuyUI rating = GameWorld.Wait<RatingBuyUI>();
+			SetStock(EnumStock.GEMS, rating.price);
+			Click(rating.GetChild("buy_btn"));
+			// What the preview shows is what the hero's full refresh gives.
+			System.Action same = () => { GameWorld.Frames(3, () => false); string shown = damage.text; p.combat.Refresh(); Assert.Equal(damage.text, shown); };
+			same();
+			p.craft_prod.BoostJob(p.craft_prod.jobs[jobs]);
+			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
+			same();
+		}
+		finally
+		{
+			UI.Close<RatingBuyUI>();
+			UI.Close<CraftUI>();
+			p.equipment.Load(kept);
+		}
+	}
+
 	[Fact]
 	public void TheHealerBrewsAPotionBoostedWithDiamondsButNotWithoutThem()
 	{

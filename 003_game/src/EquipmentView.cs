@@ -564,6 +564,7 @@ namespace game
 		public void UpdateCombatIndicators(CombatUnit cu = null)
 		{
 			eq_source.combat.RefreshArmor();
+			eq_source.combat.RefreshWeapon();
 
 			if(with_new_version_content)
 			{
