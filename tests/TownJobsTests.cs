@@ -144,24 +144,19 @@ public class TownJobsTests : KeepsTheBag
 	public void TheBlacksmithSellsTheMissingRatingAndASpeedUpAndASlotForDiamondsAndNotifiesTheJob()
 	{
 		GameWorld.Ensure();
+		Character p = G.self.player;
+		var kept = new System.Collections.Generic.List<DataItem>();
+		p.equipment.Save(ref kept);
 		try
 		{
-			Character p = G.self.player;
 			uint sword_id = G.conf.ValidID("@item/weapon/sword_1");
-			InventoryItem sword = LootSpawn.CreateItem(sword_id, 1, 2);
-			Assert.True(p.inventory.AddItem(sword).IsEmpty());
+			p.equipment.Equip(LootSpawn.CreateItem(sword_id, 1, 2));
 			SetGold(100000);
 			int jobs = p.craft_prod.jobs.Count;
 
 			// No ingredients: the rating is offered for diamonds, refused one short, then bought.
 			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
-			Inventory bag = ui.ev.inv_view.inv;
-			for (int i = 0; i < bag.TOTAL_SLOTS; i++)
-				if (bag.GetSlot(i).IsCompatible(sword))
-				{
-					DoubleClick(ui.ev.inv_view.slots[i]);
-					break;
-				}
+			DoubleClick(ui.GetChild("craft_list/preview/right_side/right_hand"));
 			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
 			RatingBuyUI rating = GameWorld.Wait<RatingBuyUI>();
 			SetStock(EnumStock.GEMS, rating.price - 1);
@@ -175,6 +170,10 @@ public class TownJobsTests : KeepsTheBag
 			Assert.Equal(0u, Count((uint)EnumStock.GEMS));
 			CraftJob job = p.craft_prod.jobs[jobs];
 			Assert.False(job.ready);
+			// The preview's damage is the hand's, now without the sword (and with it back, below).
+			UILabel damage = ui.GetChild("craft_list/preview/txt_damage").GetComponent<UILabel>();
+			System.Action same = () => { GameWorld.Frames(3, () => false); string shown = damage.text; p.combat.Refresh(); Assert.Equal(damage.text, shown); };
+			same();
 
 			// The game going to the background schedules a notice for the job.
 			var notices = UM_NotificationController.instance.scheduled;
@@ -192,7 +191,7 @@ public class TownJobsTests : KeepsTheBag
 			EngineLoop.ApplicationPause(false);
 			GameWorld.Frames(3, () => false);
 			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
-			GameWorld.Frames(3, () => false);
+			same();
 			Assert.Equal(jobs, p.craft_prod.jobs.Count);
 
 			// The next locked slot is bought for diamonds.
@@ -211,6 +210,7 @@ public class TownJobsTests : KeepsTheBag
 			UI.Close<RatingBuyUI>();
 			UI.Close<SlotBuyUI>();
 			UI.Close<CraftUI>();
+			p.equipment.Load(kept);
 		}
 	}
 
@@ -290,43 +290,6 @@ public class TownJobsTests : KeepsTheBag
 		finally
 		{
 			Application.logMessageReceived -= log;
-			UI.Close<CraftUI>();
-			p.equipment.Load(kept);
-		}
-	}
-
-	// The preview's damage follows the sword in hand into the upgrade job and back (it kept the old one).
-	[Fact]
-	public void TheBlacksmithPreviewShowsTheDamageOfTheWeaponInHand()
-	{
-		GameWorld.Ensure();
-		Character p = G.self.player;
-		var kept = new System.Collections.Generic.List<DataItem>();
-		p.equipment.Save(ref kept);
-		try
-		{
-			p.equipment.Equip(LootSpawn.CreateItem(G.conf.ValidID("@item/weapon/sword_1"), 1, 1));
-			SetGold(100000);
-			if (!p.craft_prod.CanAddNewJob())
-				p.craft_prod.UpgradeSlots();
-			int jobs = p.craft_prod.jobs.Count;
-			CraftUI ui = Open<CraftUI>(w => w.type = EnumItemList.CRAFTING);
-			UILabel damage = ui.GetChild("craft_list/preview/txt_damage").GetComponent<UILabel>();
-			DoubleClick(ui.GetChild("craft_list/preview/right_side/right_hand"));
-			Click(ui.GetChild("craft_list/upgrade/craft_btn"));
-			RatingBuyUI rating = GameWorld.Wait<RatingBuyUI>();
-			SetStock(EnumStock.GEMS, rating.price);
-			Click(rating.GetChild("buy_btn"));
-			// What the preview shows is what the hero's full refresh gives.
-			System.Action same = () => { GameWorld.Frames(3, () => false); string shown = damage.text; p.combat.Refresh(); Assert.Equal(damage.text, shown); };
-			same();
-			p.craft_prod.BoostJob(p.craft_prod.jobs[jobs]);
-			Click(ui.GetChild("craft_list/slot_" + (jobs + 1) + "_take_btn"));
-			same();
-		}
-		finally
-		{
-			UI.Close<RatingBuyUI>();
 			UI.Close<CraftUI>();
 			p.equipment.Load(kept);
 		}
