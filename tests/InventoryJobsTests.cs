@@ -124,6 +124,16 @@ public class InventoryJobsTests : KeepsTheBag
 	}
 
 	[Fact]
+	public void TheBagsPreviewOfTheHeroIsHiddenOnceTheBagCloses()
+	{
+		GameWorld.Ensure();
+		Character preview = Open<EquipmentUI>().ev.player;
+		UI.Close<EquipmentUI>();
+		GameWorld.Frames(3, () => false);
+		Assert.False(preview.gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void TheHeroIsRenamedFromHisEquipmentButNotToNothing()
 	{
 		GameWorld.Ensure();

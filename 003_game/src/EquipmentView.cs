@@ -549,6 +549,8 @@ namespace game
 			if(ebp != null)
 				ebp.Destruct();
 			dummy.Destroy();
+			// The window's last LateUpdate comes after this: the released copy must stay hidden.
+			dummy = null;
 
 			// The copy is released through the helper that matches how it was obtained. A null
 			// finfo together with an info button marks the local hero's own screen.
@@ -935,7 +937,8 @@ namespace game
 				prev_name = eq_source.name;
 			}
 
-			dummy.LateUpdate();
+			if(dummy != null)
+				dummy.LateUpdate();
 		}
 
 		void ResetCooldowns()
