@@ -146,10 +146,10 @@ public class InventoryJobsTests : KeepsTheBag
 			UILabel typed = nw.GetChild("txt_name").GetComponent<UILabel>();
 			Assert.Equal(old, typed.text);
 
-			// Tapped, the field takes the keys typed: all erased, the name is refused.
+			// Tapped, the field takes the keys typed in place of the name it shows: a name typed
+			// and erased is refused.
 			UICamera.Tap(typed.gameObject);
-			for (int i = 0; i < old.Length; i++)
-				GameWorld.Type(KeyCode.Backspace);
+			GameWorld.Type(KeyCode.B, KeyCode.O, KeyCode.B, KeyCode.Backspace, KeyCode.Backspace, KeyCode.Backspace);
 			Assert.Equal("", typed.text);
 			Click(nw.GetChild("ok_btn"));
 			Assert.Equal(old, G.self.player.name);

@@ -1,6 +1,6 @@
-// Stands in for NGUI's UIInput: an editable text shown by its label. While selected it takes the
-// typed characters (backspace deletes, enter submits); Submit runs the onSubmit EventDelegate
-// list.
+// Stands in for NGUI's UIInput: an editable text shown by its label. The label's text before
+// anything is typed is only shown: the value starts empty. While selected it takes the typed
+// characters (backspace deletes, enter submits); Submit runs the onSubmit EventDelegate list.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -29,8 +29,7 @@ public class UIInput : MonoBehaviour
 	{
 		get
 		{
-			if (mValue == null) mValue = mLabel != null ? mLabel.text : "";
-			return mValue;
+			return mValue ?? "";
 		}
 		set
 		{
