@@ -3,7 +3,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 namespace game
 {
 	/// <summary>
-	/// Adds an armour value after the base fields; getFieldsCount returns 4, the same as the base
+	/// Adds an armour value after the base fields; getFieldsCount returns one more than the base
 	/// record, and write uses that count.
 	/// </summary>
 	public class ConfArmorLevel : ConfItemLevel, IMetaStruct
@@ -123,7 +123,7 @@ namespace game
 
 		public override int getFieldsCount()
 		{
-			return 4;
+			return base.getFieldsCount() + 1;
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace game
 {
 	/// <summary>
-	/// Gem level values kept in ObscuredFloat from the Anti-Cheat Toolkit; the array count of 8 is
+	/// Gem level values kept in ObscuredFloat from the Anti-Cheat Toolkit; the array count of 9 is
 	/// the 4 base values plus ability, three floats and the modifiers list.
 	/// </summary>
 	public class ConfGemLevel : ConfItemLevel, IMetaStruct
@@ -238,11 +238,11 @@ namespace game
 
 		/// <summary>
 		/// Four base fields plus ability, mana_mult, rating_mult, abs_level and modifiers make nine
-		/// values in writeFields, but 8 is passed to BeginArray.
+		/// values in writeFields, and 9 is passed to BeginArray.
 		/// </summary>
 		public override int getFieldsCount()
 		{
-			return 8;
+			return 9;
 		}
 	}
 }
