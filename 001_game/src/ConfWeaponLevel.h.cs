@@ -3,8 +3,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 namespace game
 {
 	/// <summary>
-	/// Adds a damage range after the base fields; the array count stays 4, the same as the base
-	/// record, while writeFields emits one more value.
+	/// Adds a damage range after the base fields; the array count is one more than the base
+	/// record, matching the extra value writeFields emits.
 	/// </summary>
 	public class ConfWeaponLevel : ConfItemLevel, IMetaStruct
 	{
@@ -129,7 +129,7 @@ namespace game
 
 		public override int getFieldsCount()
 		{
-			return 4;
+			return base.getFieldsCount() + 1;
 		}
 	}
 }
