@@ -115,9 +115,9 @@ public class DataWorldDiff : IMetaStruct
    public void copyFrom(DataWorldDiff other)
    {
       // The reset runs first so copied elements replace the current ones instead of being appended
-      // to them. removed_ids is an exception: its emptied entries stay, and the copied entries are
-      // appended after them.
+      // to them. removed_ids keeps its emptied entries after reset, so it is cleared here as well.
       reset();
+      removed_ids.Clear();
       for(int index = 0; other.player != null && index < other.player.Count; ++index)
       {
          DataPlayer val;
@@ -456,6 +456,7 @@ public class DataWorldDiff : IMetaStruct
    {
       MetaIoError err = MetaIoError.OK;
       reset();
+      removed_ids.Clear();
       if( (err = reader.BeginArray()) != MetaIoError.OK)
       {
          MetaHelper.LogError("Failed read 'DataWorldDiff.player.BeginArray', " + err);
