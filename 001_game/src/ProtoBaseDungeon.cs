@@ -117,9 +117,9 @@ public class ProtoBaseDungeon : ProtoBaseLocation , IMetaStruct
         return err;
     }
     /// <summary>
-    /// 10 is the total including the inherited fields: the 5 fields declared here plus 5 from
+    /// 11 is the total including the inherited fields: the 5 fields declared here plus 6 from
     /// ProtoBaseLocation. It must change whenever either class gains or loses a field.
     /// </summary>
-    public override int getFieldsCount() {  return 10; }
+    public override int getFieldsCount() {  return 11; }
 }
 } // end of namespace game

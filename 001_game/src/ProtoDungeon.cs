@@ -117,8 +117,8 @@ public class ProtoDungeon : ProtoBaseDungeon , IMetaStruct
         return err;
     }
     /// <summary>
-    /// 12 is the 10 fields from ProtoBaseDungeon plus difficulty and stars_required.
+    /// 13 is the 11 fields from ProtoBaseDungeon plus difficulty and stars_required.
     /// </summary>
-    public override int getFieldsCount() {  return 12; }
+    public override int getFieldsCount() {  return 13; }
 }
 } // end of namespace game

@@ -166,8 +166,8 @@ public class ProtoTreasureSearchDungeon : ProtoBaseDungeon , IMetaStruct
         return err;
     }
     /// <summary>
-    /// 13 is the 10 fields from ProtoBaseDungeon plus levels, availible_after and difficulty.
+    /// 14 is the 11 fields from ProtoBaseDungeon plus levels, availible_after and difficulty.
     /// </summary>
-    public override int getFieldsCount() {  return 13; }
+    public override int getFieldsCount() {  return 14; }
 }
 } // end of namespace game
