@@ -93,8 +93,8 @@ public class ProtoBaseLocation: ProtoBase, IMetaStruct
 
     public override int getFieldsCount()
     {
-        // Same count as ProtoBase even though map_id is an added entry in writeFields.
-        return 5;
+        // ProtoBase count plus one for the map_id entry added in writeFields.
+        return 6;
     }
 }
 

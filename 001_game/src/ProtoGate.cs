@@ -121,7 +121,7 @@ public class ProtoGate: ProtoBaseLocation, IMetaStruct
 
     public override int getFieldsCount()
     {
-        return 9;
+        return 10;
     }
 }
 

@@ -210,7 +210,7 @@ public class ProtoLocation: ProtoBaseLocation, IMetaStruct
     {
         // Must match the entries emitted by the whole writeFields chain for readers that check the
         // header.
-        return 14;
+        return 15;
     }
 }
 
