@@ -66,8 +66,8 @@ namespace game
         }
 
         /// <summary>
-        /// Returns one less than ProtoStock even though it writes exactly the same fields.
+        /// Returns the same count as ProtoStock, since it writes exactly the same fields.
         /// </summary>
-        public override int getFieldsCount() { return 11; }
+        public override int getFieldsCount() { return base.getFieldsCount(); }
     }
 }

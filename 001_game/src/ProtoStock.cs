@@ -175,6 +175,6 @@ namespace game
         /// <summary>
         /// Has to equal the number of values that writeFields emits, including the base ones.
         /// </summary>
-        public override int getFieldsCount() { return 12; }
+        public override int getFieldsCount() { return 13; }
     }
 }
