@@ -75,8 +75,8 @@ namespace game
         }
 
         /// <summary>
-        /// Returns the same count as ProtoStock even though one more field is written.
+        /// Returns the ProtoStock count plus one for the on_pickup field written after it.
         /// </summary>
-        public override int getFieldsCount() { return 12; }
+        public override int getFieldsCount() { return base.getFieldsCount() + 1; }
     }
 }
