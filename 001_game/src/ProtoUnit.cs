@@ -318,8 +318,8 @@ namespace game
             this.turn_layer = other.turn_layer;
             this.turn_weight = other.turn_weight;
             // Enum tags are values, so they are added directly with no per-element copy. The
-            // defaults ALL and SPAWN from reset() were already cleared by reset() itself, so only
-            // the source tags remain.
+            // defaults ALL and SPAWN from reset() are cleared here, so only the source tags remain.
+            this.nav_tags.Clear();
             for (int i = 0; (other.nav_tags != null) && (i < other.nav_tags.Count); i++)
             {
                 this.nav_tags.Add(other.nav_tags[i]);
@@ -1021,6 +1021,7 @@ namespace game
             {
                 return error;
             }
+            this.nav_tags.Clear();
             if (this.nav_tags.Capacity < navTagsCount)
             {
                 this.nav_tags.Capacity = navTagsCount;
