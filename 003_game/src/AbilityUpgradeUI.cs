@@ -60,7 +60,7 @@ public class DragAbilitySetItem : DragDropInGameItem {
 	protected override void UpdateItemOnStart(GameObject original) {
 		AbilityUpgradeUI ui = UI.Find<AbilityUpgradeUI>();
 		if (ui == null) return;
-		ui.abilities_drag_surf.SetActive(ui.selected_upgrade == null);
+		ui.abilities_drag_surf.SetActive(false);
 	}
 
 	protected override void UpdateItemOnRelease(GameObject original, GameObject surface) {
