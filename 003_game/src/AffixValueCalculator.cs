@@ -133,7 +133,8 @@ internal static class AffixValueCalculator
 
             // Keeps the value's relative position. For example, 15 in 10..20 is 0.5, which maps to
             // 30 when the new range is 20..40.
-            float percentage = (value - (float) v1.min) / ((float) v1.max - (float) v1.min);
+            float v1_distance = (float) v1.max - (float) v1.min;
+            float percentage = v1_distance == 0.0f ? 0.0f : (value - (float) v1.min) / v1_distance;
 
             ConfRange v2 = MakeValueRange(variation, (uint) new_level);
             if (v2.max < 0.0001f && v2.max > -0.0001f)
