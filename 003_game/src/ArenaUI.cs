@@ -837,9 +837,9 @@ namespace game
 
         IEnumerator FillFriendsToHireEx(GameObject[] slots)
         {
-            for (int i = 0; i < this.hire_slots.Length; ++i)
+            for (int i = 0; i < slots.Length; ++i)
             {
-                this.hire_slots[i].SetActive(false);
+                slots[i].SetActive(false);
             }
 
             yield return StartCoroutine(
