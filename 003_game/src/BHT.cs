@@ -31,7 +31,7 @@ namespace game
 
 		public static BehaviorTreeNode FAILURE()
 		{
-			var rNode = new AlwaysSuccess();
+			var rNode = new AlwaysFailure();
 			return rNode;
 		}
 	}
