@@ -591,6 +591,7 @@ namespace game
 		{
 			if (!ready)
 			{
+				busy = false;
 				OnError(ERR_NOT_READY);
 				return;
 			}
