@@ -78,7 +78,7 @@ namespace game
 
             next_item.GetChild("txt_next_potion").SetText(L.T("Every next booster gives you:"));
             next_item.GetChild("txt_evasion").SetText(L.T("Bonus:"));
-            next_item.GetChild("txt_evasion_value").SetText((proto_booster.active_value).ToString() + val_suffix);
+            next_item.GetChild("txt_evasion_value").SetText((proto_booster.extra_value).ToString() + val_suffix);
             next_item.GetChild("txt_last").SetText(L.T("Lasts:"));
             next_item.GetChild("txt_last_value").SetText(fmt.FmtTimer(proto_booster.extra_duration));
 
