@@ -147,7 +147,9 @@ public class EmbededBoosterPanel {
 			if(icons[i].name == name) {
 				// Icon slots follow the booster slots, so the icon's list position is offset by
 				// the booster count.
-				Blink(i+character.boosters.boosters.Count, color);
+				if(i+character.boosters.boosters.Count < MAX_ICONS) {
+					Blink(i+character.boosters.boosters.Count, color);
+				}
 				break;
 			}
 		}
