@@ -10,7 +10,7 @@ namespace game
     public class CharacterCombiner : MonoBehaviour
     {
         /// <summary>
-        /// Size of the bone index remap table; a part with more bones would overflow it.
+        /// Initial size of the bone index remap table; it grows for a part with more bones.
         /// </summary>
         const uint MAX_BONES = 50;
         const uint MAX_TEXTURES = 2;
@@ -138,6 +138,10 @@ namespace game
                 if (smr.material.mainTexture.name != texture) return;
 
                 //strat update bone indexes
+                if (index_to_index.Length < smr.bones.Length)
+                {
+                    index_to_index = new int[smr.bones.Length];
+                }
                 for (int i = 0; i < smr.bones.Length; ++i)
                 {
                     Transform tr = smr.bones[i];
