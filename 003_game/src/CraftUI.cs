@@ -300,13 +300,14 @@ public class CraftUI : UIWindow<CraftUI>
             
             // First try to place the item in the slot it was dropped on; if that slot doesn't
             // accept it, try any matching slot. Both tries need a resolved slot index.
-            if((idx != -1 && CraftProduction.AddToIngredients(current_craft, current_ingreds, idx, t)) ||
+            bool placed_in_target = idx != -1 && CraftProduction.AddToIngredients(current_craft, current_ingreds, idx, t);
+            if(placed_in_target ||
                 (idx != -1 && CraftProduction.AddToIngredients(current_craft, current_ingreds, -1, t)))
             {
                 // The unit is taken out of inventory only after it has been placed, so a refused
                 // drop leaves the inventory unchanged.
                 bool ok = ev.inv_view.inv.ConsumeItem(UIExtensions.GetIndex(original), t);
-                if(!kicked.IsEmpty())
+                if(placed_in_target && !kicked.IsEmpty())
                 {
                     InventoryItem k = ev.inv_view.inv.AddItem(kicked);
                 }
