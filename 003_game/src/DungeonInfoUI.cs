@@ -468,8 +468,8 @@ public class DungeonInfoUI : UIWindow<DungeonInfoUI>
         var items_list = RewardGenerator.Generate(reward_conf);
         var proto = items_list.Count <= 0 ? null : G.conf.Get<ProtoStock>(items_list[0].proto_id);
 
-        // Indexes items_list[0] without the Count check used on the line above.
-        var item = InventoryItem.Make(items_list[0].proto_id, items_list[0].amount);
+        // Uses the same Count check as the line above.
+        var item = items_list.Count <= 0 ? default(InventoryItem) : InventoryItem.Make(items_list[0].proto_id, items_list[0].amount);
         if (proto != null && dungeon.GetCurrentDifficultyIndex() <= dungeon.difficults_done)
         {
             if (proto is ProtoItem)
