@@ -52,14 +52,15 @@ namespace game
         }
 
         /// <summary>
-        /// Requesting the prefab already held is ignored; a different prefab replaces obj without
-        /// releasing the previous object.
+        /// Requesting the prefab already held is ignored; a different prefab releases the previous
+        /// object and replaces obj.
         /// </summary>
         public void AttachObject(string prefab)
         {
             if (this.prefab == prefab)
                 return;
 
+            ReleaseObj();
             obj = Entity.ReuseGameObject(prefab);
             this.prefab = prefab;
         }
