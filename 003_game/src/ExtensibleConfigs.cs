@@ -341,6 +341,7 @@ namespace game
         IEnumerator ResolveExternalBundle()
         {
             new_extension_downloaded = false;
+            ext_bundle_bytes = null;
 
             // Use FS to handle persistent storage on both platforms transparently
             FS.CreateDirectory(EXT_CONFIGS_DIR);
@@ -371,11 +372,18 @@ namespace game
             // compares against the old local meta.
             bool should_download = ShouldDownloadExtBundle(remote_meta);
             // Meta is saved even when no download follows, so later local checks see the server's
-            // current version range.
-            FS.FilePutContents(EXT_META_PATH, www.bytes);
-            CfgLog("Written " + www.bytes.Length + " bytes of meta");
+            // current version range, unless its bundle needs a newer client and the local bundle
+            // stays; a new bundle is written first.
+            byte[] meta_bytes = www.bytes;
             if (!should_download)
+            {
+                if (remote_meta.required_client_ver <= Settings.VERSION_CODE)
+                {
+                    FS.FilePutContents(EXT_META_PATH, meta_bytes);
+                    CfgLog("Written " + meta_bytes.Length + " bytes of meta");
+                }
                 yield break;
+            }
 
             // Download bundle
             string bundle_url_nocache = GameExtensions.MakeNoCacheUrl(EXT_BUNDLE_URL);
@@ -391,6 +399,8 @@ namespace game
 
             FS.FilePutContents(EXT_BUNDLE_PATH, www.bytes);
             CfgLog("Written " + www.bytes.Length + " bytes of bundle");
+            FS.FilePutContents(EXT_META_PATH, meta_bytes);
+            CfgLog("Written " + meta_bytes.Length + " bytes of meta");
 
             new_extension_downloaded = true;
         }
@@ -424,10 +434,10 @@ namespace game
             bool extension_existed = (extension != null);
 
             ConfExternalConfigBundleInfo local_meta = ReadLocalMeta();
-            CfgLog("Current client vs. extension's target: " + Settings.VERSION_CODE + " vs. " + local_meta.max_client_ver);
+            CfgLog("Current client vs. extension's target: " + Settings.VERSION_CODE + " vs. " + (local_meta != null ? local_meta.max_client_ver.ToString() : "unknown"));
             // Guards against a stored bundle that became obsolete after a client update while the
             // remote check failed or was skipped.
-            if (local_meta.max_client_ver < Settings.VERSION_CODE)
+            if (local_meta != null && local_meta.max_client_ver < Settings.VERSION_CODE)
             {
                 WarnState(EnumConfigExtensionState.LOCAL_EXTENSION_OBSOLETE);
                 CfgLog("Local ext bundle is too old, discarding it");
@@ -470,7 +480,7 @@ namespace game
             bool extension_changed = (!extension_existed && extension != null) || new_extension_downloaded;
             if (extension != null)
             {
-                extension_checksum = local_meta.checksum;
+                extension_checksum = (local_meta != null) ? local_meta.checksum : 0;
             }
 
             // Dictionaries are settled before listeners are told, so a rebuild sees both configs
