@@ -329,10 +329,10 @@ namespace game
             else if (from_vk)
                 dummy.vk_id = soc_id;
             dummy.id = (ObscuredUInt)player_id;
-            dummy.xp.Init(level, 0);
+            dummy.xp.Init(_level, 0);
             dummy.equipment.Load(eq_items);
             dummy.abilities.Load(eq_items);
-            dummy.combat.SetXpLevel(level);
+            dummy.combat.SetXpLevel(_level);
             dummy.combat.Refresh();
             // The setter raises _has_summary, which ends the lazy recomputation.
             summary = dummy.GetSummary();
@@ -365,8 +365,10 @@ namespace game
             int loot_level = UnityEngine.Random.Range(6, 16);
 
             var el = LootSpawn.Spawn(array[index], 1, (uint)loot_level);
-            // The first call reads rating through the getter, which may compute the summary from
+            // The first call starts the rating from zero, so no summary is computed from
             // partly built gear.
+            if (_rating == -1)
+                _rating = 0;
             this.rating += ItemUpgrades.GetRating(el);
             DataItem di = el.ToData();
             // Marks the piece as equipped, which is what AvatarCache's prefab matching expects.
