@@ -215,8 +215,9 @@ public class FriendsUI : UIWindow<FriendsUI> {
       // j is incremented before this check, so the 7th shown stranger stops the loop.
       if (j > 6) break;
       GameObject card = null;
-      if(card_grid.transform.childCount > i) {
-        card = card_grid.transform.GetChild(i).gameObject;
+      if(card_grid.transform.childCount > j - 1) {
+        card = card_grid.transform.GetChild(j - 1).gameObject;
+        card.SetActive(true);
       } else {
         card = CloneTpl(tpl);
       }
@@ -252,6 +253,9 @@ public class FriendsUI : UIWindow<FriendsUI> {
       else
         icon.spriteName = "meele_icon";
       MakeButton(card.GetChild("hire_btn"), OnHireFromList);
+    }
+    for (int k = Math.Min(j, 6); k < card_grid.transform.childCount; k++) {
+      card_grid.transform.GetChild(k).gameObject.SetActive(false);
     }
     card_grid.GetComponent<UIGrid>().Reposition();
   }
