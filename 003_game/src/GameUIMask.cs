@@ -76,6 +76,8 @@ namespace game
 
         void Update()
         {
+            CheckMaterial();
+
             // NGUI draws with the draw call's own materials, which can be missing before the first
             // batch.
             if (ui_texture == null || ui_texture.drawCall == null ||
