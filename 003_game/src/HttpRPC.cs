@@ -139,6 +139,7 @@ namespace game
                 // the network.
                 if (!Encode(p, writer))
                 {
+                    current.p = null;
                     if (cb != null) cb(p);
                     continue;
                 }
