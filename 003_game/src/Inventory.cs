@@ -587,7 +587,6 @@ namespace game {
           AddItemEx(donate_notice, new Index(), with_tracking);
         }
       }
-      InventoryItem item_t = new_item;
       new_item = StackItem(new_item, with_tracking);
       if (new_item.IsEmpty()) {
         return new_item;
@@ -603,7 +602,7 @@ namespace game {
         empty.old_amount += leftover.old_amount;
         return empty;
       }
-      Notify(InventoryEvent.Added(new_item, item_t.amount - leftover.amount, with_tracking));
+      Notify(InventoryEvent.Added(new_item, new_item.amount - leftover.amount, with_tracking));
       if (!leftover.IsEmpty()) {
         // Overflow beyond one stack is placed recursively in further stacks or slots.
         leftover = AddItemEx(leftover, new Index(), with_tracking);
@@ -878,7 +877,7 @@ namespace game {
       Index item_idx = FindItemIdx(item.proto_id);
       InventoryItem inv_item = GetItem(item_idx);
       // Nothing changes if the proto is missing or fewer new units are held than asked for.
-      if (item_idx.i < 0 || inv_item.new_amount < item.amount) {
+      if (!item_idx.valid || inv_item.new_amount < item.amount) {
         return;
       }
       inv_item.old_amount += (uint) item.amount;
