@@ -69,7 +69,7 @@ namespace game
         private List<ConfGemstoneSocket> SelectGemstoneSet()
         {
             // Each set has weight p. A roll in [0, sum) picks one. Example: weights 2 and 3 give
-            // sum 5; rolls 0 to 2 pick set 0 and rolls 3 to 4 pick set 1.
+            // sum 5; rolls 0 to 1 pick set 0 and rolls 2 to 4 pick set 1.
             int N = proto.gem_sockets.Count;
             if (N < 1) return null;
             int sum = 0;
@@ -77,20 +77,20 @@ namespace game
             {
                 sum += (int)proto.gem_sockets[i].p;
             }
-            // Range(int, int) excludes the max. If every weight is 0 the roll is 0 and the first
+            // Range(int, int) excludes the max. If every weight is 0 the roll is 0 and the last
             // set is picked.
             int random = UnityEngine.Random.Range(0, sum);
             for (int i = 0; i < N; ++i)
             {
                 random -= (int)proto.gem_sockets[i].p;
-                // The test uses <= 0, so a roll that lands exactly on a cumulative boundary goes
-                // to the earlier set.
-                if (random <= 0)
+                // The test uses < 0, so a roll that lands exactly on a cumulative boundary goes
+                // to the later set, and a set with weight 0 is never picked here.
+                if (random < 0)
                 {
                     return proto.gem_sockets[i].gems;
                 }
             }
-            // Reached only when the rounded weights never bring the roll down to zero; the last
+            // Reached only when the rounded weights never bring the roll below zero; the last
             // set is the fallback.
             return proto.gem_sockets[N - 1].gems;
         }
@@ -522,9 +522,9 @@ namespace game
 
         public bool HasEmptySocket() {
             if (proto == null) return false;
-            // Only the socket count from the config is checked. Unused capacity past that count is
+            // Only the item's socket count is checked. Unused capacity past that count is
             // not counted as empty.
-            for (int i = 0; i < proto.gem_sockets.Count; ++i) {
+            for (int i = 0, N = GetSocketsCount(); i < N; ++i) {
                 if (gem_sockets[i].proto_id == 0) return true;
             }
             return false;
