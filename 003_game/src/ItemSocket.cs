@@ -130,7 +130,10 @@ namespace game {
     }
 
     public bool IsEqual(SocketsInfo rhs) {
-      // Compares only this side's capacity; sockets beyond it are ignored.
+      // Capacities must match; sockets beyond the capacity are ignored.
+      if (Capacity != rhs.Capacity) {
+        return false;
+      }
       for (int s = 0; s < Capacity; ++s) {
         if (!storage[s].IsEqual(rhs.storage[s])) {
           return false;
