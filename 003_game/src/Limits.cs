@@ -145,7 +145,7 @@ namespace game
         public static uint Get(LimitId id) {
             ConfLimit conf = GetConf(id.basic);
             DataLimit val = CheckTTL(id);
-            if (val.id > 0) {
+            if (val.limit_id > 0) {
                 return val.value;
             }
             return 0;
@@ -186,7 +186,7 @@ namespace game
         public static bool Reached(LimitId id) {
             ConfLimit conf = GetConf(id.basic);
             DataLimit val = CheckTTL(id);
-            if (val.id == 0) {
+            if (val.limit_id == 0) {
                 return false;
             }
             return val.value >= conf.max;
@@ -214,7 +214,7 @@ namespace game
             ConfLimit conf = GetConf(id.basic);
             int new_val = delta;
             DataLimit val = CheckTTL(id);
-            if (val.id > 0) {
+            if (val.limit_id > 0) {
                 new_val += (int)val.value;
             }
             if (new_val < 0) {
@@ -224,7 +224,7 @@ namespace game
             if (new_val > (int)conf.max) {
                 new_val = (int)conf.max;
             }
-            if (val.id > 0) {
+            if (val.limit_id > 0) {
                 val.value = (uint)new_val;
                 Update(val);
             } else {
@@ -253,7 +253,7 @@ namespace game
         public static uint GetSecondsBeforeExpired(LimitId id) {
             ConfLimit conf = GetConf(id.basic);
             DataLimit val = CheckTTL(id);
-            if (val.id > 0) {
+            if (val.limit_id > 0) {
                 if (val.value == 0) {
                     return 0;
                 }
