@@ -20,6 +20,7 @@ namespace game
 		private float download_start_time;
 		private bool had_errors;
 		private float current_smooth_time = 1f;
+		private float smooth_velocity;
 		private AssetsLoadInfo prev_loading_info;
 		private int tracking_milestone = -1;
 
@@ -43,6 +44,7 @@ namespace game
 			loading_progress = target_loading_progress;
 			start_loading_progress = loading_progress;
 			target_loading_progress = progress;
+			smooth_velocity = 0f;
 			caption_text = caption;
 			text.text = caption_text;
 			UpdateProgress();
@@ -105,8 +107,7 @@ namespace game
 			// Smoothing only runs when no fresh value moved the bar forward this frame and the gap
 			// is at least 0.001.
 			if(!changed && target_loading_progress - loading_progress >= 0.001f) {
-				float velocity = 0f;
-				loading_progress = Mathf.SmoothDamp(loading_progress, target_loading_progress, ref velocity, current_smooth_time);
+				loading_progress = Mathf.SmoothDamp(loading_progress, target_loading_progress, ref smooth_velocity, current_smooth_time);
 			}
 			bar.fillAmount = loading_progress;
 		}
