@@ -126,8 +126,8 @@ namespace game {
             // The completion callback clears star_node, so OnReleaseImpl only removes nodes that
             // are still running.
             G.self.ai.Add(star_node, false, delegate(Brain brain) { star_node = null; });
-            StartCoroutine(AnimateNewStarFlight(star));
             map_ui.placeholder.SetActive(false);
+            StartCoroutine(AnimateNewStarFlight(star));
         }
 
         public override void OnReleaseImpl() {
@@ -139,10 +139,12 @@ namespace game {
 
         IEnumerator AnimateNewStarFlight(GameObject star) {
             var cui = UI.Find<CountersUI>();
-            // Without the counters window, the star is simply filled. OnFinished is never called
-            // on that path.
+            // Without the counters window, the star is simply filled and the animation finishes.
             if (cui == null) {
                 star.GetComponent<UISprite>().spriteName = "star_filled";
+                GameObject.Destroy(map_ui.placeholder);
+                map_ui.placeholder = null;
+                OnFinished();
                 yield break;
             }
             var counter = cui.GetChild("rating_counter/txt_rating_amount");
