@@ -156,9 +156,10 @@ namespace game
                         // play. Without animation they are switched on and then hidden again
                         // further down if the region is open.
                         child.SetActive(!animate ||  child.activeSelf);
-                        // Stops any tween left running from an earlier animated refresh, so only
-                        // the clouds picked below fade this time.
-                        ActivateAnimation(child, false);
+                        // Stops cloud tweens, but when animating, clouds that already faded or are
+                        // fading keep their tween, so only the clouds picked below fade this time.
+                        if (!animate || !CloudsAlreadyHidden(child))
+                            ActivateAnimation(child, false);
                     }
                     else
                         child.SetActive(false);
