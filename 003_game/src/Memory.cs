@@ -279,7 +279,7 @@ public class Memory : MonoBehaviour, IReleasable, IReusable
         if (c.str.Length > 0)
             val.s = c.str;
         else
-        if (c.value != c.pos.x && c.value != c.pos.y && c.value != c.pos.z)
+        if (c.value != 0 && c.value != c.pos.x && c.value != c.pos.y && c.value != c.pos.z)
             val.v = new Vector4((float)c.value, (float)c.value, (float)c.value, (float)c.value);
         else
             val.v = c.pos.ToVector4();
