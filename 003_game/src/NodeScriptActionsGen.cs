@@ -337,7 +337,8 @@ if(value.Contains("%")){foreach(System.Text.RegularExpressions.Match match in Sy
 VarName key_var=new VarName(key);
 DynVal key_val=new DynVal("???");
 // Each %key% is looked up first in G.self.memory, then in pmemory.
-if(!G.self.memory.TryGet(key_var,out key_val)){G.self.pmemory.TryGet(key_var,out key_val);}
+DynVal found_val;
+if(G.self.memory.TryGet(key_var,out found_val)||G.self.pmemory.TryGet(key_var,out found_val)){key_val=found_val;}
 value=value.Replace(match.Value,UIExtensions.Unescape(key_val.ToString()));}}
 say=Entity.ReuseGameObject(Assets.R("dialog_bgr"));
 UI.ChangeParent(say,UI.top_layer);
