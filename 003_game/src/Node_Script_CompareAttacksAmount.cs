@@ -13,8 +13,10 @@ namespace game
 		
 		public override bhl.BHS execute(object agent)
 		{
-			// The resolved target is not null-checked here.
+			// The resolved target is null-checked here.
 			GameObject target = TargetUtils.Resolve(conf.unit, agent as GameObject);
+			if (target == null)
+				return bhl.BHS.FAILURE;
 			
 			Unit ntarget = target.GetComponent<Unit>();
 			
