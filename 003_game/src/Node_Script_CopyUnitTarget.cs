@@ -8,8 +8,16 @@ namespace game
         public Node_Script_CopyUnitTarget() {}
         public override BHS execute(object agent)
         {
-            var to = TargetUtils.Resolve(conf.to, agent as GameObject)
-                .AsComponent<Unit>();
+            var to_go = TargetUtils.Resolve(conf.to, agent as GameObject);
+            if (to_go == null)
+            {
+                return BHS.FAILURE;
+            }
+            var to = to_go.AsComponent<Unit>();
+            if (to == null)
+            {
+                return BHS.FAILURE;
+            }
             // The current target is read first so that copying the same target succeeds without
             // clearing the move position.
             var cur_target = to.combat.target;
