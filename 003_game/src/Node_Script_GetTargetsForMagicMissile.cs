@@ -16,9 +16,8 @@ namespace game {
             var memory = unit.memory;
 
             Unit selected_main_target = null;
-            // Without conf.pos, the distance is measured from the world origin rather than from
-            // the unit.
-            Vector3 start_pos = Vector3.zero;
+            // Without conf.pos, the distance is measured from the unit.
+            Vector3 start_pos = unit.transform.position;
 
             if(conf.pos.type != EnumPositionType.NONE) {
                 start_pos = PosUtils.Apply(conf.pos, unit.transform);
@@ -39,8 +38,8 @@ namespace game {
             var added_count = 0;
 
             if(selected_main_target != null){
-                // added_count is not increased for the main target, so the list can end up with
-                // max+1 entries. The main target may also appear twice if the scan finds it again.
+                // added_count counts scan hits only; the limit is checked against the list size,
+                // so the main target counts towards max and is not added again by the scan.
                 TryAdd(arr, selected_main_target, added_count);
             }
             
@@ -57,19 +56,21 @@ namespace game {
 
                 if(IsExcluded(memory, target)) continue;
 
-                if(!TryAdd(arr, target, added_count)) break;
+                if(target == selected_main_target) { added_count ++; continue; }
+
+                if(!TryAdd(arr, target, arr.Count)) break;
                 added_count ++;
             }
 
             // Failure is decided by scan hits only. A list holding just the main target still
-            // fails.
+            // fails unless the scan found the main target too.
             if(added_count == 0) return bhl.BHS.FAILURE;
 
             // When repeats are allowed, the list is padded with random picks from itself up to max
             // entries. For example, 2 targets with max 5 gives 3 extra random copies.
             if(conf.unique_targets == 0) {
                 for(var i=arr.Count; i<conf.max; i++){
-                    var rand_element = arr[(int)Mathf.Floor(UnityEngine.Random.Range(0f, 1f) * arr.Count)];
+                    var rand_element = arr[UnityEngine.Random.Range(0, arr.Count)];
                     arr.Add(rand_element);
                 }
 
