@@ -32,9 +32,8 @@ private void OnLootClick(Loot loot) {
         }
 public override bhl.BHS execute(object agent) {
             gold = ((conf.is_click == 1) ? gold_clicks : G.self.player.inventory.GetTotalAmount(108683766u));
-            // The subtraction is unsigned. If gold falls below the baseline, diff wraps to a huge
-            // value and passes any threshold.
-            uint diff = gold - last_gold;
+            // The subtraction is unsigned. If gold falls below the baseline, diff is taken as zero.
+            uint diff = (gold >= last_gold) ? gold - last_gold : 0u;
             if (diff >= conf.threshold) {
                 return bhl.BHS.SUCCESS;
             }
