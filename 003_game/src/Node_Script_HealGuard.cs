@@ -25,9 +25,9 @@ public override bhl.BHS execute(object agent) {
                 hp_accum += conf.value;
                 if (hp_accum >= 1f) {
                     // The cast truncates. An accumulated 1.7 heals 1, and the remaining 0.7 is
-                    // then dropped by the reset.
+                    // then carried over to the next tick.
                     unit.combat.Heal((uint)hp_accum, 0f);
-                    hp_accum = 0f;
+                    hp_accum -= (uint)hp_accum;
                 }
             }
             return bhl.BHS.RUNNING;
