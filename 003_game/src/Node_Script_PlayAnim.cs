@@ -53,14 +53,14 @@ public override bhl.BHS execute(object agent) {
                 return bhl.BHS.SUCCESS;
             }
             // While the trigger is still set, the transition has not happened yet. Once the
-            // animator consumes it, the current state hash is recorded as the one to wait out.
+            // animator consumes it, the destination state hash is recorded as the one to wait out.
             if (curr_anim_hash == -1) {
                 if (!anim.GetBool(trigger)) {
-                    curr_anim_hash = anim.GetCurrentAnimatorStateInfo(0).nameHash;
+                    curr_anim_hash = anim.IsInTransition(0) ? anim.GetNextAnimatorStateInfo(0).nameHash : anim.GetCurrentAnimatorStateInfo(0).nameHash;
                 }
             }
             else if (curr_anim_hash != -1) {
-                int nameHash = anim.GetCurrentAnimatorStateInfo(0).nameHash;
+                int nameHash = anim.IsInTransition(0) ? anim.GetNextAnimatorStateInfo(0).nameHash : anim.GetCurrentAnimatorStateInfo(0).nameHash;
                 if (conf.mode == EnumAnimMode.ONCE) {
                     // Another node took over the animation, so this wait fails.
                     if (ai.current_animation_trigger != trigger) {

@@ -98,6 +98,10 @@ namespace UnityEngine
 			return info;
 		}
 
+		// There is no controller, so a played state starts at once: no layer is ever in a transition.
+		public bool IsInTransition(int layerIndex) { return false; }
+		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
+
 		// A sprite animation's frames (the clip's sprites, which a prefab file names): over a state's
 		// length they are shown in turn, again and again, by the SpriteRenderer beside the animator.
 		public string[] sprite_frames;
