@@ -119,9 +119,9 @@ namespace game
                 u.equipment.default_weapon != null ? u.equipment.default_weapon.sfx : default(ConfAttackSoundFX));
             pc.damage = attack.value;
 
-            // A multiplier of 0.001 or less counts as unset and leaves only fixed_damage; there is
-            // no default of one.
-            float multiply_damage = 0;
+            // A multiplier of 0.001 or less counts as unset and defaults to one, keeping the
+            // attack value.
+            float multiply_damage = 1;
             if (conf.multiply_damage > 0.001f)
             {
                 multiply_damage = conf.multiply_damage;
