@@ -323,12 +323,11 @@ namespace game
         }
 
         /// <summary>
-        /// Ending the node turns the outline off on the agent itself, not on the resolved target
-        /// that received the colour.
+        /// Ending the node turns the outline off on the resolved target that received the colour.
         /// </summary>
         public override void defer(object agent)
         {
-            var u = agent.AsComponent<Unit>();
+            var u = TargetUtils.Resolve(conf.target, agent as GameObject).AsComponent<Unit>();
             u.Outline(false);
         }
     }
