@@ -15,7 +15,7 @@ namespace game {
                 return bhl.BHS.FAILURE;
             }
             BaseAI ai = target_go.GetComponent<BaseAI>();
-            if (!ai.IsRunning(conf.id))
+            if (ai == null || !ai.IsRunning(conf.id))
                 return bhl.BHS.FAILURE;
 
             return bhl.BHS.SUCCESS;
