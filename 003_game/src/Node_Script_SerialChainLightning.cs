@@ -55,6 +55,9 @@ namespace game {
 
             AddLink(self, primary_target, conf.from);
             FillChainWithLinks(self, primary_target);
+            if (conf.chain_elements_count <= 0) {
+                ttl = conf.chain_delay * (chain.Count + 1);
+            }
 
             AttackInfo attack = self.NewAttack(false);
 
