@@ -28,7 +28,6 @@ namespace game
 				return;
 
 			abs = G.self.player.abilities;
-			inv = ui.ev.inv_view.inv;
 		}
 
 		public override void deinit(object agent)
@@ -94,6 +93,8 @@ namespace game
 				ui.ev.inv_view == null ||
 				ui.ev.inv_view.slots.Count == 0)
 				return false; // still initializing
+
+			inv = ui.ev.inv_view.inv;
 
 			// it's still hiding another tutorial item,
 			// which cannot be deactivated easily, because it should exist

@@ -29,7 +29,7 @@ namespace game
 		public override void init(object agent)
 		{
 			ui = UI.Find<EquipmentUI>();
-			if (ui == null)
+			if (ui == null || ui.ev == null)
 				return;
 
 			eq = ui.ev.player.GetComponent<Equipment>();
@@ -119,6 +119,9 @@ namespace game
 				ui.ev.inv_view == null ||
 				ui.ev.inv_view.slots.Count == 0)
 				return false; // still initializing
+
+			if (eq == null)
+				eq = ui.ev.player.GetComponent<Equipment>();
 
 			// it's still hiding another tutorial item,
 			// which cannot be deactivated easily, because it should exist
