@@ -44,6 +44,7 @@ namespace game
 
 		private void RefreshSlot()
 		{
+			item_slot = null;
 			// Equipped items are checked before inventory ones, so an equipped item wins when both
 			// qualify.
 			for (int i = 0; i < ui.ev.eslots.Count; ++i) {
