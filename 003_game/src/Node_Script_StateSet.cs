@@ -9,6 +9,8 @@ namespace game
         public override BHS execute(object agent)
         {
             var go = TargetUtils.Resolve(conf.target, agent as GameObject);
+            if (go == null)
+                return BHS.FAILURE;
             var ai = go.AsComponent<AI>();
             // A provided value of 0 means the change is unconditional; otherwise the state changes
             // only while the AI is in that state.
