@@ -16,8 +16,13 @@ namespace game
             // configured.
             if ((int)conf.target.type != -1)
             {
-                target_unit = TargetUtils.Resolve(conf.target, u.gameObject).GetComponent<Unit>();
+                var target_obj = TargetUtils.Resolve(conf.target, u.gameObject);
+                if (target_obj == null)
+                    return BHS.FAILURE;
+                target_unit = target_obj.GetComponent<Unit>();
             }
+            if (target_unit == null)
+                return BHS.FAILURE;
             target_pos = target_unit.transform.position;
             // A sector strictly between 0 and 360 uses a cone test; otherwise a circle overlap is
             // used, with 0.25 added to the radius and a target circle of radius 1.
