@@ -33,8 +33,19 @@ namespace game
         public override BHS execute(object agent)
         {
             var u = agent.AsComponent<Unit>();
-            // Also RUNNING while path is null, which happens when no linecast hit was found.
-            if (path == null || !path.IsDone())
+            // Path is null when no linecast hit was found; try again until tries run out.
+            if (path == null)
+            {
+                if (tries >= MAX_TRIES)
+                {
+                    return BHS.FAILURE;
+                }
+
+                TryPath(u);
+                return BHS.RUNNING;
+            }
+
+            if (!path.IsDone())
             {    
                 return BHS.RUNNING;
             }
