@@ -19,9 +19,9 @@ namespace game
 			DynVal v;
 			if (!m_from.TryGet (conf.var, out v))
 			{
-				// A missing variable fails only when var_must_exist is not 1; with 1 the node
+				// A missing variable fails only when var_must_exist is 1; otherwise the node
 				// succeeds and copies nothing.
-				if (conf.var_must_exist != 1)
+				if (conf.var_must_exist == 1)
 					return bhl.BHS.FAILURE;
 			}
 			else
