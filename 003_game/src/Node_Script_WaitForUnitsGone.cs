@@ -20,6 +20,7 @@ namespace game
 		/// </summary>
 		public override void init(object agent) 
 		{
+			total_units = 0;
 			for (int i = 0; i < G.self.units.Count; ++i)
 			{
 				Unit u = G.self.units[i];
@@ -50,9 +51,9 @@ namespace game
 				}
 			}
 
-			// Unsigned subtraction: if alive_units exceeds total_units the result wraps to a huge
-			// value and satisfies count.
-			uint gone = total_units - alive_units;
+			// Unsigned subtraction: if alive_units exceeds total_units, gone is taken as zero so
+			// it cannot wrap.
+			uint gone = total_units > alive_units ? total_units - alive_units : 0;
 			
 			// With no matching units at all, this succeeds at once.
 			if (alive_units == 0)
