@@ -33,6 +33,7 @@ namespace game
         }
 
         static Queue<DataPending> queue = new Queue<DataPending>();
+        static bool is_waiting_to_show = false;
 
         public static void Enqueue(List<DataPending> pendings)
         {
@@ -56,7 +57,7 @@ namespace game
 
         static bool IsAlreadyProcessingQueue()
         {
-            return is_applying_special ||
+            return is_applying_special || is_waiting_to_show ||
                 (UI.Find<PendingsUI>() != null) ||        // currently showing this UI for Claim PENDING buffs
                 (UI.Find<TapjoyPendingsUI>() != null);    // currently looking at Tapjoy offer reward
         }
@@ -65,6 +66,7 @@ namespace game
         {
             // Waits until no inventory, shop or craft window is open, so the reward does not open
             // over them.
+            is_waiting_to_show = true;
             while (UI.Find<EquipmentUI>() != null ||
                    UI.Find<StorageUI>() != null ||
                    UI.Find<CraftUI>() != null ||
@@ -73,6 +75,7 @@ namespace game
                    UI.Find<ExpandInventoryUI>() != null ||
                    UI.Find<ShopExpandUI>() != null)
                 yield return null;
+            is_waiting_to_show = false;
             // Peeks without dequeuing; ShowNext removes the head after it is applied or its window
             // is released.
             DataPending current = queue.Peek();
