@@ -32,7 +32,7 @@ public class PerfStats : MonoBehaviour {
         timeleft -= Time.deltaTime;
         // Summing timeScale/deltaTime means a paused or slowed game lowers the reported rate; at
         // timeScale 1 and 20 ms frames each frame adds 50.
-        accum    += Time.timeScale / Time.deltaTime;
+        accum    += Time.deltaTime > 0 ? Time.timeScale / Time.deltaTime : 0;
         ++frames;
         measureDelay -= Time.deltaTime;
         // Interval ended - start new interval
