@@ -142,6 +142,7 @@ namespace game {
 		{
 			current_level++;
 			current_xp = 0;
+			recipes.Clear();
 
 			GameTrack.Track(EnumGameTrack.POTION_LVL, current_level);
 		}
