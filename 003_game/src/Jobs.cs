@@ -332,14 +332,14 @@ namespace game
         }
 
         /// <summary>
-        /// Every job is pushed later by the upgrade's elapsed time, capped at its duration, so jobs
-        /// count as paused while the upgrade runs.
+        /// Every job is pushed later by the upgrade time elapsed since the later of the two starts,
+        /// capped at its duration, so jobs count as paused while the upgrade runs.
         /// </summary>
         void PerformUpgrade()
         {
             for (int i = 0; i < jobs.Count; ++i)
             {
-                uint elapsed = ((uint)G.time_stamp) - upgrade[0].start_stamp;
+                uint elapsed = ((uint)G.time_stamp) - Math.Max(upgrade[0].start_stamp, jobs[i].start_stamp);
                 if (elapsed > upgrade[0].duration)
                     elapsed = upgrade[0].duration;
                 jobs[i].start_stamp += elapsed;

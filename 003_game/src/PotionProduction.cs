@@ -163,12 +163,13 @@ public class PotionProduction : MonoBehaviour, IReleasable, IReusable {
 	}
 
 	/// <summary>
-	/// Shifts every job's start forward by the upgrade's elapsed time, capped at its duration, so
-	/// crafting pauses while upgrading.
+	/// Shifts every job's start forward by the upgrade time elapsed since the later of the two starts,
+	/// capped at the upgrade duration, so crafting pauses while upgrading.
 	/// </summary>
 	private void PerformUpgrade() {
 		for(int i = 0; i < jobs.Count; ++i) {
-			var x = (uint)G.time_stamp - upgrade[0].start_stamp;
+			var from = Math.Max((uint)upgrade[0].start_stamp, (uint)jobs[i].start_stamp);
+			var x = (uint)G.time_stamp - from;
 			if(x > upgrade[0].proto.time) x = upgrade[0].proto.time;
 			jobs[i].start_stamp += x;
 		}
