@@ -1097,9 +1097,9 @@ namespace game
 				return false;
 			}
 			float num = CalcEvasionPercent(attacker.combat.attack_level, attacker.combat.relative_power);
-			// Range(0, 100) on ints returns 0 to 99, and with <= a percent of 0 still evades on a
-			// roll of 0, about 1 in 100.
-			return UnityEngine.Random.Range(0, 100) <= num;
+			// Range(0, 100) on ints returns 0 to 99, so with < a percent of 0 never evades and 30
+			// evades on 30 of 100 rolls.
+			return UnityEngine.Random.Range(0, 100) < num;
 		}
 
 		private uint DealDamage(uint damage)

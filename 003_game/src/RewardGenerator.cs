@@ -78,9 +78,9 @@ namespace game
                 else
                 {
                     // Integer Range excludes p_max, so dice lies in 0..p_max-1; with p=30,
-                    // p_max=100 the check passes for 0..30, 31 of 100 values.
+                    // p_max=100 the check passes for 0..29, 30 of 100 values.
                     int dice = UnityEngine.Random.Range(0,(int)spec.p_max);
-                    if (dice <= spec.p)
+                    if (dice < spec.p)
                     {
                         doGenerateMainReward(spec);
                     }

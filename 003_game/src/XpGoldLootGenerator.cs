@@ -129,9 +129,8 @@ static public class XpGoldLootGenerator
             return new ConfReward();
     
         int rand = UnityEngine.Random.Range(0, 100);
-        // This uses > where the xp variant uses >=, so drop_percentage 30 passes on 0..30, 31 of
-        // 100 rolls.
-        if (rand > config.drop_percentage)
+        // As in the xp variant, drop_percentage 30 passes on rolls 0..29, a 30% chance.
+        if (rand >= config.drop_percentage)
             return new ConfReward();
             
         float first_weapon_dps = PlayerPowerCalculator.GetNominalDPSForLevel((int)level, EnumWeaponType.MELEE);
