@@ -67,9 +67,9 @@ namespace game
 				return this.currentItem;
 			}
 
-			// Picks from the undrawn range below currentPosition and swaps the pick up into the
-			// drawn tail.
-			int pos = random.Next(this.currentPosition);
+			// Picks from the undrawn range up to and including currentPosition and swaps the pick
+			// up into the drawn tail.
+			int pos = random.Next(this.currentPosition + 1);
 			this.currentItem = this.data[pos];
 			this.data[pos] = this.data[this.currentPosition];
 			this.data[this.currentPosition] = this.currentItem;
