@@ -116,7 +116,6 @@ namespace game
                 UM_GameServiceManager.OnPlayerConnected += this.onPlayerConnected ;
                 UM_GameServiceManager.OnPlayerDisconnected += this.onFailedToConnect ;
                 pending_cb = cb ;
-                connection_failures = 0 ;
                 UM_GameServiceManager.instance.Connect() ;
             }
         }
@@ -167,6 +166,8 @@ namespace game
             Log.Info( "GAME SERVICE CONNECTED" ) ;
             game_service_is_connecting = false ;
             UM_GameServiceManager.OnPlayerConnected -= this.onPlayerConnected ;
+            UM_GameServiceManager.OnPlayerDisconnected -= this.onFailedToConnect ;
+            connection_failures = 0 ;
             if ( UM_GameServiceManager.instance.Player != null )
             {
                 game_service_id = UM_GameServiceManager.instance.Player.PlayerId ;
