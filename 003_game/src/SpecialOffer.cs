@@ -19,7 +19,7 @@ public class SpecialOffer
 
     public SpecialOffer(ConfSpecialOffer conf) {
         this.conf = conf;
-        active = false;
+        SpecialOffers.TryCreatePromoData(conf.id);
     }
 
     public ConfSpecialOffer conf { get; private set; }
