@@ -77,6 +77,7 @@ namespace game
 					// has a higher prio.
 					if (old.effect == e || old.prio > conf.prio)
 						return StatusEffectResult.BUSY;
+					Stop(old);
 				}
 			}
 			else if (conf.kind == EnumStatusEffectKind.MODIFIER)
