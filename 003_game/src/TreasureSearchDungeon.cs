@@ -96,16 +96,16 @@ namespace game
 
         /// <summary>
         /// Deterministic stream: each call seeds Unity's global generator with current_random_seed,
-        /// takes one value and advances the seed by one, then restores the global seed so other
-        /// users of UnityEngine.Random are unaffected.
+        /// takes one value and advances the seed by one, then restores the global generator state so
+        /// other users of UnityEngine.Random are unaffected.
         /// </summary>
         public float Random()
         {
-            int saved = UnityEngine.Random.seed;
+            UnityEngine.Random.State saved = UnityEngine.Random.state;
             UnityEngine.Random.seed = current_random_seed;
             float val = UnityEngine.Random.value;
             current_random_seed++;
-            UnityEngine.Random.seed = saved;
+            UnityEngine.Random.state = saved;
             return val;
         }
 

@@ -14,6 +14,19 @@ namespace UnityEngine
 			set { s_seed = value; s_rng = new System.Random(value); }
 		}
 
+		// The generator as it stands: setting it back goes on from where it was taken.
+		public struct State
+		{
+			internal int seed;
+			internal System.Random rng;
+		}
+
+		public static State state
+		{
+			get { return new State { seed = s_seed, rng = s_rng }; }
+			set { s_seed = value.seed; s_rng = value.rng; }
+		}
+
 
 		// in [0, 1], both ends included
 		public static float value { get { return (float)(s_rng.Next(0, 16777217) / 16777216.0); } }
