@@ -213,6 +213,7 @@ namespace game
             tween.to = to < 0f ? GetAlpha(go) : to;
             tween.method = method;
             tween.duration = time;
+            tween.ResetToBeginning();
             tween.PlayForward();
         }
         
