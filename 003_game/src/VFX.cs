@@ -247,7 +247,7 @@ namespace game
 		{
 			// A parent's Iso takes precedence, and the effect's own one is turned off so it is not
 			// applied twice.
-			Iso vfx_iso = GetComponentInParent<Iso>();
+			Iso vfx_iso = transform.parent != null ? transform.parent.GetComponentInParent<Iso>() : null;
 			if (vfx_iso == null)
 			{
 				// add Iso on the fly
