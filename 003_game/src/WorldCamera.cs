@@ -500,8 +500,8 @@ public class WorldCamera : MonoBehaviour {
     res.t.min = ViewportPointToGround(new Vector3(lb.x, rt.y, 0));
     res.t.max = ViewportPointToGround(new Vector3(rt.x, rt.y, 0));
 
-    res.b.min = ViewportPointToGround(new Vector3(rt.x, lb.y, 0));
-    res.b.max = ViewportPointToGround(new Vector3(lb.x, lb.y, 0));
+    res.b.min = ViewportPointToGround(new Vector3(lb.x, lb.y, 0));
+    res.b.max = ViewportPointToGround(new Vector3(rt.x, lb.y, 0));
     
     return res;
   }
@@ -833,21 +833,26 @@ public class WorldCamera : MonoBehaviour {
     // tick of 1 / 30 of normalized time.
     var shake_tick = 1 / (time * FPS_NORM);
     float last_shake_time = 0;
+    Vector3 shake_offset = Vector3.zero;
 
     Action<Transform, float> action = (t, current_time) => {
       var origPos = wcam.GetCurrentOrigCameraPosition();
+      if (wcam.mode == EnumCameraTrackingMode.PLAYER || wcam.mode == EnumCameraTrackingMode.NONE) {
+        origPos -= shake_offset;
+      }
 
       if (current_time - last_shake_time > shake_tick) 
       {
         last_shake_time = current_time;
-        Vector3 shake_pos = origPos +
-            UnityEngine.Random.insideUnitSphere * intensity * (1f - current_time);
+        shake_offset = UnityEngine.Random.insideUnitSphere * intensity * (1f - current_time);
+        Vector3 shake_pos = origPos + shake_offset;
         wcam.transform.position = shake_pos;
       }
       // On the final tick the camera is snapped back to its unshaken position so that no offset
       // remains.
       if (current_time >= 1) {
         t.position = origPos;
+        shake_offset = Vector3.zero;
       }
     };
     return action;
