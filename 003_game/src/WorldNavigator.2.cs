@@ -492,7 +492,7 @@ namespace game
         {
             WorldSpot ws = GetInfo(proto.id);
 
-            if (ws.IsEmpty() || ws.region == null)
+            if (ws.region == null)
                 return false;
 
             // The id is looked up directly in the region list, so a level inside a dungeon gets
