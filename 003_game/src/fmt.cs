@@ -157,9 +157,9 @@ namespace game
 
 		public static bool StrEqual(string label, int number)
 		{
-			// int.Parse throws on non-numeric label text, so the label must hold a plain integer
-			// or be empty.
-			return label.Length > 0 && int.Parse(label) == number;
+			// Non-numeric or empty label text never matches the number.
+			int parsed;
+			return int.TryParse(label, out parsed) && parsed == number;
 		}
 
 		/// <summary>
