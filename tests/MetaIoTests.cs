@@ -36,6 +36,17 @@ public class MetaIoTests
 		Assert.Equal(3u, back.region);
 	}
 
+	[Fact]
+	public void UnitNavTagsReadBackAsWritten()
+	{
+		var unit = new ProtoUnit();
+		unit.reset();
+		unit.nav_tags.Clear();
+		unit.nav_tags.Add(EnumNavTag.SPAWN);
+		Assert.Equal(unit.nav_tags, RoundTrip<ProtoUnit>(unit).nav_tags);
+		Assert.Equal(unit.nav_tags, ((ProtoUnit)unit.clone()).nav_tags);
+	}
+
 	internal static void BundleEntry(MsgPackDataWriter w, ConfBase conf)
 	{
 		w.BeginArray(5);
