@@ -573,4 +573,34 @@ public class SocialJobsTests
 		Assert.All(Stranger.info, i => Assert.True(i.attack > 0));
 		UI.Close<FriendsUI>();
 	}
+
+	[Fact]
+	public void AStrangerOnANewerVersionIsLeftOutOfTheTavernAndTheOthersFillItsCardsFromTheFirst()
+	{
+		Online("Townsman");
+		ReturnToTown();
+		GameWorld.FramesUntil(300, () => Stranger.info.Exists(i => i.name == "Townsman"));
+		// One online on a newer version, listed first (as the server answered him).
+		var d = new DataSomePlayer();
+		d.player.id = 4242;
+		d.player.name = "Futurist";
+		d.player.level = 1;
+		d.player.version = "99.0.0";
+		FriendInfo futurist = FriendInfo.Make(d);
+		Assert.True(futurist.newer_version);
+		Stranger.info.Insert(0, futurist);
+		try
+		{
+			FriendsUI ui = OpenTavern();
+			ScreenTests.Click(ui.GetChild("party/tab3"));
+			Transform grid = ui.GetChild("party/stranger_tab/grid_card").transform;
+			var shown = Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).gameObject).Where(g => g.activeSelf).Select(g => g.GetText("txt_name"));
+			Assert.Equal(Stranger.info.Where(i => !i.newer_version).Take(6).Select(i => i.name.UnescapeName()), shown);
+		}
+		finally
+		{
+			Stranger.info.Remove(futurist);
+			UI.Close<FriendsUI>();
+		}
+	}
 }
