@@ -82,6 +82,25 @@ public class ScreenTests : KeepsTheBag
 	}
 
 	[Fact]
+	public void TheLoadingBarCatchesUpWithItsMilestone()
+	{
+		GameWorld.Ensure();
+		try
+		{
+			LoadingUI loading = Open<LoadingUI>();
+			UISprite bar = loading.GetChild("progress_bar/progress").GetComponent<UISprite>();
+			// From 0 to 0.5 the bar smooths over 2.5 s; 5 s later it is nearly there.
+			loading.SetLoadingMilestone("Loading", 0.5f);
+			GameWorld.Frames(150, () => false);
+			Assert.True(bar.fillAmount > 0.4f, "fill " + bar.fillAmount);
+		}
+		finally
+		{
+			UI.Close<LoadingUI>();
+		}
+	}
+
+	[Fact]
 	public void EquippingFromTheBagMovesTheItemIntoItsSlot()
 	{
 		GameWorld.Ensure();
