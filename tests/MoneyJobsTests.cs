@@ -283,6 +283,38 @@ public class MoneyJobsTests
 		Assert.Equal(letters, WallHelper.CountNewAndValid((uint)G.time_stamp));
 	}
 
+	[Fact]
+	public void PendingsFetchedTwiceWhileTheBagIsOpenPopUpOnceEachAfterIt()
+	{
+		Inventory inv = G.self.player.inventory;
+		uint gold = inv.GetTotalAmount((uint)EnumStock.GOLD);
+		uint first = Grant(DataPending.SOURCE.INSIDER, DataPending.TYPE.POPUP, (uint)EnumStock.GOLD, 100);
+		uint second = Grant(DataPending.SOURCE.INSIDER, DataPending.TYPE.POPUP, (uint)EnumStock.GOLD, 200);
+		// Fetched at a return to the game and again at the next, while the bag is open.
+		Open<EquipmentUI>();
+		for(int n = 0; n < 2; n++)
+		{
+			G.self.RequestPendings();
+			for(int i = 0; i < 60; i++)
+				EngineLoop.Frame();
+		}
+		UI.Close<EquipmentUI>();
+
+		foreach(var (id, amount) in new[] { (first, "100"), (second, "200") })
+		{
+			PendingsUI w = Shown<PendingsUI>();
+			Assert.Equal(amount, Text(w.gameObject, "txt_amount"));
+			w.GetChild("get_btn").SendMessage("OnClick");
+			GameWorld.FramesUntil(300, () => Received(id));
+			for(int i = 0; i < 3; i++)
+				EngineLoop.Frame();
+		}
+		for(int i = 0; i < 60; i++)
+			EngineLoop.Frame();
+		Assert.Null(UI.Find<PendingsUI>());
+		Assert.Equal(gold + 300, inv.GetTotalAmount((uint)EnumStock.GOLD));
+	}
+
 	T Call<T>(T p) where T : IRpc
 	{
 		G.self.StartCoroutine(G.self.rpc.Call(p));
