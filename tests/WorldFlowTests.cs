@@ -259,6 +259,21 @@ public class WorldFlowTests
 	}
 
 	[Fact]
+	public void TheTreasureSearchsOwnDrawsLeaveTheGameRandomGoingOn()
+	{
+		GameWorld.Ensure();
+		var ts = FreshTreasureSearch();
+		UnityEngine.Random.seed = 1;
+		var drawn = new float[3];
+		for (int i = 0; i < drawn.Length; i++)
+		{
+			ts.RandomRange(0, 10);
+			drawn[i] = UnityEngine.Random.value;
+		}
+		Assert.Equal(drawn.Length, drawn.Distinct().Count());
+	}
+
+	[Fact]
 	public void TheTreasureSearchWindowSpendsAKeystoneOnARoomWhoseLevelIsThenWon()
 	{
 		GameWorld.Ensure();
