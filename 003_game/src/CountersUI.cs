@@ -190,17 +190,17 @@ namespace game
 
     }
 
-    static UI.UIWindowInitializer<BillingGemsUI> ggv;
+    static UI.UIWindowInitializer<BillingGemsUI> init;
     public void OnAddCrystal(GameObject wnd)
     {
-      if (ggv == null)
+      if (init == null)
       {
-        ggv = (ui) =>
+        init = (ui) =>
         {
           ui.billing_group_idx = 0;
         };
       }
-      UI.Open<BillingGemsUI>(ggv);
+      UI.Open<BillingGemsUI>(init);
     }
 
     public void LockDepth(int depth)

@@ -885,16 +885,16 @@ namespace game {
       SetItem(item_idx, inv_item);
     }
 
-    static Comparison<InventoryItem> fug;
+    static Comparison<InventoryItem> proto_items_last;
 
     public static void HumanSort(List<InventoryItem> items) {
       var list = items;
-      if (fug == null) {
+      if (proto_items_last == null) {
         // Puts non-ProtoItem items before ProtoItem ones. List.Sort is not stable, so order within
         // each group can change.
-        fug = (p1, p2) => (p1.stock is ProtoItem ? 1 : 0) - (p2.stock is ProtoItem ? 1 : 0);
+        proto_items_last = (p1, p2) => (p1.stock is ProtoItem ? 1 : 0) - (p2.stock is ProtoItem ? 1 : 0);
       }
-      list.Sort(fug);
+      list.Sort(proto_items_last);
     }
 
     public void Swap(int i1, int i2) {

@@ -703,8 +703,8 @@ namespace game
         static void BuildItem2SetMap()
         {
             ExtensibleConfigs confs = G.conf;
-            if (fur == null) {
-                fur = new ConfigCb((ConfEntry ce) => {
+            if (map_set_items == null) {
+                map_set_items = new ConfigCb((ConfEntry ce) => {
                     if (ce.class_type != typeof(ProtoEquipSet)) return;
                     ProtoEquipSet set = G.conf.Get<ProtoEquipSet>(ce.id);
                     for (int i = 0; i < set.items.Count; i++) {
@@ -715,10 +715,10 @@ namespace game
                     return;
                 });
             }
-            confs.Foreach(fur);
+            confs.Foreach(map_set_items);
         }
 
-        static ConfigCb fur;
+        static ConfigCb map_set_items;
 
         public uint GetEquipmentSetId()
         {

@@ -23,7 +23,7 @@ namespace game
         public VFX                         drop_vfx;
         public string                      atlas_prefab;
         public bool                        is_interactive { get { return !is_dead && !is_flying; } }
-        static Extensions.ComponentCb      fux;
+        static Extensions.ComponentCb      raise_sprite_depth;
         static int                         loot_ui_depth = 0;
         static int                         ui_bag_tween = 0;
         static int                         _pickup_opts = 0;
@@ -570,12 +570,12 @@ namespace game
             GameObject depth_go = go;
             // The lambda is made only once and reads loot_ui_depth when it runs, so it always uses
             // the current value.
-            if (fux == null)
-                fux = (c) =>
+            if (raise_sprite_depth == null)
+                raise_sprite_depth = (c) =>
                 {
                     (c as UISprite).depth += 100 + 10 * loot_ui_depth;
                 };
-            depth_go.ForeachComponentR<UISprite>(fux);
+            depth_go.ForeachComponentR<UISprite>(raise_sprite_depth);
         }
 
         static Renderer FindAnyRenderer(GameObject go)

@@ -140,15 +140,15 @@ public class ManaDrainUI: UIWindow<ManaDrainUI>
 		current_level.SetText(string.Format(L.T("Level {0}"), ManaLimit.current_level + 1));
 	}
 
-	static UI.UIWindowInitializer<ManaDrainUI> gom = null;
+	static UI.UIWindowInitializer<ManaDrainUI> init = null;
 	public static void Show()
 	{
-		if (gom == null) {
-			gom = new UI.UIWindowInitializer<ManaDrainUI>(delegate (ManaDrainUI wnd) {
+		if (init == null) {
+			init = new UI.UIWindowInitializer<ManaDrainUI>(delegate (ManaDrainUI wnd) {
 			});
 		}
 
-		UI.Open(gom);
+		UI.Open(init);
 	}
 
 	public override void OnRelease()

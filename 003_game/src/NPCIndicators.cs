@@ -133,7 +133,7 @@ namespace game
 
     public static readonly string[] PREFABS = { "characters_icons" };
 
-    static UI.UIWindowInitializer<CraftUI> grz;
+    static UI.UIWindowInitializer<CraftUI> init;
 
     static VarName var_TUTORIAL_MAGE_GAVE_MANA = new VarName("TUTORIAL_MAGE_GAVE_MANA");
     static VarName var_TUTORIAL_MAGE_NEW_STARTED = new VarName("TUTORIAL_MAGE_NEW_STARTED");
@@ -226,10 +226,10 @@ namespace game
 
     void BlacksmithShow(GameObject unused)
     {
-      if (grz == null)
-        grz = wnd => { wnd.type = EnumItemList.CRAFTING; };
+      if (init == null)
+        init = wnd => { wnd.type = EnumItemList.CRAFTING; };
 
-      UI.Open(grz);
+      UI.Open(init);
     }
 
     void ArenaShow(GameObject unused)

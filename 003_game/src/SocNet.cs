@@ -33,7 +33,7 @@ namespace game
         [NonSerialized] private bool game_service_is_connecting = false ;
         private bool amazon_can_retry_sign_in = true ;
 
-        private static Facebook.HideUnityDelegate gbm = null ;
+        private static Facebook.HideUnityDelegate noop_hide_unity = null ;
 
         private Dictionary< string , string> id2pic = new Dictionary< string , string>() ;
 
@@ -55,12 +55,12 @@ namespace game
 
             // One shared no-op hide-Unity delegate is kept in a static, so repeated Init calls
             // pass the same instance.
-            if ( gbm == null )
+            if ( noop_hide_unity == null )
             {
-                gbm = delegate( bool ok ) {} ;
+                noop_hide_unity = delegate( bool ok ) {} ;
             }
 
-            FB.Init( init_done , gbm ) ;
+            FB.Init( init_done , noop_hide_unity ) ;
 
             if ( Platform.IsAmazon() )
             {

@@ -228,17 +228,17 @@ namespace game
             MakeButton(btn_show, ShowBank);
         }
 
-        static UI.UIWindowInitializer<BillingGemsUI> gsy;
+        static UI.UIWindowInitializer<BillingGemsUI> init;
 
         /// <summary>
         /// The initializer is created once and shared; it opens the bank on group 0.
         /// </summary>
         void ShowBank(GameObject go) {
-            if (gsy == null)
-                gsy = new UI.UIWindowInitializer<BillingGemsUI>(delegate(BillingGemsUI wnd) {
+            if (init == null)
+                init = new UI.UIWindowInitializer<BillingGemsUI>(delegate(BillingGemsUI wnd) {
                 wnd.billing_group_idx = 0;
             });
-            UI.Open(gsy);
+            UI.Open(init);
         }
 
         void FillFirstIAPSlot(GameObject panel, int slot_idx, int item_idx) {
