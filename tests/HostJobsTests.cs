@@ -287,7 +287,7 @@ public class HostJobsTests
 		GameWorld.Ensure();
 		Assert.True(Amplitude.Instance.in_session);
 		Assert.True(FB.app_activations > 0);
-		Assert.Equal((int)G.self.player.xp.level, bitstats.Client.started.player.level);
+		Assert.Equal(G.self.player.xp.level, bitstats.Client.started.player.level);
 
 		// Gems in and out and a master's upgrade are queued, and the next save to the server takes
 		// the queues along.

@@ -215,9 +215,9 @@ public class SocialJobsTests
 			input.value = "hello shit";
 			input.Submit();
 			// (The room may still hold what another test's players said.)
-			Wait(() => heard.Any(m => m.pid == (uint)G.PLAYER_ID));
-			Assert.Equal("hello ****", heard.Last(m => m.pid == (uint)G.PLAYER_ID).msg);
-			Assert.Equal("alder", heard.Last(m => m.pid == (uint)G.PLAYER_ID).nick);
+			Wait(() => heard.Any(m => m.pid == G.PLAYER_ID));
+			Assert.Equal("hello ****", heard.Last(m => m.pid == G.PLAYER_ID).msg);
+			Assert.Equal("alder", heard.Last(m => m.pid == G.PLAYER_ID).nick);
 			Assert.Equal("", input.value);
 
 			other.Say(room, "hi there");
@@ -455,7 +455,7 @@ public class SocialJobsTests
 		claim.req.gplus = G.self.socnet.game_service_id;
 		Call(claim);
 		Assert.Equal(1u, claim.rsp.error);
-		Assert.Equal((uint)G.PLAYER_ID, claim.rsp.old_player_id);
+		Assert.Equal(G.PLAYER_ID, claim.rsp.old_player_id);
 
 		ReturnToTown();
 		Assert.True(Unlocked("visit_town"));

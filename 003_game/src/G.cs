@@ -1733,7 +1733,7 @@ namespace game
         /// </summary>
         public static GameObject CloneTpl(GameObject tpl)
         {
-            GameObject o = UnityEngine.Object.Instantiate(tpl) as GameObject;
+            GameObject o = UnityEngine.Object.Instantiate(tpl);
             o.transform.parent = tpl.transform.parent;
             o.transform.localPosition = tpl.transform.localPosition;
             o.transform.localRotation = tpl.transform.localRotation;

@@ -20,7 +20,7 @@ public class UIDragDropItem : MonoBehaviour
 			return;
 		if (cloneOnDrag)
 		{
-			GameObject clone = Object.Instantiate(gameObject) as GameObject;
+			GameObject clone = Object.Instantiate(gameObject);
 			clone.transform.parent = transform.parent;
 			clone.transform.localPosition = transform.localPosition;
 			clone.transform.localRotation = transform.localRotation;
