@@ -373,14 +373,14 @@ namespace game {
 
 			GetChild("txt_title").SetText(L.T("Purchase Complete"));
 
-			var tpl_smth = GetChild("bgr");
-			var tpl_smth_1 = GetChild("item_icon");
-			tpl_smth.SetActive(false);
-			tpl_smth_1.SetActive(false);
+			var bgr = GetChild("bgr");
+			var item_icon = GetChild("item_icon");
+			bgr.SetActive(false);
+			item_icon.SetActive(false);
 
 			// A positive custom_success_ui_bg shows the item icon instead of the background
 			// sprite. Both stay hidden until the atlas finishes loading.
-			icon = bi.custom_success_ui_bg <= 0 ? tpl_smth : tpl_smth_1;
+			icon = bi.custom_success_ui_bg <= 0 ? bgr : item_icon;
 			LoadIcon();
 
 			var description = GetChild("txt_description").GetComponent<UILabel>();
