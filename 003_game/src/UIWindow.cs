@@ -400,8 +400,8 @@ namespace game {
 		}
 
 		void OnIconLoaded(Assets.LoadStatus st) {
-			// The icon is shown only when the load status is 2. Otherwise it stays hidden.
-			if (st.status != 2)
+			// The icon is shown only when the load status is DONE. Otherwise it stays hidden.
+			if (st.status != Assets.LoadStatus.DONE)
 				return;
 			icon.SetActive(true);
 			SetAtlasIcon(icon, bi.icon);

@@ -45,9 +45,9 @@ namespace game
 
         private void AssetCb(Assets.LoadStatus st)
         {
-            // Status 2 is the only value acted on. Any other status, or a callback after defer, is
+            // Status DONE is the only value acted on. Any other status, or a callback after defer, is
             // ignored.
-            if(st.status == 2 && in_scope)
+            if(st.status == Assets.LoadStatus.DONE && in_scope)
             {
                 var target = TargetUtils.Resolve(conf.target);
                 // If the target resolves to null the assets stay loaded but nothing is
