@@ -79,9 +79,9 @@ namespace game
             // Peeks without dequeuing; ShowNext removes the head after it is applied or its window
             // is released.
             DataPending current = queue.Peek();
-            // Game-sourced entries and type 2 go straight to the server with no popup; on success
+            // Game-sourced entries and type MESSAGE go straight to the server with no popup; on success
             // they post a mailbox message.
-            if ((current.source == DataPending.SOURCE.GAME) || (current.type == 2))
+            if ((current.source == DataPending.SOURCE.GAME) || (current.type == DataPending.TYPE.MESSAGE))
             {
                 // need to Tell the server to apply it
                 ApplyPendingSpecial(current.id, delegate(bool success) {

@@ -174,7 +174,7 @@ namespace GameServer
 			{
 				uint reward = LeagueOf(a.rating)[2];
 				if(reward != 0)
-					p.pendings.Add(new DataPending { id = s.next_id++, player_id = p.id, proto_id = reward, amount = 1, ctime = now, type = 2, extra = "" });
+					p.pendings.Add(new DataPending { id = s.next_id++, player_id = p.id, proto_id = reward, amount = 1, ctime = now, type = DataPending.TYPE.MESSAGE, extra = "" });
 			}
 			a.season = season;
 			a.league = (int)LeagueOf(a.rating)[0];
