@@ -188,8 +188,7 @@ namespace game
 			// Added depth is depth_counter + 1000 + 10·ui_depth. With a counter of 5 and ui_depth
 			// 3, each widget gains 1035.
 			ui_depth = (ui_depth + 1) % 100;
-			GameObject _go = go;
-			_go.ForeachComponentR<UIWidget>((Component c)=>{
+			go.ForeachComponentR<UIWidget>((Component c)=>{
 				(c as UIWidget).depth += UI.depth_counter + 1000 + 10 * ui_depth;
 			});
 		}

@@ -268,8 +268,7 @@ namespace game
 
 		void OnHire(GameObject go)
 		{
-			var f_for_pvp = for_pvp;
-			FriendCtlUI.Hire(finfo, null, f_for_pvp);
+			FriendCtlUI.Hire(finfo, null, for_pvp);
 		}
 
 		void OnChat(GameObject go)

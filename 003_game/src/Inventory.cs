@@ -888,13 +888,12 @@ namespace game {
     static Comparison<InventoryItem> proto_items_last;
 
     public static void HumanSort(List<InventoryItem> items) {
-      var list = items;
       if (proto_items_last == null) {
         // Puts non-ProtoItem items before ProtoItem ones. List.Sort is not stable, so order within
         // each group can change.
         proto_items_last = (p1, p2) => (p1.stock is ProtoItem ? 1 : 0) - (p2.stock is ProtoItem ? 1 : 0);
       }
-      list.Sort(proto_items_last);
+      items.Sort(proto_items_last);
     }
 
     public void Swap(int i1, int i2) {

@@ -702,7 +702,6 @@ namespace game
 
         static void BuildItem2SetMap()
         {
-            ExtensibleConfigs confs = G.conf;
             if (map_set_items == null) {
                 map_set_items = new ConfigCb((ConfEntry ce) => {
                     if (ce.class_type != typeof(ProtoEquipSet)) return;
@@ -715,7 +714,7 @@ namespace game
                     return;
                 });
             }
-            confs.Foreach(map_set_items);
+            G.conf.Foreach(map_set_items);
         }
 
         static ConfigCb map_set_items;

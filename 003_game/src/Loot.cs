@@ -567,7 +567,6 @@ namespace game
             // loot's sprites from mixing with another's; the band starts at 100 above the sprite's
             // own depth.
             loot_ui_depth = (loot_ui_depth + 1) % 100; // one loot has up to 100 depths at its disposal
-            GameObject depth_go = go;
             // The lambda is made only once and reads loot_ui_depth when it runs, so it always uses
             // the current value.
             if (raise_sprite_depth == null)
@@ -575,7 +574,7 @@ namespace game
                 {
                     (c as UISprite).depth += 100 + 10 * loot_ui_depth;
                 };
-            depth_go.ForeachComponentR<UISprite>(raise_sprite_depth);
+            go.ForeachComponentR<UISprite>(raise_sprite_depth);
         }
 
         static Renderer FindAnyRenderer(GameObject go)

@@ -251,8 +251,7 @@ public class UI
     /// </summary>
     public static void PushForward(GameObject go)
     {
-        GameObject parent = go;
-        parent.ForeachComponentR<UIWidget>(delegate(Component c) {
+        go.ForeachComponentR<UIWidget>(delegate(Component c) {
                 (c as UIWidget).depth += depth_counter + 100;
         });
     }
