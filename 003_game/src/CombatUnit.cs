@@ -491,7 +491,7 @@ namespace game
 			float value = a / (a + num * 5000f);
 			// The bonus is added after the armor curve, and the sum is clamped to at most 0.9, so
 			// every hit keeps at least a tenth of its damage.
-			return Mathf.Clamp(value + damage_reduction_bonus.Get(false), 0f, 0.9f);
+			return Mathf.Clamp(value + damage_reduction_bonus.Get(false), 0f, MAX_DR);
 		}
 
 		public void SetDamageRange(ConfRange damage)
