@@ -409,8 +409,8 @@ namespace game
 		public float GetWeaponAvgDamage(Weapon weapon_, int level_ = 0)
 		{
 			level_ = ((level_ > 0) ? level_ : weapon_.level);
-			float num = GetWeaponBaseDamage(weapon_, level_).Center();
-			return (float)Math.Round(num, 1);
+			float avg_damage = GetWeaponBaseDamage(weapon_, level_).Center();
+			return (float)Math.Round(avg_damage, 1);
 		}
 
 		public float GetAvgDamage()
@@ -420,26 +420,26 @@ namespace game
 
 		public float GetCurrentWeaponDPS()
 		{
-			float num = GetWeaponAttackDamageWithCrit(weapon, weapon.level) * GetWeaponAPS(weapon);
-			return (float)Math.Round(num, 1);
+			float dps = GetWeaponAttackDamageWithCrit(weapon, weapon.level) * GetWeaponAPS(weapon);
+			return (float)Math.Round(dps, 1);
 		}
 
 		public float GetDPS()
 		{
-			float num = GetAttackDamage().Center();
+			float avg_damage = GetAttackDamage().Center();
 			// Expected crit damage is chance times (tweak - 1), so a crit_tweak below 1 lowers
 			// DPS.
-			float num2 = num * crit_chance.Get(false) * (crit_tweak.Get(false) - 1f);
-			float num3 = num + num2;
-			float num4 = num3 * GetWeaponAPS(weapon);
-			return (float)Math.Round(num4, 1);
+			float crit_bonus = avg_damage * crit_chance.Get(false) * (crit_tweak.Get(false) - 1f);
+			float damage_with_crit = avg_damage + crit_bonus;
+			float dps = damage_with_crit * GetWeaponAPS(weapon);
+			return (float)Math.Round(dps, 1);
 		}
 
 		public float GetWeaponDPS()
 		{
-			float num = GetAttackDamage().Center();
-			float num2 = num * GetWeaponAPS(weapon);
-			return (float)Math.Round(num2, 1);
+			float avg_damage = GetAttackDamage().Center();
+			float dps = avg_damage * GetWeaponAPS(weapon);
+			return (float)Math.Round(dps, 1);
 		}
 
 		private ConfRange GetWeaponBaseDamage(Weapon weapon_, int level_)
@@ -455,9 +455,9 @@ namespace game
 
 		private float GetWeaponAttackDamageWithCrit(Weapon weapon_, int level_)
 		{
-			float num = GetWeaponBaseDamage(weapon_, level_).Center();
-			float num2 = num * crit_chance.Get(false) * (crit_tweak.Get(false) - 1f);
-			return num + num2;
+			float avg_damage = GetWeaponBaseDamage(weapon_, level_).Center();
+			float crit_bonus = avg_damage * crit_chance.Get(false) * (crit_tweak.Get(false) - 1f);
+			return avg_damage + crit_bonus;
 		}
 
 		private float GetWeaponAPS(Weapon weapon_)
@@ -486,9 +486,9 @@ namespace game
 			// - 1). Example: armor 100, tweak 1, attacker level 1 gives 10000 / (10000 + 5000) =
 			// 0.667. At attacker level 0 the uint subtraction wraps to about 4.29e9, so 1.2 raised
 			// to it is infinite and the reduction falls to zero.
-			float num = Mathf.Pow(1.2f, (float)(attacker_level - 1u));
+			float level_scale = Mathf.Pow(1.2f, (float)(attacker_level - 1u));
 			float a = Mathf.Pow((float)armor * defense_tweak.Get(false), 2f);
-			float value = a / (a + num * 5000f);
+			float value = a / (a + level_scale * 5000f);
 			// The bonus is added after the armor curve, and the sum is clamped to at most 0.9, so
 			// every hit keeps at least a tenth of its damage.
 			return Mathf.Clamp(value + damage_reduction_bonus.Get(false), 0f, MAX_DR);
@@ -592,10 +592,10 @@ namespace game
 			uint baseHP = GetBaseHP();
 			// Example: base 100, bonus 20, tweak 1.5, global 1 gives ceil(180) = 180. The callback
 			// fires only when max HP actually changes, and current HP is not restored.
-			uint num = (uint)Mathf.Ceil(((float)baseHP + hp_bonus.Get(false)) * hp_tweak.Get(false) * global_hp_tweak.Get(false));
-			bool flag = num != damage_receiver.hp_storage.MaxHP;
-			damage_receiver.hp_storage.MaxHP = num;
-			if (flag && on_max_hp_changed != null)
+			uint max_hp = (uint)Mathf.Ceil(((float)baseHP + hp_bonus.Get(false)) * hp_tweak.Get(false) * global_hp_tweak.Get(false));
+			bool changed = max_hp != damage_receiver.hp_storage.MaxHP;
+			damage_receiver.hp_storage.MaxHP = max_hp;
+			if (changed && on_max_hp_changed != null)
 			{
 				on_max_hp_changed(this);
 			}
@@ -902,8 +902,8 @@ namespace game
 				weapon_attacks++;
 			}
 			// A miss returns no damage value but still counts toward attacks and the streak.
-			bool flag = miss_chance.Dice(false);
-			if (flag)
+			bool missed = miss_chance.Dice(false);
+			if (missed)
 			{
 				result.status = AttackStatus.MISS;
 				return result;
@@ -962,26 +962,26 @@ namespace game
 				return result;
 			}
 			float damage_reduction = GetDamageReduction(attacker_level);
-			float num = weapon_damage * (1f - (float)damage_reduction);
+			float hit_damage = weapon_damage * (1f - (float)damage_reduction);
 			// A hit that rounds to zero after reduction is a BLOCK, and the whole weapon damage is
 			// reported as reduction. The receive tweak is not applied before this test.
-			if (Mathf.RoundToInt(num) == 0)
+			if (Mathf.RoundToInt(hit_damage) == 0)
 			{
 				result.reduction = weapon_damage;
 				result.status = DamageStatus.BLOCK;
 				return result;
 			}
-			num *= damage_receive_tweak.Get(false);
+			hit_damage *= damage_receive_tweak.Get(false);
 			result.status = DamageStatus.HIT;
-			result.value = num;
-			result.reduction = weapon_damage - num;
-			bool flag = false;
+			result.value = hit_damage;
+			result.reduction = weapon_damage - hit_damage;
+			bool crit_by_attacker = false;
 			if (attacker_combat != null && (float)attacker_combat.crit_chance.Get(false) > 1.0000000474974513E-3)
 			{
-				flag = attacker_combat.crit_chance.Dice(false);
+				crit_by_attacker = attacker_combat.crit_chance.Dice(false);
 			}
-			bool flag2 = crit_receive_chance.Dice(false);
-			if (crit_chance != EnumCritChance.NEVER && attacker_combat != null && (crit_chance == EnumCritChance.FORCE || flag || flag2))
+			bool crit_on_receiver = crit_receive_chance.Dice(false);
+			if (crit_chance != EnumCritChance.NEVER && attacker_combat != null && (crit_chance == EnumCritChance.FORCE || crit_by_attacker || crit_on_receiver))
 			{
 				float crit_strenth = (float) attacker_combat.crit_tweak.Get(false) - 1;
 				// Crit strength is crit_tweak minus 1. Each whole unit adds one extra roll of the
@@ -992,25 +992,25 @@ namespace game
 					// The extra rolls use the attacker's weapon base damage, not weapon_damage,
 					// and the defender's damage_reduction and receive tweak are applied through
 					// the attacker's own damage_receive_tweak.
-					num += attacker_combat.GetDamageWithReductionAndReceiveTweak(damage_reduction);
+					hit_damage += attacker_combat.GetDamageWithReductionAndReceiveTweak(damage_reduction);
 				}
 				crit_strenth -= (int) crit_strenth;
 				if (crit_strenth > 0)
 				{
-					num += attacker_combat.GetDamageWithReductionAndReceiveTweak(damage_reduction) * crit_strenth;// rest of crit (eg 0.8th crit)
+					hit_damage += attacker_combat.GetDamageWithReductionAndReceiveTweak(damage_reduction) * crit_strenth;// rest of crit (eg 0.8th crit)
 				}
 				//apply damage_receiving_crit bonus
-				num = flag2 ? num * (1f + crit_receive_tweak.Get(false)) : num;
-				if (num < weapon_damage)
+				hit_damage = crit_on_receiver ? hit_damage * (1f + crit_receive_tweak.Get(false)) : hit_damage;
+				if (hit_damage < weapon_damage)
 				{
-					result.reduction = weapon_damage - num;
+					result.reduction = weapon_damage - hit_damage;
 				}
 				else
 				{
 					result.reduction = 0f;
 				}
 				result.status = DamageStatus.CRIT;
-				result.value = num;
+				result.value = hit_damage;
 				if (attacker_unit != null)
 				{
 					attacker_unit.memory.Set(new VarName("CRIT_ATTACK_STAMP"), attacks);
@@ -1039,21 +1039,21 @@ namespace game
 		{
 			Character component = GetComponent<Character>();
 			Unit unit = this.EnsureComponent<Unit>();
-			bool flag = component != null;
-			bool flag2 = unit.proto.is_boss == 1u;
+			bool is_character = component != null;
+			bool is_boss = unit.proto.is_boss == 1u;
 
 			// A non-boss, non-character unit never dodges or evades hits from ENEMY-party
 			// attackers. Evasion is checked first, then the melee or ranged dodge chance.
-			if (!flag2 && attacker != null && attacker.party == EnumParty.EVIL && !flag)
+			if (!is_boss && attacker != null && attacker.party == EnumParty.EVIL && !is_character)
 			{
 				return false;
 			}
-			bool flag3 = IsHitEvaded(attacker);
-			if (!flag3)
+			bool dodged = IsHitEvaded(attacker);
+			if (!dodged)
 			{
-				flag3 = ((type != EnumHit.RANGED) ? dodge_melee_chance.Dice(false) : dodge_ranged_chance.Dice(false));
+				dodged = ((type != EnumHit.RANGED) ? dodge_melee_chance.Dice(false) : dodge_ranged_chance.Dice(false));
 			}
-			return flag3;
+			return dodged;
 		}
 
 		public void UpdateHitter(GameObject hitter)
@@ -1083,10 +1083,10 @@ namespace game
 			// The evasion scale grows 10% per attacker level. The ratio is mapped through log base
 			// 1.1 of (3r + 0.5), so zero evasion gives a negative log, clamped to 0. The percent
 			// is capped at 50.
-			float num = Mathf.Pow(1.1f, (float)attacker_level) * 20f * attacker_relative_power;
-			float num2 = GetEvasion() / num;
-			float num3 = num2 * 3f + 0.5f;
-			float x = Mathf.Log(num3, 1.1f);
+			float evasion_scale = Mathf.Pow(1.1f, (float)attacker_level) * 20f * attacker_relative_power;
+			float evasion_ratio = GetEvasion() / evasion_scale;
+			float scaled_ratio = evasion_ratio * 3f + 0.5f;
+			float x = Mathf.Log(scaled_ratio, 1.1f);
 			return Mathf.Clamp(x, 0f, 50f);
 		}
 
@@ -1096,10 +1096,10 @@ namespace game
 			{
 				return false;
 			}
-			float num = CalcEvasionPercent(attacker.combat.attack_level, attacker.combat.relative_power);
+			float evasion_percent = CalcEvasionPercent(attacker.combat.attack_level, attacker.combat.relative_power);
 			// Range(0, 100) on ints returns 0 to 99, so with < a percent of 0 never evades and 30
 			// evades on 30 of 100 rolls.
-			return UnityEngine.Random.Range(0, 100) < num;
+			return UnityEngine.Random.Range(0, 100) < evasion_percent;
 		}
 
 		private uint DealDamage(uint damage)
