@@ -976,7 +976,7 @@ namespace game
 			result.value = hit_damage;
 			result.reduction = weapon_damage - hit_damage;
 			bool crit_by_attacker = false;
-			if (attacker_combat != null && (float)attacker_combat.crit_chance.Get(false) > 1.0000000474974513E-3)
+			if (attacker_combat != null && attacker_combat.crit_chance.Get(false) > 0.001f)
 			{
 				crit_by_attacker = attacker_combat.crit_chance.Dice(false);
 			}
