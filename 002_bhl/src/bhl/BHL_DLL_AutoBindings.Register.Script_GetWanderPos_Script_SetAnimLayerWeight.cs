@@ -1,4 +1,4 @@
-// Generated from BHL_DLL_AutoBindings.7.cs: registers with bhl each class whose creator stands there,
+// Generated from BHL_DLL_AutoBindings.Script_GetWanderPos_Script_SetAnimLayerWeight.cs: registers with bhl each class whose creator stands there,
 // with its fields, filling the hooks of bhl_dll_autobindings.cs in their order.
 namespace bhl {
 	public static partial class BHL_DLL_AutoBindings {
