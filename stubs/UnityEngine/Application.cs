@@ -1,5 +1,5 @@
 // Stands in for Unity's UnityEngine.Application: paths, platform, language, URLs and Quit.
-// dataPath is the main code's folder (003_game, found above the program; UNITY_DATA_PATH overrides);
+// dataPath is the project's root (found above the program, holding Resources/; UNITY_DATA_PATH overrides);
 // persistentDataPath is UNITY_PERSISTENT_PATH, by default run/persistent at the project's root.
 using System;
 using System.IO;
@@ -53,7 +53,7 @@ namespace UnityEngine
 
 		public static string dataPath
 		{
-			get { return s_data ?? (s_data = Env("UNITY_DATA_PATH", Path.Combine(root, "003_game")).Replace('\\', '/')); }
+			get { return s_data ?? (s_data = Env("UNITY_DATA_PATH", root).Replace('\\', '/')); }
 		}
 		public static string persistentDataPath
 		{

@@ -1,7 +1,7 @@
 // Builds the config bundles the game loads (Configs.Load: an array of [format, id, strid, class_id,
 // payload]) from readable JSON, with the game's own conf classes and their write().
 //
-//   configs/<bundle>/<path>.json  ->  003_game/Resources/Build/configs/<bundle>.bytes
+//   configs/<bundle>/<path>.json  ->  Resources/Build/configs/<bundle>.bytes
 //
 // configs/ext_config is the config extension the content server serves (HTTP_EXT_CONFIG_ROOT):
 //   configs/ext_config/bundle/<path>.json  ->  stubs/GameServer/cdn/ext_config/bundle.bytes
@@ -44,7 +44,7 @@ namespace ConfigBuilder
 					s_classes[t.Name] = t;
 
 			string src = Path.Combine(root, "configs");
-			string dst = Path.Combine(root, "003_game", "Resources", "Build", "configs");
+			string dst = Path.Combine(root, "Resources", "Build", "configs");
 			Directory.CreateDirectory(dst);
 			int stale = 0;
 			var outputs = new List<KeyValuePair<string, Func<byte[]>>>();
