@@ -7,8 +7,10 @@ namespace game {
         public override bhl.BHS execute(object agent) {
             var agent_go = agent as UnityEngine.GameObject;
             var target_go = TargetUtils.Resolve(conf.target, agent_go);
-            // Note that Resolve's result is used here without a null check, unlike the other
-            // nodes.
+            // Resolve gives null where there is no such target (no TARGET, a tag or id not
+            // found): the node fails then.
+            if (target_go == null)
+                return bhl.BHS.FAILURE;
             var target_comp = target_go.GetComponent<Unit>();
 
             if (target_comp) {
