@@ -11,7 +11,10 @@ public class Node_Script_CheckCollision : ScriptNode<Script_CheckCollision> {
     {
         GameObject collider_go = ScriptUtils.ResolvePath(conf.collider_path);
 
-        Unit unit = TargetUtils.Resolve(conf.target, agent as GameObject).GetComponent<Unit>();
+        var target = TargetUtils.Resolve(conf.target, agent as GameObject);
+        if(target == null)
+            return bhl.BHS.FAILURE;
+        Unit unit = target.GetComponent<Unit>();
 
         if(unit.IsTriggered(collider_go)) { 
 
