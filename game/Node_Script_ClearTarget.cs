@@ -10,6 +10,8 @@ namespace game
         {
             var u = agent.AsComponent<Unit>();
             var go = TargetUtils.Resolve(conf.target, u.gameObject);
+            if(go == null)
+              return BHS.FAILURE;
             var combat_unit = go.GetComponent<CombatUnit>();
             combat_unit.target = null;
             return BHS.SUCCESS;
