@@ -63,7 +63,7 @@ namespace bhl {
 			klass.define(new FieldSymbol("matcher", globs.type("ConfMatcher"), azp = Script_GetAliveUnitInArea_matcher_get, azq = Script_GetAliveUnitInArea_matcher_set));
 			klass.define(new FieldSymbol("var", globs.type("ConfVarName"), azr = Script_GetAliveUnitInArea_var_get, azs = Script_GetAliveUnitInArea_var_set));
 			klass.define(new FieldSymbol("radius", globs.type("float"), azt = Script_GetAliveUnitInArea_radius_get, azu = Script_GetAliveUnitInArea_radius_set));
-			klass.define(new FieldSymbol("pos", globs.type("ConfPosition"), azv = Script_GetAliveUnitInArea_pos_get, azw = evm));
+			klass.define(new FieldSymbol("pos", globs.type("ConfPosition"), azv = Script_GetAliveUnitInArea_pos_get, azw = Script_GetAliveUnitInArea_set_pos));
 		}
 	}
 }

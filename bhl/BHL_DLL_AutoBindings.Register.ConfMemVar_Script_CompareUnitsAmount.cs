@@ -64,8 +64,8 @@ namespace bhl {
 			klass.define(new FieldSymbol("sector", globs.type("float"), ahz = Script_CompareUnitsAmount_Get_sector, aia = Script_CompareUnitsAmount_Set_sector));
 			klass.define(new FieldSymbol("denied_status_effects", globs.type("EnumStatusEffect[]"), aib = Script_CompareUnitsAmount_Get_denied_status_effects, aic = Script_CompareUnitsAmount_Set_denied_status_effects));
 			klass.define(new FieldSymbol("only_can_be_target", globs.type("int"), aid = Script_CompareUnitsAmount_Get_only_can_be_target, aie = Script_CompareUnitsAmount_Set_only_can_be_target));
-			klass.define(new FieldSymbol("count", globs.type("int"), aif = Script_CompareUnitsAmount_Get_count, aig = eeb));
-			klass.define(new FieldSymbol("op", globs.type("EnumCompareOp"), aih = eec, aii = eed));
+			klass.define(new FieldSymbol("count", globs.type("int"), aif = Script_CompareUnitsAmount_Get_count, aig = Script_CompareUnitsAmount_set_count));
+			klass.define(new FieldSymbol("op", globs.type("EnumCompareOp"), aih = Script_CompareUnitsAmount_get_op, aii = Script_CompareUnitsAmount_set_op));
 		}
 	}
 }

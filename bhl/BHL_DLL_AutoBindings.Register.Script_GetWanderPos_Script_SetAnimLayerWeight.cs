@@ -63,7 +63,7 @@ namespace bhl {
 			klass = globs.define(new ClassBindSymbol("Script_SetAnimLayerWeight", zd = game_Script_SetAnimLayerWeight_ctor));
 			klass.define(new FieldSymbol("layer", globs.type("string"), ze = game_Script_SetAnimLayerWeight_get_layer, zf = game_Script_SetAnimLayerWeight_set_layer));
 			klass.define(new FieldSymbol("weight", globs.type("float"), zg = game_Script_SetAnimLayerWeight_get_weight, zh = game_Script_SetAnimLayerWeight_set_weight));
-			klass.define(new FieldSymbol("time", globs.type("float"), zi = game_Script_SetAnimLayerWeight_get_time, zj = dvf));
+			klass.define(new FieldSymbol("time", globs.type("float"), zi = game_Script_SetAnimLayerWeight_get_time, zj = Script_SetAnimLayerWeight_set_time));
 		}
 	}
 }

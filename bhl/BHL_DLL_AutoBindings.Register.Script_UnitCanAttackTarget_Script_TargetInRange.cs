@@ -67,7 +67,7 @@ namespace bhl {
 			klass = globs.define(new ClassBindSymbol("Script_TargetInRange", hl = Init_game_Script_TargetInRange));
 			klass.define(new FieldSymbol("unit_bounds_scale", globs.type("float"), hm = Get_Script_TargetInRange_unit_bounds_scale, hn = Set_Script_TargetInRange_unit_bounds_scale));
 			klass.define(new FieldSymbol("range", globs.type("float"), ho = Get_Script_TargetInRange_range, hq = Set_Script_TargetInRange_range));
-			klass.define(new FieldSymbol("range_min", globs.type("float"), hr = ddu, hs = ddv));
+			klass.define(new FieldSymbol("range_min", globs.type("float"), hr = Script_TargetInRange_get_range_min, hs = Script_TargetInRange_set_range_min));
 		}
 	}
 }

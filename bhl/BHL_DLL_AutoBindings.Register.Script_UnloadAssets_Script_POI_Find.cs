@@ -75,8 +75,8 @@ namespace bhl {
 			klass = globs.define(new ClassBindSymbol("Script_OpenRateGameUI", cab = New_Script_OpenRateGameUI));
 			klass.define(new FieldSymbol("later_var", globs.type("ConfVarName"), cac = Script_OpenRateGameUI_get_later_var, cad = Script_OpenRateGameUI_set_later_var));
 			klass = globs.define(new ClassBindSymbol("Script_POI_Find", cae = New_Script_POI_Find));
-			klass.define(new FieldSymbol("path", globs.type("string"), caf = Script_POI_Find_get_path, cag = fvy));
-			klass.define(new FieldSymbol("var", globs.type("ConfVarName"), cah = fvz, cai = fwa));
+			klass.define(new FieldSymbol("path", globs.type("string"), caf = Script_POI_Find_get_path, cag = Script_POI_Find_set_path));
+			klass.define(new FieldSymbol("var", globs.type("ConfVarName"), cah = Script_POI_Find_get_var, cai = Script_POI_Find_set_var));
 		}
 	}
 }

@@ -7,13 +7,13 @@ namespace bhl
         /// casts ctx.obj to one command type, so a ctx holding another type throws
         /// InvalidCastException.
         /// </summary>
-        static void gai(DynVal ctx, ref DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_CalcCoopChestUnitsLevel)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gaj(ref DynVal ctx, DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_set_var(ref DynVal ctx, DynVal v)
         {
             // If the command type is a value type, this cast unboxes a copy. The field change
             // below then reaches the script only through the write back to ctx.obj.
@@ -27,7 +27,7 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gak(DynVal ctx, ref DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_get_delta(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_CalcCoopChestUnitsLevel)ctx.obj;
             // The field is widened from float to double because script numbers are doubles.
@@ -35,7 +35,7 @@ namespace bhl
             v.Set((double)(float)val.delta);
         }
 
-        static void gal(ref DynVal ctx, DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_set_delta(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_CalcCoopChestUnitsLevel)ctx.obj;
             // Narrowing the double to float rounds to about seven significant digits. For example,
@@ -45,13 +45,13 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gam(DynVal ctx, ref DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_get_delta_cap(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_CalcCoopChestUnitsLevel)ctx.obj;
             v.Set((double)(float)val.delta_cap);
         }
 
-        static void gan(ref DynVal ctx, DynVal v)
+        static void Script_CalcCoopChestUnitsLevel_set_delta_cap(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_CalcCoopChestUnitsLevel)ctx.obj;
             val.delta_cap = (float)v.num;
@@ -62,31 +62,31 @@ namespace bhl
         /// Constructors only allocate a default instance into v.obj. Every field starts at its
         /// type's default until the setters are called.
         /// </summary>
-        static void gao(ref DynVal v)
+        static void Script_CalcShortLocationUnitsLevelTemp_New(ref DynVal v)
         {
             v.obj = new game.Script_CalcShortLocationUnitsLevelTemp();
         }
 
-        static void gap(DynVal ctx, ref DynVal v)
+        static void Script_CalcShortLocationUnitsLevelTemp_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_CalcShortLocationUnitsLevelTemp)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gaq(ref DynVal ctx, DynVal v)
+        static void Script_CalcShortLocationUnitsLevelTemp_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_CalcShortLocationUnitsLevelTemp)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gar(DynVal ctx, ref DynVal v)
+        static void Script_CalcShortLocationUnitsLevelTemp_get_base_level(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_CalcShortLocationUnitsLevelTemp)ctx.obj;
             v.Set(val.base_level);
         }
 
-        static void gas(ref DynVal ctx, DynVal v)
+        static void Script_CalcShortLocationUnitsLevelTemp_set_base_level(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_CalcShortLocationUnitsLevelTemp)ctx.obj;
             // Converting double to uint drops the fraction, so 2.9 becomes 2. Negative or
@@ -96,31 +96,31 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gat(ref DynVal v)
+        static void Script_GetRefEffectPowerForRealLevel_New(ref DynVal v)
         {
             v.obj = new game.Script_GetRefEffectPowerForRealLevel();
         }
 
-        static void gau(DynVal ctx, ref DynVal v)
+        static void Script_GetRefEffectPowerForRealLevel_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForRealLevel)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gav(ref DynVal ctx, DynVal v)
+        static void Script_GetRefEffectPowerForRealLevel_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForRealLevel)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gaw(DynVal ctx, ref DynVal v)
+        static void Script_GetRefEffectPowerForRealLevel_get_min_level(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForRealLevel)ctx.obj;
             v.Set(val.min_level);
         }
 
-        static void gax(ref DynVal ctx, DynVal v)
+        static void Script_GetRefEffectPowerForRealLevel_set_min_level(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForRealLevel)ctx.obj;
             // Same uint truncation as base_level: fractions are dropped, and out-of-range input is
@@ -129,49 +129,49 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gay(ref DynVal v)
+        static void Script_GetRefEffectPowerForAttackLevel_New(ref DynVal v)
         {
             v.obj = new game.Script_GetRefEffectPowerForAttackLevel();
         }
 
-        static void gaz(DynVal ctx, ref DynVal v)
+        static void Script_GetRefEffectPowerForAttackLevel_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForAttackLevel)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gba(ref DynVal ctx, DynVal v)
+        static void Script_GetRefEffectPowerForAttackLevel_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForAttackLevel)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gbb(DynVal ctx, ref DynVal v)
+        static void Script_GetRefEffectPowerForAttackLevel_get_min_level(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForAttackLevel)ctx.obj;
             v.Set(val.min_level);
         }
 
-        static void gbc(ref DynVal ctx, DynVal v)
+        static void Script_GetRefEffectPowerForAttackLevel_set_min_level(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRefEffectPowerForAttackLevel)ctx.obj;
             val.min_level = (uint)v.num;
             ctx.obj = val;
         }
 
-        static void gbd(ref DynVal v)
+        static void Script_ArenaChanged_New(ref DynVal v)
         {
             v.obj = new game.Script_ArenaChanged();
         }
 
-        static void gbe(DynVal ctx, ref DynVal v)
+        static void Script_ArenaChanged_get_skip_additional(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_ArenaChanged)ctx.obj;
             v.Set(val.skip_additional);
         }
 
-        static void gbf(ref DynVal ctx, DynVal v)
+        static void Script_ArenaChanged_set_skip_additional(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_ArenaChanged)ctx.obj;
             // Converting double to byte drops the fraction, so 1.7 becomes 1. Values outside 0 to
@@ -180,12 +180,12 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gbg(ref DynVal v)
+        static void Script_GetRandomPosNear_New(ref DynVal v)
         {
             v.obj = new game.Script_GetRandomPosNear();
         }
 
-        static void gbh(DynVal ctx, ref DynVal v)
+        static void Script_GetRandomPosNear_get_target(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             // The target is not a plain number or object. Encode_ConfTarget builds the script
@@ -193,7 +193,7 @@ namespace bhl
             Encode_ConfTarget(val.target, out v);
         }
 
-        static void gbi(ref DynVal ctx, DynVal v)
+        static void Script_GetRandomPosNear_set_target(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             // Decode_ConfTarget is the inverse of Encode_ConfTarget. Only the value it produces is
@@ -203,62 +203,62 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gbj(DynVal ctx, ref DynVal v)
+        static void Script_GetRandomPosNear_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gbk(ref DynVal ctx, DynVal v)
+        static void Script_GetRandomPosNear_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gbl(DynVal ctx, ref DynVal v)
+        static void Script_GetRandomPosNear_get_radius(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             v.Set((double)(float)val.radius);
         }
 
-        static void gbm(ref DynVal ctx, DynVal v)
+        static void Script_GetRandomPosNear_set_radius(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetRandomPosNear)ctx.obj;
             val.radius = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gbn(ref DynVal v)
+        static void Script_SaveActiveArena_New(ref DynVal v)
         {
             v.obj = new game.Script_SaveActiveArena();
         }
 
-        static void gbo(DynVal ctx, ref DynVal v)
+        static void Script_SaveActiveArena_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SaveActiveArena)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gbp(ref DynVal ctx, DynVal v)
+        static void Script_SaveActiveArena_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SaveActiveArena)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gbq(ref DynVal v)
+        static void Script_ActivateFriendChest_New(ref DynVal v)
         {
             v.obj = new game.Script_ActivateFriendChest();
         }
 
-        static void gbr(DynVal ctx, ref DynVal v)
+        static void Script_ActivateFriendChest_get_tag(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_ActivateFriendChest)ctx.obj;
             v.Set(val.tag);
         }
 
-        static void gbs(ref DynVal ctx, DynVal v)
+        static void Script_ActivateFriendChest_set_tag(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_ActivateFriendChest)ctx.obj;
             // Converting double to int drops the fraction, so -2.5 becomes -2. Numbers beyond the
@@ -267,18 +267,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gbt(ref DynVal v)
+        static void Script_SetOfferActive_New(ref DynVal v)
         {
             v.obj = new game.Script_SetOfferActive();
         }
 
-        static void gbu(DynVal ctx, ref DynVal v)
+        static void Script_SetOfferActive_get_offer_id(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SetOfferActive)ctx.obj;
             v.Set(val.offer_id);
         }
 
-        static void gbv(ref DynVal ctx, DynVal v)
+        static void Script_SetOfferActive_set_offer_id(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SetOfferActive)ctx.obj;
             // Offer ids are truncated to uint like the level fields, so a negative id from script
@@ -287,13 +287,13 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gbw(DynVal ctx, ref DynVal v)
+        static void Script_SetOfferActive_get_active(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SetOfferActive)ctx.obj;
             v.Set(val.active);
         }
 
-        static void gbx(ref DynVal ctx, DynVal v)
+        static void Script_SetOfferActive_set_active(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SetOfferActive)ctx.obj;
             // The active flag is a byte, so any number is narrowed, for example 2.0 becomes 2. The
@@ -302,31 +302,31 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gby(ref DynVal v)
+        static void Script_SetOfferFresh_New(ref DynVal v)
         {
             v.obj = new game.Script_SetOfferFresh();
         }
 
-        static void gbz(DynVal ctx, ref DynVal v)
+        static void Script_SetOfferFresh_get_offer_id(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SetOfferFresh)ctx.obj;
             v.Set(val.offer_id);
         }
 
-        static void gca(ref DynVal ctx, DynVal v)
+        static void Script_SetOfferFresh_set_offer_id(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SetOfferFresh)ctx.obj;
             val.offer_id = (uint)v.num;
             ctx.obj = val;
         }
 
-        static void gcb(DynVal ctx, ref DynVal v)
+        static void Script_SetOfferFresh_get_fresh(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SetOfferFresh)ctx.obj;
             v.Set(val.fresh);
         }
 
-        static void gcc(ref DynVal ctx, DynVal v)
+        static void Script_SetOfferFresh_set_fresh(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SetOfferFresh)ctx.obj;
             // Same byte narrowing as the active flag. The setter does no range check.
@@ -334,49 +334,49 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gcd(ref DynVal v)
+        static void Script_IsOfferActive_New(ref DynVal v)
         {
             v.obj = new game.Script_IsOfferActive();
         }
 
-        static void gce(DynVal ctx, ref DynVal v)
+        static void Script_IsOfferActive_get_offer_id(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_IsOfferActive)ctx.obj;
             v.Set(val.offer_id);
         }
 
-        static void gcf(ref DynVal ctx, DynVal v)
+        static void Script_IsOfferActive_set_offer_id(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_IsOfferActive)ctx.obj;
             val.offer_id = (uint)v.num;
             ctx.obj = val;
         }
 
-        static void gcg(ref DynVal v)
+        static void Script_SaveStampToVar_New(ref DynVal v)
         {
             v.obj = new game.Script_SaveStampToVar();
         }
 
-        static void gch(DynVal ctx, ref DynVal v)
+        static void Script_SaveStampToVar_get_out_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SaveStampToVar)ctx.obj;
             v.Set(val.out_var);
         }
 
-        static void gci(ref DynVal ctx, DynVal v)
+        static void Script_SaveStampToVar_set_out_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SaveStampToVar)ctx.obj;
             val.out_var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gcj(DynVal ctx, ref DynVal v)
+        static void Script_SaveStampToVar_get_offset(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SaveStampToVar)ctx.obj;
             v.Set(val.offset);
         }
 
-        static void gck(ref DynVal ctx, DynVal v)
+        static void Script_SaveStampToVar_set_offset(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SaveStampToVar)ctx.obj;
             // The offset is a signed int, so negative offsets are kept. Fractions are dropped
@@ -385,18 +385,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gcl(ref DynVal v)
+        static void Script_UpgradeInventory_New(ref DynVal v)
         {
             v.obj = new game.Script_UpgradeInventory();
         }
 
-        static void gcm(DynVal ctx, ref DynVal v)
+        static void Script_UpgradeInventory_get_slots(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_UpgradeInventory)ctx.obj;
             v.Set(val.slots);
         }
 
-        static void gcn(ref DynVal ctx, DynVal v)
+        static void Script_UpgradeInventory_set_slots(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_UpgradeInventory)ctx.obj;
             // Truncated to uint. A negative slot count from script gives an unspecified value
@@ -405,49 +405,49 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gco(ref DynVal v)
+        static void Script_GetLocationLevel_New(ref DynVal v)
         {
             v.obj = new game.Script_GetLocationLevel();
         }
 
-        static void gcp(DynVal ctx, ref DynVal v)
+        static void Script_GetLocationLevel_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetLocationLevel)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gcq(ref DynVal ctx, DynVal v)
+        static void Script_GetLocationLevel_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetLocationLevel)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gcr(ref DynVal v)
+        static void Script_GetProjectilesAvoidPos_New(ref DynVal v)
         {
             v.obj = new game.Script_GetProjectilesAvoidPos();
         }
 
-        static void gcs(DynVal ctx, ref DynVal v)
+        static void Script_GetProjectilesAvoidPos_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gct(ref DynVal ctx, DynVal v)
+        static void Script_GetProjectilesAvoidPos_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gcu(DynVal ctx, ref DynVal v)
+        static void Script_GetProjectilesAvoidPos_get_min_step(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             v.Set((double)(float)val.min_step);
         }
 
-        static void gcv(ref DynVal ctx, DynVal v)
+        static void Script_GetProjectilesAvoidPos_set_min_step(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             // Stored as float with the rounding described for delta. The setter does not check
@@ -456,13 +456,13 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gcw(DynVal ctx, ref DynVal v)
+        static void Script_GetProjectilesAvoidPos_get_max_step(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             v.Set((double)(float)val.max_step);
         }
 
-        static void gcx(ref DynVal ctx, DynVal v)
+        static void Script_GetProjectilesAvoidPos_set_max_step(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetProjectilesAvoidPos)ctx.obj;
             // Nothing here keeps max_step at or above min_step. The two setters are independent
@@ -471,18 +471,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gcy(ref DynVal v)
+        static void Script_AddAttackIntentionCircle_New(ref DynVal v)
         {
             v.obj = new game.Script_AddAttackIntentionCircle();
         }
 
-        static void gcz(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionCircle_get_party(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             v.Set(val.party);
         }
 
-        static void gda(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionCircle_set_party(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             // The number is first truncated to int and then cast to EnumParty. C# accepts any int
@@ -491,20 +491,20 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gdb(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionCircle_get_pos_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             v.Set(val.pos_var);
         }
 
-        static void gdc(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionCircle_set_pos_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             val.pos_var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gdd(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionCircle_get_radius(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             // Widened from float, so this value is exact. A value set from script has already been
@@ -512,20 +512,20 @@ namespace bhl
             v.Set((double)(float)val.radius);
         }
 
-        static void gde(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionCircle_set_radius(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             val.radius = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gdf(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionCircle_get_ttl(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             v.Set((double)(float)val.ttl);
         }
 
-        static void gdg(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionCircle_set_ttl(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionCircle)ctx.obj;
             // ttl is stored as float with no check for zero or negative values.
@@ -533,62 +533,62 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gdh(ref DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_New(ref DynVal v)
         {
             v.obj = new game.Script_GetAttacksIntentionsAvoidPos();
         }
 
-        static void gdi(DynVal ctx, ref DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_get_var(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             v.Set(val.var);
         }
 
-        static void gdj(ref DynVal ctx, DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_set_var(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             val.var = (game.ConfVarName)v.obj;
             ctx.obj = val;
         }
 
-        static void gdk(DynVal ctx, ref DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_get_min_step(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             v.Set((double)(float)val.min_step);
         }
 
-        static void gdl(ref DynVal ctx, DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_set_min_step(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             val.min_step = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gdm(DynVal ctx, ref DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_get_max_step(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             v.Set((double)(float)val.max_step);
         }
 
-        static void gdn(ref DynVal ctx, DynVal v)
+        static void Script_GetAttacksIntentionsAvoidPos_set_max_step(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_GetAttacksIntentionsAvoidPos)ctx.obj;
             val.max_step = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gdo(ref DynVal v)
+        static void Script_AddAttackIntentionSector_New(ref DynVal v)
         {
             v.obj = new game.Script_AddAttackIntentionSector();
         }
 
-        static void gdp(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionSector_get_party(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             v.Set(val.party);
         }
 
-        static void gdq(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionSector_set_party(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             // Same int-to-enum cast as for the circle: undefined party values are not rejected.
@@ -596,26 +596,26 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gdr(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionSector_get_radius(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             v.Set((double)(float)val.radius);
         }
 
-        static void gds(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionSector_set_radius(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             val.radius = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gdt(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionSector_get_angle(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             v.Set((double)(float)val.angle);
         }
 
-        static void gdu(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionSector_set_angle(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             // Stored as float and narrowed from the script double. The setter does not normalise
@@ -624,31 +624,31 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gdv(DynVal ctx, ref DynVal v)
+        static void Script_AddAttackIntentionSector_get_ttl(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             v.Set((double)(float)val.ttl);
         }
 
-        static void gdw(ref DynVal ctx, DynVal v)
+        static void Script_AddAttackIntentionSector_set_ttl(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddAttackIntentionSector)ctx.obj;
             val.ttl = (float)v.num;
             ctx.obj = val;
         }
 
-        static void gdx(ref DynVal v)
+        static void Script_SetLighting_New(ref DynVal v)
         {
             v.obj = new game.Script_SetLighting();
         }
 
-        static void gdy(DynVal ctx, ref DynVal v)
+        static void Script_SetLighting_get_value(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_SetLighting)ctx.obj;
             v.Set(val.value);
         }
 
-        static void gdz(ref DynVal ctx, DynVal v)
+        static void Script_SetLighting_set_value(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_SetLighting)ctx.obj;
             // Lighting value is narrowed to byte. Inputs outside 0 to 255 give an unspecified
@@ -657,18 +657,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gea(ref DynVal v)
+        static void Script_DateReached_New(ref DynVal v)
         {
             v.obj = new game.Script_DateReached();
         }
 
-        static void geb(DynVal ctx, ref DynVal v)
+        static void Script_DateReached_get_stamp(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_DateReached)ctx.obj;
             v.Set(val.stamp);
         }
 
-        static void gec(ref DynVal ctx, DynVal v)
+        static void Script_DateReached_set_stamp(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_DateReached)ctx.obj;
             // The stamp is truncated to uint, so it must be a non-negative whole number that fits
@@ -677,13 +677,13 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void ged(DynVal ctx, ref DynVal v)
+        static void Script_DateReached_get_universal(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_DateReached)ctx.obj;
             v.Set(val.universal);
         }
 
-        static void gee(ref DynVal ctx, DynVal v)
+        static void Script_DateReached_set_universal(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_DateReached)ctx.obj;
             // The universal flag is a byte narrowed from the script number. Only the byte value is
@@ -692,18 +692,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gef(ref DynVal v)
+        static void ConfPromoEvent_New(ref DynVal v)
         {
             v.obj = new game.ConfPromoEvent();
         }
 
-        static void geg(DynVal ctx, ref DynVal v)
+        static void ConfPromoEvent_get_tag(DynVal ctx, ref DynVal v)
         {
             var val = (game.ConfPromoEvent)ctx.obj;
             v.Set(val.tag);
         }
 
-        static void geh(ref DynVal ctx, DynVal v)
+        static void ConfPromoEvent_set_tag(ref DynVal ctx, DynVal v)
         {
             var val = (game.ConfPromoEvent)ctx.obj;
             // The tag is truncated to int. Remove commands match on this same int field, so both
@@ -712,12 +712,12 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gei(ref DynVal v)
+        static void Script_AddPromoEvent_New(ref DynVal v)
         {
             v.obj = new game.Script_AddPromoEvent();
         }
 
-        static void gej(DynVal ctx, ref DynVal v)
+        static void Script_AddPromoEvent_get_events(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_AddPromoEvent)ctx.obj;
             // The list is handed to the script by reference, not copied. Adding to or removing
@@ -726,7 +726,7 @@ namespace bhl
             v.obj = val.events;
         }
 
-        static void gek(ref DynVal ctx, DynVal v)
+        static void Script_AddPromoEvent_set_events(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_AddPromoEvent)ctx.obj;
             // Stores the script's list object itself, so later changes to that list are seen here
@@ -737,18 +737,18 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gel(ref DynVal v)
+        static void Script_RemovePromoEvent_New(ref DynVal v)
         {
             v.obj = new game.Script_RemovePromoEvent();
         }
 
-        static void gen(DynVal ctx, ref DynVal v)
+        static void Script_RemovePromoEvent_get_tag(DynVal ctx, ref DynVal v)
         {
             var val = (game.Script_RemovePromoEvent)ctx.obj;
             v.Set(val.tag);
         }
 
-        static void geo(ref DynVal ctx, DynVal v)
+        static void Script_RemovePromoEvent_set_tag(ref DynVal ctx, DynVal v)
         {
             var val = (game.Script_RemovePromoEvent)ctx.obj;
             // Truncated to int like ConfPromoEvent.tag, so script numbers with fractions map to
@@ -757,7 +757,7 @@ namespace bhl
             ctx.obj = val;
         }
 
-        static void gep(ref DynVal v)
+        static void Script_LimitIsReached_New(ref DynVal v)
         {
             v.obj = new game.Script_LimitIsReached();
         }
