@@ -64,7 +64,7 @@ namespace bhl {
 			klass = globs.define(new ClassBindSymbol("Script_KillVFX", amk = Script_KillVFX_New));
 			klass.define(new FieldSymbol("tag", globs.type("int"), aml = Script_KillVFX_get_tag, amm = Script_KillVFX_set_tag));
 			klass = globs.define(new ClassBindSymbol("Script_HasVFX", amn = Script_HasVFX_New));
-			klass.define(new FieldSymbol("tag", globs.type("int"), amo = Script_HasVFX_get_tag, amp = func0));
+			klass.define(new FieldSymbol("tag", globs.type("int"), amo = Script_HasVFX_get_tag, amp = Script_HasVFX_set_tag));
 		}
 	}
 }

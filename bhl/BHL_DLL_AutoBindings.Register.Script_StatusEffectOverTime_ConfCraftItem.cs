@@ -64,12 +64,12 @@ namespace bhl {
 			klass.define(new FieldSymbol("party", globs.type("EnumParty"), bqy = Script_PartyIs_get_party, bqz = Script_PartyIs_set_party));
 			klass = globs.define(new ClassBindSymbol("ConfCraftItem", bra = ConfCraftItem_new));
 			klass.define(new FieldSymbol("type", globs.type("EnumItemType"), brb = ConfCraftItem_get_type, brc = ConfCraftItem_set_type));
-			klass.define(new FieldSymbol("level", globs.type("int"), brd = ConfCraftItem_get_level, bre = GetC722));
-			klass.define(new FieldSymbol("equipment_slot", globs.type("EnumEquipmentSlot"), brf = GetC723, brg = GetC724));
-			klass.define(new FieldSymbol("quality", globs.type("EnumItemQuality"), brh = GetC725, bri = GetC726));
-			klass.define(new FieldSymbol("gem", globs.type("EnumSocketType"), brj = GetC727, brk = GetC728));
-			klass.define(new FieldSymbol("can_be_empty", globs.type("int"), brl = GetC729, brm = GetC730));
-			klass.define(new FieldSymbol("empty_ability_sockets", globs.type("int"), brn = GetC731, bro = GetC732));
+			klass.define(new FieldSymbol("level", globs.type("int"), brd = ConfCraftItem_get_level, bre = ConfCraftItem_set_level));
+			klass.define(new FieldSymbol("equipment_slot", globs.type("EnumEquipmentSlot"), brf = ConfCraftItem_get_equipment_slot, brg = ConfCraftItem_set_equipment_slot));
+			klass.define(new FieldSymbol("quality", globs.type("EnumItemQuality"), brh = ConfCraftItem_get_quality, bri = ConfCraftItem_set_quality));
+			klass.define(new FieldSymbol("gem", globs.type("EnumSocketType"), brj = ConfCraftItem_get_gem, brk = ConfCraftItem_set_gem));
+			klass.define(new FieldSymbol("can_be_empty", globs.type("int"), brl = ConfCraftItem_get_can_be_empty, brm = ConfCraftItem_set_can_be_empty));
+			klass.define(new FieldSymbol("empty_ability_sockets", globs.type("int"), brn = ConfCraftItem_get_empty_ability_sockets, bro = ConfCraftItem_set_empty_ability_sockets));
 		}
 	}
 }

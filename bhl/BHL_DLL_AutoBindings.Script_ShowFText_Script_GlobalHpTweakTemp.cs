@@ -8,496 +8,496 @@ using game;
 
 namespace bhl {
 public static partial class BHL_DLL_AutoBindings {
-    static void func0(ref DynVal ctx, DynVal v) {
+    static void Script_HasVFX_set_tag(ref DynVal ctx, DynVal v) {
         Script_HasVFX ctx_obj = (Script_HasVFX)ctx.obj;
         ctx_obj.tag = (UInt32)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func1(ref DynVal v) {
+    static void Script_ShowFText_New(ref DynVal v) {
         v.obj = new Script_ShowFText();
     }
-    static void func2(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_text(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set(ctx_obj.text);
     }
-    static void func3(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_text(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.text = v.str;
         ctx.obj = ctx_obj;
     }
-    static void func4(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_i18n_text(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set(ctx_obj.i18n_text);
     }
-    static void func5(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_i18n_text(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.i18n_text = v.str;
         ctx.obj = ctx_obj;
     }
-    static void func6(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_style(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set((object)ctx_obj.style);
     }
-    static void func7(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_style(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.style = (EnumFTextStyle)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func8(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_obj(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set(ctx_obj.obj);
     }
-    static void func9(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_obj(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.obj = v.str;
         ctx.obj = ctx_obj;
     }
-    static void func10(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_root(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set(ctx_obj.root);
     }
-    static void func11(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_root(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.root = v.str;
         ctx.obj = ctx_obj;
     }
-    static void func12(DynVal ctx, ref DynVal v) {
+    static void Script_ShowFText_get_offset(DynVal ctx, ref DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         v.Set((double)ctx_obj.offset);
     }
-    static void func13(ref DynVal ctx, DynVal v) {
+    static void Script_ShowFText_set_offset(ref DynVal ctx, DynVal v) {
         Script_ShowFText ctx_obj = (Script_ShowFText)ctx.obj;
         ctx_obj.offset = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func14(ref DynVal v) {
+    static void Script_MaterialParamSet_New(ref DynVal v) {
         v.obj = new Script_MaterialParamSet();
     }
-    static void func15(DynVal ctx, ref DynVal v) {
+    static void Script_MaterialParamSet_get_target(DynVal ctx, ref DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func16(ref DynVal ctx, DynVal v) {
+    static void Script_MaterialParamSet_set_target(ref DynVal ctx, DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func17(DynVal ctx, ref DynVal v) {
+    static void Script_MaterialParamSet_get_name(DynVal ctx, ref DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         v.Set(ctx_obj.name);
     }
-    static void func18(ref DynVal ctx, DynVal v) {
+    static void Script_MaterialParamSet_set_name(ref DynVal ctx, DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         ctx_obj.name = v.str;
         ctx.obj = ctx_obj;
     }
-    static void func19(DynVal ctx, ref DynVal v) {
+    static void Script_MaterialParamSet_get_value(DynVal ctx, ref DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func20(ref DynVal ctx, DynVal v) {
+    static void Script_MaterialParamSet_set_value(ref DynVal ctx, DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func21(DynVal ctx, ref DynVal v) {
+    static void Script_MaterialParamSet_get_idx(DynVal ctx, ref DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         v.Set(ctx_obj.idx);
     }
-    static void func22(ref DynVal ctx, DynVal v) {
+    static void Script_MaterialParamSet_set_idx(ref DynVal ctx, DynVal v) {
         Script_MaterialParamSet ctx_obj = (Script_MaterialParamSet)ctx.obj;
         ctx_obj.idx = (int)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func23(ref DynVal v) {
+    static void Script_AlphaSet_New(ref DynVal v) {
         v.obj = new Script_AlphaSet();
     }
-    static void func24(DynVal ctx, ref DynVal v) {
+    static void Script_AlphaSet_get_value(DynVal ctx, ref DynVal v) {
         Script_AlphaSet ctx_obj = (Script_AlphaSet)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func25(ref DynVal ctx, DynVal v) {
+    static void Script_AlphaSet_set_value(ref DynVal ctx, DynVal v) {
         Script_AlphaSet ctx_obj = (Script_AlphaSet)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func26(ref DynVal v) {
+    static void Script_ScaleSetTemp_New(ref DynVal v) {
         v.obj = new Script_ScaleSetTemp();
     }
-    static void func27(DynVal ctx, ref DynVal v) {
+    static void Script_ScaleSetTemp_get_value(DynVal ctx, ref DynVal v) {
         Script_ScaleSetTemp ctx_obj = (Script_ScaleSetTemp)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func28(ref DynVal ctx, DynVal v) {
+    static void Script_ScaleSetTemp_set_value(ref DynVal ctx, DynVal v) {
         Script_ScaleSetTemp ctx_obj = (Script_ScaleSetTemp)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func29(ref DynVal v) {
+    static void Script_ScaleSet_New(ref DynVal v) {
         v.obj = new Script_ScaleSet();
     }
-    static void func30(DynVal ctx, ref DynVal v) {
+    static void Script_ScaleSet_get_value(DynVal ctx, ref DynVal v) {
         Script_ScaleSet ctx_obj = (Script_ScaleSet)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func31(ref DynVal ctx, DynVal v) {
+    static void Script_ScaleSet_set_value(ref DynVal ctx, DynVal v) {
         Script_ScaleSet ctx_obj = (Script_ScaleSet)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func32(ref DynVal v) {
+    static void Script_ScaleTweenTemp_New(ref DynVal v) {
         v.obj = new Script_ScaleTweenTemp();
     }
-    static void func33(DynVal ctx, ref DynVal v) {
+    static void Script_ScaleTweenTemp_get_mult(DynVal ctx, ref DynVal v) {
         Script_ScaleTweenTemp ctx_obj = (Script_ScaleTweenTemp)ctx.obj;
         v.Set((double)ctx_obj.mult);
     }
-    static void func34(ref DynVal ctx, DynVal v) {
+    static void Script_ScaleTweenTemp_set_mult(ref DynVal ctx, DynVal v) {
         Script_ScaleTweenTemp ctx_obj = (Script_ScaleTweenTemp)ctx.obj;
         ctx_obj.mult = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func35(DynVal ctx, ref DynVal v) {
+    static void Script_ScaleTweenTemp_get_time_sec(DynVal ctx, ref DynVal v) {
         Script_ScaleTweenTemp ctx_obj = (Script_ScaleTweenTemp)ctx.obj;
         v.Set((double)ctx_obj.time_sec);
     }
-    static void func36(ref DynVal ctx, DynVal v) {
+    static void Script_ScaleTweenTemp_set_time_sec(ref DynVal ctx, DynVal v) {
         Script_ScaleTweenTemp ctx_obj = (Script_ScaleTweenTemp)ctx.obj;
         ctx_obj.time_sec = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func37(ref DynVal v) {
+    static void Script_ColorSetTemp_New(ref DynVal v) {
         v.obj = new Script_ColorSetTemp();
     }
-    static void func38(DynVal ctx, ref DynVal v) {
+    static void Script_ColorSetTemp_get_target(DynVal ctx, ref DynVal v) {
         Script_ColorSetTemp ctx_obj = (Script_ColorSetTemp)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func39(ref DynVal ctx, DynVal v) {
+    static void Script_ColorSetTemp_set_target(ref DynVal ctx, DynVal v) {
         Script_ColorSetTemp ctx_obj = (Script_ColorSetTemp)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func40(DynVal ctx, ref DynVal v) {
+    static void Script_ColorSetTemp_get_color(DynVal ctx, ref DynVal v) {
         Script_ColorSetTemp ctx_obj = (Script_ColorSetTemp)ctx.obj;
         Encode_ConfColor(ctx_obj.color, out v);
     }
-    static void func41(ref DynVal ctx, DynVal v) {
+    static void Script_ColorSetTemp_set_color(ref DynVal ctx, DynVal v) {
         Script_ColorSetTemp ctx_obj = (Script_ColorSetTemp)ctx.obj;
         ConfColor val;
         Decode_ConfColor(v, out val);
         ctx_obj.color = val;
         ctx.obj = ctx_obj;
     }
-    static void func42(ref DynVal v) {
+    static void Script_RimColorSetTemp_New(ref DynVal v) {
         v.obj = new Script_RimColorSetTemp();
     }
-    static void func43(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSetTemp_get_target(DynVal ctx, ref DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func44(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSetTemp_set_target(ref DynVal ctx, DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func45(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSetTemp_get_color(DynVal ctx, ref DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         Encode_ConfColor(ctx_obj.color, out v);
     }
-    static void func46(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSetTemp_set_color(ref DynVal ctx, DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         ConfColor val;
         Decode_ConfColor(v, out val);
         ctx_obj.color = val;
         ctx.obj = ctx_obj;
     }
-    static void func47(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSetTemp_get_power(DynVal ctx, ref DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         v.Set((double)ctx_obj.power);
     }
-    static void func48(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSetTemp_set_power(ref DynVal ctx, DynVal v) {
         Script_RimColorSetTemp ctx_obj = (Script_RimColorSetTemp)ctx.obj;
         ctx_obj.power = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func49(ref DynVal v) {
+    static void Script_RimColorSet_New(ref DynVal v) {
         v.obj = new Script_RimColorSet();
     }
-    static void func50(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSet_get_target(DynVal ctx, ref DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func51(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSet_set_target(ref DynVal ctx, DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func52(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSet_get_color(DynVal ctx, ref DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         Encode_ConfColor(ctx_obj.color, out v);
     }
-    static void func53(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSet_set_color(ref DynVal ctx, DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         ConfColor val;
         Decode_ConfColor(v, out val);
         ctx_obj.color = val;
         ctx.obj = ctx_obj;
     }
-    static void func54(DynVal ctx, ref DynVal v) {
+    static void Script_RimColorSet_get_power(DynVal ctx, ref DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         v.Set((double)ctx_obj.power);
     }
-    static void func55(ref DynVal ctx, DynVal v) {
+    static void Script_RimColorSet_set_power(ref DynVal ctx, DynVal v) {
         Script_RimColorSet ctx_obj = (Script_RimColorSet)ctx.obj;
         ctx_obj.power = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func56(ref DynVal v) {
+    static void Script_OutlineColorSetTemp_New(ref DynVal v) {
         v.obj = new Script_OutlineColorSetTemp();
     }
-    static void func57(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSetTemp_get_target(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func58(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSetTemp_set_target(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func59(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSetTemp_get_color(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         Encode_ConfColor(ctx_obj.color, out v);
     }
-    static void func60(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSetTemp_set_color(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         ConfColor val;
         Decode_ConfColor(v, out val);
         ctx_obj.color = val;
         ctx.obj = ctx_obj;
     }
-    static void func61(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSetTemp_get_width(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         v.Set((double)ctx_obj.width);
     }
-    static void func62(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSetTemp_set_width(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSetTemp ctx_obj = (Script_OutlineColorSetTemp)ctx.obj;
         ctx_obj.width = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func63(ref DynVal v) {
+    static void Script_OutlineColorSet_New(ref DynVal v) {
         v.obj = new Script_OutlineColorSet();
     }
-    static void func64(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSet_get_target(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         Encode_ConfTarget(ctx_obj.target, out v);
     }
-    static void func65(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSet_set_target(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         ConfTarget val;
         Decode_ConfTarget(v, out val);
         ctx_obj.target = val;
         ctx.obj = ctx_obj;
     }
-    static void func66(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSet_get_color(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         Encode_ConfColor(ctx_obj.color, out v);
     }
-    static void func67(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSet_set_color(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         ConfColor val;
         Decode_ConfColor(v, out val);
         ctx_obj.color = val;
         ctx.obj = ctx_obj;
     }
-    static void func68(DynVal ctx, ref DynVal v) {
+    static void Script_OutlineColorSet_get_width(DynVal ctx, ref DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         v.Set((double)ctx_obj.width);
     }
-    static void func69(ref DynVal ctx, DynVal v) {
+    static void Script_OutlineColorSet_set_width(ref DynVal ctx, DynVal v) {
         Script_OutlineColorSet ctx_obj = (Script_OutlineColorSet)ctx.obj;
         ctx_obj.width = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func70(ref DynVal v) {
+    static void Script_CritChanceTweakGuard_New(ref DynVal v) {
         v.obj = new Script_CritChanceTweakGuard();
     }
-    static void func71(DynVal ctx, ref DynVal v) {
+    static void Script_CritChanceTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_CritChanceTweakGuard ctx_obj = (Script_CritChanceTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func72(ref DynVal ctx, DynVal v) {
+    static void Script_CritChanceTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_CritChanceTweakGuard ctx_obj = (Script_CritChanceTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func73(DynVal ctx, ref DynVal v) {
+    static void Script_CritChanceTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_CritChanceTweakGuard ctx_obj = (Script_CritChanceTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func74(ref DynVal ctx, DynVal v) {
+    static void Script_CritChanceTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_CritChanceTweakGuard ctx_obj = (Script_CritChanceTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func75(ref DynVal v) {
+    static void Script_MissChanceTweakGuard_New(ref DynVal v) {
         v.obj = new Script_MissChanceTweakGuard();
     }
-    static void func76(DynVal ctx, ref DynVal v) {
+    static void Script_MissChanceTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_MissChanceTweakGuard ctx_obj = (Script_MissChanceTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func77(ref DynVal ctx, DynVal v) {
+    static void Script_MissChanceTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_MissChanceTweakGuard ctx_obj = (Script_MissChanceTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func78(DynVal ctx, ref DynVal v) {
+    static void Script_MissChanceTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_MissChanceTweakGuard ctx_obj = (Script_MissChanceTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func79(ref DynVal ctx, DynVal v) {
+    static void Script_MissChanceTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_MissChanceTweakGuard ctx_obj = (Script_MissChanceTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func80(ref DynVal v) {
+    static void Script_SpeedTweakGuard_New(ref DynVal v) {
         v.obj = new Script_SpeedTweakGuard();
     }
-    static void func81(DynVal ctx, ref DynVal v) {
+    static void Script_SpeedTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_SpeedTweakGuard ctx_obj = (Script_SpeedTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func82(ref DynVal ctx, DynVal v) {
+    static void Script_SpeedTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_SpeedTweakGuard ctx_obj = (Script_SpeedTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func83(DynVal ctx, ref DynVal v) {
+    static void Script_SpeedTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_SpeedTweakGuard ctx_obj = (Script_SpeedTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func84(ref DynVal ctx, DynVal v) {
+    static void Script_SpeedTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_SpeedTweakGuard ctx_obj = (Script_SpeedTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func85(ref DynVal v) {
+    static void Script_HealGuard_New(ref DynVal v) {
         v.obj = new Script_HealGuard();
     }
-    static void func86(DynVal ctx, ref DynVal v) {
+    static void Script_HealGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_HealGuard ctx_obj = (Script_HealGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func87(ref DynVal ctx, DynVal v) {
+    static void Script_HealGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_HealGuard ctx_obj = (Script_HealGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func88(DynVal ctx, ref DynVal v) {
+    static void Script_HealGuard_get_freq_per_sec(DynVal ctx, ref DynVal v) {
         Script_HealGuard ctx_obj = (Script_HealGuard)ctx.obj;
         v.Set((double)ctx_obj.freq_per_sec);
     }
-    static void func89(ref DynVal ctx, DynVal v) {
+    static void Script_HealGuard_set_freq_per_sec(ref DynVal ctx, DynVal v) {
         Script_HealGuard ctx_obj = (Script_HealGuard)ctx.obj;
         ctx_obj.freq_per_sec = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func90(ref DynVal v) {
+    static void Script_MoveSpeedTweakGuard_New(ref DynVal v) {
         v.obj = new Script_MoveSpeedTweakGuard();
     }
-    static void func91(DynVal ctx, ref DynVal v) {
+    static void Script_MoveSpeedTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_MoveSpeedTweakGuard ctx_obj = (Script_MoveSpeedTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func92(ref DynVal ctx, DynVal v) {
+    static void Script_MoveSpeedTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_MoveSpeedTweakGuard ctx_obj = (Script_MoveSpeedTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func93(DynVal ctx, ref DynVal v) {
+    static void Script_MoveSpeedTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_MoveSpeedTweakGuard ctx_obj = (Script_MoveSpeedTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func94(ref DynVal ctx, DynVal v) {
+    static void Script_MoveSpeedTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_MoveSpeedTweakGuard ctx_obj = (Script_MoveSpeedTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func95(ref DynVal v) {
+    static void Script_AttackTweakGuard_New(ref DynVal v) {
         v.obj = new Script_AttackTweakGuard();
     }
-    static void func96(DynVal ctx, ref DynVal v) {
+    static void Script_AttackTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_AttackTweakGuard ctx_obj = (Script_AttackTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func97(ref DynVal ctx, DynVal v) {
+    static void Script_AttackTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_AttackTweakGuard ctx_obj = (Script_AttackTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func98(DynVal ctx, ref DynVal v) {
+    static void Script_AttackTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_AttackTweakGuard ctx_obj = (Script_AttackTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func99(ref DynVal ctx, DynVal v) {
+    static void Script_AttackTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_AttackTweakGuard ctx_obj = (Script_AttackTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func100(ref DynVal v) {
+    static void Script_DefenseTweakGuard_New(ref DynVal v) {
         v.obj = new Script_DefenseTweakGuard();
     }
-    static void func101(DynVal ctx, ref DynVal v) {
+    static void Script_DefenseTweakGuard_get_value(DynVal ctx, ref DynVal v) {
         Script_DefenseTweakGuard ctx_obj = (Script_DefenseTweakGuard)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func102(ref DynVal ctx, DynVal v) {
+    static void Script_DefenseTweakGuard_set_value(ref DynVal ctx, DynVal v) {
         Script_DefenseTweakGuard ctx_obj = (Script_DefenseTweakGuard)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func103(DynVal ctx, ref DynVal v) {
+    static void Script_DefenseTweakGuard_get_persistent(DynVal ctx, ref DynVal v) {
         Script_DefenseTweakGuard ctx_obj = (Script_DefenseTweakGuard)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func104(ref DynVal ctx, DynVal v) {
+    static void Script_DefenseTweakGuard_set_persistent(ref DynVal ctx, DynVal v) {
         Script_DefenseTweakGuard ctx_obj = (Script_DefenseTweakGuard)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func105(ref DynVal v) {
+    static void Script_HpTweakTemp_New(ref DynVal v) {
         v.obj = new Script_HpTweakTemp();
     }
-    static void func106(DynVal ctx, ref DynVal v) {
+    static void Script_HpTweakTemp_get_value(DynVal ctx, ref DynVal v) {
         Script_HpTweakTemp ctx_obj = (Script_HpTweakTemp)ctx.obj;
         v.Set((double)ctx_obj.value);
     }
-    static void func107(ref DynVal ctx, DynVal v) {
+    static void Script_HpTweakTemp_set_value(ref DynVal ctx, DynVal v) {
         Script_HpTweakTemp ctx_obj = (Script_HpTweakTemp)ctx.obj;
         ctx_obj.value = (float)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func108(DynVal ctx, ref DynVal v) {
+    static void Script_HpTweakTemp_get_persistent(DynVal ctx, ref DynVal v) {
         Script_HpTweakTemp ctx_obj = (Script_HpTweakTemp)ctx.obj;
         v.Set((int)ctx_obj.persistent);
     }
-    static void func109(ref DynVal ctx, DynVal v) {
+    static void Script_HpTweakTemp_set_persistent(ref DynVal ctx, DynVal v) {
         Script_HpTweakTemp ctx_obj = (Script_HpTweakTemp)ctx.obj;
         ctx_obj.persistent = (byte)v.num;
         ctx.obj = ctx_obj;
     }
-    static void func110(ref DynVal v) {
+    static void Script_GlobalHpTweakTemp_New(ref DynVal v) {
         v.obj = new Script_GlobalHpTweakTemp();
     }
 };
