@@ -12,7 +12,7 @@ namespace bhl
         /// Each binding casts the node to one concrete type, so it must only be registered for that
         /// node type; any other node throws InvalidCastException on the cast.
         /// </summary>
-        private static void fcp(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_CopyPartyGuard_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_CopyPartyGuard)n).conf;
             // The conf object itself is handed to the script, not a copy, so script writes go
@@ -27,77 +27,77 @@ namespace bhl
         /// Same pattern as above: publish the node's conf to the script value, then clear it only
         /// when asked.
         /// </summary>
-        private static void fcr(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_WaitUnitAttack_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_WaitUnitAttack)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fcu(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_WaitUnitWeaponAttack_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_WaitUnitWeaponAttack)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fcw(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetQuiverParams_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetQuiverParams)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fcy(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetFocusParams_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetFocusParams)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fda(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetUnitMagicShield_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetUnitMagicShield)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdc(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_SetUnitMagicShield_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_SetUnitMagicShield)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fde(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_SetUnitMagicShieldDamageAbsorption_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_SetUnitMagicShieldDamageAbsorption)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdg(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_DisableInventory_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_DisableInventory)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdi(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_DisableUnitHealing_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_DisableUnitHealing)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdk(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_AddBoosterIcon_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_AddBoosterIcon)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdm(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_AddBoosterIconTemp_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_AddBoosterIconTemp)n).conf;
             v.obj = x;
@@ -108,84 +108,84 @@ namespace bhl
         /// Update, remove and blink each bind a different node type, so their confs stay separate
         /// even though all of them deal with booster icons.
         /// </summary>
-        private static void fdo(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_UpdateBoosterIcon_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_UpdateBoosterIcon)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdq(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_RemoveBoosterIcon_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_RemoveBoosterIcon)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fds(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_BlinkBoosterIcon_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_BlinkBoosterIcon)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdu(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetBoosterStack_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetBoosterStack)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdw(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_WaitKill_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_WaitKill)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fdy(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetLastKilledUnitHP_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetLastKilledUnitHP)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fea(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetQuiverProtoId_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetQuiverProtoId)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fec(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetFocusProtoId_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetFocusProtoId)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fee(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetUnitHPPercent_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetUnitHPPercent)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void feg(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_SetUnitHPPercent_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_SetUnitHPPercent)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fei(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_IsUnitProtoEqual_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_IsUnitProtoEqual)n).conf;
             v.obj = x;
             if (reset) x.reset();
         }
         
-        private static void fek(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void Node_Script_GetGuildBossParams_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = ((Node_Script_GetGuildBossParams)n).conf;
             v.obj = x;
@@ -197,30 +197,30 @@ namespace bhl
         /// </summary>
         static partial void RegisterConfigGetters(System.Collections.Generic.Dictionary<Type, Interpreter.ConfigGetter> getters)
         {
-            getters[typeof(Node_Script_CopyPartyGuard)] = fcp;
-            getters[typeof(Node_Script_WaitUnitAttack)] = fcr;
-            getters[typeof(Node_Script_WaitUnitWeaponAttack)] = fcu;
-            getters[typeof(Node_Script_GetQuiverParams)] = fcw;
-            getters[typeof(Node_Script_GetFocusParams)] = fcy;
-            getters[typeof(Node_Script_GetUnitMagicShield)] = fda;
-            getters[typeof(Node_Script_SetUnitMagicShield)] = fdc;
-            getters[typeof(Node_Script_SetUnitMagicShieldDamageAbsorption)] = fde;
-            getters[typeof(Node_Script_DisableInventory)] = fdg;
-            getters[typeof(Node_Script_DisableUnitHealing)] = fdi;
-            getters[typeof(Node_Script_AddBoosterIcon)] = fdk;
-            getters[typeof(Node_Script_AddBoosterIconTemp)] = fdm;
-            getters[typeof(Node_Script_UpdateBoosterIcon)] = fdo;
-            getters[typeof(Node_Script_RemoveBoosterIcon)] = fdq;
-            getters[typeof(Node_Script_BlinkBoosterIcon)] = fds;
-            getters[typeof(Node_Script_GetBoosterStack)] = fdu;
-            getters[typeof(Node_Script_WaitKill)] = fdw;
-            getters[typeof(Node_Script_GetLastKilledUnitHP)] = fdy;
-            getters[typeof(Node_Script_GetQuiverProtoId)] = fea;
-            getters[typeof(Node_Script_GetFocusProtoId)] = fec;
-            getters[typeof(Node_Script_GetUnitHPPercent)] = fee;
-            getters[typeof(Node_Script_SetUnitHPPercent)] = feg;
-            getters[typeof(Node_Script_IsUnitProtoEqual)] = fei;
-            getters[typeof(Node_Script_GetGuildBossParams)] = fek;
+            getters[typeof(Node_Script_CopyPartyGuard)] = Node_Script_CopyPartyGuard_ConfigGetter;
+            getters[typeof(Node_Script_WaitUnitAttack)] = Node_Script_WaitUnitAttack_ConfigGetter;
+            getters[typeof(Node_Script_WaitUnitWeaponAttack)] = Node_Script_WaitUnitWeaponAttack_ConfigGetter;
+            getters[typeof(Node_Script_GetQuiverParams)] = Node_Script_GetQuiverParams_ConfigGetter;
+            getters[typeof(Node_Script_GetFocusParams)] = Node_Script_GetFocusParams_ConfigGetter;
+            getters[typeof(Node_Script_GetUnitMagicShield)] = Node_Script_GetUnitMagicShield_ConfigGetter;
+            getters[typeof(Node_Script_SetUnitMagicShield)] = Node_Script_SetUnitMagicShield_ConfigGetter;
+            getters[typeof(Node_Script_SetUnitMagicShieldDamageAbsorption)] = Node_Script_SetUnitMagicShieldDamageAbsorption_ConfigGetter;
+            getters[typeof(Node_Script_DisableInventory)] = Node_Script_DisableInventory_ConfigGetter;
+            getters[typeof(Node_Script_DisableUnitHealing)] = Node_Script_DisableUnitHealing_ConfigGetter;
+            getters[typeof(Node_Script_AddBoosterIcon)] = Node_Script_AddBoosterIcon_ConfigGetter;
+            getters[typeof(Node_Script_AddBoosterIconTemp)] = Node_Script_AddBoosterIconTemp_ConfigGetter;
+            getters[typeof(Node_Script_UpdateBoosterIcon)] = Node_Script_UpdateBoosterIcon_ConfigGetter;
+            getters[typeof(Node_Script_RemoveBoosterIcon)] = Node_Script_RemoveBoosterIcon_ConfigGetter;
+            getters[typeof(Node_Script_BlinkBoosterIcon)] = Node_Script_BlinkBoosterIcon_ConfigGetter;
+            getters[typeof(Node_Script_GetBoosterStack)] = Node_Script_GetBoosterStack_ConfigGetter;
+            getters[typeof(Node_Script_WaitKill)] = Node_Script_WaitKill_ConfigGetter;
+            getters[typeof(Node_Script_GetLastKilledUnitHP)] = Node_Script_GetLastKilledUnitHP_ConfigGetter;
+            getters[typeof(Node_Script_GetQuiverProtoId)] = Node_Script_GetQuiverProtoId_ConfigGetter;
+            getters[typeof(Node_Script_GetFocusProtoId)] = Node_Script_GetFocusProtoId_ConfigGetter;
+            getters[typeof(Node_Script_GetUnitHPPercent)] = Node_Script_GetUnitHPPercent_ConfigGetter;
+            getters[typeof(Node_Script_SetUnitHPPercent)] = Node_Script_SetUnitHPPercent_ConfigGetter;
+            getters[typeof(Node_Script_IsUnitProtoEqual)] = Node_Script_IsUnitProtoEqual_ConfigGetter;
+            getters[typeof(Node_Script_GetGuildBossParams)] = Node_Script_GetGuildBossParams_ConfigGetter;
         }
     } // end of class BHL_AutoBindings
 } // end of namespace bhl

@@ -989,7 +989,7 @@ namespace bhl {
         /// Unlike the others, this one looks up "conf" and "reset" by name at run time, so it works
         /// for any node that has such a field, without a cast.
         /// </summary>
-        private static void fel(BehaviorTreeNode n, ref DynVal v, bool reset)
+        private static void AnyNode_ConfigGetter(BehaviorTreeNode n, ref DynVal v, bool reset)
         {
             var x = GetField(n, "conf");
             // The field value is read from this node instance, so every node gets its own conf.
@@ -1034,7 +1034,7 @@ namespace bhl {
                 };
                 Interpreter.ConfigGetter getter;
                 if(!getters.TryGetValue(type, out getter))
-                    getter = fel;
+                    getter = AnyNode_ConfigGetter;
                 globs.define(new ConfNodeSymbol(conf_type.Name.Substring("Script_".Length), globs.type(conf_type.Name), creator, getter));
             }
         }
