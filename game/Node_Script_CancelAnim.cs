@@ -11,14 +11,14 @@ public class Node_Script_CancelAnim : ScriptNode<Script_CancelAnim> {
 public Node_Script_CancelAnim() : base() {}
 public override void init(object agent) {
             Animator animator = agent.AsComponent<Animator>();
-            AI component = agent.AsComponent<AI>();
+            AI ai = agent.AsComponent<AI>();
             // The trigger is cleared first so it does not start the animation again after the
             // cancel.
-            if (component.current_animation_trigger.Length > 0) {
-                if (animator.GetBool(component.current_animation_trigger)) {
-                    animator.SetBool(component.current_animation_trigger, false);
+            if (ai.current_animation_trigger.Length > 0) {
+                if (animator.GetBool(ai.current_animation_trigger)) {
+                    animator.SetBool(ai.current_animation_trigger, false);
                 }
-                component.current_animation_trigger = string.Empty;
+                ai.current_animation_trigger = string.Empty;
             }
             animator.SetTrigger("Cancel");
         }

@@ -12,13 +12,13 @@ namespace game
         {
             var u = agent.AsComponent<Unit>();
 
-            var obj = TargetUtils.Resolve(conf.target, u.gameObject);
-            if (obj == null)
+            var target = TargetUtils.Resolve(conf.target, u.gameObject);
+            if (target == null)
             {
                 return BHS.FAILURE;
             }
 
-            var unit = obj.AsComponent<Unit>();
+            var unit = target.AsComponent<Unit>();
             var cu = unit.combat;
 
             if (cu.weapon.GetAttackType() != conf.type)

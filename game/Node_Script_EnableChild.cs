@@ -10,18 +10,18 @@ namespace game {
 public class Node_Script_EnableChild : ScriptNode<Script_EnableChild> {
 public Node_Script_EnableChild() : base() {}
 public override bhl.BHS execute(object agent) {
-            GameObject gameObject = TargetUtils.Resolve(conf.target, agent as GameObject);
+            GameObject target = TargetUtils.Resolve(conf.target, agent as GameObject);
             GameObject child = null;
             if (conf.path.Equals("/")) {
-                child = gameObject;
+                child = target;
             }
             else if (conf.recurse == 1) {
                 // With recurse set, the name is searched through all descendants, not only direct
                 // children.
-                child = gameObject.GetChildRecursive(conf.path);
+                child = target.GetChildRecursive(conf.path);
             }
             else {
-                child = gameObject.GetChild(conf.path);
+                child = target.GetChild(conf.path);
             }
             var enabled = conf.enable == 1;
             if (enabled) {

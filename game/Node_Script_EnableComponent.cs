@@ -10,13 +10,13 @@ namespace game {
 public class Node_Script_EnableComponent : ScriptNode<Script_EnableComponent> {
 public Node_Script_EnableComponent() : base() {}
 public override bhl.BHS execute(object agent) {
-            GameObject gameObject = TargetUtils.Resolve(conf.target, agent as GameObject);
+            GameObject target = TargetUtils.Resolve(conf.target, agent as GameObject);
             var enabled = conf.enable == 1;
             // An empty path means the component is looked up on the resolved target itself.
             if (conf.path.Length > 0) {
-                gameObject = gameObject.FindChild(conf.path);
+                target = target.FindChild(conf.path);
             }
-            Component component = gameObject.GetComponent(conf.name);
+            Component component = target.GetComponent(conf.name);
             if ((component as Behaviour) != null) {
                 (component as Behaviour).enabled = enabled;
             }

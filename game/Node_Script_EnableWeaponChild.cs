@@ -11,22 +11,22 @@ public class Node_Script_EnableWeaponChild : ScriptNode<Script_EnableWeaponChild
 public Node_Script_EnableWeaponChild() : base() {}
 public override bhl.BHS execute(object agent) {
             Equipment equipment = agent.AsComponent<Equipment>();
-            EquipmentSlot equipmentSlot = ((conf.is_shield != 0) ? equipment.GetShieldSlot() : equipment.GetWeaponSlot());
-            if (equipmentSlot == null) {
+            EquipmentSlot slot = ((conf.is_shield != 0) ? equipment.GetShieldSlot() : equipment.GetWeaponSlot());
+            if (slot == null) {
                 return bhl.BHS.SUCCESS;
             }
-            GameObject gameObject = equipmentSlot.obj.FindChild(conf.path);
-            if (gameObject == null) {
+            GameObject child = slot.obj.FindChild(conf.path);
+            if (child == null) {
                 return bhl.BHS.SUCCESS;
             }
             if (conf.enable == 1) {
                 // Particles are cleared before activation so stale particles do not reappear.
-                gameObject.ForeachComponentR<ParticleSystem>(delegate(Component c) {
+                child.ForeachComponentR<ParticleSystem>(delegate(Component c) {
                     var particles = c as ParticleSystem;
                     particles.Clear();
                 });
             }
-            gameObject.SetActive(conf.enable == 1);
+            child.SetActive(conf.enable == 1);
             return bhl.BHS.SUCCESS;
         }
 }

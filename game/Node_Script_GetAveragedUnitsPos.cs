@@ -24,8 +24,8 @@ namespace game
                 return BHS.FAILURE;
             }
 
-            var average_pos = Vector3.zero;
-            int num = 0;
+            var pos_sum = Vector3.zero;
+            int unit_count = 0;
             var cam = G.self.wcamera;
 
             var units_list = ScriptUtils.GetUnitsByMatcher(self, conf.matcher);
@@ -44,20 +44,19 @@ namespace game
                     continue;
                 }
 
-                average_pos += unit_to_cast.transform.position;
-                num++;
+                pos_sum += unit_to_cast.transform.position;
+                unit_count++;
             }
 
             // Fails when the filters leave no unit, which also avoids dividing by zero.
-            if (num == 0)
+            if (unit_count == 0)
             {
                 return BHS.FAILURE;
             }
 
-            var last = average_pos / num;
-            var new_last = MakePosReachable(self, last);
+            var average_pos = pos_sum / unit_count;
 
-            self.memory.Set(conf.var, new_last);
+            self.memory.Set(conf.var, MakePosReachable(self, average_pos));
 
             return BHS.SUCCESS;
         }

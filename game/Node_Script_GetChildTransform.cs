@@ -11,13 +11,13 @@ namespace game {
 public class Node_Script_GetChildTransform : ScriptNode<Script_GetChildTransform> {
 public Node_Script_GetChildTransform() : base() {}
 public override bhl.BHS execute(object agent) {
-            GameObject gameObject = TargetUtils.Resolve(conf.target, agent as GameObject);
+            GameObject target = TargetUtils.Resolve(conf.target, agent as GameObject);
             GameObject child = null;
             if (conf.recurse == 1) {
-                child = gameObject.GetChildRecursive(conf.path);
+                child = target.GetChildRecursive(conf.path);
             }
             else {
-                child = gameObject.GetChild(conf.path);
+                child = target.GetChild(conf.path);
             }
             Memory memory = agent.AsComponent<Memory>();
             if (!conf.var_pos.IsEmpty()) {

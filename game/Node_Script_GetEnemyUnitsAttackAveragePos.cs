@@ -14,7 +14,7 @@ namespace game
         {
             var unit = agent.AsComponent<Unit>();
             var average_pos = Vector3.zero;
-            int num = 0;
+            int enemy_count = 0;
             Unit first_enemy_unit = null;
             for (int i = 0; i < G.self.units.Count; i++)
             {
@@ -31,20 +31,20 @@ namespace game
                 }
                 
                 average_pos += unit_to_cast.transform.position;
-                num++;
+                enemy_count++;
             }
             // With no suitable enemy on screen the node fails and leaves memory unchanged.
-            if (num == 0)
+            if (enemy_count == 0)
             {
                 return BHS.FAILURE;
             }
             // For example, enemies at x=0 and x=10 give x=5, which may sit between them and out of
             // reach of both.
-            average_pos /= num;
+            average_pos /= enemy_count;
             // adjust to NavGrid to avoid don't walkable areas (in fact, without this we don't attack if found any enemies)
             average_pos = G.self.astar.GetNearest(average_pos).node.position;
-            // num is already known to be above zero here, so only the damage test decides.
-            if (num > 0 && !IsAnyEnemyUnitDamaged(average_pos, unit))
+            // enemy_count is already known to be above zero here, so only the damage test decides.
+            if (enemy_count > 0 && !IsAnyEnemyUnitDamaged(average_pos, unit))
             {
                 // try to choose random
                 average_pos = GetRandomEnemyUnitPosition(unit, first_enemy_unit);

@@ -9,8 +9,8 @@ namespace game {
 public class Node_Script_MarkNonTarget : ScriptNode<Script_MarkNonTarget> {
 public Node_Script_MarkNonTarget() : base() {}
 public override void init(object agent) {
-            Unit component = agent.AsComponent<Unit>();
-            component.MarkCanBeTarget(conf.set == 1, true);
+            Unit unit = agent.AsComponent<Unit>();
+            unit.MarkCanBeTarget(conf.set == 1, true);
         }
 }
 }

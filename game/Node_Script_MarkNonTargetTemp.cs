@@ -10,12 +10,12 @@ namespace game {
 public class Node_Script_MarkNonTargetTemp : ScriptNode<Script_MarkNonTargetTemp> {
 public Node_Script_MarkNonTargetTemp() : base() {}
 public override void init(object agent) {
-            Unit component = agent.AsComponent<Unit>();
-            component.IncNonTargetStack();
+            Unit unit = agent.AsComponent<Unit>();
+            unit.IncNonTargetStack();
         }
 public override void defer(object agent) {
-            Unit component = agent.AsComponent<Unit>();
-            component.DecNonTargetStack();
+            Unit unit = agent.AsComponent<Unit>();
+            unit.DecNonTargetStack();
         }
 }
 }

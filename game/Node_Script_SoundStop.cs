@@ -9,9 +9,9 @@ namespace game {
 public class Node_Script_SoundStop : ScriptNode<Script_SoundStop> {
 public Node_Script_SoundStop() : base() {}
 public override bhl.BHS execute(object agent) {
-            GameObject gameObject = SoundUtils.ResolveSource(conf.source, agent);
-            if (gameObject != null) {
-                Sound.Stop(gameObject, conf.sound);
+            GameObject source = SoundUtils.ResolveSource(conf.source, agent);
+            if (source != null) {
+                Sound.Stop(source, conf.sound);
             }
             return bhl.BHS.SUCCESS;
         }

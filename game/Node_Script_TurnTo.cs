@@ -16,14 +16,14 @@ WeakRef<Unit> wsubj = new WeakRef<Unit>(null);
 
         public Node_Script_TurnTo() : base() {}
 public override void init(object agent) {
-            GameObject gameObject = TargetUtils.Resolve(conf.subject, agent as GameObject);
-            Unit component = gameObject.GetComponent<Unit>();
+            GameObject subject = TargetUtils.Resolve(conf.subject, agent as GameObject);
+            Unit unit = subject.GetComponent<Unit>();
             // The turn layer starts at weight 0 and returns to 0 on deinit, so turning blends only
             // while rotating.
-            if (component.proto.turn_layer != -1) {
-                component.anim.SetLayerWeight(component.proto.turn_layer, 0f);
+            if (unit.proto.turn_layer != -1) {
+                unit.anim.SetLayerWeight(unit.proto.turn_layer, 0f);
             }
-            wsubj.ptr = component;
+            wsubj.ptr = unit;
         }
 public override void deinit(object agent) {
             Unit ptr = wsubj.ptr;

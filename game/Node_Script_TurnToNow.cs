@@ -10,17 +10,16 @@ namespace game {
 public class Node_Script_TurnToNow : ScriptNode<Script_TurnToNow> {
 public Node_Script_TurnToNow() : base() {}
 public override bhl.BHS execute(object agent) {
-            Transform component = agent.AsComponent<Transform>();
+            Transform tf = agent.AsComponent<Transform>();
             if ((int)conf.pos.type != -1) {
                 Vector3 outPos = Vector3.zero;
                 if (!PosUtils.TryApply(conf.pos, agent.AsComponent<Transform>(), ref outPos)) {
                     return bhl.BHS.SUCCESS;
                 }
-                component.TurnTo(outPos);
+                tf.TurnTo(outPos);
             }
             else if ((int)conf.rot.type != -1) {
-                Quaternion rotation = RotationUtils.Apply(conf.rot, component);
-                component.rotation = rotation;
+                tf.rotation = RotationUtils.Apply(conf.rot, tf);
             }
             return bhl.BHS.SUCCESS;
         }

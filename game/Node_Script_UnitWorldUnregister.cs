@@ -9,8 +9,8 @@ namespace game {
 public class Node_Script_UnitWorldUnregister : ScriptNode<Script_UnitWorldUnregister> {
 public Node_Script_UnitWorldUnregister() : base() {}
 public override void init(object agent) {
-            Unit component = agent.AsComponent<Unit>();
-            component.RegisterInWorld(false);
+            Unit unit = agent.AsComponent<Unit>();
+            unit.RegisterInWorld(false);
         }
 }
 }
