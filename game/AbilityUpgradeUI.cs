@@ -781,9 +781,9 @@ namespace game
 		void SetLevel(GameObject src, InventoryItem item)
 		{
 			src.GetChild("rating_star_bgr").SetActive(item.level > 0);
-			GameObject val = src.GetChild("txt_upgrade_level");
-			val.SetActive(item.level > 0);
-			val.SetText("" + item.level);
+			GameObject level_label = src.GetChild("txt_upgrade_level");
+			level_label.SetActive(item.level > 0);
+			level_label.SetText("" + item.level);
 		}
 
 #if USE_MANA_IN_UPGRADE

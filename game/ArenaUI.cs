@@ -518,9 +518,9 @@ namespace game
             this.league_info = tab.GetChild("league_board_tab");
             
             GameObject top_bgr = this.league_top.GetChild("league_info");
-            string text = this.in_league ?
+            string league_title = this.in_league ?
                 L.T("{0} league", current_league.name_title) : L.T("Not in a league");
-            top_bgr.ChildText("txt_league", text);
+            top_bgr.ChildText("txt_league", league_title);
             top_bgr.ChildText("txt_trophies", PvpArena.pvp_rating.ToString());
 
             top_bgr.ChildText("txt_weekly_bonus", L.T("League Reward"));
@@ -587,9 +587,9 @@ namespace game
         void FillLog()
         {
             GameObject tab = this.GetChild("revenge_tab");
-            GameObject list = tab.GetChild("scroll_view_list");
-            list.GetComponent<UIPanel>().depth = UI.depth_counter - 1;
-            GameObject grid = list.GetChild("grid");
+            GameObject scroll_view = tab.GetChild("scroll_view_list");
+            scroll_view.GetComponent<UIPanel>().depth = UI.depth_counter - 1;
+            GameObject grid = scroll_view.GetChild("grid");
 
             GameObject tpl = grid.GetChild("string");
 
@@ -1511,9 +1511,9 @@ namespace game
                 break;
             }
 
-            var text = finfo.is_me ? UIExtensions.Unescape(G.self.player.name) : UIExtensions.Unescape(finfo.name);
-            text = MultiManager.ReplaceAll(text, ManagerMask.BadWord);
-            position.GetChild("txt_name").SetText(text);
+            var player_name = finfo.is_me ? UIExtensions.Unescape(G.self.player.name) : UIExtensions.Unescape(finfo.name);
+            player_name = MultiManager.ReplaceAll(player_name, ManagerMask.BadWord);
+            position.GetChild("txt_name").SetText(player_name);
             position.GetChild("txt_level").SetText(string.Format(L.T("Lv. {0}"), finfo.level));
             position.GetChild("txt_rating").SetText(finfo.rating.ToString());
             position.GetChild("txt_trophy").SetText(pvp_rating.ToString());

@@ -299,12 +299,11 @@ public class EmbededBoosterPanel {
 			item.shadow.fillAmount = icon.progress;
 			// Counter label is touched only when the value changes; zero hides it.
 			if(icon.counter != items[index].counter) {
-				bool value = icon.counter != 0;
+				bool has_counter = icon.counter != 0;
 				item.counter = icon.counter;
-				item.root.GetChild("counter").SetActive(value);
-				if(value) {
-					string text = item.counter.ToString();
-					item.root.GetChild("counter").SetText(text);
+				item.root.GetChild("counter").SetActive(has_counter);
+				if(has_counter) {
+					item.root.GetChild("counter").SetText(item.counter.ToString());
 				}
 			}
 		}

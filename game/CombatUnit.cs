@@ -876,10 +876,10 @@ namespace game
 		{
 			if (!t.can_be_target)
 				return false;
-			Transform transform = base.transform;
+			Transform tf = base.transform;
 			if (check_sector)
-				return Combat.IsAttackSectorOk(transform.position, transform.forward, radius, radius_min, attack_sector, t.combat);
-			return Combat.IsAttackDistanceOk(transform.position, radius, radius_min, t.combat);
+				return Combat.IsAttackSectorOk(tf.position, tf.forward, radius, radius_min, attack_sector, t.combat);
+			return Combat.IsAttackDistanceOk(tf.position, radius, radius_min, t.combat);
 		}
 
 		public bool CanAttack(Unit t, bool check_sector)
@@ -1037,9 +1037,9 @@ namespace game
 
 		private bool IsHitDodged(Unit attacker, EnumHit type)
 		{
-			Character component = GetComponent<Character>();
+			Character own_character = GetComponent<Character>();
 			Unit unit = this.EnsureComponent<Unit>();
-			bool is_character = component != null;
+			bool is_character = own_character != null;
 			bool is_boss = unit.proto.is_boss == 1u;
 
 			// A non-boss, non-character unit never dodges or evades hits from ENEMY-party

@@ -249,10 +249,9 @@ namespace game
 			if (waiting_disappear) {
 				// The frame number is read from sprite names shaped "dnd00NN". The fade-out starts
 				// on frames 4 to 9.
-				var num_s = sr.sprite.name.Replace("dnd00", string.Empty);
-				int num = 0;
-				bool b = int.TryParse(num_s, out num);
-				if (b && num >= 4 && num < 10) {
+				var frame_s = sr.sprite.name.Replace("dnd00", string.Empty);
+				int frame = 0;
+				if (int.TryParse(frame_s, out frame) && frame >= 4 && frame < 10) {
 					DisappearVFX();
 				}
 			}

@@ -448,8 +448,8 @@ namespace game
                     rq.target = placeholder.GetParent().GetComponent<UIWidget>();
                     rq.offset = 1;
 
-                    GameObject text = bg.transform.GetChild(0).gameObject;
-                    rq = text.AddComponentOnce<WidgetRenderQueue>();
+                    GameObject label = bg.transform.GetChild(0).gameObject;
+                    rq = label.AddComponentOnce<WidgetRenderQueue>();
                     rq.target = placeholder.GetParent().GetComponent<UIWidget>();
                     rq.offset = 2;
                 }

@@ -897,15 +897,15 @@ namespace game {
 		}
 		
 		void RefreshSellAllBtn() {
-			bool flag = false;
+			bool any_to_sell = false;
 			for (int i = 0; i < inv_view.inv.TOTAL_SLOTS; ++i) {
 				InventoryItem item = inv_view.inv.GetSlot(i);
 				if (ItemForSellAll(item)) {
-					flag = true;
+					any_to_sell = true;
 					break;
 				}
 			}
-			sell_all.Enable(flag);
+			sell_all.Enable(any_to_sell);
 		}
 		
 		void OnInventoryItemDoubleClick(GameObject slot) {

@@ -160,25 +160,25 @@ public static class SpecialOffers
     }
 
     public static uint CountActive() {
-        uint num = 0;
+        uint active_count = 0;
         for (int i = 0; i < Count; ++i) {
             if (At(i).active) {
-                num += 1;
+                active_count += 1;
             }
         }
-        return num;
+        return active_count;
     }
 
     public static uint CountFresh() {
-        uint num = 0;
+        uint fresh_count = 0;
         for (int i = 0; i < Count; ++i) {
             SpecialOffer offer = At(i);
             // Inactive offers never count as fresh, whatever their limit says.
             if (offer.active && offer.fresh) {
-                num += 1;
+                fresh_count += 1;
             }
         }
-        return num;
+        return fresh_count;
     }
 
     public static void Register(uint conf_id, bool replace_existing) {
@@ -213,9 +213,9 @@ public static class SpecialOffers
     // `auto_register` field can be updated in Google sheets and propagated with a config parser
     // (1_to_json.js) without a need to modify the source code.
     public static void AutoRegisterAll(bool replace_existing = false) {
-        ConfSpecialOffers list = G.conf.Get<ConfSpecialOffers>("@config/special_offers");
-        for (int i = 0; i < list.auto_register.Count; ++i) {
-            Register(list.auto_register[i], replace_existing);
+        ConfSpecialOffers special_offers = G.conf.Get<ConfSpecialOffers>("@config/special_offers");
+        for (int i = 0; i < special_offers.auto_register.Count; ++i) {
+            Register(special_offers.auto_register[i], replace_existing);
         }
     }
 

@@ -465,16 +465,16 @@ namespace game {
 			SetAtlasIcon(slot.GetChild("bgr"), bi.icon);
 			slot.GetChild("item_label").SetActive(false);
 			slot.GetChild("txt_label_50").SetActive(false);
-			var text = slot.GetChild("txt_item_name");
+			var item_name = slot.GetChild("txt_item_name");
 
 			if (more) {
-				text.SetActive(false);
+				item_name.SetActive(false);
 				slot.GetChild("txt_price").SetActive(false);
 				slot.GetChild("more_btn/txt_more_btn").GetComponent<UILabel>().text = L.T("More");
 				MakeButton("more_btn", OnShowMore, slot);
 				MakeButton(slot, OnShowMore);
 			} else {
-				text.SetText(BillingGemsUI.MakeItemTitle(bi));
+				item_name.SetText(BillingGemsUI.MakeItemTitle(bi));
 
 				var mult = bi.GetMultiplier();
 				if (mult > 1) {
