@@ -348,18 +348,18 @@ namespace game
             this.FillOpponents();
         }
 
-        private void ShowWait(bool flag)
+        private void ShowWait(bool show)
         {
-            this.GetChild("loading").SetActive(flag);
+            this.GetChild("loading").SetActive(show);
             this.ChildText("loading/txt_loading", L.T("Connecting..."));
         }
 
-        private void ShowWaitOpponents(bool flag)
+        private void ShowWaitOpponents(bool show)
         {
-            this.ShowWait(flag);
+            this.ShowWait(show);
             for (uint i = 0; i < MAX_BATTLE_ITEMS; ++i)
             {
-                this.battle_items[i].SetActive(!flag && battle_items[i].activeSelf);
+                this.battle_items[i].SetActive(!show && battle_items[i].activeSelf);
             }
         }
         private void FillOpponents()
@@ -564,14 +564,14 @@ namespace game
             }
         }
 
-        private void ShowLeagueTop(bool flag)
+        private void ShowLeagueTop(bool show)
         {
             if (this.league_top == null)
             {
                 this.FillLeague();
             }
-            this.league_top.SetActive(flag);
-            this.league_info.SetActive(!flag);
+            this.league_top.SetActive(show);
+            this.league_info.SetActive(!show);
         }
 
         void OnShowLeaguesInfo(GameObject go)
@@ -1296,15 +1296,15 @@ namespace game
             }
         }
 
-        private void EnableTopButtons(bool flag)
+        private void EnableTopButtons(bool enable)
         {
-            this.GetChild("top_tab/global_btn").Enable(flag);
-            this.GetChild("top_tab/local_btn").Enable(flag);
+            this.GetChild("top_tab/global_btn").Enable(enable);
+            this.GetChild("top_tab/local_btn").Enable(enable);
 
-            if (flag || this.GetChild("top_tab").activeInHierarchy)
+            if (enable || this.GetChild("top_tab").activeInHierarchy)
             {
-                this.GetChild("top_tab/scroll_view_list").SetActive(flag);
-                this.ShowWait(!flag);
+                this.GetChild("top_tab/scroll_view_list").SetActive(enable);
+                this.ShowWait(!enable);
             }
         }
 

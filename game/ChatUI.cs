@@ -461,11 +461,11 @@ namespace game
       CloseMessageMenu();
     }
 
-    void EnableInput(bool flag)
+    void EnableInput(bool enable)
     {
-      if(flag && tap.activeSelf)
+      if(enable && tap.activeSelf)
         return;
-      input.SetActive(flag);
+      input.SetActive(enable);
     }
 
     void OnTextSubmit()

@@ -37,11 +37,11 @@ namespace game
             return slot.FindChild("selection");
         }
 
-        public static void SetSelectionActive(GameObject slot, bool flag)
+        public static void SetSelectionActive(GameObject slot, bool active)
         {
             if (slot == null) return;
             var sel = DragDropInGameItem.GetSelection(slot);
-            if (sel != null) sel.SetActive(flag);
+            if (sel != null) sel.SetActive(active);
         }
 
         protected virtual void UpdateItemOnStart (GameObject original) {}

@@ -43,14 +43,14 @@ namespace game {
 				SetActive(false);
 		}
 
-		public override void SetActive(bool flag) {
-			base.SetActive(flag);
+		public override void SetActive(bool active_) {
+			base.SetActive(active_);
 			if (slots == null)
 				return;
 			for (int i = 0; i < slots.Count; ++i) {
 				GameObject slot = slots[i];
 				if (slot != null)
-					slot.SetActive(flag);
+					slot.SetActive(active_);
 			}
 		}
 

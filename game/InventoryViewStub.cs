@@ -31,8 +31,8 @@ namespace game {
 
 		public virtual void RefreshInventory(UIEventListener.VoidDelegate on_click, UIEventListener.VoidDelegate on_double_click) {}
 
-		public virtual void SetActive(bool flag) {
-			active = flag;
+		public virtual void SetActive(bool active_) {
+			active = active_;
 		}
 
 		/// <summary>

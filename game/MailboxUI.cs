@@ -393,11 +393,11 @@ namespace game
             }
         }
 
-        void Resolve(bool flag)
+        void Resolve(bool accept)
         {
             // WallHelper decides what accept or decline means and calls OnWallRewards with any
             // rewards to grant.
-            WallHelper.Resolve(letter_data, flag, OnWallRewards);
+            WallHelper.Resolve(letter_data, accept, OnWallRewards);
 
             CloseLetter();
             // The resolved letter is expected to drop out of the list here through the IsNew and

@@ -76,13 +76,13 @@ namespace game
         /// once per fade. Clouds with no tween get a 3 second alpha fade to zero, but only when
         /// turning on.
         /// </summary>
-        private void ActivateAnimation(GameObject clouds, bool flag)
+        private void ActivateAnimation(GameObject clouds, bool active)
         {
             int counter = 0;
             clouds.ForeachComponentR<UITweener>(c =>
             {
                 var t = c as UITweener;
-                t.enabled = flag;
+                t.enabled = active;
                 if (counter == 0)
                 {
                     t.SetOnFinished(SpotsAppear);
@@ -92,7 +92,7 @@ namespace game
 
             if (counter == 0)
             {
-                if (flag)
+                if (active)
                 {
                     var tween = TweenAlpha.Begin(clouds, 3f, 0f);
                     tween.method = UITweener.Method.EaseOut;

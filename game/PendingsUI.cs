@@ -111,10 +111,10 @@ namespace game
             }
         }
 
-        void ActivateButton(bool flag)
+        void ActivateButton(bool active)
         {
-            btn.collider.enabled = flag;
-            UI.SetAlpha(btn, flag ? 1.0f : 0.6f);
+            btn.collider.enabled = active;
+            UI.SetAlpha(btn, active ? 1.0f : 0.6f);
         }
 
         static bool is_applying_special = false;

@@ -433,7 +433,7 @@ namespace game {
 			SetAtlasIcon(icon.GetChild("background"), UI.GetItemIconAtlas(UI.GetQuality(item.stock)));
 		}
 
-		void ShowConfirmation(bool flag, bool buy_now = false) {
+		void ShowConfirmation(bool show, bool buy_now = false) {
 			// The confirmation is built once and then reused. Which handler is attached to buy_btn
 			// depends on the buy_now value of the first call only, and pending_item_index and
 			// pending_item are captured at that moment.
@@ -464,7 +464,7 @@ namespace game {
 				confirmation_panel = confirmation.GetComponent<UIPanel>();
 			}
 
-			confirmation.SetActive(flag);
+			confirmation.SetActive(show);
 
 			SetMarketIcon(confirmation.GetChild("icon"), ref pending_item);
 			var lbl = confirmation.GetChild("floating_text").transform.SelectChildLabel(Loot.ChooseFtextStyle(pending_item.stock));
@@ -670,11 +670,11 @@ namespace game {
 			}
 		}
 		
-		public void ActivateSellTab(bool flag) {
+		public void ActivateSellTab(bool active) {
 			// The Sell tab is always the last one made in Start. The tab active before switching
 			// is restored later.
 			int sell_tab = tabs.Count - 1;
-			if (flag) {
+			if (active) {
 				prev_active_tab = tabs.active_tab;
 				// Подготавливаем таб для продажи
 				if (sell_tab != tabs.active_tab) {

@@ -134,24 +134,24 @@ public static class Sound
     /// <summary>
     /// A null filter mutes or unmutes every AudioSource in the scene.
     /// </summary>
-    private static void Mute(bool flag, MuteFilter filter) {
+    private static void Mute(bool mute, MuteFilter filter) {
         AudioSource[] sources = Object.FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
         foreach (AudioSource source in sources) {
             if (filter == null || filter(source)) {
-                source.mute = flag;
+                source.mute = mute;
             }
         }
     }
-    public static void MuteAll(bool flag) {
-        Mute(flag, null);
+    public static void MuteAll(bool mute) {
+        Mute(mute, null);
     }
-    public static void MuteSounds(bool flag) {
-        Mute(flag, delegate(AudioSource aus) {
+    public static void MuteSounds(bool mute) {
+        Mute(mute, delegate(AudioSource aus) {
             return !IsMusic(aus);
         });
     }
-    public static void MuteMusic(bool flag) {
-        Mute(flag, delegate(AudioSource aus) {
+    public static void MuteMusic(bool mute) {
+        Mute(mute, delegate(AudioSource aus) {
             return IsMusic(aus);
         });
     }

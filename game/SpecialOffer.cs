@@ -130,24 +130,24 @@ public static class SpecialOffers
         return null;
     }
 
-    public static bool SetActive(uint conf_id, bool flag) {
+    public static bool SetActive(uint conf_id, bool active_) {
         SpecialOffer offer = Find(conf_id);
         if (offer == null) {
             return false;
         }
-        offer.active = flag;
+        offer.active = active_;
         if (OnChange != null) {
             OnChange();
         }
         return true;
     }
 
-    public static bool SetFresh(uint conf_id, bool flag) {
+    public static bool SetFresh(uint conf_id, bool fresh_) {
         SpecialOffer offer = Find(conf_id);
         if (offer == null) {
             return false;
         }
-        offer.fresh = flag;
+        offer.fresh = fresh_;
         if (OnChange != null) {
             OnChange();
         }

@@ -615,8 +615,8 @@ namespace game
             Refresh();
         }
 
-        void EnableRefreshCallback(bool flag) {
-            if (flag) {
+        void EnableRefreshCallback(bool enable) {
+            if (enable) {
                 SpecialOffers.OnChange += OnChange;
                 DailyRewards.OnChange += OnChange;
             } else {

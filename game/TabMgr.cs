@@ -132,7 +132,7 @@ public class TabMgr<T>{
         }
     }
 
-    private void ActivateTweens(GameObject go, bool flag){
+    private void ActivateTweens(GameObject go, bool active){
         go.ForeachComponentR<UITweener>(c => {
             //idiotic hacks!
             if (c.gameObject.name.Contains("tutorial_arrow")){
@@ -140,10 +140,10 @@ public class TabMgr<T>{
             }
             UITweener t = c as UITweener;
             t.ResetToBeginning();
-            t.enabled = flag;
+            t.enabled = active;
             //invariant
             t.style = UITweener.Style.Once;
-            if (flag) {
+            if (active) {
                 t.PlayForward();
             }
         });

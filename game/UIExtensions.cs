@@ -75,13 +75,13 @@ namespace game
             return name.Substring(0, len);
         }
 
-        public static void Enable(this GameObject button, bool flag)
+        public static void Enable(this GameObject button, bool enable)
         {
             // A disabled button is shown at half alpha and its collider is turned off so it takes
             // no clicks.
-            UI.SetAlpha(button, flag ? 1f : 0.5f);
+            UI.SetAlpha(button, enable ? 1f : 0.5f);
             if (button.collider)
-                button.collider.enabled = flag;
+                button.collider.enabled = enable;
         }
 
         public static void SetAlpha(this GameObject go, float alpha)
@@ -99,38 +99,38 @@ namespace game
             go.ForeachComponentR<UIWidget>((c) => (c as UIWidget).color = color);
         }
 
-        public static IEnumerator EnableBehaviorDelayed(this Behaviour b, bool flag, float delay)
+        public static IEnumerator EnableBehaviorDelayed(this Behaviour b, bool enable, float delay)
         {
             yield return new WaitForSeconds(delay);
-            b.enabled = flag;
+            b.enabled = enable;
         }
 
-        private static IEnumerator ActivateGameObjectDelayed(GameObject go, bool flag, float delay)
+        private static IEnumerator ActivateGameObjectDelayed(GameObject go, bool active, float delay)
         {
             yield return new WaitForSeconds(delay);
-            go.SetActive(flag);
+            go.SetActive(active);
         }
 
-        public static void SetActiveDelayed(this MonoBehaviour b, bool flag, float delay) {
-            b.StartCoroutine(ActivateGameObjectDelayed(b.gameObject, flag, delay));
+        public static void SetActiveDelayed(this MonoBehaviour b, bool active, float delay) {
+            b.StartCoroutine(ActivateGameObjectDelayed(b.gameObject, active, delay));
         }
         /// <summary>
         /// The coroutine needs an active MonoBehaviour. When neither the object nor its parent is
         /// active, the change is applied at once. If the active host has no MonoBehaviour, nothing
         /// happens.
         /// </summary>
-        public static void SetActiveDelayed(this GameObject go, bool flag, float delay) {
+        public static void SetActiveDelayed(this GameObject go, bool active, float delay) {
             var parent = go.transform.parent != null ? go.GetParent() : null;
 
             if (! go.activeInHierarchy && (parent == null || ! parent.activeInHierarchy)) {
-                go.SetActive(flag);
+                go.SetActive(active);
                 return;
             }
             var active_go = go.activeInHierarchy ? go : parent;
             var mb = active_go.GetComponent<MonoBehaviour>();
             if (mb == null)
                 return;
-            mb.StartCoroutine(ActivateGameObjectDelayed(go, flag, delay));
+            mb.StartCoroutine(ActivateGameObjectDelayed(go, active, delay));
         }
 
         public static string Describe(this EnumAbilityBaseValue value_kind)

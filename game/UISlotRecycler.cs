@@ -35,8 +35,8 @@ namespace game {
                 return data_index == INVALID_INDEX;
             }
 
-            public void Show(bool flag) {
-                go.SetActive(flag);
+            public void Show(bool show) {
+                go.SetActive(show);
             }
         };
         GameObject  tpl;

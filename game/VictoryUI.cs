@@ -49,9 +49,9 @@ namespace game {
 			gameObject.GetComponent<UIPanel>().depth = 1;
 		}
 
-		private void ActivateButton(bool flag) {
-			end_level_btn.SetActive(flag);
-			button_shine.SetActive(flag);
+		private void ActivateButton(bool active) {
+			end_level_btn.SetActive(active);
+			button_shine.SetActive(active);
 		}
 
 		/// <summary>
