@@ -55,9 +55,9 @@ public static class CompareInventoryItems
                 return CompareInvItemsValues(item1, item2, val1, val2);
             }
 
-            var val11 = combat.GetArmorItemTotalValue(armor1);
-            var val22 = combat.GetArmorItemTotalValue(armor2);
-            return CompareInvItemsValues(item1, item2, val11, val22);
+            var total_value1 = combat.GetArmorItemTotalValue(armor1);
+            var total_value2 = combat.GetArmorItemTotalValue(armor2);
+            return CompareInvItemsValues(item1, item2, total_value1, total_value2);
         }
 
         if ((item1.proto is ProtoWeapon) && (item2.proto is ProtoWeapon))
@@ -85,9 +85,9 @@ public static class CompareInventoryItems
                 return CompareInvItemsValues(item1, item2, val1, val2);
             }
 
-            var val11 = combat.GetWeaponAvgDamage(weapon1);
-            var val22 = combat.GetWeaponAvgDamage(weapon2);
-            return CompareInvItemsValues(item1, item2, val11, val22);
+            var avg_damage1 = combat.GetWeaponAvgDamage(weapon1);
+            var avg_damage2 = combat.GetWeaponAvgDamage(weapon2);
+            return CompareInvItemsValues(item1, item2, avg_damage1, avg_damage2);
         }
 
         return 0f;

@@ -11,7 +11,7 @@ public class GhostCharacter : Character
 	/// Assumes every component it is given is a SkinnedMeshRenderer. Reading .material gives each
 	/// renderer its own material instance.
 	/// </summary>
-	private static Extensions.ComponentCb foe = (c) => {
+	private static Extensions.ComponentCb apply_ghost_material = (c) => {
 		SkinnedMeshRenderer smr = c as SkinnedMeshRenderer;
 		smr.material.shader = Shader.Find("Game/Unlit Outlined 2 tex mix Cull");
 		smr.material.SetFloat("_Alpha", 0.7f);
@@ -22,7 +22,7 @@ public class GhostCharacter : Character
 	};
 
 	public void InitGhostMaterial() {
-		this.ForeachComponentR<SkinnedMeshRenderer>(foe);
+		this.ForeachComponentR<SkinnedMeshRenderer>(apply_ghost_material);
 	}
 };
 

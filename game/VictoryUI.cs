@@ -63,8 +63,7 @@ namespace game {
 
 		private bool IsWaitingForChest() {
 			// A missing WAITING_FOR_CHEST value reads as 0, meaning no chest is pending.
-			float val = (float)G.self.memory.GetOr(var_WAITING_FOR_CHEST, 0);
-			return val > 0;
+			return (float)G.self.memory.GetOr(var_WAITING_FOR_CHEST, 0) > 0;
 		}
 
 		/// <summary>

@@ -612,9 +612,8 @@ namespace game
                     UnityEngine.Random.seed = dungeon.GetRandomSeed();
                 }
 
-                // The upper bound is exclusive, so num is 1, 2 or 3.
-                int num = UnityEngine.Random.Range(1, 4);
-                EnumWeaponType wpn_group = (EnumWeaponType)num;
+                // The upper bound is exclusive, so wpn_group is 1, 2 or 3.
+                EnumWeaponType wpn_group = (EnumWeaponType)UnityEngine.Random.Range(1, 4);
 
                 FriendInfo info = null;
                 if( PvpArena.IsInFight() )
