@@ -90,7 +90,7 @@ public class AssetRef
 			Error.Verify(false, this.asset + " " + this.refcount);
 		}
 
-		GameObject spawned = UnityEngine.Object.Instantiate(game_obj) as GameObject;
+		GameObject spawned = UnityEngine.Object.Instantiate(game_obj);
 
 		if(this.type == Type.BUNDLE)
 		{

@@ -104,12 +104,12 @@ namespace game
 
         public static uint GetPartition(this NetChatRoomId rid)
         {
-            return (uint)rid.id2;
+            return rid.id2;
         }
 
         public static uint GetLocale(this NetChatRoomId rid)
         {
-            return (uint)rid.id;
+            return rid.id;
         }
 
         public static string Str(this NetChatRoomId rid)

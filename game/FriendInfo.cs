@@ -204,8 +204,8 @@ namespace game
             return result;
         }
 
-        public uint hire_cost { get { return (uint)summary.hire_cost; } }
-        public uint pvp_hire_cost { get { return (uint)summary.pvp_hire_cost; } }
+        public uint hire_cost { get { return summary.hire_cost; } }
+        public uint pvp_hire_cost { get { return summary.pvp_hire_cost; } }
 
         /// <summary>
         /// Builds from server data and drops entries the local config does not know, so newer

@@ -705,7 +705,7 @@ namespace game
                     else
                         Sound.Event("loot_pick");
                 }
-                ProtoStock stock = loot.item.stock as ProtoStock;
+                ProtoStock stock = loot.item.stock;
                 if (loot.with_ftext)
                     FText.Create(FormatRewardFtext(loot.item), loot.transform.position, ChooseFtextStyle(stock), from_ui);
                 // does UI exist for a tween to happen?

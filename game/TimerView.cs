@@ -31,12 +31,12 @@ namespace game
         /// The largest uint value, which no real time equals, so the first Update always writes the
         /// label.
         /// </summary>
-        uint prev_time = (uint)0xffffffff;
+        uint prev_time = 0xffffffff;
 
         /// <summary>
         /// The label is cleared so it is looked up again from the current game object.
         /// </summary>
-        public void Init(GetTimeFunc func, uint initial_val = (uint)0xffffffff) {
+        public void Init(GetTimeFunc func, uint initial_val = 0xffffffff) {
             label = null;
             get_time = func;
             prev_time = initial_val;

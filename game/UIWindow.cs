@@ -53,7 +53,7 @@ namespace game {
 		public GameObject CloneTpl(GameObject tpl, int idx) {
 			GameObject o = null;
 			if (idx > 0) {
-				o = Object.Instantiate(tpl) as GameObject;
+				o = Object.Instantiate(tpl);
 				o.transform.parent = tpl.transform.parent;
 				o.transform.localPosition = tpl.transform.localPosition;
 				o.transform.localRotation = tpl.transform.localRotation;
