@@ -132,9 +132,6 @@ namespace game
                 // This failure returns without logging, unlike the other steps.
                 return error;
             }
-            // Presizes the list to the element count declared in the stream, so the Adds below do
-            // not reallocate.
-            chars.Capacity = chars_size;
             for (; chars_size > 0; --chars_size)
             {
                 System.UInt32 chars_item__ = 0;
@@ -490,8 +487,6 @@ namespace game
             {
                 return error;
             }
-            // Capacity comes from the stream's declared count before any element is read.
-            keyframes.Capacity = keyframes_size;
             for (; keyframes_size > 0; --keyframes_size)
             {
                 // Reading into a local struct and then adding it is needed. Calling read on
@@ -761,7 +756,6 @@ namespace game
             {
                 return error;
             }
-            labels.Capacity = labels_size;
             for (; labels_size > 0; --labels_size)
             {
                 // DataAnimLabel is created with new, unlike the keyframe structs that start from
@@ -790,7 +784,6 @@ namespace game
             {
                 return error;
             }
-            keyframes.Capacity = keyframes_size;
             for (; keyframes_size > 0; --keyframes_size)
             {
                 DataSpriteAnimKeyframe keyframes_item__ = default(DataSpriteAnimKeyframe);
@@ -1003,9 +996,6 @@ namespace game
             {
                 return error;
             }
-            // Presizes filters from the declared count. A count of 0 leaves the list empty and
-            // skips the loop.
-            filters.Capacity = filters_size;
             for (; filters_size > 0; --filters_size)
             {
                 System.UInt32 filters_item__ = 0;
