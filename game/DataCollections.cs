@@ -207,10 +207,9 @@ namespace game
     public virtual MetaIoError read(IDataReader reader) {
       MetaIoError err = MetaIoError.OK;
       err = reader.BeginArray();
-      // OUT_OF_RANGE from the outer BeginArray means the record itself is absent. It is reported
-      // as CANT_READ so that a caller checking for a missing optional field does not take it as
-      // one.
-      if(err != MetaIoError.OK) return err == MetaIoError.OUT_OF_RANGE ? MetaIoError.CANT_READ : err;
+      // OUT_OF_RANGE from the outer BeginArray means the record itself is absent. It is passed on
+      // as is: the code a parent's test for a missing optional field looks for.
+      if(err != MetaIoError.OK) return err;
       err = readFields(reader);
       if(err != MetaIoError.OK) return err;
       err = reader.EndArray();
