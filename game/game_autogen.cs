@@ -163,10 +163,9 @@ public class DataWallState : IMetaStruct
 		error = reader.BeginArray();
 		if (error != MetaIoError.NO_ERROR)
 		{
-			// A missing array at the top level is reported as MALFORMED rather than NOT_FOUND. The
-			// optional-field check in a parent's readFields therefore never mistakes a broken
-			// nested value for an absent optional one.
-			return error != MetaIoError.NOT_FOUND ? error : MetaIoError.MALFORMED;
+			// A missing array at the top level is reported as BadFormat, the code DataGame's test for
+			// its optional wall field looks for.
+			return error != MetaIoError.NOT_FOUND ? error : MetaIoError.BadFormat;
 		}
 
 		error = readFields(reader);
@@ -956,7 +955,7 @@ public class DataGoldLogState : IMetaStruct
 		error = reader.BeginArray();
 		if (error != MetaIoError.NO_ERROR)
 		{
-			return error != MetaIoError.NOT_FOUND ? error : MetaIoError.MALFORMED;
+			return error != MetaIoError.NOT_FOUND ? error : MetaIoError.BadFormat;
 		}
 
 		error = readFields(reader);

@@ -885,7 +885,7 @@ namespace game {
             var error = MetaIoError.None;
 
             error = reader.BeginArray();
-            if (error != MetaIoError.None) { return (error == MetaIoError.FieldNotFound) ? MetaIoError.FoundDiffType : error; }
+            if (error != MetaIoError.None) { return (error == MetaIoError.FieldNotFound) ? MetaIoError.UnexpectedEndOfStream : error; }
 
             error = readFields(reader);
             if (error != MetaIoError.None) { return error; }

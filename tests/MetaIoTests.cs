@@ -91,4 +91,40 @@ public class MetaIoTests
 		configs.Release(configs.Get<ProtoKeystone>(7u));
 		Assert.Equal(3u, configs.Get<ProtoKeystone>(7u).region);
 	}
+
+	// Saves written before the game's gold log (or its wall), local memory and game track and the
+	// world's mana limit and later lists existed: they load, with those left at their defaults.
+	[Fact]
+	public void OlderSaveWithoutTheLaterRecordsLoads()
+	{
+		var game = new DataGame();
+		game.reset();
+		game.version = 3;
+		game.world.player.id = 42;
+		for(int fields = 5; fields <= 6; fields++)
+		{
+			var stream = new MemoryStream();
+			var w = new MsgPackDataWriter(stream);
+			w.BeginArray(fields);
+			w.WriteString("1.0");
+			w.WriteU32(game.version);
+			game.login.write(w);
+			w.BeginArray(8);
+			game.world.player.write(w);
+			game.world.collections.write(w);
+			game.world.potion_craft_level.write(w);
+			for(int i = 0; i < 5; i++) { w.BeginArray(0); w.EndArray(); }
+			w.EndArray();
+			w.BeginArray(0); w.EndArray();
+			if(fields == 6)
+				game.gold_log.write(w);
+			w.EndArray();
+			stream.Position = 0;
+
+			var back = new DataGame();
+			Assert.Equal(MetaIoError.OK, back.read(new MsgPackDataReader(stream)));
+			Assert.Equal(3u, back.version);
+			Assert.Equal(42u, back.world.player.id);
+		}
+	}
 }
