@@ -63,10 +63,10 @@ namespace game
             err = reader.BeginArray();
             if (err != MetaIoError.None)
             {
-                // An absent top-level array is reported as NotImplemented rather than NoData, the
-                // same convention as the other records.
-                return err == MetaIoError.NoData
-                    ? MetaIoError.NotImplemented
+                // A stream that ends before the top-level array is reported as InsufficientSize
+                // rather than EOF, the same convention as MetaTestStructChild.
+                return err == MetaIoError.EOF
+                    ? MetaIoError.InsufficientSize
                     : err;
             }
             err = readFields(reader);

@@ -127,4 +127,12 @@ public class MetaIoTests
 			Assert.Equal(42u, back.world.player.id);
 		}
 	}
+
+	// A record cut off before its array begins reads as too short, the parent as its child does.
+	[Fact]
+	public void TruncatedRecordReadsAsInsufficientSize()
+	{
+		foreach(MetaTestStructParent s in new[] { new MetaTestStructParent(), new MetaTestStructChild() })
+			Assert.Equal(MetaIoError.InsufficientSize, s.read(new MsgPackDataReader(new MemoryStream())));
+	}
 }
