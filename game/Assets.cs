@@ -478,12 +478,24 @@ public static class Assets
 
 					Error.Verify(ar.isDone);
 					
-					aref = new AssetRef();
-					aref.UseFromBundle(asset, ar.asset);
+					// Another load of this asset may have ended meanwhile: share its entry and let go
+					// of the bundle reference this load took.
+					if(refs.TryGetValue(asset, out aref))
+					{
+						aref.AddRef();
+						TryUnrefBundle(abref);
+					}
+					else
+					{
+						aref = new AssetRef();
+						aref.UseFromBundle(asset, ar.asset);
+						refs.Add(asset, aref);
+					}
 
 					// If Unload was called during loading, the counter entry is gone and the asset
 					// is unloaded at once, which cancels this load.
 					UnmarkAssetLoading(asset);
+					continue;
 				}
 				else
 				{

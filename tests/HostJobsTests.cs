@@ -188,6 +188,45 @@ public class HostJobsTests
 		Assert.DoesNotContain(Assets.brefs.Keys, d => d.dlc == "grove");
 	}
 
+	[Fact]
+	public void APacksAssetLoadedTwiceAtOnceIsSharedAndOneLetGoWhileLoadingIsNotKept()
+	{
+		GameWorld.Ensure();
+		ConfDlcItem grove = Assets.FindDLCInfo("grove");
+		string[] held = { "dlc/grove/level" }, tree = { "dlc/grove/tree" };
+		int done = 0;
+		Assets.LoadCb cb = st => { if(st.status == Assets.LoadStatus.DONE) done++; };
+		try
+		{
+			// The pack is held by one of its assets.
+			G.self.StartCoroutine(Assets.Load(G.self, cb, held, true));
+			GameWorld.Frames(300, () => done == 1);
+			// Two loads of another at once share its entry, and each is let go.
+			G.self.StartCoroutine(Assets.Load(G.self, cb, tree, true));
+			G.self.StartCoroutine(Assets.Load(G.self, cb, tree, true));
+			GameWorld.Frames(30, () => done == 3);
+			Assert.Equal(3, done);
+			Assert.Equal(2u, Assets.Find(tree[0]).refcount);
+			Assert.Equal(2u, Assets.brefs[grove].refs);
+			Assets.Unload(tree);
+			Assets.Unload(tree);
+			Assert.Null(Assets.Find(tree[0]));
+			// One let go while it still loads is not kept, nor is the pack for it.
+			G.self.StartCoroutine(Assets.Load(G.self, cb, tree, true));
+			Assets.Unload(tree);
+			GameWorld.Frames(30, () => done == 4);
+			Assert.Equal(4, done);
+			Assert.Null(Assets.Find(tree[0]));
+			Assert.Equal(1u, Assets.brefs[grove].refs);
+			Assets.Unload(held);
+			Assert.DoesNotContain(grove, Assets.brefs.Keys);
+		}
+		finally
+		{
+			Assets.UnloadDLCs(new System.Collections.Generic.List<string> { "grove" }, true);
+		}
+	}
+
 	static Script_BHL Call(string func)
 	{
 		var s = new Script_BHL();
