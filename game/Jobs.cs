@@ -567,7 +567,7 @@ namespace game
         {
             CraftIngredient ii = ingreds[idx];
 
-            if(ii.item.proto is ProtoGem)
+            if((ii.item.proto is ProtoGem) && craft.source.level == craft.product.level)
             {
                 InventoryItem product_item = InventoryItem.Load(craft.product);
                 product_item.gem_sockets[idx] = new ItemSocket();

@@ -41,4 +41,23 @@ public class ItemJobsTests : KeepsTheBag
 			Assert.InRange(gold.amount, 50, 100);
 		}
 	}
+
+	// The blacksmith's upgrade raises the level, so a gem put in as an ingredient stays out of the
+	// product's sockets, and taken out again it leaves the gem the item itself holds.
+	[Fact]
+	public void AGemTakenOutOfAnUpgradesIngredientsLeavesTheProductsOwnGem()
+	{
+		GameWorld.Ensure();
+		uint sword_id = Id("@item/weapon/sword_1"), gem = Id("@item/gem/cleave_1");
+		InventoryItem sword = LootSpawn.CreateItem(sword_id, 1, 1);
+		sword.gem_sockets[0] = new ItemSocket(gem, 1);
+		Assert.True(G.self.player.inventory.AddItem(sword).IsEmpty());
+		ProtoCraft recipe = CraftRecipes.GetAll(EnumItemList.CRAFTING).Single(r => r.source.proto_id == sword_id && r.source.socket1 == gem);
+
+		var ingreds = new List<CraftIngredient>(new CraftIngredient[recipe.items.Count]);
+		CraftProduction.ResetIngredients(recipe, ingreds);
+		Assert.True(CraftProduction.AddToIngredients(recipe, ingreds, 0, LootSpawn.CreateItem(gem, 1)));
+		CraftProduction.RemoveFromIngredients(recipe, G.self.player.inventory, ingreds, 0);
+		Assert.Equal(gem, recipe.product.socket1);
+	}
 }
