@@ -175,12 +175,18 @@ namespace game
                     switch(gem.suits_for[0])
                     {
                     case EnumEquipmentCategory.WEAPON_RANGED:
+                        if(conf.items[i].abilities[j].archer.Count < 1)
+                            continue;
                         proto_version_gem = G.conf.Get<ProtoGem>(conf.items[i].abilities[j].archer[0]);
                         break;
                     case EnumEquipmentCategory.WEAPON_MAGIC:
+                        if(conf.items[i].abilities[j].wizard.Count < 1)
+                            continue;
                         proto_version_gem = G.conf.Get<ProtoGem>(conf.items[i].abilities[j].wizard[0]);
                         break;
                     default:
+                        if(conf.items[i].abilities[j].warrior.Count < 1)
+                            continue;
                         proto_version_gem = G.conf.Get<ProtoGem>(conf.items[i].abilities[j].warrior[0]);
                         break;
                     }
@@ -193,11 +199,11 @@ namespace game
                             switch(gem.suits_for[0])
                             {
                             case EnumEquipmentCategory.WEAPON_RANGED:
-                                return conf.items[i].abilities[j].archer[0];
+                                return conf.items[i].abilities[j].archer.Count > 0 ? conf.items[i].abilities[j].archer[0] : 0;
                             case EnumEquipmentCategory.WEAPON_MAGIC:
-                                return conf.items[i].abilities[j].wizard[0];
+                                return conf.items[i].abilities[j].wizard.Count > 0 ? conf.items[i].abilities[j].wizard[0] : 0;
                             default:
-                                return conf.items[i].abilities[j].warrior[0];
+                                return conf.items[i].abilities[j].warrior.Count > 0 ? conf.items[i].abilities[j].warrior[0] : 0;
                             }
                         }
 

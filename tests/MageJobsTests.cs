@@ -97,4 +97,17 @@ public class MageJobsTests : KeepsTheBag
 			G.self.player.abilities.Clear();
 		}
 	}
+
+	// The mage's pointer to a gem's better version (config/ability2location's tiers): the sword gem's
+	// is the next tier's; a bow gem, which no tier lists, has none.
+	[Fact]
+	public void AGemsBetterVersionIsTheNextTiersOrNoneWhereNoTierListsItsClass()
+	{
+		GameWorld.Ensure();
+		var l2a = new Location2Ability();
+		Assert.Equal(G.conf.ValidID("@item/gem/cleave_2"), l2a.FindMoreQualityVersion(G.conf.Get<ProtoGem>("@item/gem/cleave_1")));
+		var bow_gem = new ProtoGem();
+		bow_gem.suits_for.Add(EnumEquipmentCategory.WEAPON_RANGED);
+		Assert.Equal(0u, l2a.FindMoreQualityVersion(bow_gem));
+	}
 }
