@@ -430,6 +430,10 @@ namespace game
             if (at.ability_idx >= 0)
             {
                 ab = At(at.ability_idx);
+                if (ab == null)
+                {
+                    return false;
+                }
             }
             else
             {

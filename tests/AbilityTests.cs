@@ -130,4 +130,14 @@ public class AbilityTests
 			GameWorld.FramesUntil(600, GameWorld.InTown);
 		}
 	}
+
+	// An action aimed at an ability by its place in the set, once the set is shorter (a potion's last
+	// charge drunk takes its entry out), uses nothing.
+	[Fact]
+	public void AnActionAimedPastTheEndOfTheAbilitySetUsesNothing()
+	{
+		GameWorld.Ensure();
+		Abilities abs = G.self.player.abilities;
+		Assert.False(abs.Use(new ActionTarget { type = ActionType.ABILITY, ability_idx = abs.Count }, true));
+	}
 }
