@@ -139,9 +139,8 @@ namespace game
 
 			if (tweak != null)
 			{
-				// A tweak whose immunity_time is -1 makes the unit permanently immune to this
-				// effect.
-				if (tweak.immunity_time == -1)
+				// A tweak whose immune is 1 makes the unit permanently immune to this effect.
+				if (tweak.immune == 1)
 					return true;
 			}
 

@@ -87,4 +87,29 @@ public class FightTests
 		}
 		Assert.Equal(swords + 2, hero.inventory.GetTotalAmount(sword));
 	}
+
+	// A unit's tweak that only eases a status effect (its immunity time left unset, -1) leaves him
+	// open to it; only a tweak marked immune shuts it out.
+	[Fact]
+	public void ATweakThatOnlyEasesAStunLeavesTheUnitOpenToIt()
+	{
+		GameWorld.Ensure();
+		Character hero = G.self.player;
+		StatusEffects effects = hero.stat_effects;
+		try
+		{
+			effects.SetTweaks(new[] { new ConfStatusEffectTweak { effect = EnumStatusEffect.STUN, reduction = 0.5f } });
+			Assert.Equal(StatusEffectResult.OK, effects.Apply(EnumStatusEffect.STUN, 1f));
+			effects.Stop(EnumStatusEffect.STUN);
+			effects.ResetImmunity(EnumStatusEffect.STUN);
+			effects.SetTweaks(new[] { new ConfStatusEffectTweak { effect = EnumStatusEffect.STUN, immune = 1 } });
+			Assert.Equal(StatusEffectResult.IMMUNE, effects.Apply(EnumStatusEffect.STUN, 1f));
+		}
+		finally
+		{
+			effects.Stop(EnumStatusEffect.STUN);
+			effects.ResetImmunity(EnumStatusEffect.STUN);
+			effects.SetTweaks(hero.proto.status_effect_tweaks);
+		}
+	}
 }
