@@ -108,7 +108,7 @@ namespace game
                 G.self.player.ai.AddUnique((NodeSpec)script.nodes, script.nodes.GetHashCode());
                 G.BOT_RUNNING = true;
             }
-            else if (IsBotRunning())
+            else if (val == false && IsBotRunning())
             {
                 G.self.player.ai.RemoveByID(script.nodes.GetHashCode());
                 G.BOT_RUNNING = false;

@@ -30,6 +30,9 @@ public class BotTests : KeepsTheBag
 		{
 			Cheats.SetBotRunning(true);
 			Assert.True(G.BOT_RUNNING && Cheats.IsBotRunning());
+			// Started again while it runs, it goes on.
+			Cheats.SetBotRunning(true);
+			Assert.True(G.BOT_RUNNING && Cheats.IsBotRunning());
 			GameWorld.Frames(300, () => !hero.equipment.FindSlot(helmet.equipment_slot).Empty());
 			Assert.Equal(helmet.id, hero.equipment.FindSlot(helmet.equipment_slot).item.proto_id);
 
