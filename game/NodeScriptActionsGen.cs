@@ -50,8 +50,9 @@ public override BHS execute(object agent){Unit unit=agent.AsComponent<Unit>();
 GameObject pusher=null;
 if(conf.pusher.type!=EnumTargetType.NONE){pusher=TargetUtils.Resolve(conf.pusher,agent as GameObject);
 if(pusher==null){return BHS.FAILURE;}}
+// The FORWARD and REVERSE branches read pusher, so with pusher type NONE they fail.
+else if(conf.forward_vec==(int)EnumTargetDir.FORWARD||conf.forward_vec==(int)EnumTargetDir.REVERSE){return BHS.FAILURE;}
 Vector3 pos=Vector3.zero;
-// The FORWARD and REVERSE branches read pusher, which stays null when the pusher type is NONE.
 // Only FRONT does not use pusher. Any other forward_vec leaves pos at Vector3.zero before the nav
 // cap.
 if(conf.forward_vec==(int)EnumTargetDir.FORWARD){pos=unit.transform.position+pusher.transform.forward*conf.distance;}

@@ -87,4 +87,19 @@ public class FightTests
 		}
 		Assert.Equal(swords + 2, hero.inventory.GetTotalAmount(sword));
 	}
+
+	// A unit's script step that lacks what it needs fails and writes nothing: a push along a pusher
+	// with no pusher set.
+	[Fact]
+	public void AScriptStepWithoutItsUnitOrGroundFailsAndWritesNothing()
+	{
+		GameWorld.Ensure();
+		GameObject hero = G.self.player.gameObject;
+		var push = new Node_Script_CalcPushPos();
+		push.SetConfig(new Script_CalcPushPos());
+		push.conf.reset();
+		push.conf.var.s = "t_push";
+		Assert.Equal(bhl.BHS.FAILURE, push.execute(hero));
+		Assert.False(G.self.player.memory.TryGet("t_push", out _));
+	}
 }
