@@ -188,6 +188,8 @@ namespace game
                     dst_pos = go.transform.position + off;
                     return true;
                 }
+
+                return false;
             }
             else if (conf.type == EnumPositionType.UNIT_TAG)
             {
@@ -198,6 +200,8 @@ namespace game
                     dst_pos = go.transform.position + off;
                     return true;
                 }
+
+                return false;
             }
             else
             {

@@ -89,7 +89,7 @@ public class FightTests
 	}
 
 	// A unit's script step that lacks what it needs fails and writes nothing: a push along a pusher
-	// with no pusher set.
+	// with no pusher set, the position of a unit by id or by tag that no unit has.
 	[Fact]
 	public void AScriptStepWithoutItsUnitOrGroundFailsAndWritesNothing()
 	{
@@ -101,5 +101,18 @@ public class FightTests
 		push.conf.var.s = "t_push";
 		Assert.Equal(bhl.BHS.FAILURE, push.execute(hero));
 		Assert.False(G.self.player.memory.TryGet("t_push", out _));
+
+		G.self.player.memory.Set("t_unit", -1f);
+		var pos = new Node_Script_Pos2Var();
+		pos.SetConfig(new Script_Pos2Var());
+		pos.conf.reset();
+		pos.conf.var.s = "t_pos";
+		pos.conf.pos.type = EnumPositionType.UNIT_ID;
+		pos.conf.pos.var.s = "t_unit";
+		Assert.Equal(bhl.BHS.FAILURE, pos.execute(hero));
+		pos.conf.pos.type = EnumPositionType.UNIT_TAG;
+		pos.conf.pos.val = 999;
+		Assert.Equal(bhl.BHS.FAILURE, pos.execute(hero));
+		Assert.False(G.self.player.memory.TryGet("t_pos", out _));
 	}
 }
