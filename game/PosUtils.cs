@@ -391,6 +391,11 @@ namespace game
             G.self.wcamera.ForeachBoundPoint(0.05f, Vector3.zero + new Vector3(screen_offset, screen_offset, screen_offset), Vector3.one - new Vector3(screen_offset, screen_offset, screen_offset), (pt) =>
             {
                 NNInfo nearest = G.self.astar.GetNearest(pt, def_constraint);
+                if (nearest.node == null)
+                {
+                    return;
+                }
+
                 Vector3 n_pos = nearest.node.position;
                 Vector3 diff;
                 diff = n_pos - pt;

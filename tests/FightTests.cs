@@ -89,7 +89,8 @@ public class FightTests
 	}
 
 	// A unit's script step that lacks what it needs fails and writes nothing: a push along a pusher
-	// with no pusher set, the position of a unit by id or by tag that no unit has.
+	// with no pusher set, the position of a unit by id or by tag that no unit has, the screen's edge
+	// with no walkable ground near.
 	[Fact]
 	public void AScriptStepWithoutItsUnitOrGroundFailsAndWritesNothing()
 	{
@@ -114,5 +115,21 @@ public class FightTests
 		pos.conf.pos.val = 999;
 		Assert.Equal(bhl.BHS.FAILURE, pos.execute(hero));
 		Assert.False(G.self.player.memory.TryGet("t_pos", out _));
+
+		var edge = new Node_Script_GetNearestOffscreenPos();
+		edge.SetConfig(new Script_GetNearestOffscreenPos());
+		edge.conf.reset();
+		edge.conf.var.s = "t_edge";
+		var walkable = G.self.grid_graph.nodes.Where(n => n.Walkable).ToList();
+		walkable.ForEach(n => n.Walkable = false);
+		try
+		{
+			Assert.Equal(bhl.BHS.FAILURE, edge.execute(hero));
+		}
+		finally
+		{
+			walkable.ForEach(n => n.Walkable = true);
+		}
+		Assert.Equal(bhl.BHS.SUCCESS, edge.execute(hero));
 	}
 }
