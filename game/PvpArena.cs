@@ -617,8 +617,8 @@ namespace game
         Reset();
         yield break;
       }
-      MetaPool.Release(p);
       ArenaResultScreen.Show(p.rsp.outcome[0]);
+      MetaPool.Release(p);
     }
 
     public static IEnumerator BuyAttackAttempt()
