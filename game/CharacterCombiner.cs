@@ -180,7 +180,7 @@ namespace game
             //map
             SkinnedMeshRenderer combined_smr = FindCombinedSMR(texture);
             // Reuses a combined child that already carries this texture; otherwise the first child
-            // without a renderer gets one.
+            // without a renderer, or still hidden, takes it.
             if (combined_smr == null)
             {
                 combined_smr = AddCombinedSMR();
@@ -248,11 +248,18 @@ namespace game
                         comb_go.SetActive(true);
                         return comb_go.AddComponent<SkinnedMeshRenderer>();
                     }
+                    // A child still hidden has not been claimed in this rebuild, so it can take this
+                    // texture.
+                    if (!comb_go.activeSelf)
+                    {
+                        comb_go.SetActive(true);
+                        return comb_smr;
+                    }
                 }
             }
 
-            // Returns null when every combined child already has a renderer; the caller does not
-            // check for this.
+            // Returns null when every combined child is already claimed in this rebuild; the
+            // caller does not check for this.
             return null;
         }
 

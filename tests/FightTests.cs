@@ -132,4 +132,36 @@ public class FightTests
 		}
 		Assert.Equal(bhl.BHS.SUCCESS, edge.execute(hero));
 	}
+
+	static SkinnedMeshRenderer Part(GameObject character, string name, string texture)
+	{
+		var smr = new GameObject(name).AddComponent<SkinnedMeshRenderer>();
+		smr.transform.parent = character.transform;
+		smr.sharedMesh = new Mesh { vertices = new Vector3[3], boneWeights = new BoneWeight[3] };
+		smr.bones = new Transform[] { character.transform.Find("bone") };
+		smr.material = new Material(Shader.Find("Diffuse"));
+		smr.material.mainTexture = new Texture2D(2, 2) { name = texture };
+		return smr;
+	}
+
+	// A character's parts are drawn as one mesh a texture (CharacterCombiner): armour of another
+	// texture put on takes the combined child the old armour's texture left.
+	[Fact]
+	public void ACharactersPartsStayCombinedWhenArmourOfAnotherTextureIsPutOn()
+	{
+		var character = new GameObject("character");
+		new GameObject("bone").transform.parent = character.transform;
+		foreach(string name in new[] { "combined0", "combined1" })
+			new GameObject(name).transform.parent = character.transform;
+		Part(character, "main_body", "body");
+		SkinnedMeshRenderer armour = Part(character, "armour", "armour_1");
+		var combiner = character.AddComponent<CharacterCombiner>();
+		combiner.Rebuild();
+		armour.enabled = false;
+		Part(character, "armour_2", "armour_2");
+		combiner.Rebuild();
+		var drawn = character.GetComponentsInChildren<SkinnedMeshRenderer>().Where(r => r.gameObject.activeInHierarchy);
+		Assert.Equal(new[] { "armour_2", "body" }, drawn.Select(r => r.material.mainTexture.name).OrderBy(n => n));
+		Object.Destroy(character);
+	}
 }
