@@ -112,4 +112,81 @@ public class FightTests
 			effects.SetTweaks(hero.proto.status_effect_tweaks);
 		}
 	}
+
+	// A unit's script step that lacks what it needs fails and writes nothing: a push along a pusher
+	// with no pusher set, the position of a unit by id or by tag that no unit has, the screen's edge
+	// with no walkable ground near.
+	[Fact]
+	public void AScriptStepWithoutItsUnitOrGroundFailsAndWritesNothing()
+	{
+		GameWorld.Ensure();
+		GameObject hero = G.self.player.gameObject;
+		var push = new Node_Script_CalcPushPos();
+		push.SetConfig(new Script_CalcPushPos());
+		push.conf.reset();
+		push.conf.var.s = "t_push";
+		Assert.Equal(bhl.BHS.FAILURE, push.execute(hero));
+		Assert.False(G.self.player.memory.TryGet("t_push", out _));
+
+		G.self.player.memory.Set("t_unit", -1f);
+		var pos = new Node_Script_Pos2Var();
+		pos.SetConfig(new Script_Pos2Var());
+		pos.conf.reset();
+		pos.conf.var.s = "t_pos";
+		pos.conf.pos.type = EnumPositionType.UNIT_ID;
+		pos.conf.pos.var.s = "t_unit";
+		Assert.Equal(bhl.BHS.FAILURE, pos.execute(hero));
+		pos.conf.pos.type = EnumPositionType.UNIT_TAG;
+		pos.conf.pos.val = 999;
+		Assert.Equal(bhl.BHS.FAILURE, pos.execute(hero));
+		Assert.False(G.self.player.memory.TryGet("t_pos", out _));
+
+		var edge = new Node_Script_GetNearestOffscreenPos();
+		edge.SetConfig(new Script_GetNearestOffscreenPos());
+		edge.conf.reset();
+		edge.conf.var.s = "t_edge";
+		var walkable = G.self.grid_graph.nodes.Where(n => n.Walkable).ToList();
+		walkable.ForEach(n => n.Walkable = false);
+		try
+		{
+			Assert.Equal(bhl.BHS.FAILURE, edge.execute(hero));
+		}
+		finally
+		{
+			walkable.ForEach(n => n.Walkable = true);
+		}
+		Assert.Equal(bhl.BHS.SUCCESS, edge.execute(hero));
+	}
+
+	static SkinnedMeshRenderer Part(GameObject character, string name, string texture)
+	{
+		var smr = new GameObject(name).AddComponent<SkinnedMeshRenderer>();
+		smr.transform.parent = character.transform;
+		smr.sharedMesh = new Mesh { vertices = new Vector3[3], boneWeights = new BoneWeight[3] };
+		smr.bones = new Transform[] { character.transform.Find("bone") };
+		smr.material = new Material(Shader.Find("Diffuse"));
+		smr.material.mainTexture = new Texture2D(2, 2) { name = texture };
+		return smr;
+	}
+
+	// A character's parts are drawn as one mesh a texture (CharacterCombiner): armour of another
+	// texture put on takes the combined child the old armour's texture left.
+	[Fact]
+	public void ACharactersPartsStayCombinedWhenArmourOfAnotherTextureIsPutOn()
+	{
+		var character = new GameObject("character");
+		new GameObject("bone").transform.parent = character.transform;
+		foreach(string name in new[] { "combined0", "combined1" })
+			new GameObject(name).transform.parent = character.transform;
+		Part(character, "main_body", "body");
+		SkinnedMeshRenderer armour = Part(character, "armour", "armour_1");
+		var combiner = character.AddComponent<CharacterCombiner>();
+		combiner.Rebuild();
+		armour.enabled = false;
+		Part(character, "armour_2", "armour_2");
+		combiner.Rebuild();
+		var drawn = character.GetComponentsInChildren<SkinnedMeshRenderer>().Where(r => r.gameObject.activeInHierarchy);
+		Assert.Equal(new[] { "armour_2", "body" }, drawn.Select(r => r.material.mainTexture.name).OrderBy(n => n));
+		Object.Destroy(character);
+	}
 }
