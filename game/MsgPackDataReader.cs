@@ -69,12 +69,15 @@ namespace game
             return b;
         }
 
-        // The length that follows a type byte, read in len big-endian bytes.
+        // The length that follows a type byte, read in len big-endian bytes. Each element or byte
+        // it counts takes at least one byte, so a length past the stream's end reports EOF before
+        // a caller sizes a list or a buffer by it.
         MetaIoError Length(int len, out int v)
         {
             v = 0;
             if (!Fill(len)) return MetaIoError.EOF;
             v = (int)BE(len);
+            if (v >= 0 && stream.CanSeek && v > stream.Length - stream.Position) return MetaIoError.EOF;
             return v < 0 ? MetaIoError.CORRUPTED : MetaIoError.OK;
         }
 
