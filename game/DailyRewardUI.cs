@@ -98,7 +98,7 @@ namespace game
         }
 
         /// <summary>
-        /// Recounts unlocked rewards from zero on every call; any state other than UPCOMING counts,
+        /// Recounts unlocked rewards from zero on every call; any state other than LOCKED counts,
         /// so claimed days are included.
         /// </summary>
         void RefreshSlotsState()
